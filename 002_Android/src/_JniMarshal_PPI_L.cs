@@ -1,0 +1,4 @@
+using System;
+
+internal delegate IntPtr
+	_JniMarshal_PPI_L (IntPtr jnienv, IntPtr klass, int p0);

@@ -1,0 +1,101 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
+using Talrolio.Native.Droid.Core;
+using System;
+
+namespace Talrolio.Native.Droid
+{
+    /// <summary>
+    /// Header cell for one section of the dashboard package list; the pending flag chosen at
+    /// construction fixes its colours and title for the cell's lifetime.
+    /// </summary>
+    public class CellPackageHeader : CoreCell<UIEngageListItem>
+    {
+        #region Constructor
+
+        private bool _pending;
+
+        public CellPackageHeader(bool pending) : base("CellPackageHeader")
+        {
+            _pending = pending;
+        }
+
+        #endregion
+
+        #region Properties
+
+        public override int ResourceID => Resource.Layout.cell_package_header;
+
+        #endregion
+
+        #region Controls
+
+        protected TextView lblText => GetControl<TextView>(Resource.Id.lblText);
+        protected TextView lblIcon => GetControl<TextView>(Resource.Id.lblIcon);
+        protected LinearLayout vwBackground => GetControl<LinearLayout>(Resource.Id.vwBackground);
+
+        #endregion
+        #region Methods
+
+        private bool _initialized;
+        private IEngageDashboardHost _host;
+
+        /// <summary>
+        /// Runs once per cell instance, so style and title are set on first bind only and are not
+        /// redone when the cell is reused for another item.
+        /// </summary>
+        private void EnsureInitialized()
+            => ExecuteMethod(nameof(EnsureInitialized), () =>
+            {
+                //--- Check ---//
+
+                if (_initialized) return;
+                // Set before styling so a repeat call returns early even if a later step throws
+                // inside ExecuteMethod.
+                _initialized = true;
+
+                //--- Apply Style ---//
+
+                if (!_pending)
+                {
+                    vwBackground.SetBackgroundColor(Color.White);
+                    lblText.SetTextColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
+                    lblIcon.SetTextColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
+                }
+
+                else
+                {
+                    lblText.SetTextColor(CoreAssumptions.COLOR_DarkRed.ConvertHexToColor());
+                    lblIcon.SetTextColor(CoreAssumptions.COLOR_DarkRed.ConvertHexToColor());
+                }
+
+                //--- Apply Text ---//
+
+                if (_host != null)
+                {
+                    if (!_pending)
+                        lblText.Text = _host.Text_CompletedDocuments.ToUpper();
+                    else
+                        lblText.Text = _host.Text_PendingDocuments.ToUpper();
+                }
+            });
+
+        public override void BindData(object owner, Context context, UIEngageListItem data)
+        {
+            ExecuteMethod(nameof(BindData), () =>
+            {
+                //--- Bind Data ---//
+
+                _host = owner as IEngageDashboardHost;
+                // The host must be assigned before this call, since initialization reads it to
+                // choose the title text.
+                EnsureInitialized();
+                this.Data = data;
+            });
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,83 @@
+using Android.Content;
+using Talrolio.Native.Droid.Activities.Suzy;
+using Talrolio.Native.ViewModel.Suzy;
+
+namespace Talrolio.Native.Droid.Cells.Suzy
+{
+    /// <summary>
+    /// Shows the open-ended question text as markdown at size 18.
+    /// </summary>
+    public class SuzyCellQuestion : CoreCell<SuzyActionItem>
+    {
+        #region Ivars
+
+        private bool _initialized;
+
+        #endregion
+
+        #region Constructors
+
+        public SuzyCellQuestion() : base(nameof(SuzyCellQuestion))
+        {
+        }
+
+        #endregion
+
+        #region Properties
+
+        public override int ResourceID
+        {
+            get
+            {
+                return Resource.Layout.SuzyCellQuestion;
+            }
+        }
+
+        #endregion
+
+        #region Outlets
+
+        protected Android.Widget.TextView lblText
+        {
+            get
+            {
+                return this.GetControl<Android.Widget.TextView>(Resource.Id.lblText);
+            }
+        }
+
+        #endregion
+
+        #region Methods
+
+        private void EnsureInitialized()
+        {
+            ExecuteMethod(nameof(EnsureInitialized), () =>
+            {
+                if (_initialized) return;
+
+                _initialized = true;
+            });
+        }
+
+        public override void BindData(object owner, Context context, SuzyActionItem data)
+        {
+            ExecuteMethod(nameof(BindData), () =>
+            {
+                EnsureInitialized();
+
+                Data = data;
+
+                // The parse is cached on the item so rebinding during scrolling reuses it.
+                if (data.ui_text == null)
+                {
+                    // Needs openEnded to be set on question items.
+                    data.ui_text = new SuzyUtility(Context).ParseMarkDown(18, data.openEnded.question);
+                }
+
+                lblText.TextFormatted = data.ui_text;
+            });
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+using RestSharp;
+using Suzy.SDK;
+
+namespace Talrolio.SDK.Models
+{
+	/// <summary>
+	/// Abstract base, so only Participant can be created.
+	/// </summary>
+	public abstract class ParticipantBase : SDKModel
+	{
+		#region Constructor
+		protected ParticipantBase()
+		{
+
+		}
+		#endregion
+	}
+}

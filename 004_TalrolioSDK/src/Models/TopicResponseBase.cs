@@ -1,0 +1,13 @@
+namespace Talrolio.SDK.Models
+{
+    /// <summary>
+    /// Flags derived for the current member on a topic response.
+    /// </summary>
+    public abstract class TopicResponseBase : SDKModel
+    {
+
+        public bool is_favorite { get; set; }
+        public bool is_subscribed { get; set; }
+
+    }
+}
