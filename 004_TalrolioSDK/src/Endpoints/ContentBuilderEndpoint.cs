@@ -1,5 +1,4 @@
 using RestSharp;
-using Norrotec.SDK.Public;
 using System.Threading.Tasks;
 using Talrolio.SDK.Models;
 using System;

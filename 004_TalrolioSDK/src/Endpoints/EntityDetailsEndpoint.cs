@@ -1,6 +1,5 @@
 using RestSharp;
 using Talrolio.SDK;
-using Norrotec.SDK.Public;
 using System.Threading.Tasks;
 using Talrolio.SDK.Models;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Talrolio.SDK.Models;
-using Suzy.SDK.Public;
 using RestSharp;
 
 namespace Talrolio.SDK.Endpoints

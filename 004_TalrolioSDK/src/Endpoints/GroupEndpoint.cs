@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Talrolio.SDK.Models;
 using RestSharp;
-using Hydra.Models;
 
 namespace Talrolio.SDK.Endpoints
 {

@@ -1,10 +1,6 @@
-using Talrolio.SDK.Converters;
-using Talrolio.SDK.Enums;
-using Talrolio.SDK.Extensions;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Models.Responses;
-using Talrolio.SDK.Statics;
 using RestSharp;
 using System;
 using System.Threading.Tasks;

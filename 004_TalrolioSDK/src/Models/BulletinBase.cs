@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using Norrotec.Shared.Domain;
 
 namespace Talrolio.SDK.Models
 {

@@ -2,9 +2,6 @@ using System;
 
 using System.Xml.Serialization;
 
-using Norrotec.Shared.Domain;
-using Norrotec.Shared.Utility;
-using Norrotec.Shared.Exceptions;
 namespace Talrolio.SDK.Models
 {
 	/// <summary>

@@ -23,7 +23,7 @@ namespace Talrolio.SDK.Models
         /// <summary>
         /// Replies come wrapped in ListResult rather than a plain list.
         /// </summary>
-        public Talrolio.SDK.Models.ListResult<Talrolio.SDK.Models.OccasionRemarkReply> replies { get; set; }
+        public Talrolio.SDK.ListResult<Talrolio.SDK.Models.OccasionRemarkReply> replies { get; set; }
     
         public string ui_token { get; set; }
     

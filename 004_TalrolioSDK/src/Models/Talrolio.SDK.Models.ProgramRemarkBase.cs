@@ -21,7 +21,7 @@ namespace Talrolio.SDK.Models
         /// Replies come wrapped in ListResult, while reply_total on the derived type counts them
         /// apart.
         /// </summary>
-        public Talrolio.SDK.Models.ListResult<Talrolio.SDK.Models.ProgramRemarkReply> replies { get; set; }
+        public Talrolio.SDK.ListResult<Talrolio.SDK.Models.ProgramRemarkReply> replies { get; set; }
     
         public List<Talrolio.SDK.Models.MarkdownSection> sections { get; set; }
     

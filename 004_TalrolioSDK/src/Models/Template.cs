@@ -1,6 +1,5 @@
 using System;
 
-using Norrotec.Shared.Domain;
 
 namespace Talrolio.SDK.Models
 {

@@ -2,7 +2,6 @@ using System;
 
 using System.Xml.Serialization;
 
-using Norrotec.Shared.Domain;
 
 namespace Talrolio.SDK.Models
 {

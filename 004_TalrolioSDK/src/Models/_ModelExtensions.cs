@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ECHO;
 using Newtonsoft.Json;
-using RestSharp.Extensions.MonoHttp;
 
 namespace Talrolio.SDK.Models
 {
@@ -95,8 +93,7 @@ namespace Talrolio.SDK.Models
 					// response kinds add nothing.
 					switch (meta.response_kind)
 					{
-						case StepResponseKind.LongText:
-						case StepResponseKind.ShortText:
+						case StepResponseKind.Text:
 							result.AppendLine(divider);
 							result.AppendLine("-->  " + meta.response_prompt);
 							break;

@@ -6,7 +6,7 @@ namespace Talrolio.SDK.Models
     /// Profile fields a member edits; every optional field is nullable so an unanswered question
     /// stays distinct from a default value.
     /// </summary>
-    public class NorrotecProfileData
+    public class SuzyProfileData
     {
 
 		public string first_name{ get; set; }

@@ -8,20 +8,20 @@ namespace Talrolio.SDK.Models
     /// One redemption of points by an account; account and offer ids are nullable, so a record can
     /// arrive without either link.
     /// </summary>
-    public class NorrotecRedemption : NorrotecRedemptionBase
+    public class SuzyRedemption : SuzyRedemptionBase
     {
 
-        public NorrotecRedemption() { }
+        public SuzyRedemption() { }
 
-        public virtual Guid norrotec_redemption_id { get; set; }
+        public virtual Guid suzy_redemption_id { get; set; }
 
         public virtual Guid faction_id { get; set; }
 
-        public virtual Guid? norrotec_account_id { get; set; }
+        public virtual Guid? suzy_account_id { get; set; }
 
-        public virtual Guid? norrotec_offer_id { get; set; }
+        public virtual Guid? suzy_offer_id { get; set; }
 
-        public virtual NorrotecRedemptionStatus norrotec_redemption_status { get; set; }
+        public virtual SuzyRedemptionStatus suzy_redemption_status { get; set; }
 
         public virtual string transaction_no { get; set; }
 

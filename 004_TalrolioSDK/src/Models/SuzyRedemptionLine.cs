@@ -7,17 +7,17 @@ namespace Talrolio.SDK.Models
     /// <summary>
     /// Links a redemption to the mission response whose points it spent.
     /// </summary>
-    public class NorrotecRedemptionLine : SDKModel
+    public class SuzyRedemptionLine : SDKModel
     {
 
-        public NorrotecRedemptionLine() { }
+        public SuzyRedemptionLine() { }
 
 
-        public virtual Guid norrotec_redemption_line_id{ get; set; }
+        public virtual Guid suzy_redemption_line_id{ get; set; }
 
-        public virtual Guid norrotec_redemption_id{ get; set; }
+        public virtual Guid suzy_redemption_id{ get; set; }
 
-        public virtual Guid norrotec_mission_response_id{ get; set; }
+        public virtual Guid suzy_mission_response_id{ get; set; }
 
         /// <summary>
         /// Points taken from that one response toward the redemption.

@@ -8,12 +8,12 @@ namespace Talrolio.SDK.Models
 	/// Server-side offer record; the nullable asset_id lets an offer exist without an attached
 	/// asset.
 	/// </summary>
-	public class NorrotecOffer:NorrotecOfferBase{
+	public class SuzyOffer:SuzyOfferBase{
 
-		public NorrotecOffer(){}
+		public SuzyOffer(){}
 
 
-		public virtual Guid norrotec_offer_id { get; set; }
+		public virtual Guid suzy_offer_id { get; set; }
 
 		public virtual Guid faction_id { get; set; }
 
