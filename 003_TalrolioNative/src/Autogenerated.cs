@@ -4,10 +4,7 @@ namespace Talrolio.Native
     using System.Collections.Generic;
     using Talrolio;
     using Talrolio.SDK;
-    using Talrolio.SDK.Localization;
     using Talrolio.SDK.Models;
-    using Talrolio.SDK.Services;
-    using Talrolio.SDK.ViewModels;
 
     /// <summary>
     /// Numeric values are fixed explicitly so stored or serialized modes keep their meaning.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using Talrolio.Native.Util;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 

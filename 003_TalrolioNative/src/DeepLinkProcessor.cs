@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Talrolio.Core;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using MediaPlatform;

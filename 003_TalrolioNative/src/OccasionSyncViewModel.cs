@@ -54,7 +54,7 @@ namespace Talrolio.Native {
                         FactionAccout = result;
 
                         if (FactionAccout.IsSuccess()) {
-                            var url = $"{Talrolio.SDK.CoreAssumptions.BASE_URL.Trim('/')}/calendars/{FactionAccout.item.faction_account_id}/{FactionAccout.item.occasion_token}/calendar";
+                            var url = $"{CoreAssumptions.BASE_URL.Trim('/')}/calendars/{FactionAccout.item.faction_account_id}/{FactionAccout.item.occasion_token}/calendar";
 
                             url = url.Replace("https", "webcal").Replace("http", "webcal");
                             WebCalUrl = url;

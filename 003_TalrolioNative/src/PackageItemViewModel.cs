@@ -6,7 +6,6 @@ using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Shared.Models.Responses;
 using SignRequestParamaters = Talrolio.SDK.Models.Requests.SignaturesRequestInput.SignRequestParamaters;
-using Talrolio.SDK.Shared.Constants;
 
 namespace Talrolio.Native
 {

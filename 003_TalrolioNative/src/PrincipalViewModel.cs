@@ -2,10 +2,7 @@ using System;
 using System.Threading.Tasks;
 
 using Talrolio.SDK;
-using Talrolio.SDK.Data;
-using Talrolio.SDK.Extensions;
 using Talrolio.SDK.Droid;
-using Talrolio.SDK.Interfaces;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Models.Responses;

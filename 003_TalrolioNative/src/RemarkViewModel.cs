@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Talrolio.Native.Util;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Newtonsoft.Json;

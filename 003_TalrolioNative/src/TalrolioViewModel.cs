@@ -10,7 +10,6 @@ using Talrolio.Native.Services.MediaUploader;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
-using Talrolio.Native.Caching.Driver;
 
 namespace Talrolio.Native
 {

@@ -4,11 +4,9 @@ namespace Talrolio.Native
     using System.Collections.Generic;
     using System.Linq;
     using Newtonsoft.Json;
-    using Talrolio.SDK.Legacy;
     using Talrolio.SDK.Models;
     using Talrolio.SDK.Models.Responses;
     using Talrolio.SDK.Shared;
-    using Talrolio.SDK.Shared.Helpers;
 
     public static class _ModelExtensions
     {

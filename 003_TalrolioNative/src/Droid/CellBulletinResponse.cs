@@ -14,7 +14,6 @@ using Talrolio;
 using Talrolio.Droid;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.Utilities;
 
 namespace Talrolio.Native.Droid
 {

@@ -5,8 +5,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Talrolio;
-using Talrolio.Clients.Models;
-using Talrolio.Droid.Controller;
 using Talrolio.SDK.Models;
 
 namespace Talrolio.Native.Droid

@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Views;
 using Talrolio;
-using Talrolio.Cross;
 using Talrolio.Droid;
 using Talrolio.SDK.Models;
 

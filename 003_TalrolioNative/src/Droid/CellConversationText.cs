@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Views;
 using Talrolio;
-using Talrolio.Cross;
 using Talrolio.SDK.Models;
 
 namespace Talrolio.Native.Droid

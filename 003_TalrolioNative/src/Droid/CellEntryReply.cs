@@ -4,7 +4,6 @@ using Android.Views;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.Models.Caching;
 using Android.Widget;
 
 namespace Talrolio.Native.Droid

@@ -1,10 +1,6 @@
 using Android.Content;
 using Android.Graphics;
 using Android.Views;
-using Talrolio.Native.SDK;
-using Talrolio.Native.SDK.Cloud;
-using Talrolio.Native.SDK.CloudModels;
-using Talrolio.Native.SDK.ViewModels;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 

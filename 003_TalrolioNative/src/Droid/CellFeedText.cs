@@ -6,8 +6,6 @@ using Android.Views;
 using Android.Widget;
 using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio;
-using Talrolio.Clients.Models;
-using Talrolio.Droid.Controller;
 using Talrolio.SDK.Models;
 using System.Timers;
 using UniversalImageLoader.Core;

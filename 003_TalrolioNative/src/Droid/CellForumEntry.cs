@@ -7,8 +7,6 @@ using AndroidX.RecyclerView.Widget;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.Models.Caching;
-using Talrolio.SDK.Routes;
 using Android.Widget;
 using Android.Graphics;
 using Android.Locations;

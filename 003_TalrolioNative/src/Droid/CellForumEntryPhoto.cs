@@ -5,7 +5,6 @@ using Android.Net;
 using Android.Views;
 using Android.Widget;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.UIModels;
 using Android.Graphics;
 
 namespace Talrolio.Native.Droid

@@ -14,7 +14,6 @@ namespace Talrolio.Native.Droid
 	using Talrolio.Native.Droid.Core;
 	using Talrolio.Native.ViewModel;
 	using Talrolio.SDK;
-	using Talrolio.SDK.Enums;
 	using Talrolio.SDK.Models;
 
 	/// <summary>

@@ -9,7 +9,6 @@ using Android.Widget;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.ViewModels;
 
 using Newtonsoft.Json;
 

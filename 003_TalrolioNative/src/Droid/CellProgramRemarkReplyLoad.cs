@@ -1,7 +1,6 @@
 using System;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.Models.Builders;
 using Talrolio.SDK.Models.Responses;
 using Android.Widget;
 

@@ -5,7 +5,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using Talrolio.Droid;
-using Talrolio.Manager;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 

@@ -11,9 +11,6 @@ using Android.Views.InputMethods;
 using Talrolio.SDK;
 using Talrolio;
 using Talrolio.SDK.Models;
-using Talrolio.Utility;
-using Talrolio.Natives.Droid.Utility;
-using Talrolio.Utilities;
 using Java.Interop;
 
 

@@ -11,8 +11,6 @@ using Android.Widget;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio;
-using Talrolio.Droid.Controller;
-using Talrolio.Clients.Models;
 using Realms;
 
 namespace Talrolio.Native.Droid

@@ -24,9 +24,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
-using static Talrolio.SDK.CoreAssumptions;
+using static Talrolio.Native.CoreAssumptions;
 using static Talrolio.SDK.Resources;
-using Container = Talrolio.SDK.Container;
+using Container = Talrolio.Native.Container;
 
 namespace Talrolio.Native.Droid
 {
@@ -35,7 +35,7 @@ namespace Talrolio.Native.Droid
          , Theme = "@style/Theme.Talrolio"
          , LaunchMode = (Android.Content.PM.LaunchMode.SingleTask)
          , WindowSoftInputMode = SoftInput.StateHidden | SoftInput.AdjustNothing)]
-    public class DashboardActivity : BaseBurgerActivity, Talrolio.SDK.IDashboardActivity, INavigateUI
+    public class DashboardActivity : BaseBurgerActivity, IDashboardActivity, INavigateUI
     {
         public DashboardActivity() : base("DashboardActivity")
         {

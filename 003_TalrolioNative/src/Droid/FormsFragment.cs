@@ -7,8 +7,6 @@ using Android.Views;
 using Android.Widget;
 using Talrolio.Droid;
 using Talrolio.Native.Droid.Core.Controls;
-using Talrolio.Native.SDK;
-using Talrolio.Native.SDK.ViewModels;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 

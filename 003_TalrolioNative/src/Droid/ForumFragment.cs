@@ -14,7 +14,6 @@ namespace Talrolio.Native.Droid
 
 	using Talrolio.SDK;
 	using Talrolio.SDK.Models;
-	using Talrolio.SDK.Enums;
 	using Talrolio.Native.Core;
 	using Talrolio.Native.Droid.Core;
 	using Talrolio.Native.ViewModel;

@@ -12,7 +12,6 @@ using Android.Widget;
 using Plugin.Media;
 using Plugin.Media.Abstractions;
 using System.Net.Http;
-using Talrolio.SDK.Services.SocialEngine;
 using Newtonsoft.Json;
 using Plugin.CurrentActivity;
 using Android.Graphics;
@@ -25,12 +24,8 @@ using Android.Database;
 using Android.OS.Storage;
 using Android.Provider;
 using Downloader;
-using Talrolio.Native.Core.Controls;
 using Talrolio.Droid;
-using Talrolio.Droid.Binding.Listview;
 using Talrolio.Native.Core;
-using Talrolio.Native.Core.Models;
-using Talrolio.Native.Media;
 using Android.Views.Animations;
 
 namespace Talrolio.Native.Droid

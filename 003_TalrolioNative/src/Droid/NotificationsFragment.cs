@@ -11,7 +11,6 @@ using Android.Widget;
 
 using Talrolio.Native.Droid.Core;
 using Talrolio.SDK.Models;
-using Talrolio.UserDefaults;
 
 
 

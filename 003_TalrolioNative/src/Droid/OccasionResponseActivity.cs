@@ -16,7 +16,6 @@ using Android.Runtime;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.ViewModels;
 
 using Newtonsoft.Json;
 

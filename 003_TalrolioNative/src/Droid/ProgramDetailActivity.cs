@@ -7,7 +7,6 @@ using Android.OS;
 using AndroidX.Core.App;
 using AndroidX.SwipeRefreshLayout.Widget;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.ViewModels;
 using Android.Content;
 using Android.Widget;
 using Android.Views;

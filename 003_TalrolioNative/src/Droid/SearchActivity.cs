@@ -10,8 +10,6 @@ using AndroidX.SwipeRefreshLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 
 using Talrolio;
-using Talrolio.Utility;
-using Talrolio.Natives.Droid.Utility;
 
 using Talrolio.SDK;
 using Talrolio.SDK.Models;

@@ -14,8 +14,6 @@ using Talrolio;
 using Talrolio.Droid;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.Resolvers;
-using Talrolio.Utilities;
 using Talrolio.Native.Droid.Core.Controls;
 
 namespace Talrolio.Native.Droid

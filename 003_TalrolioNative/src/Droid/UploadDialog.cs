@@ -2,8 +2,6 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using Talrolio.Models;
-using Talrolio.Services;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.Native.Services;
 using AndroidX.AppCompat.App;

@@ -2,7 +2,6 @@ using System;
 using System.Reactive.Disposables;
 using System.Threading.Tasks;
 using Talrolio.Native.Caching;
-using Talrolio.Native.Components;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 

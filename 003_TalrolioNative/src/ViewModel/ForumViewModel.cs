@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Talrolio.SDK;
-using Talrolio.Native.Extensions;
 using Talrolio.Native.Caching;
 
 namespace Talrolio.Native.ViewModel

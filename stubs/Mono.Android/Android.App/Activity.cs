@@ -37,6 +37,7 @@ namespace Android.App
         public bool IsFinishing { get; private set; }
         public bool IsDestroyed { get; private set; }
         public virtual LayoutInflater LayoutInflater => new LayoutInflater(this);
+        public virtual MenuInflater MenuInflater => new MenuInflater(this);
         public IWindowManager WindowManager { get; } = new WindowManager();
         public Window Window => _window ??= new Window(this);
         Window _window;
@@ -53,6 +54,8 @@ namespace Android.App
             _content = view;
             view.AttachTo(this);
         }
+
+        public View CurrentFocus => _content?.FindFocus();
 
         public View FindViewById(int id) => _content?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => _content?.FindViewById<T>(id);

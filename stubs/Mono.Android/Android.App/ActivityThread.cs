@@ -29,6 +29,9 @@ namespace Android.App
         }
 
         public Assembly AppAssembly { get; }
+
+        /// <summary>The app's private data folder on this device.</summary>
+        public string DataDirectory { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "androidhost-" + Guid.NewGuid().ToString("N"));
         public Application Application { get; private set; }
         public List<Activity> Stack { get; } = new List<Activity>();
         public List<Dialog> Dialogs { get; } = new List<Dialog>();

@@ -67,13 +67,21 @@ namespace Android.App
         void Dismiss();
         void Cancel();
     }
+}
 
+namespace Android.Content
+{
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }
         public int Which { get; }
     }
 
+
+}
+
+namespace Android.App
+{
     public class ProgressDialog : AlertDialog
     {
         public ProgressDialog(Context context) : base(context) { }

@@ -89,6 +89,12 @@ namespace Android.Content.Res
             return Load("layout/" + n.name + ".xml");
         }
 
+        public XElement GetMenu(int id)
+        {
+            if (!_names.TryGetValue(id, out var n) || n.kind != "menu") throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+            return Load("menu/" + n.name + ".xml");
+        }
+
         XElement Value(int id, string kind)
         {
             if (_names.TryGetValue(id, out var n) && _values.TryGetValue(kind + "/" + n.name, out var e)) return e;

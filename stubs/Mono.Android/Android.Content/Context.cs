@@ -53,8 +53,12 @@ namespace Android.Content
 
         public virtual Java.Lang.Object GetSystemService(string name)
         {
-            if (name == LayoutInflaterService) return new Android.Views.LayoutInflater(this);
-            return null;
+            switch (name)
+            {
+                case LayoutInflaterService: return new Android.Views.LayoutInflater(this);
+                case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
+                default: return null;
+            }
         }
     }
 }

@@ -51,6 +51,11 @@ namespace Android.Views
         public void SetY(float y) => _y = y;
         float _x, _y;
         public Java.Lang.Object Tag { get; set; }
+        readonly Dictionary<int, Java.Lang.Object> _tags = new Dictionary<int, Java.Lang.Object>();
+        public void SetTag(int key, Java.Lang.Object tag) => _tags[key] = tag;
+        public Java.Lang.Object GetTag(int key) => _tags.TryGetValue(key, out var tag) ? tag : null;
+        public Android.OS.IBinder WindowToken => RootView.Parent == null ? WindowTokenBinder : null;
+        static readonly Android.OS.IBinder WindowTokenBinder = new Android.OS.Binder();
         public IViewParent Parent { get; internal set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public virtual int Width { get; set; }

@@ -102,3 +102,18 @@ namespace Android.Widget
         }
     }
 }
+
+namespace Android.Widget
+{
+    /// <summary>The untyped ArrayAdapter that the app's own adapters extend.</summary>
+    public class ArrayAdapter : BaseAdapter
+    {
+        public ArrayAdapter(Context context, int resource) { Context = context; Resource = resource; }
+        public Context Context { get; }
+        public int Resource { get; }
+        public override int Count => 0;
+        public override Java.Lang.Object GetItem(int position) => null;
+        public override long GetItemId(int position) => position;
+        public override View GetView(int position, View convertView, ViewGroup parent) => convertView;
+    }
+}

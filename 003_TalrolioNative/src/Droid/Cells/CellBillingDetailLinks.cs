@@ -6,15 +6,9 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Talrolio;
-using Talrolio.Native.CellActions;
-using Talrolio.Native.CellTemplates;
-using Talrolio.Native.CellViewModel;
-using Talrolio.Native.Droid.CellTemplates;
 using Talrolio.Native.ViewModel;
 using Java.Lang;
 using StickyListHeaders;
-using Talrolio.Native.Applications;
-using Talrolio.Native.CellAttributes;
 
 namespace Talrolio.Native.Droid.Cells
 {

@@ -7,13 +7,8 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Talrolio;
-using Talrolio.Native.CellActions;
-using Talrolio.Native.CellTemplates;
-using Talrolio.Native.CellViewModel;
 using Talrolio.Native.ViewModel;
 using Java.Lang;
-using Talrolio.Native.Applications;
-using Talrolio.Native.CellAttributes;
 
 namespace Talrolio.Native.Droid.Cells
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Talrolio.Native.Surveys;
 using Talrolio.SDK;
-using Talrolio.SDK.Monitoring;
 using Newtonsoft.Json;
 using Suzy.SDK.Models;
 using Suzy.SDK.Models.Requests;

@@ -1,6 +1,4 @@
 using System.Diagnostics.Contracts;
-using Talrolio.FakeData;
-using Talrolio.Native.Snails;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Surveys;

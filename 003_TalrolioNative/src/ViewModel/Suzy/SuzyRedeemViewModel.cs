@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.Contracts;
 using System.Linq;
 using System.Threading.Tasks;
-using Talrolio.FakeData;
-using Talrolio.Native.Snails;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Surveys;

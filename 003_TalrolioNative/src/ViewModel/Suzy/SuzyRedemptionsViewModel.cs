@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
 using System.Threading.Tasks;
-using Talrolio.FakeData;
-using Talrolio.Native.Snails;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Surveys;
