@@ -4,7 +4,6 @@ using Java.Interop;
 
 namespace Org.Apache.Sanselan.Formats.Tiff
 {
-    [global::Android.Runtime.Register ("org/apache/sanselan/formats/tiff/TiffField", DoNotGenerateAcw=true)]
     public partial class TiffField : global::Java.Lang.Object
     {
 

@@ -4,7 +4,6 @@ using Android.Runtime;
 namespace Org.Apache.Sanselan.Formats.Tiff.Write
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.apache.sanselan.formats.tiff.write']/class[@name='TiffOutputItem']"
-	[global::Android.Runtime.Register ("org/apache/sanselan/formats/tiff/write/TiffOutputItem", DoNotGenerateAcw=true)]
 	public abstract partial class TiffOutputItem : global::Java.Lang.Object
 	{
 		public static partial class InterfaceConsts {

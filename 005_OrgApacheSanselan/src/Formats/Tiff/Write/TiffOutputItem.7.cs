@@ -1,7 +1,6 @@
 using Android.Runtime;
 
 namespace Org.Apache.Sanselan.Formats.Tiff.Write {
-    [global::Android.Runtime.Register ("org/apache/sanselan/formats/tiff/write/TiffOutputItem", DoNotGenerateAcw = true)]
     public abstract partial class TiffOutputItem : global::Java.Lang.Object {
 
         public static partial class InterfaceConsts {

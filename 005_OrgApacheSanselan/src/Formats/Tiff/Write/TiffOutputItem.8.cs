@@ -8,7 +8,6 @@ using Org.Apache.Sanselan.Formats.Tiff.Write;
 
 namespace Org.Apache.Sanselan.Formats.Tiff.Write
 {
-    [Register ("org/apache/sanselan/formats/tiff/write/TiffOutputItem", DoNotGenerateAcw=true)]
     public abstract partial class TiffOutputItem : Java.Lang.Object
     {
         /// <summary>
@@ -17,7 +16,7 @@ namespace Org.Apache.Sanselan.Formats.Tiff.Write
         /// side. Callers that use a value in a loop should keep it in a local variable rather than
         /// go back across JNI on each pass.
         /// </summary>
-        public static class InterfaceConsts {
+        public static partial class InterfaceConsts {
             /// <summary>
             /// The name in Register must match the Java field name exactly. The binding generator
             /// and the runtime use it to map this member back to the Java side.

@@ -7,7 +7,7 @@ namespace Org.Apache.Sanselan.Formats.Tiff.Write {
 		/// its field anew on every access and keeps no cached copy. Callers that use a tag many
 		/// times in a loop should read the property once into a local.
 		/// </summary>
-		public static class InterfaceConsts {
+		public static partial class InterfaceConsts {
 			// The following are fields from: org.apache.sanselan.formats.tiff.write.TiffOutputItem
 
 			[Register ("EXIF_TAG_RATING")]

@@ -1,0 +1,4 @@
+using System;
+
+internal delegate bool
+	_JniMarshal_PPL_Z (IntPtr jnienv, IntPtr klass, IntPtr p0);

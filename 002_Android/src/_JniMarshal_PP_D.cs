@@ -1,0 +1,4 @@
+using System;
+
+internal delegate double
+	_JniMarshal_PP_D (IntPtr jnienv, IntPtr klass);

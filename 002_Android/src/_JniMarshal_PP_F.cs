@@ -1,0 +1,4 @@
+using System;
+
+internal delegate float
+	_JniMarshal_PP_F (IntPtr jnienv, IntPtr klass);

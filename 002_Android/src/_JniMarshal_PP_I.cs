@@ -1,0 +1,4 @@
+using System;
+
+internal delegate int
+	_JniMarshal_PP_I (IntPtr jnienv, IntPtr klass);
