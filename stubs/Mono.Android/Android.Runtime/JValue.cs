@@ -1,31 +1,22 @@
-// Stand-in for Mono.Android's Android.Runtime.JValue: one argument of a classic JNI call (same layout as JniArgumentValue).
+// Stand-in for Mono.Android's Android.Runtime.JValue: one argument of a classic JNI call (the same jvalue as a JniArgumentValue).
 using System;
-using System.Runtime.InteropServices;
+using Java.Interop;
 
 namespace Android.Runtime
 {
-    [StructLayout(LayoutKind.Explicit)]
     public struct JValue
     {
-        [FieldOffset(0)] bool z;
-        [FieldOffset(0)] sbyte b;
-        [FieldOffset(0)] char c;
-        [FieldOffset(0)] short s;
-        [FieldOffset(0)] int i;
-        [FieldOffset(0)] long j;
-        [FieldOffset(0)] float f;
-        [FieldOffset(0)] double d;
-        [FieldOffset(0)] IntPtr l;
+        readonly JniArgumentValue value;
 
-        public JValue(bool value) : this() { z = value; }
-        public JValue(sbyte value) : this() { b = value; }
-        public JValue(char value) : this() { c = value; }
-        public JValue(short value) : this() { s = value; }
-        public JValue(int value) : this() { i = value; }
-        public JValue(long value) : this() { j = value; }
-        public JValue(float value) : this() { f = value; }
-        public JValue(double value) : this() { d = value; }
-        public JValue(IntPtr value) : this() { l = value; }
-        public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
+        public JValue(bool value) { this.value = new JniArgumentValue(value); }
+        public JValue(sbyte value) { this.value = new JniArgumentValue(value); }
+        public JValue(char value) { this.value = new JniArgumentValue(value); }
+        public JValue(short value) { this.value = new JniArgumentValue(value); }
+        public JValue(int value) { this.value = new JniArgumentValue(value); }
+        public JValue(long value) { this.value = new JniArgumentValue(value); }
+        public JValue(float value) { this.value = new JniArgumentValue(value); }
+        public JValue(double value) { this.value = new JniArgumentValue(value); }
+        public JValue(IntPtr value) { this.value = new JniArgumentValue(value); }
+        public JValue(IJavaObject value) { this.value = new JniArgumentValue(value == null ? IntPtr.Zero : value.Handle); }
     }
 }
