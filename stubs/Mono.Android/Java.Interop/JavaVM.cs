@@ -167,7 +167,14 @@ namespace Java.Interop
             return Concrete(want);
         }
 
-        static Type Concrete(Type t) => t.IsInterface || t.IsAbstract ? t.Assembly.GetType(t.FullName + "Invoker", true) : t;
+        // An interface or abstract class is wrapped by its invoker: the one its [Register] names, or "<type>Invoker".
+        static Type Concrete(Type t)
+        {
+            if (!t.IsInterface && !t.IsAbstract)
+                return t;
+            var named = t.GetCustomAttribute<RegisterAttribute>(false)?.Connector;
+            return t.Assembly.GetType(string.IsNullOrEmpty(named) ? t.FullName + "Invoker" : named.Replace('/', '+'), true);
+        }
 
         // Java values to managed ones for collections and arrays: peers for objects, strings and primitives as they are.
         public static object ToManaged(object javaObject, Type want)
@@ -526,26 +533,25 @@ namespace Java.Interop
                 if (connectors.TryGetValue((peerType, name + signature), out var cached))
                     return cached;
             }
+            // Only a method implemented outside the bound types is managed code; a bound type's own runs on the Java side.
+            bool Managed(MethodInfo implementation) => implementation.DeclaringType.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw != true;
+            bool Named(MethodInfo m, out RegisterAttribute r) =>
+                (r = m.GetCustomAttribute<RegisterAttribute>(false)) != null && r.Name == name && r.Signature == signature && !string.IsNullOrEmpty(r.Connector);
             Delegate found = null;
+            // A bound interface's method, implemented by the peer.
             foreach (var iface in peerType.GetInterfaces()) {
-                foreach (var m in iface.GetMethods()) {
-                    var r = m.GetCustomAttribute<RegisterAttribute>(false);
-                    if (r != null && r.Name == name && r.Signature == signature && !string.IsNullOrEmpty(r.Connector))
-                        found ??= MakeConnector(iface, r.Connector);
+                var map = peerType.GetInterfaceMap(iface);
+                for (int i = 0; i < map.InterfaceMethods.Length && found == null; i++) {
+                    if (Named(map.InterfaceMethods[i], out var r) && Managed(map.TargetMethods[i]))
+                        found = MakeConnector(iface, r.Connector);
                 }
             }
-            if (found == null) {
-                // A managed override of a bound virtual method: the most derived implementation is not in a bound type.
-                var implementations = peerType.GetMethods(BindingFlags.Instance | All);
-                foreach (var t in Chain(peerType)) {
-                    foreach (var m in t.GetMethods(BindingFlags.Instance | BindingFlags.DeclaredOnly | All)) {
-                        var r = m.GetCustomAttribute<RegisterAttribute>(false);
-                        if (found != null || r == null || r.Name != name || r.Signature != signature || string.IsNullOrEmpty(r.Connector))
-                            continue;
-                        var implementation = implementations.FirstOrDefault(x => x.GetBaseDefinition() == m.GetBaseDefinition()) ?? m;
-                        if (implementation.DeclaringType.GetCustomAttribute<RegisterAttribute>(false)?.DoNotGenerateAcw != true)
-                            found = MakeConnector(t, r.Connector);
-                    }
+            // A bound class's virtual method, overridden in the peer's managed class.
+            var implementations = peerType.GetMethods(BindingFlags.Instance | All);
+            foreach (var t in Chain(peerType)) {
+                foreach (var m in t.GetMethods(BindingFlags.Instance | BindingFlags.DeclaredOnly | All)) {
+                    if (found == null && Named(m, out var r) && Managed(implementations.FirstOrDefault(x => x.GetBaseDefinition() == m.GetBaseDefinition()) ?? m))
+                        found = MakeConnector(t, r.Connector);
                 }
             }
             lock (gate)
