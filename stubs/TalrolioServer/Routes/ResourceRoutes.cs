@@ -1,0 +1,163 @@
+// Stand-in for the Talrolio server's resource routes: create, read, find, update and delete any resource, served by name.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace TalrolioServer
+{
+    /// <summary>
+    /// /api/{resource}...: GET lists (skip, take, keyword, order_by, descending, and any other query
+    /// value as a field filter), GET {id}, GET by_X/for_X/{ids} lists filtered by parents, POST
+    /// creates, PUT {id} updates, DELETE {id} deletes. Routes of other shapes answer 404.
+    /// </summary>
+    public static class ResourceRoutes
+    {
+        private static readonly HashSet<string> PagingKeys = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "skip", "take", "keyword", "order_by", "descending" };
+
+        public static void Map(WebApplication app, Store store)
+        {
+            app.MapMethods("/api/{resource}/{**rest}", new[] { "GET", "POST", "PUT", "DELETE" },
+                (HttpContext context, string resource, string rest) => Handle(context, store, resource, rest));
+        }
+
+        private static async Task<IResult> Handle(HttpContext context, Store store, string resource, string rest)
+        {
+            var segments = (rest ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
+            string method = context.Request.Method;
+            JsonObject body = null;
+            if (method == "POST" || method == "PUT")
+            {
+                body = await ReadBody(context);
+            }
+            lock (store.Sync)
+            {
+                var records = store.Resource(resource);
+                Guid id;
+                if (method == "GET" && segments.Length == 0)
+                {
+                    return List(context, records.Values, null, null);
+                }
+                if (method == "GET" && segments.Length == 1 && Guid.TryParse(segments[0], out id))
+                {
+                    JsonObject record;
+                    return records.TryGetValue(id.ToString(), out record) ? Replies.Item(record) : NotFound(resource, id);
+                }
+                if (method == "GET" && (segments[0].StartsWith("by_") || segments[0].StartsWith("for_")))
+                {
+                    var words = segments[0].Substring(segments[0].IndexOf('_') + 1).Split('_').ToList();
+                    var ids = segments.Skip(1).TakeWhile(s => Guid.TryParse(s, out id)).ToList();
+                    // "account" names the signed-in caller when the path has fewer ids than words:
+                    // for_account_faction/{faction_id} is the faction's records.
+                    if (ids.Count < words.Count)
+                    {
+                        words.Remove("account");
+                    }
+                    if (ids.Count == 0 || ids.Count != words.Count)
+                    {
+                        return Replies.Fail("No such route.", StatusCodes.Status404NotFound);
+                    }
+                    return List(context, records.Values, words, ids);
+                }
+                if (method == "POST" && segments.Length == 0)
+                {
+                    if (body == null)
+                    {
+                        return Replies.Fail("A record is needed.", StatusCodes.Status400BadRequest);
+                    }
+                    return Replies.Item(records[store.Put(resource, body)]);
+                }
+                // PUT and DELETE act on the first id in the path: entrys/change/{id}, feeditems/{id}/spam/{reason}.
+                string first = segments.FirstOrDefault(s => Guid.TryParse(s, out id));
+                if (method == "PUT" && first != null && body != null)
+                {
+                    JsonObject record;
+                    if (!records.TryGetValue(Guid.Parse(first).ToString(), out record))
+                    {
+                        return NotFound(resource, Guid.Parse(first));
+                    }
+                    string field = Store.IdField(resource, record);
+                    foreach (var pair in body.ToList())
+                    {
+                        if (pair.Key != field)
+                        {
+                            record[pair.Key] = pair.Value?.DeepClone();
+                        }
+                    }
+                    return Replies.Item(record);
+                }
+                if (method == "DELETE" && first != null)
+                {
+                    return records.Remove(Guid.Parse(first).ToString()) ? Replies.Done() : NotFound(resource, Guid.Parse(first));
+                }
+                return Replies.Fail("No such route.", StatusCodes.Status404NotFound);
+            }
+        }
+
+        private static IResult NotFound(string resource, Guid id)
+        {
+            return Replies.Fail($"No {resource} record {id}.");
+        }
+
+        private static async Task<JsonObject> ReadBody(HttpContext context)
+        {
+            string text = await new StreamReader(context.Request.Body).ReadToEndAsync();
+            return string.IsNullOrWhiteSpace(text) ? null : JsonNode.Parse(text) as JsonObject;
+        }
+
+        /// <summary>
+        /// Keeps the records whose parent fields hold the path's ids and whose fields equal the other
+        /// query values, then matches the keyword against text fields, sorts and pages.
+        /// </summary>
+        private static IResult List(HttpContext context, IEnumerable<JsonObject> records, List<string> parents, List<string> parentIds)
+        {
+            var query = context.Request.Query;
+            IEnumerable<JsonObject> found = records;
+            for (int i = 0; parents != null && i < parents.Count; i++)
+            {
+                string word = parents[i], value = parentIds[i];
+                found = found.Where(r => r.Any(f => IsParentField(f.Key, word) && Same(f.Value, value)));
+            }
+            foreach (var pair in query.Where(q => !PagingKeys.Contains(q.Key) && !string.IsNullOrEmpty(q.Value)))
+            {
+                found = found.Where(r => !r.ContainsKey(pair.Key) || Same(r[pair.Key], pair.Value));
+            }
+            string keyword = query["keyword"];
+            if (!string.IsNullOrWhiteSpace(keyword))
+            {
+                found = found.Where(r => r.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword, StringComparison.OrdinalIgnoreCase)));
+            }
+            string orderBy = query["order_by"];
+            if (!string.IsNullOrEmpty(orderBy))
+            {
+                bool descending = string.Equals(query["descending"], "true", StringComparison.OrdinalIgnoreCase);
+                found = descending
+                    ? found.OrderByDescending(r => r[orderBy]?.ToString(), StringComparer.Ordinal)
+                    : found.OrderBy(r => r[orderBy]?.ToString(), StringComparer.Ordinal);
+            }
+            int skip, take;
+            int.TryParse(query["skip"], out skip);
+            if (!int.TryParse(query["take"], out take)) take = 10;
+            return Replies.Page(found.ToList(), skip, take);
+        }
+
+        /// <summary>
+        /// by_pincategory matches pin_category_id; by_avatar matches asset_id_avatar.
+        /// </summary>
+        private static bool IsParentField(string field, string word)
+        {
+            string bare = field.Replace("_", "");
+            return bare.Equals(word + "id", StringComparison.OrdinalIgnoreCase)
+                || (bare.Contains("id", StringComparison.OrdinalIgnoreCase) && bare.Contains(word, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private static bool Same(JsonNode node, string value)
+        {
+            return node != null && string.Equals(node.ToString(), value, StringComparison.OrdinalIgnoreCase);
+        }
+    }
+}
