@@ -36,7 +36,7 @@ try:
             continue
         out += ["        public partial class " + kinds[kind], "        {"]
         for name, value in re.findall(r"public static final int (\w+)=(0x[0-9a-f]+);", body):
-            if kind == "layout":
+            if kind in ("layout", "menu"):
                 name = names.get(name, name)
             out.append("            public const int %s = %d;" % (name, int(value, 16)))
         out += ["        }", ""]

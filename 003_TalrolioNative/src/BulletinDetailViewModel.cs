@@ -70,7 +70,7 @@ namespace Talrolio.Native
                     {
                         data.items.Insert(0, new BulletinSection()
                             {
-                                kind = BulletinSectionKind.Text,
+                                kind = BulletinSectionKind.text,
                                 text = Bulletin.summary,
                             });
                     }
@@ -78,7 +78,7 @@ namespace Talrolio.Native
                     // The title is always first as a Heading, ahead of the summary or sections.
                     data.items.Insert(0, new BulletinSection()
                         {
-                            kind = BulletinSectionKind.Heading,
+                            kind = BulletinSectionKind.header,
                             text = Bulletin.title,
                         });
                         

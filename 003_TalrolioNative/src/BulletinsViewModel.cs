@@ -256,7 +256,7 @@ namespace Talrolio.Native
                                 {
                                     switch (section.kind)
                                     {
-                                        case BulletinSectionKind.Text:
+                                        case BulletinSectionKind.text:
                                         case BulletinSectionKind.SubHeading:
                                         case BulletinSectionKind.Quote:
                                             if (!section.is_markdown)

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using MediaPlatform;
 using System;
 using System.Linq;
 

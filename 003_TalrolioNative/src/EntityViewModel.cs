@@ -154,13 +154,13 @@ namespace Talrolio.Native
 
 				sections.Add(new FormSection()
 				{
-					kind = FormSectionKind.Header,
+					kind = FormSectionKind.header,
 					text = this.Text_ShareResults,
 				});
 
 				sections.Add(new FormSection()
 				{
-					kind = FormSectionKind.Paragraph,
+					kind = FormSectionKind.text,
 					text = this.Text_ShareWithFamily,
 				});
 
@@ -168,7 +168,7 @@ namespace Talrolio.Native
 				// to share.
 				sections.Add(new FormSection
 				{
-					kind = FormSectionKind.Question,
+					kind = FormSectionKind.form_question,
 
 					question = new FormQuestion
 					{
@@ -178,7 +178,7 @@ namespace Talrolio.Native
 
                         config = new FormOptionConfig
                         {
-                            kind = FormOptionKind.Single,
+                            kind = FormOptionKind.SingleChoice,
 
                             other = false,
                             optional = false,
@@ -188,7 +188,7 @@ namespace Talrolio.Native
 
 				sections.Add(new FormSection()
 				{
-					kind = FormSectionKind.Paragraph,
+					kind = FormSectionKind.text,
 					text = String.Format(this.Text_ShareNote_Format, entity.group_tag.Trim()),
 				});
 

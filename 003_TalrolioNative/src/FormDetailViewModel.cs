@@ -68,7 +68,7 @@ namespace Talrolio.Native
                 {
                     // The upload is matched to its question through ReferenceID, which holds the
                     // question id as a string.
-                    var section = this.Data.FirstOrDefault(x => x.kind == SDK.Models.FormSectionKind.Question && x.question != null && x.question.form_question_id.ToString() == request.ReferenceID);
+                    var section = this.Data.FirstOrDefault(x => x.kind == SDK.Models.FormSectionKind.form_question && x.question != null && x.question.form_question_id.ToString() == request.ReferenceID);
                     if (section != null)
                     {
                         var imageResult = await this.TalrolioApp.FormAddPhotoAsync(this.Form.faction_id, request.CallbackArgument as SDK.Models.Responses.UploadedFile);
@@ -176,7 +176,7 @@ namespace Talrolio.Native
 
                 foreach (var section in _result.items)
                 {
-                    if (section.kind == SDK.Models.FormSectionKind.Question)
+                    if (section.kind == SDK.Models.FormSectionKind.form_question)
                     {
                         if (section.question.config != null && section.question.config.options != null)
                         {
@@ -271,7 +271,7 @@ namespace Talrolio.Native
                 {
                     _result.items.Insert(0, new Talrolio.SDK.Models.FormSection()
                     {
-                        kind = Talrolio.SDK.Models.FormSectionKind.Paragraph,
+                        kind = Talrolio.SDK.Models.FormSectionKind.text,
                         text = this.Form.summary
                     });
                 }
@@ -280,7 +280,7 @@ namespace Talrolio.Native
                 {
                     _result.items.Insert(0, new Talrolio.SDK.Models.FormSection()
                     {
-                        kind = Talrolio.SDK.Models.FormSectionKind.Title,
+                        kind = Talrolio.SDK.Models.FormSectionKind.header,
                         text = this.Form.title
                     });
                 }
@@ -295,20 +295,20 @@ namespace Talrolio.Native
 
                     _result.items.Add(new Talrolio.SDK.Models.FormSection()
                     {
-                        kind = Talrolio.SDK.Models.FormSectionKind.Button,
+                        kind = Talrolio.SDK.Models.FormSectionKind.button,
                         text = this.TalrolioApp.GetLocalizedText(I18NToken.submit, "Submit"),
                         target = FormDetailViewModel.SUBMIT_TARGET
                     });
                 }
                 else if (this.Form.form_response.form_response_id != System.Guid.Empty)
                 {
-                    if (this.Form.execution == Talrolio.SDK.Models.FormExecutionType.Current)
+                    if (this.Form.execution == Talrolio.SDK.Models.FormExecutionType.Live)
                     {
                         this.Form.ui_editable = this.AllowEdit;
 
                         _result.items.Add(new Talrolio.SDK.Models.FormSection()
                         {
-                            kind = Talrolio.SDK.Models.FormSectionKind.Button,
+                            kind = Talrolio.SDK.Models.FormSectionKind.button,
                             text = this.TalrolioApp.GetLocalizedText(I18NToken.update, "Update"),
                             target = FormDetailViewModel.SUBMIT_TARGET
                         });

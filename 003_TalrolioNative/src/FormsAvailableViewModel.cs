@@ -1,10 +1,8 @@
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Java.IO;
 
-using MediaPlatform;
 using Newtonsoft.Json;
 using Plugin.InAppBilling;
 using Plugin.Media;

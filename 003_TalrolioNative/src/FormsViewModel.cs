@@ -86,12 +86,12 @@ namespace Talrolio.Native
                     case FormsViewModel.FormFilter.Current:
                         return this.TalrolioApp.FormsFetchAsync(requestToken,
                             this.Faction.faction_id, false, true,
-                            new[] { Talrolio.SDK.Models.FormExecutionType.Current }, true, force, skip: 0, TalrolioApp.AppConfig.Forms.PageSize, this.OnDataRetrieved);
+                            new[] { Talrolio.SDK.Models.FormExecutionType.Live }, true, force, skip: 0, TalrolioApp.AppConfig.Forms.PageSize, this.OnDataRetrieved);
 
                     case FormsViewModel.FormFilter.Past:
                         return this.TalrolioApp.FormsFetchAsync(requestToken,
                             this.Faction.faction_id, false, false,
-                            new[] { Talrolio.SDK.Models.FormExecutionType.Once, Talrolio.SDK.Models.FormExecutionType.Recurring }, true, force, skip: 0, TalrolioApp.AppConfig.Forms.PageSize, this.OnDataRetrieved);
+                            new[] { Talrolio.SDK.Models.FormExecutionType.Report, Talrolio.SDK.Models.FormExecutionType.Recurring }, true, force, skip: 0, TalrolioApp.AppConfig.Forms.PageSize, this.OnDataRetrieved);
                 }
             });
         }
@@ -115,12 +115,12 @@ namespace Talrolio.Native
                     case FormsViewModel.FormFilter.Current:
                         return this.TalrolioApp.FormsFetchAsync(requestToken,
                             this.Faction.faction_id, false, true,
-                            new[] { Talrolio.SDK.Models.FormExecutionType.Current }, false, false, skip: skip, take: this.TalrolioApp.AppConfig.Forms.PageSize, this.OnMoreDataRetrieved);
+                            new[] { Talrolio.SDK.Models.FormExecutionType.Live }, false, false, skip: skip, take: this.TalrolioApp.AppConfig.Forms.PageSize, this.OnMoreDataRetrieved);
 
                     case FormsViewModel.FormFilter.Past:
                         return this.TalrolioApp.FormsFetchAsync(requestToken,
                             this.Faction.faction_id, false, false,
-                            new[] { Talrolio.SDK.Models.FormExecutionType.Once, Talrolio.SDK.Models.FormExecutionType.Recurring }, false, false, skip: skip, take: this.TalrolioApp.AppConfig.Forms.PageSize, this.OnMoreDataRetrieved);
+                            new[] { Talrolio.SDK.Models.FormExecutionType.Report, Talrolio.SDK.Models.FormExecutionType.Recurring }, false, false, skip: skip, take: this.TalrolioApp.AppConfig.Forms.PageSize, this.OnMoreDataRetrieved);
                 }
             });
         }

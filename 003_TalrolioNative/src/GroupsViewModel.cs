@@ -8,6 +8,7 @@ namespace Talrolio.Native
 	using Talrolio.SDK;
 	using Talrolio.SDK.Models;
 	using Talrolio.SDK.Models.Requests;
+	using Talrolio.SDK.Models.Responses;
 
 	using Newtonsoft.Json;
 
@@ -54,37 +55,37 @@ namespace Talrolio.Native
 		}
 		#region "ViewModel State"
 		#region "UI Text Properties"
-		public string Text_RequestSuccess { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_SUCCESS_REQUEST, "Request to join has been submitted."); } }
+		public string Text_RequestSuccess { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_SUCCESS_REQUEST, "Request to join has been submitted."); } }
 		/// <summary>
 		/// The placeholder is filled with the faction's own singular name for a group, so the
 		/// wording follows the community's naming.
 		/// </summary>
-		public string Text_JoinSuccess { get { string str = TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_SUCCESS_JOIN, "You have joined the {0}!"); return string.Format(str, Faction.naming.group); } }
-		public string Text_LeaveSuccess { get { string str = TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_SUCCESS_LEAVE, "You have left the {0}!"); return string.Format(str, Faction.naming.group); } }
-		public string Text_ConfirmLeave { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_CONFIRM_LEAVE, "Are you sure you want to leave '{0}'?"); } }
+		public string Text_JoinSuccess { get { string str = TalrolioApp.GetLocalizedText(I18NToken.GROUPS_SUCCESS_JOIN, "You have joined the {0}!"); return string.Format(str, Faction.naming.group); } }
+		public string Text_LeaveSuccess { get { string str = TalrolioApp.GetLocalizedText(I18NToken.GROUPS_SUCCESS_LEAVE, "You have left the {0}!"); return string.Format(str, Faction.naming.group); } }
+		public string Text_ConfirmLeave { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_CONFIRM_LEAVE, "Are you sure you want to leave '{0}'?"); } }
 
 		// For Media Selection
-		public string Text_MustSelectTarget { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.MEDIA_VALIDATE_TARGET, "You must select a target"); } }
-		public string Text_UnableToLoadGroups { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_UNABLE_TO_LOAD, "Unable to load groups. Please refresh and try again."); } }
+		public string Text_MustSelectTarget { get { return TalrolioApp.GetLocalizedText(I18NToken.MEDIA_VALIDATE_TARGET, "You must select a target"); } }
+		public string Text_UnableToLoadGroups { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_UNABLE_TO_LOAD, "Unable to load groups. Please refresh and try again."); } }
 
 		// For Media Upload
-		public string Text_AddPhoto { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.ADD_PHOTO, "add photo"); } }
-		public string Text_AddVideo { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.ADD_VIDEO, "add video"); } }
-		public string Text_AddText { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.ADD_TEXT, "add text"); } }
+		public string Text_AddPhoto { get { return TalrolioApp.GetLocalizedText(I18NToken.ADD_PHOTO, "add photo"); } }
+		public string Text_AddVideo { get { return TalrolioApp.GetLocalizedText(I18NToken.ADD_VIDEO, "add video"); } }
+		public string Text_AddText { get { return TalrolioApp.GetLocalizedText(I18NToken.ADD_TEXT, "add text"); } }
 
 		// For Filter Dialog
-		public string Text_ShowRecent { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_SHOW_RECENT, "Show Recent Activity"); } }
-		public string Text_ShowMyGroups { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_SHOW_MY_GROUPS, "Show My Groups"); } }
-		public string Text_ShowAllGroups { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_SHOW_ALL_GROUPS, "Show Available Groups"); } }
+		public string Text_ShowRecent { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_SHOW_RECENT, "Show Recent Activity"); } }
+		public string Text_ShowMyGroups { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_SHOW_MY_GROUPS, "Show My Groups"); } }
+		public string Text_ShowAllGroups { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_SHOW_ALL_GROUPS, "Show Available Groups"); } }
 
 		public string Text_Title { get { return Faction.naming.groups.ToUpper(); } }
-		public string Text_NoCurrentGroups { get { string str = TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_RAFT_CURRENT, "It looks like you aren't in any {0}. Check out the available groups."); return string.Format(str, Faction.naming.groups); } }
-		public string Text_NoAvailableGroups { get { string str = TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_RAFT_AVAILABLE, "It looks like there aren't any available {0} to join."); return string.Format(str, Faction.naming.groups); } }
+		public string Text_NoCurrentGroups { get { string str = TalrolioApp.GetLocalizedText(I18NToken.GROUPS_RAFT_CURRENT, "It looks like you aren't in any {0}. Check out the available groups."); return string.Format(str, Faction.naming.groups); } }
+		public string Text_NoAvailableGroups { get { string str = TalrolioApp.GetLocalizedText(I18NToken.GROUPS_RAFT_AVAILABLE, "It looks like there aren't any available {0} to join."); return string.Format(str, Faction.naming.groups); } }
 		/// <summary>
 		/// The format has no placeholder by default, so the extra argument is ignored unless a
 		/// localized string adds one.
 		/// </summary>
-		public string Text_NoActivity { get { string str = TalrolioApp.GetLocalizedText(Language.I18NToken.GROUPS_RAFT_ACTIVITY, "It looks like you don't have any activity."); return string.Format(str, Faction.naming.groups); } }
+		public string Text_NoActivity { get { string str = TalrolioApp.GetLocalizedText(I18NToken.GROUPS_RAFT_ACTIVITY, "It looks like you don't have any activity."); return string.Format(str, Faction.naming.groups); } }
 
 		public int ImageUploadSize_Width { get { return TalrolioApp.AppConfig.ImageUploadSize_Width; } }
 		public int ImageUploadSize_Height { get { return TalrolioApp.AppConfig.ImageUploadSize_Height; } }

@@ -373,7 +373,7 @@ namespace Talrolio.Native
                     // from this method.
                     try
                     {
-                        if ( this.Occasion.kind == OccasionKind.Occasion )
+                        if ( this.Occasion.kind == OccasionKind.Event )
                         {
                             // With Occasion kind and no response, nothing is sent.
                             if (this.Occasion.occasion_response != null)
@@ -423,9 +423,9 @@ namespace Talrolio.Native
                     {
                         switch ( section.kind )
                         {
-                            case OccasionSectionKind.Header:
+                            case OccasionSectionKind.header:
                             case OccasionSectionKind.Section:
-                            case OccasionSectionKind.Text:
+                            case OccasionSectionKind.text:
                             {
                                 if ( section.is_markdown == false )
                                 {

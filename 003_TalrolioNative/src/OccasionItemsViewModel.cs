@@ -1,9 +1,7 @@
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Java.IO;
-using MediaPlatform;
 using Newtonsoft.Json;
 using Plugin.InAppBilling;
 using Plugin.Media;

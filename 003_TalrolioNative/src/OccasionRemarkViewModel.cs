@@ -8,9 +8,7 @@ using Talrolio.SDK.Models;
 
 using Newtonsoft.Json;
 
-using Suzy.SDK.Public;
 
-using static Android.Icu.Text.CaseMap;
 
 
 namespace Talrolio.Native

@@ -15,22 +15,22 @@ namespace Talrolio.Native {
 
         public string Text_CopiedToClipboard {
             get {
-                return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__010, "Copied to clipboard!");
+                return TalrolioApp.GetLocalizedText(I18NToken.Syncs__010, "Copied to clipboard!");
             }
         }
 
         public string Text_Title {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__009, "Calendar Sync"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__009, "Calendar Sync"); }
         }
 
-        public string Text_AddToCalendar { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__016, "Add to Calendar"); } }
-        public string Text_CopyToClipboard { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__017, "Copy to Clipboard"); } }
-        public string Text_Bullet0 { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__018, "You can synchronize all calendar items directly to your own calendar."); } }
-        public string Text_Bullet1 { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__019, "These items will automatically synchronize periodically, but the app has NO CONTROL on when your calendar app performs its synchronization."); } }
-        public string Text_Bullet1Android { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__020, "Android does not natively support calendar subscriptions. However, the following is your PERSONAL link to add to an app that supports it."); } }
-        public string Text_Bullet2 { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__021, "For time sensitive verification, rely on the app for guaranteed up-to-date information."); } }
-        public string Text_Bullet3 { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__022, "Use the app to RSVP and engage; the calendar sync is for reference."); } }
-        public string Text_HelpButton { get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Syncs__023, "View Detailed Instructions"); } }
+        public string Text_AddToCalendar { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__016, "Add to Calendar"); } }
+        public string Text_CopyToClipboard { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__017, "Copy to Clipboard"); } }
+        public string Text_Bullet0 { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__018, "You can synchronize all calendar items directly to your own calendar."); } }
+        public string Text_Bullet1 { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__019, "These items will automatically synchronize periodically, but the app has NO CONTROL on when your calendar app performs its synchronization."); } }
+        public string Text_Bullet1Android { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__020, "Android does not natively support calendar subscriptions. However, the following is your PERSONAL link to add to an app that supports it."); } }
+        public string Text_Bullet2 { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__021, "For time sensitive verification, rely on the app for guaranteed up-to-date information."); } }
+        public string Text_Bullet3 { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__022, "Use the app to RSVP and engage; the calendar sync is for reference."); } }
+        public string Text_HelpButton { get { return TalrolioApp.GetLocalizedText(I18NToken.Syncs__023, "View Detailed Instructions"); } }
 
         public FactionPublic Faction { get; set; }
         public ItemResult<FactionAccount> FactionAccout { get; set; }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using I18NPortable;
 
 using Talrolio.Native.Caching;
 using Talrolio.SDK;

@@ -5,7 +5,6 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Shared.Models.Responses;
-using SignRequestParamaters = Talrolio.SDK.Models.Requests.SignaturesRequestInput.SignRequestParamaters;
 
 namespace Talrolio.Native
 {
@@ -123,7 +122,7 @@ namespace Talrolio.Native
                 // freshly fetched result.
                 foreach (DocumentSigner signer in Data.seat_package_item.signers)
                 {
-                    if (signer.status == SignStatus.COMPLETE)
+                    if (signer.status == SignStatus.Signed)
                     {
                         partialCount++;
                     }
@@ -156,7 +155,7 @@ namespace Talrolio.Native
 
                     // Only one banner shows, with priority complete, then missing signer, then
                     // partial.
-                    if (data.item.seat_package_item.status == SignStatus.COMPLETE)
+                    if (data.item.seat_package_item.status == SignStatus.Signed)
                     {
                         //All are signed
                         listsList.Add(new UIPackageListItem()

@@ -5,7 +5,6 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Shared.Models.Responses;
-using SignRequestParamaters = Talrolio.SDK.Models.Requests.SignaturesRequestInput.SignRequestParamaters;
 
 namespace Talrolio.Native
 {
@@ -87,7 +86,7 @@ namespace Talrolio.Native
                     {
                         // An ignored item counts as done even if its status is not COMPLETE, so it
                         // lands in the completed section.
-                        if (packageItem.status == SignStatus.COMPLETE || packageItem.ignored_utc != null)
+                        if (packageItem.status == SignStatus.Signed || packageItem.ignored_utc != null)
                         {
                             complete.Add(packageItem);
                         }

@@ -23,90 +23,90 @@ namespace Talrolio.Native {
 
         }
         public String Text_PreparingPhoto {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Common__001, "Preparing photo.."); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Common__001, "Preparing photo.."); }
         }
 
         public String Text_DisplayName {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__001, "Display Name"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__001, "Display Name"); }
         }
         public String Text_FullName {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__002, "Full Name"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__002, "Full Name"); }
         }
         public String Text_DisplayName_Help {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__003, "People in the community see this"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__003, "People in the community see this"); }
         }
         public String Text_FullName_Help {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__004, "Only staff sees this"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__004, "Only staff sees this"); }
         }
         public String Text_ErrorLoadingImage {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__005, "Error loading image, please try again."); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__005, "Error loading image, please try again."); }
         }
         public String Text_UploadFailed {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__006, "Unable to upload image, the rest of your profile will continue to be saved"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__006, "Unable to upload image, the rest of your profile will continue to be saved"); }
         }
         public String Text_ResetPasswordHere {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Login__053, "Reset Password Here"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Login__053, "Reset Password Here"); }
         }
         public String Text_RecoverPassword {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Login__009, "Recover Password").ToUpper(); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Login__009, "Recover Password").ToUpper(); }
         }
         public String Text_TakeNewPhoto {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__008, "Take a Photo"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__008, "Take a Photo"); }
         }
         public String Text_ChooseExistingPhoto {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__009, "Choose a Photo"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__009, "Choose a Photo"); }
         }
         public String Text_Uploading {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__010, "Uploading Photo"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__010, "Uploading Photo"); }
         }
         public String Text_UpdateSuccess {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__011, "Profile updated successfully."); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__011, "Profile updated successfully."); }
         }
         public String Text_NameWatermark {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Shim__049, "Your Real Name"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Shim__049, "Your Real Name"); }
         }
         public String Text_Title {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__012, "Profile").ToUpper(); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__012, "Profile").ToUpper(); }
         }
         public String Text_HandleInUse {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__013, "The alias '{0}' is already taken for '{1}'"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__013, "The alias '{0}' is already taken for '{1}'"); }
         }
         public String Text_InvalidEmail {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Login__022, "Provided email does not appear to be a valid email"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Login__022, "Provided email does not appear to be a valid email"); }
         }
         public String Text_Send {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Common__160, "Send"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Common__160, "Send"); }
         }
         public String Text_MissingEmail {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Login__015, "You must provide your email"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Login__015, "You must provide your email"); }
         }
         public String Text_MissingName {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Login__021, "You must provide your name"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Login__021, "You must provide your name"); }
         }
         public String Text_MissingField {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Login__017, "You must fill out all fields"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Login__017, "You must fill out all fields"); }
         }
         public String Text_UpdateProfile {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__015, "Update Profile"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__015, "Update Profile"); }
         }
         public String Text_UpdateAliass {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__074, "Update Aliases"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__074, "Update Aliases"); }
         }
         public String Text_PushSettings {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__017, "Push Settings"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__017, "Push Settings"); }
         }
         public String Text_YourAliases {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__019, "Account Aliases / User Names"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__019, "Account Aliases / User Names"); }
         }
         public String Text_Language {
-            get { return TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__073, "Language"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.Profile__073, "Language"); }
         }
 
         public String Text_AliasHeader {
             // The localized template holds a {0} slot, which is filled with the localized
             // community name. For example, a name of "Chapter" gives "Update your handle for each
             // Chapter that you are a member of."
-            get { return String.Format(TalrolioApp.GetLocalizedText(Localized_Strings_Android.Profile__081, "Update your handle for each {0} that you are a member of."), TalrolioApp.GetLocalizedTalrolioName()); }
+            get { return String.Format(TalrolioApp.GetLocalizedText(I18NToken.Profile__081, "Update your handle for each {0} that you are a member of."), TalrolioApp.GetLocalizedTalrolioName()); }
         }
         public PrincipalInput principal { get; set; }
         public UploadedFile UploadedFile { get; set; }

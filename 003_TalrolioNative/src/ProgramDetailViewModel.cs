@@ -59,10 +59,10 @@ namespace Talrolio.Native
                 data.items = new List<ProgramSection>(Program.sections);
                 
                 // Add the description
-                data.items.Insert(0, new ProgramSection() { kind = ProgramSectionKind.Body, text = Program.description });
+                data.items.Insert(0, new ProgramSection() { kind = ProgramSectionKind.text, text = Program.description });
                 
                 // Add the title
-                data.items.Insert(0, new ProgramSection() { kind = ProgramSectionKind.Header, text = Program.title });
+                data.items.Insert(0, new ProgramSection() { kind = ProgramSectionKind.header, text = Program.title });
                 
                 // Add the action to assist with the formatting
                 data.items.Add(new ProgramSection() { ui_action = true });

@@ -155,7 +155,7 @@ namespace Talrolio.Native
 								{
 									new MarkdownSection
 									{
-										kind = MarkdownSectionKind.Text,
+										kind = MarkdownSectionKind.text,
 										text = item.text
 									}
 								}
@@ -174,7 +174,7 @@ namespace Talrolio.Native
 										{
 											new MarkdownSection
 											{
-												kind = MarkdownSectionKind.Text,
+												kind = MarkdownSectionKind.text,
 												text = reply.text
 											}
 										}
@@ -235,7 +235,7 @@ namespace Talrolio.Native
 							{
 								new MarkdownSection
 								{
-									kind = MarkdownSectionKind.Text,
+									kind = MarkdownSectionKind.text,
 									text = item.text
 								}
 							}
@@ -254,7 +254,7 @@ namespace Talrolio.Native
 									{
 										new MarkdownSection
 										{
-											kind = MarkdownSectionKind.Text,
+											kind = MarkdownSectionKind.text,
 											text = reply.text
 										}
 									}

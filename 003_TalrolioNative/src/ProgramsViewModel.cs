@@ -483,7 +483,7 @@ namespace Talrolio.Native {
 
                                         // A meta can carry both an admin request and a user
                                         // response, and then it yields two rows.
-                                        if (meta.request_kind != StepMeta.StepMetaRequestKind.None) {
+                                        if (meta.request_kind != StepRequestKind.None) {
                                             // The admin requirement.
                                             meta_copy.ui_token = "admin";
                                             meta_copy.ui_editable = editable;
@@ -502,7 +502,7 @@ namespace Talrolio.Native {
                                             wasAdmin = true;
                                         }
 
-                                        if (meta.response_kind != StepMeta.StepMetaResponseKind.None) {
+                                        if (meta.response_kind != StepResponseKind.None) {
                                             // The input requirement.
                                             if (wasAdmin) {
                                                 // A meta that produced an admin row is deep-copied

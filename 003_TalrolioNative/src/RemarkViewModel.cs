@@ -161,7 +161,7 @@ namespace Talrolio.Native
                                 {
                                     new MarkdownSection()
                                     {
-                                        kind = MarkdownSectionKind.Text,
+                                        kind = MarkdownSectionKind.text,
                                         text = remark.text,
                                     },
                                 };
@@ -227,7 +227,7 @@ namespace Talrolio.Native
                                 {
                                     new MarkdownSection()
                                     {
-                                        kind = MarkdownSectionKind.Text,
+                                        kind = MarkdownSectionKind.text,
                                         text = remark.text,
                                     },
                                 };

@@ -88,7 +88,7 @@ namespace Talrolio.Native
             var sortOrder = new List<UIContentType>();
 
             if (Faction.config.expanded_view)
-                sortOrder.Add(UIContentType.Home);
+                sortOrder.Add(UIContentType.Social);
 
             sortOrder.AddRange(Faction.config.engage_tabs);
             sortOrder.AddRange(Faction.config.staff_tabs);
@@ -106,14 +106,14 @@ namespace Talrolio.Native
                         SearchCategories.Add(new ViewFilter { mode = ViewMode.Bulletins, text = Faction.naming.bulletins });
                         SearchCategories.Add(new ViewFilter { mode = ViewMode.Remarks, text = TalrolioApp.GetLocalizedText(I18NToken.TextRemarks, "Remarks") });
                         break;
-                    case UIContentType.Home:
+                    case UIContentType.Social:
                         SearchCategories.Add(new ViewFilter { mode = ViewMode.FeedItems, text = feedText });
                         SearchCategories.Add(new ViewFilter { mode = ViewMode.Comments, text = TalrolioApp.GetLocalizedText(I18NToken.TextComments, "Comments") });
                         break;
                     case UIContentType.Occasions:
                         SearchCategories.Add(new ViewFilter { mode = ViewMode.Occasions, text = Faction.naming.occasions });
                         break;
-                    case UIContentType.Messages:
+                    case UIContentType.Conversations:
                         SearchCategories.Add(new ViewFilter { mode = ViewMode.Messages, text = Faction.naming.conversations });
                         break;
                     case UIContentType.Programs:

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 
-using Suzy.SDK.Public;
 
 namespace Talrolio.Native
 {
@@ -35,9 +34,9 @@ namespace Talrolio.Native
             Paging = new PagingInfo(0, PageSize);
             Bulletins = new ListResult<Bulletin>();
 
-            // Relies on the order of UIContentType: the distance from ProposalsSummaryStack
+            // Relies on the order of UIContentType: the distance from Stack_1
             // becomes the stack number sent to the server.
-            Stack = contentType - UIContentType.ProposalsSummaryStack;
+            Stack = contentType - UIContentType.Stack_1;
         }
 
         public string Text_NoData => TalrolioApp.GetLocalizedText(I18NToken.NoDataYet, "It looks like there are no posts for this area.");
@@ -144,7 +143,7 @@ namespace Talrolio.Native
                         var no_data = new ListResult<BulletinSection>();
                         no_data.paging = new PagingInfo(0, PageSize);
                         no_data.items = new List<BulletinSection>();
-                        no_data.items.Add(new BulletinSection() { kind=BulletinSectionKind.Text, text=Text_NoData });
+                        no_data.items.Add(new BulletinSection() { kind=BulletinSectionKind.text, text=Text_NoData });
 
                         // Calls base.OnDataRetrieved with the extra flag, unlike the normal path,
                         // so the placeholder row is bound as an empty result.
@@ -181,13 +180,13 @@ namespace Talrolio.Native
                         // final order is title, then summary, then sections.
                         system_data.items.Insert(0, new BulletinSection()
                         {
-                            kind = BulletinSectionKind.Text,
+                            kind = BulletinSectionKind.text,
                             text = bdata.summary
                         });
 
                         system_data.items.Insert(0, new BulletinSection()
                         {
-                            kind = BulletinSectionKind.Heading,
+                            kind = BulletinSectionKind.header,
                             text = bdata.title
                         });
 
@@ -201,7 +200,7 @@ namespace Talrolio.Native
                                 // the title.
                                 system_data.items.Insert(0, new BulletinSection()
                                 {
-                                    kind = BulletinSectionKind.Text,
+                                    kind = BulletinSectionKind.text,
                                     ui_tag= "paging",
                                     text = bdata.title
                                 });
@@ -209,7 +208,7 @@ namespace Talrolio.Native
 
                             system_data.items.Add(new BulletinSection()
                             {
-                                kind = BulletinSectionKind.Text,
+                                kind = BulletinSectionKind.text,
                                 ui_tag="paging",
                                 text = bdata.title
                             });
@@ -234,7 +233,7 @@ namespace Talrolio.Native
                     {
                         foreach (var item in data)
                         {
-                            if (item.kind == BulletinSectionKind.Text)
+                            if (item.kind == BulletinSectionKind.text)
                             {
                                 // Removes carriage returns and folds one blank line into a single
                                 // line break. A run of four newlines becomes two, not one.

@@ -13,7 +13,7 @@ using Talrolio.SDK.Models.Requests;
 
 namespace Talrolio.Native
 {
-    public class TalrolioViewModel : BaseDataListViewModel<FeedItem, ITalrolioView>
+    public partial class TalrolioViewModel : BaseDataListViewModel<FeedItem, ITalrolioView>
     {
         /// <summary>
         /// Values start at 1, so a zero value never matches a mode.
@@ -523,12 +523,12 @@ namespace Talrolio.Native
             {
                 switch (contentType)
                 {
-                    case UIContentType.StaffDirectory:
+                    case UIContentType.Directory:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusGreen,
-                            Content = UIContentType.StaffDirectory,
+                            Content = UIContentType.Directory,
                             Text = Text_TabFooterStaff_Directory,
                             Icon = string.IsNullOrEmpty(config.menu_staff_icon) ? Icons.StaffDirectory : config.menu_staff_icon
                         };
@@ -550,7 +550,7 @@ namespace Talrolio.Native
                             Text = Text_TabFooter_Groups,
                             Icon = string.IsNullOrEmpty(config.menu_groups_icon) ? Icons.Groups : config.menu_groups_icon
                         };
-                    case UIContentType.EngageDocument:
+                    case UIContentType.Documents:
                         // Only an explicit true enables the documents tab. Null and false both
                         // produce no tab.
                         if (Faction.document_enabled == true)
@@ -559,96 +559,96 @@ namespace Talrolio.Native
                             {
                                 Position = (TabPosition)currentIndex,
                                 Color = CoreAssumptions.COLOR_FocusPurple,
-                                Content = UIContentType.EngageDocument,
+                                Content = UIContentType.Documents,
                                 Text = Text_TabFooter_Docs,
                                 Icon = string.IsNullOrEmpty(config.menu_docs_icon) ? Icons.Docs : config.menu_docs_icon
                             };
                         }
                         break;
-                    case UIContentType.EngageBulletinBoard:
+                    case UIContentType.Bulletins:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusTeal,
-                            Content = UIContentType.EngageBulletinBoard,
+                            Content = UIContentType.Bulletins,
                             Text = Text_TabFooter_Bulletins,
                             Icon = string.IsNullOrEmpty(config.menu_bulletins_icon) ? Icons.Bulletins : config.menu_bulletins_icon
                         };
-                    case UIContentType.EngageForum:
+                    case UIContentType.Conversations:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusRed,
-                            Content = UIContentType.EngageForum,
+                            Content = UIContentType.Conversations,
                             Text = Text_TabFooter_Convos,
                             Icon = string.IsNullOrEmpty(config.menu_convos_icon) ? Icons.Convos : config.menu_convos_icon
                         };
-                    case UIContentType.EngageOccasions:
+                    case UIContentType.Occasions:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusGreen,
-                            Content = UIContentType.EngageOccasions,
+                            Content = UIContentType.Occasions,
                             Text = Text_TabFooter_Occasions,
                             Icon = string.IsNullOrEmpty(config.menu_occasions_icon) ? Icons.Occasions : config.menu_occasions_icon
                         };
-                    case UIContentType.EngageRewards:
+                    case UIContentType.Rewards:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusGreen,
-                            Content = UIContentType.EngageRewards,
+                            Content = UIContentType.Rewards,
                             Text = Text_TabFooter_Rewards,
                             Icon = string.IsNullOrEmpty(config.menu_rewards_icon) ? Icons.Rewards : config.menu_rewards_icon
                         };
-                    case UIContentType.EngageLearnings:
+                    case UIContentType.Programs:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusOrange,
-                            Content = UIContentType.EngageLearnings,
+                            Content = UIContentType.Programs,
                             Text = Text_TabFooter_Programs,
                             Icon = string.IsNullOrEmpty(config.menu_programs_icon) ? Icons.Programs : config.menu_programs_icon
                         };
-                    case UIContentType.EngageForm:
+                    case UIContentType.Forms:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusPink,
-                            Content = UIContentType.EngageForm,
+                            Content = UIContentType.Forms,
                             Text = Text_TabFooter_Forms,
                             Icon = string.IsNullOrEmpty(config.menu_forms_icon) ? Icons.Forms : config.menu_forms_icon
                         };
-                    case UIContentType.EngageForumChat:
+                    case UIContentType.Forum:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusPink,
-                            Content = UIContentType.EngageForumChat,
+                            Content = UIContentType.Forum,
                             Text = Text_TabFooter_Forum,
                             Icon = string.IsNullOrEmpty(config.menu_forum_icon) ? Icons.Forums : config.menu_forum_icon
                         };
-                    case UIContentType.EngageSocial:
+                    case UIContentType.Social:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusTeal,
-                            Content = UIContentType.EngageSocial,
+                            Content = UIContentType.Social,
                             Text = Text_TabFooter_Social,
                             Icon = string.IsNullOrEmpty(config.menu_social_icon) ? Icons.Social : config.menu_social_icon
                         };
                     // The More tab always uses the built-in icon and label and cannot be
                     // overridden by settings.
-                    case UIContentType.EngageMore:
+                    case UIContentType.More:
                         return new TabConfig
                         {
                             Position = (TabPosition)currentIndex,
                             Color = CoreAssumptions.COLOR_FocusTeal,
-                            Content = UIContentType.EngageMore,
+                            Content = UIContentType.More,
                             Text = Text_TabFooter_More,
                             Icon = Icons.More
                         };
-                    case UIContentType.StackCustom1:
+                    case UIContentType.Stack_1:
                         // StackCustomN reads stacks[N-1]. The count check keeps the index in
                         // range; for example, StackCustom3 needs at least three stacks.
                         if (config.stacks.Count > 0)
@@ -663,7 +663,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackCustom2:
+                    case UIContentType.Stack_2:
                         if (config.stacks.Count > 1)
                         {
                             return new TabConfig
@@ -676,7 +676,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackCustom3:
+                    case UIContentType.Stack_3:
                         if (config.stacks.Count > 2)
                         {
                             return new TabConfig
@@ -689,7 +689,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackCustom4:
+                    case UIContentType.Stack_4:
                         if (config.stacks.Count > 3)
                         {
                             return new TabConfig
@@ -702,7 +702,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackCustom5:
+                    case UIContentType.Stack_5:
                         if (config.stacks.Count > 4)
                         {
                             return new TabConfig
@@ -715,7 +715,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackCustom6:
+                    case UIContentType.Stack_6:
                         if (config.stacks.Count > 5)
                         {
                             return new TabConfig
@@ -728,7 +728,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackGroup1:
+                    case UIContentType.Group_1:
                         if (config.groups.Count > 0)
                         {
                             // A stack group with a null or empty groups array gets no tab, even
@@ -746,7 +746,7 @@ namespace Talrolio.Native
                             }
                         }
                         break;
-                    case UIContentType.StackGroup2:
+                    case UIContentType.Group_2:
                         if (config.groups.Count > 1)
                         {
                             if (config.groups[1].groups != null && config.groups[1].groups.Length > 0)
@@ -762,7 +762,7 @@ namespace Talrolio.Native
                             }
                         }
                         break;
-                    case UIContentType.StackGroup3:
+                    case UIContentType.Group_3:
                         if (config.groups.Count > 2)
                         {
                             if (config.groups[2].groups != null && config.groups[2].groups.Length > 0)
@@ -779,7 +779,7 @@ namespace Talrolio.Native
                         }
                         break;
                     // StackForumGroupN reads forumgroups[N-1] and needs at least N entries.
-                    case UIContentType.StackForumGroup1:
+                    case UIContentType.ForumGroup_1:
                         if (config.forumgroups.Count > 0)
                         {
                             return new TabConfig
@@ -792,7 +792,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackForumGroup2:
+                    case UIContentType.ForumGroup_2:
                         if (config.forumgroups.Count > 1)
                         {
                             return new TabConfig
@@ -805,7 +805,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackForumGroup3:
+                    case UIContentType.ForumGroup_3:
                         if (config.forumgroups.Count > 2)
                         {
                             return new TabConfig
@@ -818,7 +818,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackForumGroup4:
+                    case UIContentType.ForumGroup_4:
                         if (config.forumgroups.Count > 3)
                         {
                             return new TabConfig
@@ -831,7 +831,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackForumGroup5:
+                    case UIContentType.ForumGroup_5:
                         if (config.forumgroups.Count > 4)
                         {
                             return new TabConfig
@@ -844,7 +844,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackForumGroup6:
+                    case UIContentType.ForumGroup_6:
                         if (config.forumgroups.Count > 5)
                         {
                             return new TabConfig
@@ -858,7 +858,7 @@ namespace Talrolio.Native
                         }
                         break;
                     // StackTopicN reads topics[N-1] and needs at least N entries.
-                    case UIContentType.StackTopic1:
+                    case UIContentType.Topic_1:
                         if (config.topics.Count > 0)
                         {
                             return new TabConfig
@@ -871,7 +871,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackTopic2:
+                    case UIContentType.Topic_2:
                         if (config.topics.Count > 1)
                         {
                             return new TabConfig
@@ -884,7 +884,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackTopic3:
+                    case UIContentType.Topic_3:
                         if (config.topics.Count > 2)
                         {
                             return new TabConfig
@@ -897,7 +897,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackTopic4:
+                    case UIContentType.Topic_4:
                         if (config.topics.Count > 3)
                         {
                             return new TabConfig
@@ -910,7 +910,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackTopic5:
+                    case UIContentType.Topic_5:
                         if (config.topics.Count > 4)
                         {
                             return new TabConfig
@@ -923,7 +923,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackTopic6:
+                    case UIContentType.Topic_6:
                         if (config.topics.Count > 5)
                         {
                             return new TabConfig
@@ -937,7 +937,7 @@ namespace Talrolio.Native
                         }
                         break;
                     // StackEntityN reads entities[N-1] and needs at least N entries.
-                    case UIContentType.StackEntity1:
+                    case UIContentType.Entity_1:
                         if (config.entities.Count > 0)
                         {
                             return new TabConfig
@@ -950,7 +950,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackEntity2:
+                    case UIContentType.Entity_2:
                         if (config.entities.Count > 1)
                         {
                             return new TabConfig
@@ -963,7 +963,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackEntity3:
+                    case UIContentType.Entity_3:
                         if (config.entities.Count > 2)
                         {
                             return new TabConfig
@@ -977,7 +977,7 @@ namespace Talrolio.Native
                         }
                         break;
                     // StackMapN reads mapconfigs[N-1] and needs at least N entries.
-                    case UIContentType.StackMap1:
+                    case UIContentType.Map_1:
                         if (config.mapconfigs.Count > 0)
                         {
                             return new TabConfig
@@ -990,7 +990,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackMap2:
+                    case UIContentType.Map_2:
                         if (config.mapconfigs.Count > 1)
                         {
                             return new TabConfig
@@ -1003,7 +1003,7 @@ namespace Talrolio.Native
                             };
                         }
                         break;
-                    case UIContentType.StackMap3:
+                    case UIContentType.Map_3:
                         if (config.mapconfigs.Count > 2)
                         {
                             return new TabConfig
@@ -1049,24 +1049,24 @@ namespace Talrolio.Native
                         {
                             Faction.config.engage_tabs = new List<UIContentType>
                             {
-                                UIContentType.EngageBulletinBoard,
-                                UIContentType.EngageForum,
-                                UIContentType.EngageOccasions,
-                                UIContentType.EngageLearnings,
-                                UIContentType.EngageForm,
-                                UIContentType.EngageDocument
+                                UIContentType.Bulletins,
+                                UIContentType.Conversations,
+                                UIContentType.Occasions,
+                                UIContentType.Programs,
+                                UIContentType.Forms,
+                                UIContentType.Documents
                             };
                         }
                         else
                         {
                             Faction.config.engage_tabs = new List<UIContentType>
                             {
-                                UIContentType.EngageSocial,
-                                UIContentType.EngageBulletinBoard,
-                                UIContentType.EngageForum,
-                                UIContentType.EngageOccasions,
-                                UIContentType.EngageForumChat,
-                                UIContentType.EngageMore
+                                UIContentType.Social,
+                                UIContentType.Bulletins,
+                                UIContentType.Conversations,
+                                UIContentType.Occasions,
+                                UIContentType.Forum,
+                                UIContentType.More
                             };
                         }
                     }
@@ -1081,7 +1081,7 @@ namespace Talrolio.Native
                     {
                         // More is dropped from both lists here. It is added back, only as the
                         // final engage slot, when the lists are rebuilt below.
-                        if (tab == UIContentType.EngageMore)
+                        if (tab == UIContentType.More)
                         {
                             continue;
                         }
@@ -1106,7 +1106,7 @@ namespace Talrolio.Native
                         {
                             Faction.config.staff_tabs = new List<UIContentType>
                             {
-                                UIContentType.StaffDirectory,
+                                UIContentType.Directory,
                                 UIContentType.Notifications,
                                 UIContentType.Groups
                             };
@@ -1115,10 +1115,10 @@ namespace Talrolio.Native
                         {
                             Faction.config.staff_tabs = new List<UIContentType>
                             {
-                                UIContentType.EngageForm,
-                                UIContentType.EngageDocument,
+                                UIContentType.Forms,
+                                UIContentType.Documents,
                                 UIContentType.Groups,
-                                UIContentType.StaffDirectory
+                                UIContentType.Directory
                             };
                         }
                     }
@@ -1131,7 +1131,7 @@ namespace Talrolio.Native
 
                     foreach (var tab in Faction.config.staff_tabs)
                     {
-                        if (tab == UIContentType.EngageMore)
+                        if (tab == UIContentType.More)
                         {
                             continue;
                         }
@@ -1153,7 +1153,7 @@ namespace Talrolio.Native
                         uiContents.RemoveRange(0, Faction.config.engage_tabs.Count);
 
                         // Override the final engage slot for more place holder
-                        Faction.config.engage_tabs.Add(UIContentType.EngageMore);
+                        Faction.config.engage_tabs.Add(UIContentType.More);
 
                         // Proceed with the rest
                         Faction.config.staff_tabs = uiContents.Take(5).ToList();
@@ -1161,8 +1161,8 @@ namespace Talrolio.Native
 
                     // The flag is true whenever More sits in either list. Later, choosing a staff
                     // tab also moves the engage selection.
-                    HasMoreButton = Faction.config.staff_tabs.Contains(UIContentType.EngageMore) ||
-                        Faction.config.engage_tabs.Contains(UIContentType.EngageMore);
+                    HasMoreButton = Faction.config.staff_tabs.Contains(UIContentType.More) ||
+                        Faction.config.engage_tabs.Contains(UIContentType.More);
 
                     // Limits staff to five entries. Without a rebuild, a long list from settings
                     // would otherwise pass through unchanged.

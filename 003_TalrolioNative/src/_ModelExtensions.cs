@@ -35,30 +35,30 @@ namespace Talrolio.Native
                     // when the matching flag is set. Policies not listed here are dropped.
                     switch (term.social_policy)
                     {
-                        case Talrolio.SDK.Models.SocialPolicy.None:
+                        case Talrolio.SDK.Models.SocialPolicy.Prohibited:
                             break;
-                        case Talrolio.SDK.Models.SocialPolicy.All:
+                        case Talrolio.SDK.Models.SocialPolicy.Allowed:
                             list.Add(term);
                             break;
-                        case Talrolio.SDK.Models.SocialPolicy.Text:
+                        case Talrolio.SDK.Models.SocialPolicy.TextOnly:
                             if (for_text)
                             {
                                 list.Add(term);
                             }
                             break;
-                        case Talrolio.SDK.Models.SocialPolicy.Photo:
+                        case Talrolio.SDK.Models.SocialPolicy.PhotoOnly:
                             if (for_photo)
                             {
                                 list.Add(term);
                             }
                             break;
-                        case Talrolio.SDK.Models.SocialPolicy.Video:
+                        case Talrolio.SDK.Models.SocialPolicy.VideoOnly:
                             if (for_video)
                             {
                                 list.Add(term);
                             }
                             break;
-                        case Talrolio.SDK.Models.SocialPolicy.RestrictedGroups:
+                        case Talrolio.SDK.Models.SocialPolicy.GroupsOnly:
                             if (for_groups)
                             {
                                 list.Add(term);
@@ -302,27 +302,27 @@ namespace Talrolio.Native
                 // Scopes not listed keep "{0}", which shows target_name as it is.
                 switch (bulletin.scope)
                 {
-                    case BulletinScope.Student:
+                    case BulletinScope.Principal:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeStudentTitle, "{0}");
                         break;
-                    case BulletinScope.Participant:
+                    case BulletinScope.Occasion:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeParticipantTitle, "{0}");
                         break;
                     case BulletinScope.Project:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeProjectTitle, "{0}");
                         break;
-                    case BulletinScope.OnlyMe:
+                    case BulletinScope.Account:
                         // The fallback text has no {0}, so target_name is not shown for this
                         // scope.
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeOnlyMeTitle, "only me");
                         break;
-                    case BulletinScope.OnlyThem:
+                    case BulletinScope.AdhocAccount:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeOnlyThemTitle, "{0}");
                         break;
-                    case BulletinScope.Everyone:
+                    case BulletinScope.Faction:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeEveryoneTitle, "everyone");
                         break;
-                    case BulletinScope.Cohort:
+                    case BulletinScope.Term:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeCohortTitle, "{0}");
                         break;
                     case BulletinScope.Group:
@@ -349,7 +349,7 @@ namespace Talrolio.Native
                 string fmt = "{0}";
                 switch (feedItem.scope)
                 {
-                    case FeedItemScope.Student:
+                    case FeedItemScope.Principal:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeStudentTitle, "{0}");
                         break;
                     case FeedItemScope.Participant:
@@ -358,13 +358,13 @@ namespace Talrolio.Native
                     case FeedItemScope.Project:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeProjectTitle, "{0}");
                         break;
-                    case FeedItemScope.OnlyMe:
+                    case FeedItemScope.Account:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeOnlyMeTitle, "only me");
                         break;
                     case FeedItemScope.OnlyThem:
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.BulletinScopeOnlyThemTitle, "{0}");
                         break;
-                    case FeedItemScope.Everyone:
+                    case FeedItemScope.Faction:
                         // For feed items, Everyone uses the public title, while Subscriber reuses
                         // the bulletin everyone title. Follower reuses the cohort title.
                         fmt = Container.TalrolioApp.GetLocalizedText(I18NToken.FeedItemScopePublicTitle, "everyone");
@@ -689,7 +689,7 @@ namespace Talrolio.Native
         string str = item.status_name;
         // A completed item always shows its own status_name. Per-signer detail appears only while
         // signing is still in progress.
-        if (item.status != SignStatus.Complete)
+        if (item.status != SignStatus.Signed)
         {
             if (item.signers != null)
             {
@@ -828,7 +828,7 @@ namespace Talrolio.Native
         signed = 0;
         foreach (var item in data.items)
         {
-            if (item.status == SignStatus.Complete)
+            if (item.status == SignStatus.Signed)
             {
                 signed++;
             }
@@ -854,22 +854,22 @@ namespace Talrolio.Native
                     case FormOptionKind.Text:
                         validate = formQuestion.ValidateText(formQuestion.optional, talrolioApp);
                         break;
-                    case FormOptionKind.CheckBox:
+                    case FormOptionKind.MultipleChoice:
                         validate = formQuestion.ValidateCheckBox(formQuestion.optional, talrolioApp);
                         break;
-                    case FormOptionKind.Radio:
+                    case FormOptionKind.SingleChoice:
                         validate = formQuestion.ValidateRadio(formQuestion.optional, talrolioApp);
                         break;
                     case FormOptionKind.Number:
                         validate = formQuestion.ValidateNumber(formQuestion.optional, talrolioApp);
                         break;
-                    case FormOptionKind.DateTime:
+                    case FormOptionKind.Date:
                         validate = formQuestion.ValidateDateTime(formQuestion.optional, talrolioApp);
                         break;
                     case FormOptionKind.Email:
                         validate = formQuestion.ValidateEmail(formQuestion.optional, talrolioApp);
                         break;
-                    case FormOptionKind.Photo:
+                    case FormOptionKind.PhotoUpload:
                         validate = formQuestion.ValidatePhoto(formQuestion.optional, talrolioApp);
                         break;
                     default:
@@ -1050,7 +1050,7 @@ namespace Talrolio.Native
                             validate = talrolioApp.GetLocalizedText(I18NToken.ValidationMessageAnswerNeeded, "You must provide an answer");
                         }
                         break;
-                    case StepResponseKind.Number:
+                    case StepResponseKind.Numeric:
                         if (stepMeta.required && string.IsNullOrWhiteSpace(stepMeta.response_data.response_raw))
                         {
                             validate = talrolioApp.GetLocalizedText(I18NToken.ValidationMessageAnswerNeeded, "You must provide an answer");

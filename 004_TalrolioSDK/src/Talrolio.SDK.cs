@@ -71,6 +71,9 @@ namespace Talrolio.SDK {
         CollectionBundle_4=48,
         CollectionBundle_5=49,
         CollectionBundle_6=50,
+        Programs_Competition=51,
+        Programs_Permalink=52,
+        Empty=53,
     }
 }
 namespace Talrolio.SDK.Models {
@@ -79,7 +82,7 @@ namespace Talrolio.SDK.Models {
     public enum AnnouncementLayout { Informational=0,Important=1,System=2 }
     public enum ApprovalFlow { AutoApprove=0,StaffApproval=1,APIApproval=2 }
     public enum ArrangementStatus { PendingAcceptance=0,Accepting=1,Active=2,Incomplete=3,IncompleteExpired=4,Trialing=5,PastDue=6,Canceled=7,Unpaid=8 }
-    public enum AssetType { Image=0,Video=1,File=2 }
+    public enum AssetType { Image=0,Video=1,File=2,Media=3 }
     public enum AttendingType { Attending=0,Tentative=1,Declined=2 }
     /// <summary>
     /// Recent at -1 sits outside the real entity values, which start at 0.
@@ -91,7 +94,7 @@ namespace Talrolio.SDK.Models {
     /// still builds if it uses it. Value 4 must not be reused.
     /// </summary>
     public enum BulletinScope { Faction=0,Principal=1,Project=2,Term=3,[System.ObsoleteAttribute("Not Used", false)]Member=4,Account=5,Group=6,Occasion=7,AdhocAccount=8,AdhocPrincipal=9,AdhocTerm=10,AdhocGroup=11 }
-    public enum BulletinSectionKind { text=0,bullet_text=1,header=2,image=3,button=4,video=5,bullet_number=6 }
+    public enum BulletinSectionKind { text=0,bullet_text=1,header=2,image=3,button=4,video=5,bullet_number=6,ImageDecorated=7,ImageUrl=8,TextBulletSmall=9,Quote=10,SubHeading=11 }
     public enum BulletinType { Passive=0,Accept=1,Respond=2 }
     public enum ChannelMemberRole { Reader=0,Writer=1,Leader=2 }
     public enum ChannelTargetKind { Principal=0,Account=1,Term=2 }
@@ -105,15 +108,15 @@ namespace Talrolio.SDK.Models {
     /// FeedItemScope numbers differ from BulletinScope for the same names (Faction is 1 here, 0
     /// there). Map between them by name, never by casting the number.
     /// </summary>
-    public enum FeedItemScope { Global=0,Faction=1,Principal=2,Project=3,Term=4,[System.ObsoleteAttribute("Not Used", false)]Member=5,Account=6,Group=7 }
+    public enum FeedItemScope { Global=0,Faction=1,Principal=2,Project=3,Term=4,[System.ObsoleteAttribute("Not Used", false)]Member=5,Account=6,Group=7,Participant=8,OnlyThem=9,Subscriber=10,Follower=11 }
     public enum FeedItemStatus { Allowed=0,ApprovalRequired=1,Removed=2 }
     public enum FeedItemType { Post=0 }
     public enum FieldType { Text=0,Number=1,Date=2,YesNo=3,Email=4,Phone=5,DropDown=6 }
     public enum FormAttachmentType { Principal=0,Member=1,Account=2 }
-    public enum FormExecutionType { Report=0,Live=1,Recurring=2 }
+    public enum FormExecutionType { Report=0,Live=1,Recurring=2,Action=3,Editable=4 }
     public enum FormFlowType { Standard=0,AdHoc=1,OnDemand=2 }
     public enum FormIntent { User=0,Generated=1 }
-    public enum FormOptionKind { Text=0,Date=1,Number=2,SingleChoice=3,MultipleChoice=4,Email=5,PhotoUpload=6 }
+    public enum FormOptionKind { Text=0,Date=1,Number=2,SingleChoice=3,MultipleChoice=4,Email=5,PhotoUpload=6,STRING=7 }
     /// <summary>
     /// Member is 3 here but 4 in BulletinScope and 5 in FeedItemScope. Each scope enum has its own
     /// numbering.
@@ -141,7 +144,7 @@ namespace Talrolio.SDK.Models {
     public enum InteractionMode { Comments=0,Discussion=1,Forum=2 }
     public enum InviteType { Administrator=0,Leader=1,Assistant=2 }
     public enum ManagerType { Owner=0,Administrator=1,Leader=2,Assistant=3 }
-    public enum MarkdownSectionKind { text=0,bullet_text=1,header=2,image=3,block_quote=4,video=5,bullet_number=6,divider=7,code_block=8 }
+    public enum MarkdownSectionKind { text=0,bullet_text=1,header=2,image=3,block_quote=4,video=5,bullet_number=6,divider=7,code_block=8,Markdown=9 }
     public enum MediaTarget { unspecified=0,faction=1,account=2,post=3,form=4,conversation=5 }
     public enum MemberType { Principal=0,Delegate=1,Associate=2 }
     public enum MessagePolicy { ToOrganizer=0,ToTermMember=1,ToFactionMember=2 }
@@ -149,15 +152,15 @@ namespace Talrolio.SDK.Models {
     /// Values run without gaps from 0 to 31. New intents go after EntityFinished, because these
     /// numbers identify intents outside the app.
     /// </summary>
-    public enum NotificationIntent { Generic=0,FormAdded=1,FormChanged=2,SeatPackageAdded=3,BulletinsAdded=4,InstantRemark=5,InstantComment=6,InstantMessage=7,InstantRemarkAddedOwner=8,InstantRemarkAddedParticipating=9,InstantCommentAddedOwner=10,InstantCommentAddedParticipating=11,ProgramsAdded=12,InstantProgramRemark=13,InstantProgramRemarkAddedOwner=14,InstantProgramRemarkAddedParticipating=15,InstantProgramRemarkReply=16,InstantProgramRemarkReplyAddedOwner=17,InstantThreadAddedFollowing=18,InstantEntry=19,InstantEntryAddedFollowing=20,InstantFeedItem=21,InstantOccasionRemark=22,InstantOccasionRemarkAddedParticipating=23,InstantOccasionRemarkReply=24,InstantOccasionRemarkReplyAddedOwner=25,InstantEarning=26,InstantSubscription=27,InstantOccasionRemarkAddedOwner=28,InstantPushTest=29,EntityStarted=30,EntityFinished=31 }
-    public enum OccasionKind { Event=0,Schedule=1 }
+    public enum NotificationIntent { Generic=0,FormAdded=1,FormChanged=2,SeatPackageAdded=3,BulletinsAdded=4,InstantRemark=5,InstantComment=6,InstantMessage=7,InstantRemarkAddedOwner=8,InstantRemarkAddedParticipating=9,InstantCommentAddedOwner=10,InstantCommentAddedParticipating=11,ProgramsAdded=12,InstantProgramRemark=13,InstantProgramRemarkAddedOwner=14,InstantProgramRemarkAddedParticipating=15,InstantProgramRemarkReply=16,InstantProgramRemarkReplyAddedOwner=17,InstantThreadAddedFollowing=18,InstantEntry=19,InstantEntryAddedFollowing=20,InstantFeedItem=21,InstantOccasionRemark=22,InstantOccasionRemarkAddedParticipating=23,InstantOccasionRemarkReply=24,InstantOccasionRemarkReplyAddedOwner=25,InstantEarning=26,InstantSubscription=27,InstantOccasionRemarkAddedOwner=28,InstantPushTest=29,EntityStarted=30,EntityFinished=31,NewConversation=32,NewParticipant=33,NewReply=34,NewReaction=35,NewProgramComment=36,NewProgramReaction=37,NewOccasion=38,NewOccasionComment=39,OpenFormResponseView=40,OpenFormView=41,OpenProgramView=42,OpenThreadView=43,OpenDiscussionView=44,OpenThreadCommentView=45,OpenDiscussionCommentView=46,OpenDiscussionRemarkCommentView=47,OpenFormResponseCommentView=48,OpenFormResponseReviewedView=49,OpenFormResponseUpdatedView=50,OpenProgramResponseReviewedView=51,OpenProgramResponseCommentView=52,OpenProgramResponseUpdatedView=53,OpenProgramAssignmentOccasionResponseUpdatedView=54,OpenProgramAssignmentOccasionResponseReviewedView=55,OpenOccasionResponseCommentView=56,OpenOccasionResponseReviewedView=57,OpenWorkForceOccasionResponseUpdatedView=58,OpenWorkForceOccasionResponseReviewedView=59 }
+    public enum OccasionKind { Event=0,Schedule=1,Link=2,Outing=3,Invitation=4 }
     /// <summary>
     /// Last is 4 and follows Fourth, so a fifth occurrence is expressed only as Last.
     /// </summary>
     public enum OccasionMonthOrdinal { First=0,Second=1,Third=2,Fourth=3,Last=4 }
     public enum OccasionRecurrence { None=0,Daily=1,Weekly=2,MonthlyDate=3,MonthlyDayOfWeek=4 }
     public enum OccasionScope { Faction=0,Project=1,Term=2,Group=3 }
-    public enum OccasionSectionKind { text=0,bullet_text=1,header=2,image=3,button=4,video=5,bullet_number=6 }
+    public enum OccasionSectionKind { text=0,bullet_text=1,header=2,image=3,button=4,video=5,bullet_number=6,Section=7 }
     public enum OccasionStatus { Pending=0,Active=1,Cancelled=2 }
     /// <summary>
     /// The bit values below double each time. A new value must keep that pattern, or combined days
@@ -202,7 +205,7 @@ namespace Talrolio.SDK.Models {
     public enum SocialPolicy { Prohibited=-1,Allowed=0,TextOnly=1,PhotoOnly=2,VideoOnly=3,GroupsOnly=4 }
     public enum StepAccumulation { Count=0,WinLoss=1,WinLossDraw=2 }
     public enum StepRequestKind { None=0,Text=1,NameSuffix=2,NamePrefix=3 }
-    public enum StepResponseKind { None=0,Text=1,Numeric=2,Image=3,Video=4 }
+    public enum StepResponseKind { None=0,Text=1,Numeric=2,Image=3,Video=4,Phone=5,Attestation=6,Cederom=7,VideoChat=8,ChooseOne=9,ChooseMany=10,Date=11,Location=12,Unit=13 }
     public enum SuzyAccountStatus { FillingProfile=0,Enabled=1,Disabled=2 }
     public enum SuzyFeedbackIntent { Unspecified=0,FactSelf=1,FactSomeone=2,FactSomething=3,OpinionSelf=4,OpinionSomeone=5,OpinionSomething=6 }
     public enum SuzyFeedbackQuality { Acceptable=0,Offensive=1,Invasive=2,Inappropriate=3,Other=4,Unsupported=5 }
@@ -211,7 +214,7 @@ namespace Talrolio.SDK.Models {
     public enum TermKind { Standard=0,Staging=1 }
     public enum TermMemberRole { Reader=0,Organizer=1,Owner=2 }
     public enum TopicFlag { Normal=0,Important=1,Notice=2,Warning=3,Success=4 }
-    public enum TopicPermission { Normal=0,ReadOnly=1,Moderator=2 }
+    public enum TopicPermission { Normal=0,ReadOnly=1,Moderator=2,Admin=3 }
     public enum TopicScope { Faction=0,Principal=1,Project=2,Term=3,Program=4,Group=5,Occasion=6 }
     /// <summary>
     /// Values run without gaps from 0 to 33. Append new kinds at the end to keep existing numbers

@@ -173,7 +173,7 @@ namespace AndroidHost
                 foreach (var t in _thread.Toasts) sb.AppendLine("toast: " + t);
                 _thread.Toasts.Clear();
             }
-            foreach (var n in _thread.Notifications) sb.AppendLine("notification: " + n);
+            lock (_thread.Notifications) foreach (var n in _thread.Notifications.Values) sb.AppendLine("notification: " + n);
             return sb.ToString().TrimEnd('\n');
         }
 

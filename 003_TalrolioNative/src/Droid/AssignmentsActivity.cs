@@ -7,7 +7,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid.Core.Controls;
@@ -15,8 +14,8 @@ using Talrolio.Native.Droid.Core;
 using Plugin.CurrentActivity;
 using Android;
 using Android.Content.PM;
-using Android.Accounts;
 using Android.Provider;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -15,6 +15,7 @@ using Android.Widget;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -164,16 +165,16 @@ namespace Talrolio.Native.Droid
 
 				switch (info.kind)
 				{
-					case BulletinSectionKind.Text:
+					case BulletinSectionKind.text:
 						return new CellBulletinTextDetail();
-					case BulletinSectionKind.TextItem:
-					case BulletinSectionKind.UnorderedItem:
+					case BulletinSectionKind.bullet_number:
+					case BulletinSectionKind.bullet_text:
 						return new CellBulletinTextBullet();
-					case BulletinSectionKind.Button:
+					case BulletinSectionKind.button:
 						return new CellBulletinButton();
-					case BulletinSectionKind.Header:
+					case BulletinSectionKind.header:
 						return new CellBulletinHeader();
-					case BulletinSectionKind.Image:
+					case BulletinSectionKind.image:
 					case BulletinSectionKind.ImageUrl:
 						return new CellBulletinImage();
 				}
@@ -190,16 +191,16 @@ namespace Talrolio.Native.Droid
 
 				switch (info.kind)
 				{
-					case BulletinSectionKind.Text:
+					case BulletinSectionKind.text:
 						return typeof(CellBulletinTextDetail);
-					case BulletinSectionKind.TextItem:
-					case BulletinSectionKind.UnorderedItem:
+					case BulletinSectionKind.bullet_number:
+					case BulletinSectionKind.bullet_text:
 						return typeof(CellBulletinTextBullet);
-					case BulletinSectionKind.Button:
+					case BulletinSectionKind.button:
 						return typeof(CellBulletinButton);
-					case BulletinSectionKind.Header:
+					case BulletinSectionKind.header:
 						return typeof(CellBulletinHeader);
-					case BulletinSectionKind.Image:
+					case BulletinSectionKind.image:
 					case BulletinSectionKind.ImageUrl:
 						return typeof(CellBulletinImage);
 				}

@@ -108,7 +108,7 @@ namespace Talrolio.Native.Droid
 
 				// Pending shows "email again"; every other status shows "email for later". The
 				// email label is rebuilt on every bind because the status can change.
-				if (data.seat_package_item.status == SignStatus.Pending)
+				if (data.seat_package_item.status == SignStatus.Sent)
 				{
 					var iconMail = "\uF003";
 					var textMail = $"{iconMail}  {viewModel.Text_EmailAgain}";

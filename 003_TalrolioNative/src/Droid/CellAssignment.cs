@@ -118,7 +118,7 @@ namespace Talrolio.Native.Droid
 					// Once an assignment is completed or skipped, Skip is hidden and the main
 					// button becomes revert or put back, matching the handling in
 					// btnComplete_Click.
-					case CompletionType.Complete:
+					case CompletionType.Completed:
 						szText += String.Format(" - [{0}]", Host.ViewModel.Text_AssignmentCompleted);
 						vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_HeaderGreen.ConvertHexToColor());
 						btnSkip.SetGone(true);
@@ -134,7 +134,7 @@ namespace Talrolio.Native.Droid
 						btnComplete.Text = Host.ViewModel.Text_PutBack;
 						break;
 
-					case CompletionType.None:
+					case CompletionType.Pending:
 						vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
 						btnSkip.SetGone(false);
 						btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
@@ -202,7 +202,7 @@ namespace Talrolio.Native.Droid
 			ExecuteMethod (nameof (DoChangeDate), delegate {
 
 				// Only assignments that are neither completed nor skipped can be rescheduled.
-				if (Data.assignment.assignment_response.completion == CompletionType.None) {
+				if (Data.assignment.assignment_response.completion == CompletionType.Pending) {
 					var year = Data.assignment.target_relative.Value.Date.Year;
 					// DatePickerDialog takes months counted from zero, while .NET counts from one.
 					var month = Data.assignment.target_relative.Value.Date.Month - 1;
@@ -261,7 +261,7 @@ namespace Talrolio.Native.Droid
 
 				switch (Data.assignment.assignment_response.completion) {
 			
-				case CompletionType.Complete:
+				case CompletionType.Completed:
 					Host.DoRevert (this);
 					break;
 
@@ -269,7 +269,7 @@ namespace Talrolio.Native.Droid
 					Host.DoRevert (this);
 					break;
 
-				case CompletionType.None:
+				case CompletionType.Pending:
 					Host.DoComplete (this);
 					break;
 

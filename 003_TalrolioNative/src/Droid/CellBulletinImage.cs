@@ -4,7 +4,6 @@ using Akavache;
 using Android.App;
 using Android.Content;
 using Android.Views;
-using Android.Webkit;
 using Android.Widget;
 using Talrolio.Droid;
 using Talrolio.SDK.Models;
@@ -150,7 +149,7 @@ namespace Talrolio.Native.Droid
                 // Other asset types do nothing when tapped.
                 switch (Data.asset.type)
                 {
-                    case AssetType.Photo:
+                    case AssetType.Image:
                         _activity.StartActivity<MediaDetailActivity, MediaDetailActivity.RouteInfo>(MediaDetailActivity.CreateRouteForPhoto(Data.asset), false, animHorizontal:true);
                         break;
                     case AssetType.Video:

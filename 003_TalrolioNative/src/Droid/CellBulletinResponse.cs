@@ -240,7 +240,7 @@ namespace Talrolio.Native.Droid
 
 					switch (item.engagement) {
 
-					case BulletinType.OnlyResponse: 
+					case BulletinType.Accept: 
 
 						vwResponse.SetGone (true);
 
@@ -256,7 +256,7 @@ namespace Talrolio.Native.Droid
 
 						break;
 
-					case BulletinType.Response:
+					case BulletinType.Respond:
 
 						vwResponse.SetGone (false);
 
@@ -400,13 +400,13 @@ namespace Talrolio.Native.Droid
 			ExecuteMethod ("DoMarkViewedForPassives", () =>
 				{
 					switch (Data.engagement) {
-					case BulletinType.Alert:
+					case BulletinType.Passive:
 						DoMarkViewedIfNeeded ();
 						break;
-					case BulletinType.Response:
+					case BulletinType.Respond:
 						DoDismissIfNeeded();
 						break;
-					case BulletinType.OnlyResponse:
+					case BulletinType.Accept:
 						// For OnlyResponse bulletins, the first tap only records a counter in the
 						// bulletin's tags. From the second tap onward it dismisses. The counter
 						// lives on the data item, so it survives cell recycling.
@@ -762,9 +762,9 @@ namespace Talrolio.Native.Droid
 								// into the event itself as Maybe and Decline.
 								if (rate.HasValue && request.cta_occasion_id.HasValue) {
 									if (rate.Value == 0) {
-										await UpdateOccasionResponse (request.cta_occasion_id.Value, AttendingType.Maybe);
+										await UpdateOccasionResponse (request.cta_occasion_id.Value, AttendingType.Tentative);
 									} else if (rate.Value == -1) {
-										await UpdateOccasionResponse (request.cta_occasion_id.Value, AttendingType.Decline);
+										await UpdateOccasionResponse (request.cta_occasion_id.Value, AttendingType.Declined);
 									}
 								}
 
@@ -857,7 +857,7 @@ namespace Talrolio.Native.Droid
 				{
 					// A Response bulletin with an event that has already been answered opens the
 					// event directly instead of showing the answer menu again.
-					if (Data.engagement == BulletinType.Response && Data.cta_occasion_id.HasValue) {
+					if (Data.engagement == BulletinType.Respond && Data.cta_occasion_id.HasValue) {
 						if (Data.requires_response == false) {
 							NavigateToOccasion (Data.cta_occasion_id.Value, true);
 							return;
@@ -879,7 +879,7 @@ namespace Talrolio.Native.Droid
 					Android.Text.ISpannable label = null;
 					switch (Data.engagement) {
 
-					case BulletinType.Response: 
+					case BulletinType.Respond: 
 						{
 							popUp = new PopupMenu (Context, btnResponse);
 							popUp.Inflate (Resource.Menu.menu_response);
@@ -951,7 +951,7 @@ namespace Talrolio.Native.Droid
 						}
 						break;
 
-					case BulletinType.OnlyResponse: 
+					case BulletinType.Accept: 
 
 						{
 							// A pending OnlyResponse bulletin is acknowledged by the tap itself.
@@ -989,7 +989,7 @@ namespace Talrolio.Native.Droid
 						}
 						break;
 
-					case BulletinType.Alert:
+					case BulletinType.Passive:
 
 						// An unread Alert is marked read on tap. Once it is read, the tap offers
 						// "Mark Unread" instead.
@@ -1084,7 +1084,7 @@ namespace Talrolio.Native.Droid
 					var icn = "\uf2b7";
 					var lbl = Container.TalrolioApp.GetLocalizedText (I18NToken.BrowseMarkUnread, "Mark Unread");
 					switch (Data.engagement) {
-					case BulletinType.Alert:
+					case BulletinType.Passive:
 						if (Data.bulletin_response != null && Data.bulletin_response.viewed_utc.HasValue) {
 							icn = "\uf2b7";
 							lbl = Container.TalrolioApp.GetLocalizedText (I18NToken.BrowseMarkUnread, "Mark Unread");
@@ -1093,8 +1093,8 @@ namespace Talrolio.Native.Droid
 							lbl = Container.TalrolioApp.GetLocalizedText (I18NToken.BrowseMarkRead, "Mark read");
 						}
 						break;
-					case BulletinType.OnlyResponse:
-					case BulletinType.Response:
+					case BulletinType.Accept:
+					case BulletinType.Respond:
 						if (Data.requires_dismiss) {
 							icn = "\uf003";
 							lbl = Container.TalrolioApp.GetLocalizedText (I18NToken.BrowseMarkRead, "Mark read");
@@ -1177,14 +1177,14 @@ namespace Talrolio.Native.Droid
 					switch (clkItem) {
 					case "read":
 						switch (Data.engagement) {
-						case BulletinType.Alert:
+						case BulletinType.Passive:
 							var viewed = false;
 							if (Data.bulletin_response != null && Data.bulletin_response.viewed_utc.HasValue == true) {
 								viewed = true;
 							} 
 							DoMarkViewed (!viewed);
 							break;
-						case BulletinType.Response:
+						case BulletinType.Respond:
 							// Passing the current requires_dismiss toggles it: a pending item is
 							// dismissed, and an acknowledged one is restored to pending.
 							DoDismiss (Data.requires_dismiss);

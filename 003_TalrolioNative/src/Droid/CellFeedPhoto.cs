@@ -8,16 +8,12 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using BetterPickers.RecurrencePicker;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Java.Util.Concurrent.Atomic;
 using System.Drawing;
 using Android.Graphics;
 using Matrix = Android.Graphics.Matrix;
 using Android.Media;
-using Android.Icu.Util;
-using Android.Telephony;
 using Talrolio.Droid;
 using Uri = Android.Net.Uri;
 
@@ -151,13 +147,13 @@ namespace Talrolio.Native.Droid
 				// hides it.
 				switch (data.status)
 				{
-					case FeedItemStatus.Pending:
+					case FeedItemStatus.ApprovalRequired:
 						{
 							lblModeration.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.ApprovalPending, "Approval Pending");
 							lblModeration.SetHidden(false);
 							break;
 						}
-					case FeedItemStatus.Denied:
+					case FeedItemStatus.Removed:
 						{
 							lblModeration.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.ApprovalDenied, "Approval Denied");
 							lblModeration.SetHidden(false);
@@ -747,11 +743,11 @@ namespace Talrolio.Native.Droid
                             // After a successful call the status is set locally, then the whole
                             // card is bound again so the moderation label matches the new status.
                             // Active falls into the hidden default case.
-                            data.status = FeedItemStatus.Active;
+                            data.status = FeedItemStatus.Allowed;
                         }
                         else
                         {
-                            data.status = FeedItemStatus.Denied;
+                            data.status = FeedItemStatus.Removed;
                         }
                         // The data parameter and Data are the same item here, because
                         // OnApproveMenuClicked passes Data.

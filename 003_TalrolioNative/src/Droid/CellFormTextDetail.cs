@@ -5,12 +5,9 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Java.Lang;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using UniversalImageLoader.Core;
-using Xamarin.IO;
 
 namespace Talrolio.Native.Droid
 {

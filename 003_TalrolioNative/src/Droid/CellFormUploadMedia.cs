@@ -7,8 +7,6 @@ using Android.Views;
 using System.Drawing;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Services.MediaUploader;
-using Xamarin.Essentials;
-using Java.Net;
 
 namespace Talrolio.Native.Droid
 {

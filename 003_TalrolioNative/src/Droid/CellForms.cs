@@ -257,7 +257,7 @@ namespace Talrolio.Native.Droid
 					_dateExtender = _dateExtender.DisposeSafe();
 
 					switch (data.question.config.kind) {
-					case FormOptionKind.DATE:
+					case FormOptionKind.Date:
 						txtInput.InputType = InputTypes.ClassText;
 						if(_editable) {
 							_dateExtender = new DatePopupExtender(owner as FragmentActivity, txtInput, OnDateSelected, OnDateFocus);
@@ -267,10 +267,10 @@ namespace Talrolio.Native.Droid
 					case FormOptionKind.STRING:
 						txtInput.InputType = InputTypes.ClassText | InputTypes.TextVariationLongMessage | InputTypes.TextFlagAutoCorrect | InputTypes.TextFlagMultiLine;
 						break;
-					case FormOptionKind.TEXT:
+					case FormOptionKind.Text:
 						txtInput.InputType = InputTypes.TextVariationEmailAddress;
 						break;
-					case FormOptionKind.NUMERIC:
+					case FormOptionKind.Number:
 						txtInput.InputType = InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
 						break;
 					}
@@ -397,9 +397,9 @@ namespace Talrolio.Native.Droid
 					MarkValid(true, txtInput, lblText);
 				} else {
 					switch (Data.question.config.kind) {
-					case FormOptionKind.TEXT:
+					case FormOptionKind.Text:
 					case FormOptionKind.STRING:
-					case FormOptionKind.NUMERIC:
+					case FormOptionKind.Number:
 						PrepareAndValidateText();
 						break;
 					}
@@ -418,9 +418,9 @@ namespace Talrolio.Native.Droid
 				var text = e.Text.ToString ();
 
 				switch (Data.question.config.kind) {
-				case FormOptionKind.TEXT:
+				case FormOptionKind.Text:
 				case FormOptionKind.STRING:
-				case FormOptionKind.NUMERIC:
+				case FormOptionKind.Number:
 					if (!string.IsNullOrEmpty (text)) {
 						MarkValid (true, txtInput, lblText);
 					} else {
@@ -522,7 +522,7 @@ namespace Talrolio.Native.Droid
 				// For radio questions a newly selected option clears every other selected option
 				// with a different value; the list is only refreshed when something actually
 				// changed.
-				if (option.ui_selected && Data.question.config.kind == FormOptionKind.RADIO) {
+				if (option.ui_selected && Data.question.config.kind == FormOptionKind.SingleChoice) {
 					var changed = false;
 
 					foreach (var item in Data.question.config.options) {
@@ -668,14 +668,14 @@ namespace Talrolio.Native.Droid
 					}
 
 					if (data.ui_selected) {
-						if(_section.question.config.kind == FormOptionKind.CHECK) {
+						if(_section.question.config.kind == FormOptionKind.MultipleChoice) {
 							lblCheck.Text = CHECK_SELECTED;
 						}
 						else {
 							lblCheck.Text = RADIO_SELECTED;
 						}
 					} else {
-						if(_section.question.config.kind == FormOptionKind.CHECK) {
+						if(_section.question.config.kind == FormOptionKind.MultipleChoice) {
 							lblCheck.Text = CHECK_OPEN;
 						}
 						else {
@@ -724,7 +724,7 @@ namespace Talrolio.Native.Droid
 
 					// Radio mode deselects every other option and rebinds the whole list so their
 					// icons update; check mode only needs this row rebound.
-					if (_section.question.config.kind == FormOptionKind.RADIO) {
+					if (_section.question.config.kind == FormOptionKind.SingleChoice) {
 						foreach (var item in _section.question.config.options) {
 							if (item != Data) {
 								item.ui_selected = false;

@@ -2,14 +2,12 @@ using System;
 using Android.Content;
 using System.Drawing;
 using Android.Views;
-using Android.Webkit;
 using AndroidX.RecyclerView.Widget;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Android.Widget;
 using Android.Graphics;
-using Android.Locations;
 
 namespace Talrolio.Native.Droid
 {

@@ -4,7 +4,6 @@ namespace Talrolio.Native.Droid
 	using Android.App;
 	using Android.Content;
 	using Android.Graphics;
-	using Android.Locations;
 	using Android.OS;
 	using Android.Runtime;
 	using Android.Views;
@@ -162,22 +161,22 @@ namespace Talrolio.Native.Droid
 				// shows the previous topic's flag.
 				switch (item.topic.flag)
 				{
-					case TopicFlag.Red:
+					case TopicFlag.Important:
 						this.icnFlag.Text = "\uF11E";
 						this.icnFlag.SetTextColor(CoreAssumptions.COLOR_FlagRed.ConvertHexToColor());
 						this.icnFlag.SetHidden(false);
 						break;
-					case TopicFlag.Blue:
+					case TopicFlag.Notice:
 						this.icnFlag.Text = "\uF024";
 						this.icnFlag.SetTextColor(CoreAssumptions.COLOR_FlagBlue.ConvertHexToColor());
 						this.icnFlag.SetHidden(false);
 						break;
-					case TopicFlag.Yellow:
+					case TopicFlag.Warning:
 						this.icnFlag.Text = "\uF024";
 						this.icnFlag.SetTextColor(CoreAssumptions.COLOR_FlagYellow.ConvertHexToColor());
 						this.icnFlag.SetHidden(false);
 						break;
-					case TopicFlag.Green:
+					case TopicFlag.Success:
 						this.icnFlag.Text = "\uF024";
 						this.icnFlag.SetTextColor(CoreAssumptions.COLOR_FlagGreen.ConvertHexToColor());
 						this.icnFlag.SetHidden(false);

@@ -4,7 +4,6 @@ using Android.App;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using ImageLoader;
 
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
@@ -95,36 +94,36 @@ namespace Talrolio.Native.Droid
 					// An intent not listed here keeps whatever glyph the label last held.
 					switch (item.intent) 
 					{
-						case NotificationIntent.NewBulletin: 
+						case NotificationIntent.BulletinsAdded: 
 							lblAvatar.Text = "\uF0A1";
 							break;
-						case NotificationIntent.NewForm:
+						case NotificationIntent.FormAdded:
 							lblAvatar.Text = "\uF298";
 							break;
-						case NotificationIntent.NewRemark:
+						case NotificationIntent.InstantRemark:
 							lblAvatar.Text = "\uF212";
 							break;
 						case NotificationIntent.NewConversation: 
-						case NotificationIntent.NewMessage: 
+						case NotificationIntent.InstantMessage: 
 						case NotificationIntent.NewParticipant: 
 							lblAvatar.Text = "\uF0E6";
 							break;
-						case NotificationIntent.NewComment:
+						case NotificationIntent.InstantComment:
 						case NotificationIntent.NewReply:
 						case NotificationIntent.NewReaction:
 							lblAvatar.Text = "\uF086";
 							break;
-						case NotificationIntent.NewProgram:
-						case NotificationIntent.NewProgramRemark:
+						case NotificationIntent.ProgramsAdded:
+						case NotificationIntent.InstantProgramRemark:
 						case NotificationIntent.NewProgramComment:
-						case NotificationIntent.NewProgramReply:
+						case NotificationIntent.InstantProgramRemarkReply:
 						case NotificationIntent.NewProgramReaction:
 							lblAvatar.Text = "\uF0E5";
 							break;
 						case NotificationIntent.NewOccasion:
-						case NotificationIntent.NewOccasionRemark:
+						case NotificationIntent.InstantOccasionRemark:
 						case NotificationIntent.NewOccasionComment:
-						case NotificationIntent.NewOccasionReply:
+						case NotificationIntent.InstantOccasionRemarkReply:
 							lblAvatar.Text = "\uF0E5";
 							break;
 					}

@@ -2,7 +2,6 @@ using System;
 
 using Android.Content;
 using Android.Graphics;
-using Android.Opengl;
 using Android.Views;
 using Android.Widget;
 
@@ -101,7 +100,7 @@ namespace Talrolio.Native.Droid
                             {
                                 switch (data.Occasion.occasion_response.response)
                                 {
-                                    case AttendingType.Yes:
+                                    case AttendingType.Attending:
                                         btnResponse.SetBackgroundColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
                                         btnResponse.SetTextColor(Color.White);
                                         btnResponse.Text = "\uF274";
@@ -109,7 +108,7 @@ namespace Talrolio.Native.Droid
                                         lblLocation.SetTextColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
                                         lblLocation.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.OccasionDetail_ui_YOUAREATTENDING, "You are attending.");
                                         break;
-                                    case AttendingType.No:
+                                    case AttendingType.Declined:
                                         btnResponse.SetBackgroundColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
                                         btnResponse.SetTextColor(Color.White);
                                         btnResponse.Text = "\uF272";
@@ -117,7 +116,7 @@ namespace Talrolio.Native.Droid
                                         lblLocation.SetTextColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
                                         lblLocation.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.OccasionDetail_ui_YOUHAVEDECLINED, "You have declined.");
                                         break;
-                                    case AttendingType.Maybe:
+                                    case AttendingType.Tentative:
                                         btnResponse.SetBackgroundColor(CoreAssumptions.COLOR_FocusOrange.ConvertHexToColor());
                                         btnResponse.SetTextColor(Color.White);
                                         btnResponse.Text = "\uF133";

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using BetterPickers.Calendardatepicker;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Java.Lang;
@@ -419,7 +418,7 @@ namespace Talrolio.Native.Droid
                 // it.
                 switch (data.kind)
                 {
-                    case OccasionKind.STANDARD:
+                    case OccasionKind.Event:
 
                         if (data.occasion_response == null)
                         {
@@ -430,11 +429,11 @@ namespace Talrolio.Native.Droid
                         {
                             switch (data.occasion_response.response)
                             {
-                                case AttendingType.YES:
+                                case AttendingType.Attending:
                                     lblResponse.SetTextColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
                                     lblResponse.Text = "\uF274";
                                     break;
-                                case AttendingType.MAYBE:
+                                case AttendingType.Tentative:
                                     lblResponse.SetTextColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
                                     lblResponse.Text = "\uF272";
                                     break;

@@ -1,5 +1,4 @@
 using System;
-using System.Json;
 using System.Drawing;
 using System.Diagnostics;
 using Talrolio;
@@ -21,6 +20,7 @@ using Android.Graphics;
 
 using Newtonsoft.Json;
 using Form = Talrolio.SDK.Models.Form;
+using Activity = Android.App.Activity;
 
 namespace Talrolio.Native.Droid
 {
@@ -158,7 +158,7 @@ namespace Talrolio.Native.Droid
 
 				// Types other than photo and video do nothing on tap.
 				switch (Data.Section.asset.type) {
-				case Talrolio.SDK.Models.AssetType.Photo:
+				case Talrolio.SDK.Models.AssetType.Image:
 					MediaDetailActivity.RouteInfo routePhoto = MediaDetailActivity.CreateRouteForPhoto (Data.Section.asset);
 					_activity.StartActivity<MediaDetailActivity, MediaDetailActivity.RouteInfo> (routePhoto, false, true, Resource.Animation.anim_slide_up, 0);
 					break;

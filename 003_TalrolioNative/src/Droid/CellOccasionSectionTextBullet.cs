@@ -1,4 +1,3 @@
-using System.Json;
 using Talrolio;
 using Talrolio.Droid;
 using Talrolio.SDK;

@@ -22,7 +22,7 @@ namespace Talrolio.Native.Droid
 
 		bool _initialized;
 
-		BaseFragmentActivity _activity;
+		BaseActivity _activity;
 		IFactionView _factionView;
 
 		#endregion
@@ -84,9 +84,9 @@ namespace Talrolio.Native.Droid
 			ExecuteMethod (nameof (BindData), delegate
 			{
 				EnsureInitialized();
-				// The context must be a BaseFragmentActivity and the owner an IFactionView, or the
+				// The context must be a BaseActivity and the owner an IFactionView, or the
 				// navigation methods below fail.
-				_activity = context as BaseFragmentActivity;
+				_activity = context as BaseActivity;
 				_factionView = owner as IFactionView;
 				Data = item;
 				Owner = owner;

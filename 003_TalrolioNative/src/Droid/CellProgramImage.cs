@@ -125,7 +125,7 @@ namespace Talrolio.Native.Droid
 				// do nothing.
 				switch (Data.asset.type) {
 
-				case AssetType.Photo:
+				case AssetType.Image:
 					var photoInfo = MediaDetailActivity.CreateRouteForPhoto(Data.asset);
 					_activity.StartActivity<MediaDetailActivity, MediaDetailActivity.RouteInfo>(photoInfo, false, true, Resource.Animation.abc_popup_enter, 0);
 					break;

@@ -54,7 +54,7 @@ namespace Talrolio.Native.Droid
 					// The trailing newline keeps each item on its own line once they are joined.
 					// The span covers only the text before it.
 					var spannableString = new SpannableString(spannable + "\n");
-					if (data.kind == ProgramSectionKind.NumberedList) {
+					if (data.kind == ProgramSectionKind.bullet_number) {
 						spannableString.SetSpan(new NumberedSpan(30, 30, i + 1), 0, spannable.Length, 0);
 					} else {
 						spannableString.SetSpan(new BulletSpan(15), 0, spannable.Length, 0);

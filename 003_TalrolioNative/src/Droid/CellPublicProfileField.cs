@@ -116,7 +116,7 @@ namespace Talrolio.Native.Droid
 					case FieldType.Text:
 						DoEditText( name );
 						break;
-					case FieldType.Bool:
+					case FieldType.YesNo:
 						DoEditBool( name );
 						break;
 				}
@@ -236,7 +236,7 @@ namespace Talrolio.Native.Droid
 			if ( string.IsNullOrEmpty( value ) )
 				return string.Empty;
 			string error = "";
-			if ( Shared.Utility.IsValidEmail( value, ref error ) )
+			if ( Utility.IsValidEmail( value, ref error ) )
 				return string.Empty;
 			return _activity.ViewModel.Text_InvalidEmail;
 		}

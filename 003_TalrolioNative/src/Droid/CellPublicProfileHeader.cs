@@ -1,5 +1,4 @@
 using System;
-using System.Json;
 using Talrolio;
 using Talrolio.Droid;
 using Talrolio.SDK;

@@ -3,7 +3,6 @@ namespace Talrolio.Native.Droid
 	using Android.App;
 	using Android.Content;
 	using Android.Graphics;
-	using Android.Locations;
 	using Android.OS;
 	using Android.Runtime;
 	using Android.Views;
@@ -12,16 +11,12 @@ namespace Talrolio.Native.Droid
 	using Talrolio.SDK;
 	using Talrolio.SDK.Models;
 	using Android.Provider;
-	using Xamarin.Auth;
 	using Android.Text;
-	using Java.Security;
-	using Java.Security.Spec;
 	using Android.Util;
 	using Newtonsoft.Json;
 	using System.Reactive.Linq;
 	using System.Reactive.Concurrency;
 	using Akavache;
-	using Xamarin.Essentials;
 
 	/// <summary>
 	/// Stands in a remark row but shows the thread's bulletin, handing layout, view and context to

@@ -6,7 +6,6 @@ using Talrolio.Droid;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Xamarin.Essentials;
 
 namespace Talrolio.Native.Droid
 {
@@ -62,8 +61,8 @@ namespace Talrolio.Native.Droid
                 // the remark.
                 lblComment.Click += vwRoot_Click;
                 // Localization
-                lblDelete.Text = Container.TalrolioApp.GetLocalizedText(GeneralText.Delete, "Delete");
-                lblEdit.Text = Container.TalrolioApp.GetLocalizedText(GeneralText.Edit, "Edit");
+                lblDelete.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Delete, "Delete");
+                lblEdit.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Edit, "Edit");
                 // Markdown
                 _bodyOptions = new MarkdownOptions(71)
                 {

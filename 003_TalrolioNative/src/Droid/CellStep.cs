@@ -88,7 +88,7 @@ namespace Talrolio.Native.Droid {
                     case StepResponseKind.Attestation:
                     case StepResponseKind.Cederom:
                         return new CellStepMetaInput();
-                    case StepResponseKind.Selfie:
+                    case StepResponseKind.Image:
                     case StepResponseKind.Video:
                         return new CellStepMetaInput();
                     case StepResponseKind.VideoChat:
@@ -112,7 +112,7 @@ namespace Talrolio.Native.Droid {
                     case StepResponseKind.Attestation:
                     case StepResponseKind.Cederom:
                         return typeof(CellStepMetaInput);
-                    case StepResponseKind.Selfie:
+                    case StepResponseKind.Image:
                     case StepResponseKind.Video:
                         return typeof(CellStepMetaInput);
                     case StepResponseKind.VideoChat:

@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using Android.Runtime;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
@@ -12,6 +13,7 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio;
 using Realms;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -8,11 +8,11 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Webkit;
 using Android.Widget;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.ViewModel;
 using Talrolio.SDK.Models;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

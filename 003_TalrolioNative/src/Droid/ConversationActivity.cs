@@ -23,7 +23,6 @@ using Talrolio.SDK;
 using Android.Graphics.Drawables;
 using Talrolio.Native.Droid.Core;
 using Talrolio.SDK.Models;
-using Android.Opengl;
 using Talrolio.Native.Droid.Core.Controls;
 using Message = Talrolio.SDK.Models.Message;
 

@@ -1,9 +1,7 @@
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Gms.Security;
 using Android.Graphics;
-using Android.Locations;
 using Android.OS;
 using Android.Util;
 using Android.Views;
@@ -11,11 +9,8 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.Core.View;
 using AndroidX.DrawerLayout.Widget;
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
-using FlurryDroid;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Nostra13.Universalimageloading.Core;
 using Plugin.CurrentActivity;
 using Plugin.Media;
 using Realms;
@@ -27,6 +22,7 @@ using System.Threading.Tasks;
 using static Talrolio.Native.CoreAssumptions;
 using static Talrolio.SDK.Resources;
 using Container = Talrolio.Native.Container;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -485,7 +481,7 @@ namespace Talrolio.Native.Droid
 
                 if (mine == null)
                 {
-                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18N.Tokens.Loading, "Loading.."));
+                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.Loading, "Loading.."));
                     Task.Run(async () =>
                     {
                         try
@@ -508,7 +504,7 @@ namespace Talrolio.Native.Droid
                         }
                         catch (Exception)
                         {
-                            HUD.ShowErrorWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18N.Tokens.ErrorLoadingData, "Error Loading data, please try again."), 2000);
+                            HUD.ShowErrorWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18NToken.ErrorLoadingData, "Error Loading data, please try again."), 2000);
                         }
                     });
                 }

@@ -54,7 +54,7 @@ namespace Talrolio.Native.Droid
         {
             return ExecuteFunction("OnCreateView", delegate
             {
-                return inflater.Inflate(Resource.Layout.FRAGMENT_DIRECTORY, null);
+                return inflater.Inflate(Resource.Layout.fragment_directory, null);
             });
         }
 

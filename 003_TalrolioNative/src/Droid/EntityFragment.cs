@@ -15,6 +15,7 @@ using Uri = Android.Net.Uri;
 using Akavache;
 
 using Talrolio;
+using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.Native;

@@ -10,7 +10,6 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Newtonsoft.Json;
@@ -197,13 +196,13 @@ namespace Talrolio.Native.Droid
 
                 switch (dta.kind)
                 {
-                    case FormSectionKind.Text:
+                    case FormSectionKind.text:
                         return new CellFormTextDetail();
 
-                    case FormSectionKind.Bullet:
+                    case FormSectionKind.bullet_text:
                         return new CellFormTextBullet();
 
-                    case FormSectionKind.Button:
+                    case FormSectionKind.button:
                         // A button whose target is "_submit" becomes the submit cell; every other
                         // button is an ordinary button.
                         if (dta.target == "_submit")
@@ -212,21 +211,21 @@ namespace Talrolio.Native.Droid
                         }
                         return new CellFormButton();
 
-                    case FormSectionKind.Header:
+                    case FormSectionKind.header:
                         return new CellFormHeader();
 
-                    case FormSectionKind.Image:
+                    case FormSectionKind.image:
                         return new CellFormImage();
 
-                    case FormSectionKind.Question:
+                    case FormSectionKind.form_question:
 
                         switch (dta.question.config.kind)
                         {
-                            case FormOptionKind.Multi:
-                            case FormOptionKind.Single:
+                            case FormOptionKind.MultipleChoice:
+                            case FormOptionKind.SingleChoice:
                                 return new CellFormChoice();
 
-                            case FormOptionKind.UploadMedia:
+                            case FormOptionKind.PhotoUpload:
                                 return new CellFormUploadMedia();
 
                             case FormOptionKind.Text:
@@ -249,34 +248,34 @@ namespace Talrolio.Native.Droid
 
                 switch (dta.kind)
                 {
-                    case FormSectionKind.Text:
+                    case FormSectionKind.text:
                         return typeof(CellFormTextDetail);
 
-                    case FormSectionKind.Bullet:
+                    case FormSectionKind.bullet_text:
                         return typeof(CellFormTextBullet);
 
-                    case FormSectionKind.Button:
+                    case FormSectionKind.button:
                         if (dta.target == "_submit")
                         {
                             return typeof(CellFormSubmit);
                         }
                         return typeof(CellFormButton);
 
-                    case FormSectionKind.Header:
+                    case FormSectionKind.header:
                         return typeof(CellFormHeader);
 
-                    case FormSectionKind.Image:
+                    case FormSectionKind.image:
                         return typeof(CellFormImage);
 
-                    case FormSectionKind.Question:
+                    case FormSectionKind.form_question:
 
                         switch (dta.question.config.kind)
                         {
-                            case FormOptionKind.Multi:
-                            case FormOptionKind.Single:
+                            case FormOptionKind.MultipleChoice:
+                            case FormOptionKind.SingleChoice:
                                 return typeof(CellFormChoice);
 
-                            case FormOptionKind.UploadMedia:
+                            case FormOptionKind.PhotoUpload:
                                 return typeof(CellFormUploadMedia);
 
                             case FormOptionKind.Text:
@@ -300,7 +299,7 @@ namespace Talrolio.Native.Droid
                 for (var i = 0; i < ViewModel.Form.sections.Count; i++)
                 {
                     var section = ViewModel.Form.sections[i];
-                    if (section.kind == FormSectionKind.Question)
+                    if (section.kind == FormSectionKind.form_question)
                     {
                         section.question.Validate(this.TalrolioApp);
                         if (section.question.ui_show_required)
@@ -488,7 +487,7 @@ namespace Talrolio.Native.Droid
 
                         // A presigned PUT URL is requested for a form response photo, using the
                         // form's faction.
-                        var preSigned = await this.TalrolioApp.PresignedUrlGetUnsafeAsync(ViewModel.Form.faction_id, AssetType.Media, MediaTarget.FormResponsePhoto, fileName, null, ViewModel.Form.faction_id, "PUT", "application/octet-stream", null);
+                        var preSigned = await this.TalrolioApp.PresignedUrlGetUnsafeAsync(ViewModel.Form.faction_id, AssetType.Media, MediaTarget.form, fileName, null, ViewModel.Form.faction_id, "PUT", "application/octet-stream", null);
 
                         if (!preSigned.IsSuccess())
                         {

@@ -4,7 +4,6 @@ namespace Talrolio.Native.Droid
 	using Android.App;
 	using Android.Content;
 	using Android.Graphics;
-	using Android.Locations;
 	using Android.OS;
 	using Android.Runtime;
 	using Android.Views;

@@ -21,12 +21,11 @@ using System.ComponentModel;
 using AndroidX.Core.App;
 using System.IO;
 using Android.Database;
-using Android.OS.Storage;
 using Android.Provider;
-using Downloader;
 using Talrolio.Droid;
 using Talrolio.Native.Core;
 using Android.Views.Animations;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -14,6 +14,7 @@ using Talrolio.Native.Droid.Core;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
+using Intent = Android.Content.Intent;
 
 
 namespace Talrolio.Native.Droid

@@ -616,7 +616,7 @@ namespace Talrolio.Native.Droid
                 {
                     switch (this.Data.FeedItem.post.type)
                     {
-                        case PostType.IMAGE:
+                        case PostType.Image:
                             imageToDownload = this.Data.FeedItem.post.image.thumb_large_url;
                             break;
                     }

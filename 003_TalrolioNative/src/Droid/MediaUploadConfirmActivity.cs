@@ -13,7 +13,6 @@ using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Models.Responses;
 using System.Collections.Generic;
 using Android.Media;
-using Xamarin.Essentials;
 using Android.Provider;
 using Talrolio.Native.Services;
 
@@ -271,7 +270,7 @@ namespace Talrolio.Native.Droid
                     var preSigned = await TalrolioApp.PresignedUrlGetUnsafeAsync(
                                     faction_id: Route.faction_id,
                                     assetType: AssetType.Image,
-                                    target: MediaTarget.Post,
+                                    target: MediaTarget.post,
                                     path: "native_upload.jpg",
                                     post_id: post_id,
                                     faction_id_override: Route.faction_id);
@@ -347,7 +346,7 @@ namespace Talrolio.Native.Droid
                             account_id = TalrolioApp.CurrentAccount.account_id,
                             group_id = group_id,
                             stamp_utc = DateTime.UtcNow,
-                            type = PostType.Photo,
+                            type = PostType.Image,
                             title = ViewModel.Text_General_Photo,
                             body = "",
                             payload = caption,
@@ -396,7 +395,7 @@ namespace Talrolio.Native.Droid
                     var preSigned = await TalrolioApp.PresignedUrlGetUnsafeAsync(
                                     faction_id: Route.faction_id,
                                     assetType: AssetType.Video,
-                                    target: MediaTarget.Post,
+                                    target: MediaTarget.post,
                                     path: "native_upload.mov",
                                     post_id: post_id,
                                     faction_id_override: Route.faction_id);

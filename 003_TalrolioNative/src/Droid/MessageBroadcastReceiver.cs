@@ -9,6 +9,7 @@ using Android.Widget;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

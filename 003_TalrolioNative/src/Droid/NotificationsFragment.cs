@@ -17,6 +17,7 @@ using Talrolio.SDK.Models;
 
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.Droid;
+using Notification = Talrolio.SDK.Models.Notification;
 
 
 namespace Talrolio.Native.Droid

@@ -13,9 +13,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 
-using Realms.Sync;
 
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 
 using Newtonsoft.Json;
 using AndroidX.SwipeRefreshLayout.Widget;

@@ -12,6 +12,7 @@ using Talrolio;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -18,6 +18,7 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 
 using Newtonsoft.Json;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -367,7 +368,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnAttend_Click), () =>
             {
-                DoSubmit(AttendingType.Yes);
+                DoSubmit(AttendingType.Attending);
             });
         }
 
@@ -375,7 +376,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnDecline_Click), () =>
             {
-                DoSubmit(AttendingType.No);
+                DoSubmit(AttendingType.Declined);
             });
         }
 
@@ -383,7 +384,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnTentative_Click), () =>
             {
-                DoSubmit(AttendingType.Maybe);
+                DoSubmit(AttendingType.Tentative);
             });
         }
 

@@ -259,7 +259,7 @@ namespace Talrolio.Native.Droid
 				{
 					switch (_redeemResponse.next_screen)
 					{
-					case RedeemScreen.Login:
+					case RedeemScreen.AutoLogin:
 						Container.TalrolioApp.LoginAutomatic(_redeemResponse.login_info);
 						// The callback returns true only when the recent faction actually changes,
 						// so preferences are not rewritten with an unchanged value.
@@ -292,7 +292,7 @@ namespace Talrolio.Native.Droid
 								this.StartActivity<OnboardAccountActivity, OnboardAccountActivity.RouteInfo>(route, false, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
 							}
 						break;
-					case RedeemScreen.External:
+					case RedeemScreen.Web:
 						Container.ViewPlatform.OpenUrlOrDeepLink(_redeemResponse.target_url);
 						break;
 					// None, or any value not listed here, keeps the user on this screen.

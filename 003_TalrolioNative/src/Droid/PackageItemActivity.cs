@@ -17,6 +17,7 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Shared.Models.Responses;
 using Talrolio.Native.Droid.Core.Controls;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -18,6 +18,7 @@ using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Responses;
 using System.Text;
 using System.Net;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -315,7 +316,7 @@ namespace Talrolio.Native.Droid
 						// to the profile update.
 						ViewModel.UploadedFile = null;
 
-						var preSigned = await TalrolioApp.PresignedUrlGetUnsafeAsync(CoreAssumptions.EMPTY_FACTION_ID, AssetType.Avatar, MediaTarget.M, "native_profile.jpg", TalrolioApp.CurrentAccount.account_id);
+						var preSigned = await TalrolioApp.PresignedUrlGetUnsafeAsync(CoreAssumptions.EMPTY_FACTION_ID, AssetType.Image, MediaTarget.account, "native_profile.jpg", TalrolioApp.CurrentAccount.account_id);
 						if (!preSigned.IsSuccess())
 						{
 							HUD.ShowToast(this, ViewModel.Text_UploadFailed);

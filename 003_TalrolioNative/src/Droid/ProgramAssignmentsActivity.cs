@@ -6,7 +6,6 @@ using Suzy.SDK;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 
 using Android.App;
 using Android.OS;
@@ -16,6 +15,7 @@ using Android.Content;
 using Android.Views;
 
 using Talrolio.Native.Droid.Core.Controls;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -4,12 +4,14 @@ using Android;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Android.Runtime;
 using AndroidX.Core.App;
 using AndroidX.SwipeRefreshLayout.Widget;
 using Talrolio.SDK.Models;
 using Android.Content;
 using Android.Widget;
 using Android.Views;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -203,15 +205,15 @@ namespace Talrolio.Native.Droid
                 }
                 switch (d.kind)
                 {
-                    case ProgramSectionKind.TextDetail:
+                    case ProgramSectionKind.text:
                         return new CellProgramTextDetail();
-                    case ProgramSectionKind.TextBullet:
+                    case ProgramSectionKind.bullet_text:
                         return new CellProgramTextBullet();
-                    case ProgramSectionKind.Button:
+                    case ProgramSectionKind.button:
                         return new CellProgramButton();
-                    case ProgramSectionKind.Header:
+                    case ProgramSectionKind.header:
                         return new CellProgramHeader();
-                    case ProgramSectionKind.Image:
+                    case ProgramSectionKind.image:
                         return new CellProgramImage();
                 }
 
@@ -238,15 +240,15 @@ namespace Talrolio.Native.Droid
                 }
                 switch (d.kind)
                 {
-                    case ProgramSectionKind.TextDetail:
+                    case ProgramSectionKind.text:
                         return typeof(CellProgramTextDetail);
-                    case ProgramSectionKind.TextBullet:
+                    case ProgramSectionKind.bullet_text:
                         return typeof(CellProgramTextBullet);
-                    case ProgramSectionKind.Button:
+                    case ProgramSectionKind.button:
                         return typeof(CellProgramButton);
-                    case ProgramSectionKind.Header:
+                    case ProgramSectionKind.header:
                         return typeof(CellProgramHeader);
-                    case ProgramSectionKind.Image:
+                    case ProgramSectionKind.image:
                         return typeof(CellProgramImage);
                 }
 

@@ -15,6 +15,7 @@ using Android.Widget;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.Droid.Core;
 using Android.Net;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -559,7 +560,7 @@ namespace Talrolio.Native.Droid
             {
                 try
                 {
-                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(ITokens.txt_delete_dot_dot_dot, "Deleting.."));
+                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.txt_delete_dot_dot_dot, "Deleting.."));
                     var result = await Container.TalrolioApp.ProgramRemarkDeleteAsync(item.faction_id, item.program_remark_id);
                     if (result.IsSuccess())
                     {
@@ -573,7 +574,7 @@ namespace Talrolio.Native.Droid
                             ViewModel.Data.Remove(item);
                             ListAdapter.ReplaceData(ViewModel.Data);
                             ListAdapter.NotifyDataSetChanged();
-                           HUD.ShowSuccessWithStatus(this, Container.TalrolioApp.GetLocalizedText(ITokens.txt_item_queued_for_deletion, "Item Queued for deletion. It will disappear in a few moments."), 2200);
+                           HUD.ShowSuccessWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18NToken.txt_item_queued_for_deletion, "Item Queued for deletion. It will disappear in a few moments."), 2200);
                         });
                     }
                     else
@@ -594,7 +595,7 @@ namespace Talrolio.Native.Droid
             {
                 try
                 {
-                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(ITokens.txt_loading_dot_dot_dot, "Loading.."));
+                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.txt_loading_dot_dot_dot, "Loading.."));
                     var remarkResult = await Container.TalrolioApp.ProgramRemarkGetForEditAsync(item.faction_id, item.program_remark_id);
                     HUD.Dismiss();
 

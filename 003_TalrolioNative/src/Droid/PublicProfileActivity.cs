@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Json;
 using Talrolio;
 using Talrolio.Droid;
 using Talrolio.SDK;
@@ -21,6 +20,7 @@ using Android.Graphics;
 
 using Newtonsoft.Json;
 using Form = Talrolio.SDK.Models.Form;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -9,6 +9,7 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid.Core.Controls;
 using Android.Content;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

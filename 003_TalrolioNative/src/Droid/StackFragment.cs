@@ -159,17 +159,17 @@ namespace Talrolio.Native.Droid
 
                 switch (item.kind)
                 {
-                    case BulletinSectionKind.TextBullet:
+                    case BulletinSectionKind.bullet_text:
                     case BulletinSectionKind.TextBulletSmall:
                         return new CellBulletinTextBullet();
-                    case BulletinSectionKind.Button:
+                    case BulletinSectionKind.button:
                         return new CellBulletinButton();
-                    case BulletinSectionKind.Header:
+                    case BulletinSectionKind.header:
                         return new CellBulletinHeader();
-                    case BulletinSectionKind.Image:
+                    case BulletinSectionKind.image:
                     case BulletinSectionKind.ImageDecorated:
                         return new CellBulletinImage();
-                    case BulletinSectionKind.TextDetail:
+                    case BulletinSectionKind.text:
                         {
                             if (item.ui_tag == "paging")
                                 return new CellBulletinPaging();
@@ -190,17 +190,17 @@ namespace Talrolio.Native.Droid
 
                 switch (item.kind)
                 {
-                    case BulletinSectionKind.TextBullet:
+                    case BulletinSectionKind.bullet_text:
                     case BulletinSectionKind.TextBulletSmall:
                         return typeof(CellBulletinTextBullet);
-                    case BulletinSectionKind.Button:
+                    case BulletinSectionKind.button:
                         return typeof(CellBulletinButton);
-                    case BulletinSectionKind.Header:
+                    case BulletinSectionKind.header:
                         return typeof(CellBulletinHeader);
-                    case BulletinSectionKind.Image:
+                    case BulletinSectionKind.image:
                     case BulletinSectionKind.ImageDecorated:
                         return typeof(CellBulletinImage);
-                    case BulletinSectionKind.TextDetail:
+                    case BulletinSectionKind.text:
                         {
                             if (item.ui_tag == "paging")
                                 return typeof(CellBulletinPaging);

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid;
@@ -17,10 +16,8 @@ using Java.IO;
 using Android.OS;
 using System.Drawing;
 using Plugin.Media.Abstractions;
-using BetterPickers.DateTimePicker;
-using BetterPickers.RecurrencePicker;
-using SortMediaRequest = Talrolio.SDK.SortMediaRequest;
 using Talrolio.Native.Droid.Activities.Suzy;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -261,7 +258,7 @@ namespace Talrolio.Native.Droid
                                     Fragment = new GroupsFragment(TalrolioFragment, ViewModel.Faction, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Browse:
+                            case UIContentType.Social:
                                 var fragSocial = new SocialFragment(TalrolioFragment);
                                 fragmentMaps.Add(new FragmentMap()
                                 {
@@ -272,177 +269,177 @@ namespace Talrolio.Native.Droid
                                 // explore fragment, so both refer to the same instance.
                                 TalrolioFragment.ReplaceExploreFragment(fragSocial);
                                 break;
-                            case UIContentType.Stack_Bulletins:
+                            case UIContentType.Stack_1:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new StackFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Stack_Documents:
+                            case UIContentType.Stack_2:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new StackFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Stack_Forms:
+                            case UIContentType.Stack_3:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new StackFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Stack_Programs:
+                            case UIContentType.Stack_4:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new StackFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Stack_Conversations:
+                            case UIContentType.Stack_5:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new StackFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Stack_Occasions:
+                            case UIContentType.Stack_6:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new StackFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position),
                                 });
                                 break;
-                            case UIContentType.Topic_Calendar:
+                            case UIContentType.Topic_1:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new TopicFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position, (int)TalrolioViewModel.TopicType.Calendar)
                                 });
                                 break;
-                            case UIContentType.Topic_Conversations:
+                            case UIContentType.Topic_2:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new TopicFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position, (int)TalrolioViewModel.TopicType.Conversations)
                                 });
                                 break;
-                            case UIContentType.Topic_Deals:
+                            case UIContentType.Topic_3:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new TopicFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position, (int)TalrolioViewModel.TopicType.Deals)
                                 });
                                 break;
-                            case UIContentType.Topic_Docs:
+                            case UIContentType.Topic_4:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new TopicFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position, (int)TalrolioViewModel.TopicType.Docs)
                                 });
                                 break;
-                            case UIContentType.Topic_Programs:
+                            case UIContentType.Topic_5:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new TopicFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position, (int)TalrolioViewModel.TopicType.Programs)
                                 });
                                 break;
-                            case UIContentType.Topic_Resources:
+                            case UIContentType.Topic_6:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new TopicFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position, (int)TalrolioViewModel.TopicType.Resources)
                                 });
                                 break;
-                            case UIContentType.Entity_People:
-                            case UIContentType.Entity_Accounts:
-                            case UIContentType.Entity_Places:
+                            case UIContentType.Entity_1:
+                            case UIContentType.Entity_2:
+                            case UIContentType.Entity_3:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new EntityFragment(ViewModel.Faction, map[(TalrolioViewModel.TabPosition)position].Content, (int)tabConfig.Position)
                                 });
                                 break;
-                            case UIContentType.Forum_Bulletins:
+                            case UIContentType.ForumGroup_1:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new ForumFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.BulletinType.Bulletins)
                                 });
                                 break;
-                            case UIContentType.Forum_Docs:
+                            case UIContentType.ForumGroup_2:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new ForumFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.BulletinType.Docs)
                                 });
                                 break;
-                            case UIContentType.Forum_Forms:
+                            case UIContentType.ForumGroup_3:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new ForumFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.BulletinType.Forms)
                                 });
                                 break;
-                            case UIContentType.Forum_Occasions:
+                            case UIContentType.ForumGroup_4:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new ForumFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.BulletinType.Occasions)
                                 });
                                 break;
-                            case UIContentType.Forum_Programs:
+                            case UIContentType.ForumGroup_5:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new ForumFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.BulletinType.Programs)
                                 });
                                 break;
-                            case UIContentType.Forum_Resources:
+                            case UIContentType.ForumGroup_6:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new ForumFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.BulletinType.Resources)
                                 });
                                 break;
-                            case UIContentType.Group_Directory:
+                            case UIContentType.Group_1:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new GroupTabFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.GroupType.Directory)
                                 });
                                 break;
-                            case UIContentType.Group_Joined:
+                            case UIContentType.Group_2:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new GroupTabFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.GroupType.Joined)
                                 });
                                 break;
-                            case UIContentType.Group_Unjoined:
+                            case UIContentType.Group_3:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new GroupTabFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.GroupType.Unjoined)
                                 });
                                 break;
-                            case UIContentType.Survey_Givers:
+                            case UIContentType.Map_1:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new MapFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.MapType.Givers)
                                 });
                                 break;
-                            case UIContentType.Survey_Locations:
+                            case UIContentType.Map_2:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
                                     Fragment = new MapFragment(ViewModel.Faction, (int)tabConfig.Position, (int)TalrolioViewModel.MapType.Locations)
                                 });
                                 break;
-                            case UIContentType.Survey_Vendors:
+                            case UIContentType.Map_3:
                                 fragmentMaps.Add(new FragmentMap()
                                 {
                                     Config = tabConfig,
@@ -1085,30 +1082,30 @@ namespace Talrolio.Native.Droid
                         case UIContentType.Groups:
                             indicator.Tabs[i].ShowNotificationIcon = false;
                             break;
-                        case UIContentType.Browse:
+                        case UIContentType.Social:
                             indicator.Tabs[i].ShowNotificationIcon = info.browse_new > 0;
                             break;
-                        case UIContentType.Stack_Bulletins:
-                        case UIContentType.Stack_Documents:
-                        case UIContentType.Stack_Forms:
-                        case UIContentType.Stack_Occasions:
-                        case UIContentType.Stack_Programs:
-                        case UIContentType.Stack_Conversations:
-                        case UIContentType.Entity_People:
-                        case UIContentType.Entity_Accounts:
-                        case UIContentType.Entity_Places:
-                        case UIContentType.Survey_Givers:
-                        case UIContentType.Survey_Locations:
-                        case UIContentType.Survey_Vendors:
-                        case UIContentType.Forum_Bulletins:
-                        case UIContentType.Forum_Docs:
-                        case UIContentType.Forum_Forms:
-                        case UIContentType.Forum_Occasions:
-                        case UIContentType.Forum_Programs:
-                        case UIContentType.Forum_Resources:
-                        case UIContentType.Group_Directory:
-                        case UIContentType.Group_Joined:
-                        case UIContentType.Group_Unjoined:
+                        case UIContentType.Stack_1:
+                        case UIContentType.Stack_2:
+                        case UIContentType.Stack_3:
+                        case UIContentType.Stack_6:
+                        case UIContentType.Stack_4:
+                        case UIContentType.Stack_5:
+                        case UIContentType.Entity_1:
+                        case UIContentType.Entity_2:
+                        case UIContentType.Entity_3:
+                        case UIContentType.Map_1:
+                        case UIContentType.Map_2:
+                        case UIContentType.Map_3:
+                        case UIContentType.ForumGroup_1:
+                        case UIContentType.ForumGroup_2:
+                        case UIContentType.ForumGroup_3:
+                        case UIContentType.ForumGroup_4:
+                        case UIContentType.ForumGroup_5:
+                        case UIContentType.ForumGroup_6:
+                        case UIContentType.Group_1:
+                        case UIContentType.Group_2:
+                        case UIContentType.Group_3:
                             indicator.Tabs[i].ShowNotificationIcon = false;
                             break;
                     }

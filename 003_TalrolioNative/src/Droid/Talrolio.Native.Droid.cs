@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -37,11 +38,11 @@ namespace Talrolio.Native.Droid
     {
     }
 
-    protected CoreTabPageIndicator tpIndicator
+    protected CoreFooterTabPageIndicator tpIndicator
     {
       get
       {
-        return this.GetControl<CoreTabPageIndicator>(2131296609);
+        return this.GetControl<CoreFooterTabPageIndicator>(2131296609);
       }
     }
 

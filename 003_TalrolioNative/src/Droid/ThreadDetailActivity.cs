@@ -15,6 +15,7 @@ using Talrolio.Droid;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid.Core.Controls;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -119,7 +120,7 @@ namespace Talrolio.Native.Droid
 	            //Edit thread: current user or moderator
 	            var hide_tag = false;
 	            if (this.ViewModel.Thread.topic_designation != null
-	                && this.ViewModel.Thread.topic_designation.permission == TopicPermission.Moderate)
+	                && this.ViewModel.Thread.topic_designation.permission == TopicPermission.Moderator)
 	                hide_tag = true;
 	            else if (this.ViewModel.Thread.account_id == TalrolioApp.CurrentAccount.account_id)
 	                hide_tag = true;

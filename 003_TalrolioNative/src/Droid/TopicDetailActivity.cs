@@ -1,4 +1,3 @@
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,6 +14,7 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.ViewModel;
 using Talrolio.Native.Droid.Core.Controls;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -552,7 +552,7 @@ namespace Talrolio.Native.Droid
             {
                 try
                 {
-                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NTokens.Loading, "Loading.."));
+                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.Loading, "Loading.."));
                     // Loads every tag for the topic in one call, from 0 up to int.MaxValue, so the
                     // create screen can offer all of them.
                     var tags = await TalrolioApp.TopicTagsGetAsync(ViewModel.Topic.faction_id, ViewModel.Topic.topic_id, 0, int.MaxValue, null);
@@ -560,7 +560,7 @@ namespace Talrolio.Native.Droid
 
                     var route = ThreadCreateActivity.CreateRoute(new ThreadCreateActivity.RouteInfo
                     {
-                        PostText = Container.TalrolioApp.GetLocalizedText(I18NTokens.Post, "Post").ToUpper(),
+                        PostText = Container.TalrolioApp.GetLocalizedText(I18NToken.Post, "Post").ToUpper(),
                         topic_id = ViewModel.Topic.topic_id,
                         faction_id = ViewModel.Topic.faction_id,
                         EditMode = false,
@@ -575,7 +575,7 @@ namespace Talrolio.Native.Droid
                 {
                     // The HUD is dismissed only on success; here the error status replaces the
                     // loading HUD and shows for 1500 ms.
-                    HUD.ShowErrorWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18NTokens.UnableToLoadTopicTryAgainLater, "Unable to load topic. Please try again in a few moments."), 1500);
+                    HUD.ShowErrorWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18NToken.UnableToLoadTopicTryAgainLater, "Unable to load topic. Please try again in a few moments."), 1500);
                 }
             });
         }

@@ -14,6 +14,7 @@ using Android.Text;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.Droid.Cells;
 using System.Threading.Tasks;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

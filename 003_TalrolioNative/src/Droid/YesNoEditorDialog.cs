@@ -1,9 +1,6 @@
 using System;
 using _ResultExtensions = Talrolio.SDK._ResultExtensions;
-using _ViewExtensions = Talrolio.SDK._ViewExtensions;
-using _ExceptionExtensions = Talrolio.SDK._ExceptionExtensions;
 using IDisposable = System.IDisposable;
-using Console = Talrolio.SDK.CoreConsole;
 using Talrolio.Native.Droid;
 
 using Android.App;

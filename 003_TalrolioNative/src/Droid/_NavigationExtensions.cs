@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Shared.Models;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {

@@ -10,6 +10,9 @@ namespace Talrolio.SDK.Models
     {
         private Dictionary<string, string> _tags;
 
+        /// <summary>A mark the app's screens put on an item to pick how it is drawn.</summary>
+        public string ui_tag { get; set; }
+
         public bool TagExists(string key)
         {
             return _tags != null && _tags.ContainsKey(key);

@@ -36,7 +36,11 @@ namespace Android.App
         public List<Activity> Stack { get; } = new List<Activity>();
         public List<Dialog> Dialogs { get; } = new List<Dialog>();
         public List<string> Toasts { get; } = new List<string>();
-        public List<string> Notifications { get; } = new List<string>();
+        public SortedDictionary<int, Notification> Notifications { get; } = new SortedDictionary<int, Notification>();
+
+        public void Notify(int id, Notification notification) { lock (Notifications) Notifications[id] = notification; }
+
+        public void CancelNotification(int id) { lock (Notifications) Notifications.Remove(id); }
         public List<(BroadcastReceiver receiver, Android.Content.IntentFilter filter)> Receivers { get; } = new List<(BroadcastReceiver, Android.Content.IntentFilter)>();
         public List<Intent> ExternalIntents { get; } = new List<Intent>();
         public Activity Top => Stack.Count > 0 ? Stack[Stack.Count - 1] : null;

@@ -79,6 +79,10 @@ namespace Android.App
         }
     }
 
+}
+
+namespace Android.Content
+{
     public interface IDialogInterfaceOnDismissListener : Android.Runtime.IJavaObject
     {
         void OnDismiss(IDialogInterface dialog);

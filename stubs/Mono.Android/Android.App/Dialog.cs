@@ -62,15 +62,16 @@ namespace Android.App
         public virtual string Describe() => Title;
     }
 
+}
+
+namespace Android.Content
+{
     public interface IDialogInterface : Android.Runtime.IJavaObject
     {
         void Dismiss();
         void Cancel();
     }
-}
 
-namespace Android.Content
-{
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }

@@ -117,6 +117,8 @@ namespace Android.Content.Res
 
         public Color GetColor(int id, Theme theme) => GetColor(id);
 
+        public ColorStateList GetColorStateList(int id) => ColorStateList.ValueOf(GetColor(id));
+
         public Drawable GetDrawable(int id) => new ColorDrawable(Color.Transparent);
 
         public Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);

@@ -25,6 +25,25 @@ namespace Android.Content
         public virtual Looper MainLooper => Looper.MainLooper;
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
 
+        /// <summary>The app's private files and cache folders on this device.</summary>
+        public virtual Java.IO.File FilesDir => Folder("files");
+        public virtual Java.IO.File CacheDir => Folder("cache");
+        public virtual Java.IO.File ExternalCacheDir => Folder("external-cache");
+        public Java.IO.File GetExternalFilesDir(string type) => Folder("external-files");
+
+        static Java.IO.File Folder(string name)
+        {
+            var path = System.IO.Path.Combine(ActivityThread.Current.DataDirectory, name);
+            System.IO.Directory.CreateDirectory(path);
+            return new Java.IO.File(path);
+        }
+
+        public virtual Res.AssetManager Assets { get; } = new Res.AssetManager();
+
+        /// <summary>This device grants the app every permission it asks for.</summary>
+        public Android.Content.PM.Permission CheckCallingOrSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
+        public Android.Content.PM.Permission CheckSelfPermission(string permission) => Android.Content.PM.Permission.Granted;
+
         public string GetString(int resId) => Resources.GetString(resId);
         public string GetString(int resId, params Java.Lang.Object[] args) => string.Format(Resources.GetString(resId), args);
 
@@ -57,6 +76,7 @@ namespace Android.Content
             {
                 case LayoutInflaterService: return new Android.Views.LayoutInflater(this);
                 case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
+                case NotificationService: return new NotificationManager();
                 default: return null;
             }
         }

@@ -18,6 +18,14 @@ namespace Android.Graphics
         public float MeasureText(string text) => text.Length * TextSize / 2;
 
         public enum Style { Fill, Stroke, FillAndStroke }
+
+        public class FontMetricsInt : Java.Lang.Object
+        {
+            public int Ascent { get; set; }
+            public int Descent { get; set; }
+            public int Top { get; set; }
+            public int Bottom { get; set; }
+        }
     }
 
     [System.Flags]

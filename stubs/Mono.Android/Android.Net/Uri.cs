@@ -16,6 +16,7 @@ namespace Android.Net
         }
 
         public static Uri Parse(string uriString) => new Uri(uriString);
+        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
 
         public string Scheme => _uri?.Scheme;
         public string Host => _uri?.Host;

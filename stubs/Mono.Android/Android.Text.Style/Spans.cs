@@ -67,6 +67,8 @@ namespace Android.Text.Style
         protected DynamicDrawableSpan(int verticalAlignment) { VerticalAlignment = verticalAlignment; }
         public int VerticalAlignment { get; }
         public abstract Android.Graphics.Drawables.Drawable Drawable { get; }
+        public virtual void Draw(Android.Graphics.Canvas canvas, Java.Lang.ICharSequence text, int start, int end, float x, int top, int y, int bottom, Android.Graphics.Paint paint) { }
+        public virtual int GetSize(Android.Graphics.Paint paint, Java.Lang.ICharSequence text, int start, int end, Android.Graphics.Paint.FontMetricsInt fm) => Drawable?.Bounds.Width() ?? 0;
     }
 
     public class ImageSpan : DynamicDrawableSpan

@@ -165,6 +165,10 @@ namespace Android.Views
 
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
 
+        public Android.Views.Animations.Animation Animation { get; private set; }
+        public void StartAnimation(Android.Views.Animations.Animation animation) { Animation = animation; animation.Run(); }
+        public void ClearAnimation() => Animation = null;
+
         /// <summary>What AndroidHost prints for this view after its id and type: its text and state.</summary>
         public virtual string Describe() => HasClickHandlers ? "(tappable)" : null;
 
@@ -196,6 +200,17 @@ namespace Android.Views
         public interface IOnLongClickListener : Android.Runtime.IJavaObject
         {
             bool OnLongClick(View v);
+        }
+
+        readonly List<IOnLayoutChangeListener> _layoutListeners = new List<IOnLayoutChangeListener>();
+        public void AddOnLayoutChangeListener(IOnLayoutChangeListener listener) => _layoutListeners.Add(listener);
+        public void RemoveOnLayoutChangeListener(IOnLayoutChangeListener listener) => _layoutListeners.Remove(listener);
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) { Width = measuredWidth; Height = measuredHeight; }
+
+        public interface IOnLayoutChangeListener : Android.Runtime.IJavaObject
+        {
+            void OnLayoutChange(View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom);
         }
 
         public interface IOnTouchListener : Android.Runtime.IJavaObject

@@ -141,7 +141,7 @@ namespace Android.Widget
         }
 
         /// <summary>Clicks row N, as a tap on it would.</summary>
-        public bool ClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
+        public virtual bool ClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
 
         public bool LongClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemLongClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
 

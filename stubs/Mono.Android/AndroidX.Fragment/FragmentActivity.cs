@@ -36,7 +36,7 @@ namespace AndroidX.Fragment.App
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
-            SupportFragmentManager.DispatchActivityResult(requestCode, (int)resultCode, data);
+            SupportFragmentManager.DispatchActivityResult(requestCode, resultCode, data);
         }
 
         public override void OnBackPressed()

@@ -99,7 +99,7 @@ namespace AndroidX.Fragment.App
         internal void DispatchPause() { foreach (var f in _added.ToList()) f.PerformPause(); }
         internal void DispatchDestroy() { foreach (var f in _added.ToList()) Remove(f); }
 
-        internal void DispatchActivityResult(int requestCode, int resultCode, Android.Content.Intent data)
+        internal void DispatchActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
         {
             foreach (var f in _added.ToList())
             {
@@ -107,6 +107,7 @@ namespace AndroidX.Fragment.App
                 {
                     f._pendingRequest = -1;
                     f.OnActivityResult(requestCode, resultCode, data);
+                    f.OnActivityResult(requestCode, (int)resultCode, data);
                 }
                 f.ChildFragmentManager.DispatchActivityResult(requestCode, resultCode, data);
             }

@@ -69,8 +69,11 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class ViewHolder : Java.Lang.Object
         {
-            protected ViewHolder(View itemView) { ItemView = itemView; }
-            public View ItemView { get; }
+            protected ViewHolder(View itemView) { _itemView = itemView; }
+            View _itemView;
+            public View ItemView => _itemView ?? RowView;
+            /// <summary>The row view of a holder made before its view was known.</summary>
+            public virtual View RowView => null;
             public int AdapterPosition { get; internal set; }
             public int LayoutPosition => AdapterPosition;
         }

@@ -7,10 +7,8 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Talrolio;
-using Talrolio.Native.Container;
 using Talrolio.Native.ViewModel;
 using Java.Lang;
-using StickyListHeaders;
 
 namespace Talrolio.Native.Droid.Cells
 {

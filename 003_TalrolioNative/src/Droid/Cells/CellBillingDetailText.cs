@@ -8,7 +8,6 @@ using Android.Widget;
 using Talrolio;
 using Talrolio.Native.ViewModel;
 using Java.Lang;
-using StickyListHeaders;
 
 namespace Talrolio.Native.Droid.Cells
 {
