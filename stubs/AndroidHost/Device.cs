@@ -40,6 +40,9 @@ namespace AndroidHost
                 ["item"] = Item,
                 ["menu"] = Menu,
                 ["back"] = _ => Back(),
+                ["pick-date"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-date", arg),
+                ["pick-time"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-time", arg),
+                ["pick-expiry"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-expiry", arg),
                 ["wait"] = arg => { Thread.Sleep(int.Parse(arg)); return null; },
                 ["quit"] = _ => { _thread.Quit(); return null; },
             };

@@ -8,7 +8,6 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using BetterPickers.RecurrencePicker;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Java.Util.Concurrent.Atomic;

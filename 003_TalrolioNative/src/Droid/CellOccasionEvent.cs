@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
-using BetterPickers.Calendardatepicker;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Java.Lang;

@@ -12,7 +12,6 @@ using AndroidX.AppCompat.App;
 using AndroidX.Core.View;
 using AndroidX.DrawerLayout.Widget;
 using DK.Ostebaronen.Droid.ViewPagerIndicator;
-using FlurryDroid;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Nostra13.Universalimageloading.Core;

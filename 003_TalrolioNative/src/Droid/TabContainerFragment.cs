@@ -17,8 +17,6 @@ using Java.IO;
 using Android.OS;
 using System.Drawing;
 using Plugin.Media.Abstractions;
-using BetterPickers.DateTimePicker;
-using BetterPickers.RecurrencePicker;
 using SortMediaRequest = Talrolio.SDK.SortMediaRequest;
 using Talrolio.Native.Droid.Activities.Suzy;
 

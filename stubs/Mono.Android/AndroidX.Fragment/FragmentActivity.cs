@@ -47,10 +47,15 @@ namespace AndroidX.Fragment.App
 
     public class DialogFragment : Fragment
     {
+        public DialogFragment() { }
+        protected DialogFragment(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
         public Dialog Dialog { get; private set; }
         public bool Cancelable { get; set; } = true;
 
-        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => new Dialog(Activity);
+        // A Java library's dialog fragment (a bound class with a Java side) makes its dialog there.
+        public virtual Dialog OnCreateDialog(Bundle savedInstanceState) => Java.Interop.JavaVM.IsManagedOnly(GetType()) ? new Dialog(Activity)
+            : (Dialog)Java.Interop.JavaVM.Invoke(Java.Interop.JavaVM.Resolve(Handle), "onCreateDialog", "(Landroid/os/Bundle;)Landroid/app/Dialog;", new object[] { savedInstanceState });
 
         public void Show(FragmentManager manager, string tag)
         {

@@ -4,6 +4,14 @@ using Android.Runtime;
 namespace Com.Flurry.Android
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.flurry.android']/interface[@name='FlurryAgentListener']"
+	[Register ("com/flurry/android/FlurryAgentListener", "", "Com.Flurry.Android.IFlurryAgentListenerInvoker")]
+	public partial interface IFlurryAgentListener : IJavaObject, global::Java.Interop.IJavaPeerable {
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.flurry.android']/interface[@name='FlurryAgentListener']/method[@name='onSessionStarted' and count(parameter)=0]"
+		[Register ("onSessionStarted", "()V", "GetOnSessionStartedHandler:Com.Flurry.Android.IFlurryAgentListenerInvoker, Android")]
+		void OnSessionStarted ();
+	}
+
+	// Metadata.xml XPath interface reference: path="/api/package[@name='com.flurry.android']/interface[@name='FlurryAgentListener']"
 	[Register ("com/flurry/android/FlurryAgentListener", DoNotGenerateAcw=true)]
 	internal class IFlurryAgentListenerInvoker : global::Java.Lang.Object, global::Com.Flurry.Android.IFlurryAgentListener {
 		static readonly global::Java.Interop.JniPeerMembers _members = new XAPeerMembers ("com/flurry/android/FlurryAgentListener", typeof (IFlurryAgentListenerInvoker));
