@@ -61,19 +61,7 @@ namespace Android.App
         /// <summary>What AndroidHost prints for this dialog.</summary>
         public virtual string Describe() => Title;
     }
-}
 
-namespace Android.Content
-{
-    public interface IDialogInterface : Android.Runtime.IJavaObject
-    {
-        void Dismiss();
-        void Cancel();
-    }
-}
-
-namespace Android.App
-{
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }
