@@ -49,6 +49,7 @@ namespace TalrolioServer
             AuthRoutes.Map(app, store);
             MediaRoutes.Map(app, store);
             ResourceRoutes.Map(app, store);
+            HubRoutes.Map(app, store);
 
             await app.StartAsync();
             return new ServerHost(app, store);

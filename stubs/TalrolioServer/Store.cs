@@ -93,9 +93,19 @@ namespace TalrolioServer
                 id = Guid.NewGuid();
                 record[field] = id.ToString();
             }
+            bool created = !Resource(resource).ContainsKey(id.ToString());
             Resource(resource)[id.ToString()] = record;
+            if (created)
+            {
+                Created?.Invoke(resource, record);
+            }
             return id.ToString();
         }
+
+        /// <summary>
+        /// Raised under Sync when Put stores a record whose id was new: the hub's signals.
+        /// </summary>
+        public event Action<string, JsonObject> Created;
 
         public User FindUserByKey(string apiKey)
         {
