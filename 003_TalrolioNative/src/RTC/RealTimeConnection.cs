@@ -8,10 +8,8 @@ namespace Talrolio.Native.RTC {
     using Microsoft.AspNet.SignalR.Client.Transports;
     using Newtonsoft.Json.Linq;
     using Suzy.SDK;
-    using Suzy.SDK.Channels;
     using Talrolio.SDK;
     using Talrolio.SDK.Models;
-    using Supermodel.Mixing;
 
     /// <summary>
     /// Connections live in a static map keyed by faction id, so every instance of this class shares

@@ -5,7 +5,6 @@ namespace Talrolio.Native.RTC {
     using Microsoft.AspNet.SignalR.Client;
     using Microsoft.AspNet.SignalR.Client.Hubs;
     using Newtonsoft.Json.Linq;
-    using Supermodel.Mixing;
 
     /// <summary>
     /// Core Extensions
