@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNet.SignalR.Client;
-using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using Talrolio.Native.RTC;
 using Talrolio.SDK.Models;
 using Talrolio.Tests.Sdk;
 using Xunit;
@@ -37,14 +38,34 @@ namespace Talrolio.Tests.RealTime
             Guid faction = Guid.NewGuid();
             using var hub = Connect(sdk);
             var proxy = hub.CreateHubProxy("talrolioSignalRHub");
-            var got = new TaskCompletionSource<JToken>();
-            proxy.On<JToken>("OnSignal", item => got.TrySetResult(item));
+            var got = new TaskCompletionSource<SignalMessage>();
+            proxy.OnSignal(item => got.TrySetResult(item));
             await hub.Start();
             await proxy.Invoke("InitializeWeb", new[] { faction });
             var created = await sdk.Message.CreateMessageAsync(new Message { faction_id = faction, conversation_id = Guid.NewGuid(), text = "hello" });
             var item = await got.Task.WaitAsync(TimeSpan.FromSeconds(10));
-            Assert.Equal("message.added", (string)item["name"]);
-            Assert.Equal(created.item.message_id, (Guid)item["payload"]["message_id"]);
+            Assert.Equal("message.added", item.name);
+            Assert.Equal(created.item.message_id, JsonConvert.DeserializeObject<Message>(item.payload).message_id);
+        }
+
+        // Only the joined faction's messages arrive; one without faction_id belongs to its conversation's faction.
+        [Fact]
+        public async Task SignalsFollowFaction()
+        {
+            var sdk = await _server.SignedAsync();
+            Guid faction = Guid.NewGuid();
+            using var hub = Connect(sdk);
+            var proxy = hub.CreateHubProxy("talrolioSignalRHub");
+            var got = new TaskCompletionSource<SignalMessage>();
+            proxy.OnSignal(item => got.TrySetResult(item));
+            await hub.Start();
+            await proxy.Invoke("InitializeWeb", new[] { faction });
+            var conversation = await sdk.Conversation.CreateConversationAsync(new Conversation { faction_id = faction });
+            await sdk.Message.CreateMessageAsync(new Message { faction_id = Guid.NewGuid(), conversation_id = conversation.item.conversation_id, text = "elsewhere" });
+            await sdk.Message.CreateMessageAsync(new Message { conversation_id = conversation.item.conversation_id, text = "here" });
+            var message = JsonConvert.DeserializeObject<Message>((await got.Task.WaitAsync(TimeSpan.FromSeconds(10))).payload);
+            Assert.Equal("here", message.text);
+            Assert.Equal(faction, message.faction_id);
         }
 
         [Fact]
