@@ -9,6 +9,7 @@ using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.Core.View;
 using AndroidX.DrawerLayout.Widget;
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Plugin.CurrentActivity;

@@ -66,12 +66,6 @@ namespace Android.App
 
 namespace Android.Content
 {
-    public interface IDialogInterface : Android.Runtime.IJavaObject
-    {
-        void Dismiss();
-        void Cancel();
-    }
-
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }

@@ -8,7 +8,7 @@ using Android.Views;
 
 namespace AndroidX.ViewPager.Widget
 {
-    public class ViewPager : ViewGroup
+    public partial class ViewPager : ViewGroup
     {
         PagerAdapter _adapter;
         int _current;
@@ -17,6 +17,7 @@ namespace AndroidX.ViewPager.Widget
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ViewPager(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public int OffscreenPageLimit { get; set; } = 1;
 
