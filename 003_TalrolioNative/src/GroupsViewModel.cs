@@ -9,6 +9,7 @@ namespace Talrolio.Native
 	using Talrolio.SDK.Models;
 	using Talrolio.SDK.Models.Requests;
 	using Talrolio.SDK.Models.Responses;
+	using Talrolio.Native.Caching;
 
 	using Newtonsoft.Json;
 

@@ -27,7 +27,7 @@ namespace Talrolio.Native
         /// <summary>
         /// rank is optional and null when no position is given.
         /// </summary>
-        void NavigateToThread(string faction_id, string thread_id, string entry_id, int? rank = null);
+        void NavigateToThread(string faction_id, string thread_id, string entry_id = null, int? rank = null);
         void ApplyAppCode(string code);
     }
 }

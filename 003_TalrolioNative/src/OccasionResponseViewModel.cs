@@ -15,7 +15,7 @@ namespace Talrolio.Native
     /// </summary>
     public class OccasionResponseViewModel : BaseViewModel <IOccasionResponseView>
 	{
-		public OccasionResponseViewModel(IOccasionResponseView view, FactionPublic faction, Occasion occasion, bool delegatesIncludeHeader)
+		public OccasionResponseViewModel(IOccasionResponseView view, FactionPublic faction, Occasion occasion, bool delegatesIncludeHeader = false)
 			: base(view, nameof(OccasionResponseViewModel))
 		{
 			this.Faction = faction;

@@ -598,7 +598,7 @@ namespace Talrolio.Native
             });
         }
 
-        public void SetFilter(OccasionFilter filter, bool userGenerated)
+        public void SetFilter(OccasionFilter filter, bool userGenerated = true)
         {
             ExecuteMethod(nameof(SetFilter), () =>
             {
@@ -645,7 +645,7 @@ namespace Talrolio.Native
             });
         }
 
-        public void SetFilterCategory(Guid? categoryID, string name, bool userGenerated)
+        public void SetFilterCategory(Guid? categoryID, string name, bool refreshAfterSet)
         {
             ExecuteMethod(nameof(SetFilterCategory), () =>
             {
@@ -663,12 +663,12 @@ namespace Talrolio.Native
 
                 DoRefreshData(false, false, null);
 
-                if (userGenerated)
+                if (refreshAfterSet)
                 {
                     ClearNotificationIfNeeded();
                 }
 
-                if (userGenerated)
+                if (refreshAfterSet)
                 {
                     TalrolioApp.ViewPlatform.Analytics.TrackFilter(nameof(Occasion), name);
                 }

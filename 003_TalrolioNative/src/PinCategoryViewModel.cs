@@ -24,7 +24,7 @@ namespace Talrolio.Native
 			IsManager = TalrolioApp.CurrentAccount.IsFactionManager(Faction.faction_id);
 		}
 		#region "ViewModel State"
-		public string Text_NoPins { get { return TalrolioApp.GetLocalizedText(Language.I18NToken.PINS_RAFT_EMPTY, "It looks like none of the managers have pinned anything yet."); } }
+		public string Text_NoPins { get { return TalrolioApp.GetLocalizedText(I18NToken.PINS_RAFT_EMPTY, "It looks like none of the managers have pinned anything yet."); } }
 		public FactionPublic Faction { get; set; }
 		public bool IsManager { get; set; }
 		public override int ScrollThresholdCount

@@ -20,37 +20,37 @@ namespace Talrolio.Native
             account = JsonConvert.DeserializeObject<AccountInfo>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
         }
 
-        public string Text_DisplayNameWatermark { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.What_People_Call_You, "What People Call You"); } }
-        public string Text_FirstNameWatermark { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.First_name, "First name"); } }
-        public string Text_LastNameWatermark { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Last_name, "Last name"); } }
-        public string Text_ErrorLoadingImage { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.ErrorLoadingImage, "Error loading image, please try again."); } }
-        public string Text_UploadFailed { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Profile_Image_upload_failed, "Unable to upload image, the rest of your profile will continue to be saved"); } }
-        public string Text_ResetPasswordHere { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Reset_Password_Here, "Reset Password Here"); } }
+        public string Text_DisplayNameWatermark { get { return TalrolioApp.GetLocalizedText(I18NToken.What_People_Call_You, "What People Call You"); } }
+        public string Text_FirstNameWatermark { get { return TalrolioApp.GetLocalizedText(I18NToken.First_name, "First name"); } }
+        public string Text_LastNameWatermark { get { return TalrolioApp.GetLocalizedText(I18NToken.Last_name, "Last name"); } }
+        public string Text_ErrorLoadingImage { get { return TalrolioApp.GetLocalizedText(I18NToken.ErrorLoadingImage, "Error loading image, please try again."); } }
+        public string Text_UploadFailed { get { return TalrolioApp.GetLocalizedText(I18NToken.Profile_Image_upload_failed, "Unable to upload image, the rest of your profile will continue to be saved"); } }
+        public string Text_ResetPasswordHere { get { return TalrolioApp.GetLocalizedText(I18NToken.Reset_Password_Here, "Reset Password Here"); } }
         /// <summary>
         /// Upper-cased with the current culture's rules after localization.
         /// </summary>
-        public string Text_RecoverPassword { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Recover, "Recover Password").ToUpper(); } }
-        public string Text_TakeNewPhoto { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Take_a_Photo, "Take a Photo"); } }
-        public string Text_ChooseExistingPhoto { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Choose_Existing, "Choose a Photo"); } }
-        public string Text_Uploading { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Uploading_Photo, "Uploading Photo"); } }
-        public string Text_UpdateSuccess { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Success, "Profile updated successfully."); } }
-        public string Text_NameWatermark { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Your_Real_Name, "Your Real Name"); } }
-        public string Text_Title { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Profile, "Profile").ToUpper(); } }
-        public string Text_HandleInUse { get { return TalrolioApp.GetLocalizedText(SDK.Text.T._Handle_already_taken_for, "The alias '{0}' is already taken for '{1}'"); } }
-        public string Text_InvalidEmail { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.You_must_enter_a_valid_email, "Provided email does not appear to be a valid email"); } }
-        public string Text_Send { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Send, "Send"); } }
-        public string Text_MissingEmail { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.You_must_enter_your_email, "You must provide your email"); } }
-        public string Text_MissingName { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.You_must_enter_your_name, "You must provide your name"); } }
-        public string Text_MissingField { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.You_must_provide_something_for_all_fields, "You must fill out all fields"); } }
-        public string Text_UpdateProfile { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Update_Profile, "Update Profile"); } }
-        public string Text_UpdateAliass { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Profile_Update_Alias, "Update Aliases"); } }
-        public string Text_PushSettings { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Push_Settings, "Push Settings"); } }
-        public string Text_YourAliases { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Your_Aliases, "Account Aliases / User Names"); } }
-        public string Text_Language { get { return TalrolioApp.GetLocalizedText(SDK.Text.T.Language, "Language"); } }
+        public string Text_RecoverPassword { get { return TalrolioApp.GetLocalizedText(I18NToken.Recover, "Recover Password").ToUpper(); } }
+        public string Text_TakeNewPhoto { get { return TalrolioApp.GetLocalizedText(I18NToken.Take_a_Photo, "Take a Photo"); } }
+        public string Text_ChooseExistingPhoto { get { return TalrolioApp.GetLocalizedText(I18NToken.Choose_Existing, "Choose a Photo"); } }
+        public string Text_Uploading { get { return TalrolioApp.GetLocalizedText(I18NToken.Uploading_Photo, "Uploading Photo"); } }
+        public string Text_UpdateSuccess { get { return TalrolioApp.GetLocalizedText(I18NToken.Success, "Profile updated successfully."); } }
+        public string Text_NameWatermark { get { return TalrolioApp.GetLocalizedText(I18NToken.Your_Real_Name, "Your Real Name"); } }
+        public string Text_Title { get { return TalrolioApp.GetLocalizedText(I18NToken.Profile, "Profile").ToUpper(); } }
+        public string Text_HandleInUse { get { return TalrolioApp.GetLocalizedText(I18NToken._Handle_already_taken_for, "The alias '{0}' is already taken for '{1}'"); } }
+        public string Text_InvalidEmail { get { return TalrolioApp.GetLocalizedText(I18NToken.You_must_enter_a_valid_email, "Provided email does not appear to be a valid email"); } }
+        public string Text_Send { get { return TalrolioApp.GetLocalizedText(I18NToken.Send, "Send"); } }
+        public string Text_MissingEmail { get { return TalrolioApp.GetLocalizedText(I18NToken.You_must_enter_your_email, "You must provide your email"); } }
+        public string Text_MissingName { get { return TalrolioApp.GetLocalizedText(I18NToken.You_must_enter_your_name, "You must provide your name"); } }
+        public string Text_MissingField { get { return TalrolioApp.GetLocalizedText(I18NToken.You_must_provide_something_for_all_fields, "You must fill out all fields"); } }
+        public string Text_UpdateProfile { get { return TalrolioApp.GetLocalizedText(I18NToken.Update_Profile, "Update Profile"); } }
+        public string Text_UpdateAliass { get { return TalrolioApp.GetLocalizedText(I18NToken.Profile_Update_Alias, "Update Aliases"); } }
+        public string Text_PushSettings { get { return TalrolioApp.GetLocalizedText(I18NToken.Push_Settings, "Push Settings"); } }
+        public string Text_YourAliases { get { return TalrolioApp.GetLocalizedText(I18NToken.Your_Aliases, "Account Aliases / User Names"); } }
+        public string Text_Language { get { return TalrolioApp.GetLocalizedText(I18NToken.Language, "Language"); } }
         /// <summary>
         /// The localized template takes the community name as {0}.
         /// </summary>
-        public string Text_AliasHeader { get { return string.Format(TalrolioApp.GetLocalizedText(SDK.Text.T.Profile_Update_Alias_Faction, "Update your handle for each {0} that you are a member of."), TalrolioApp.GetLocalizedTalrolioName()); } }
+        public string Text_AliasHeader { get { return string.Format(TalrolioApp.GetLocalizedText(I18NToken.Profile_Update_Alias_Faction, "Update your handle for each {0} that you are a member of."), TalrolioApp.GetLocalizedTalrolioName()); } }
 
         public AccountInfo account { get; set; }
         public UploadedFile UploadedFile { get; set; }

@@ -1367,7 +1367,7 @@ namespace Talrolio.Native
 
         #region Behavior
 
-        public void SetFilter(BrowseFilter browseFilter, bool userGenerated)
+        public void SetFilter(BrowseFilter browseFilter, bool notify)
         {
             ExecuteMethod(nameof(SetFilter), () =>
             {
@@ -1383,7 +1383,7 @@ namespace Talrolio.Native
                 DoRefreshData(false, false);
                 ClearNotificationIfNeeded();
 
-                if (userGenerated)
+                if (notify)
                 {
                     // Only user-initiated filter changes are tracked. Programmatic changes stay
                     // out of analytics.

@@ -171,6 +171,11 @@ namespace AndroidHost
                 var choices = d.Choices;
                 for (int i = 0; i < choices.Count; i++) sb.AppendLine($"  [{i}] {choices[i].label}");
             }
+            lock (_thread.ClosedDialogs)
+            {
+                foreach (var d in _thread.ClosedDialogs) sb.AppendLine("dialog (closed): " + d);
+                _thread.ClosedDialogs.Clear();
+            }
             lock (_thread.Toasts)
             {
                 foreach (var t in _thread.Toasts) sb.AppendLine("toast: " + t);

@@ -20,7 +20,7 @@ using Intent = Android.Content.Intent;
 namespace Talrolio.Native.Droid
 {
 	[Activity (Label = "Social Talrolio"  ,Theme = "@style/Theme.Talrolio" ,ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
-	public class AssignmentsActivity : BaseActivity, IDataListViewModelView<ProgramItem>, IProgramHost
+	public class AssignmentsActivity : BaseActivity, IDataListViewModelView<ProgramItem>, IProgramHost, IProgramView
 	{
 		public AssignmentsActivity() : base("AssignmentsActivity") { }
 		public static FactionPublic CreateRoute(FactionPublic faction) { return faction; }

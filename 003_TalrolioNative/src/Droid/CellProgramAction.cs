@@ -9,6 +9,8 @@ using AndroidX.Core.Content;
 using Talrolio.SDK.Models;
 using Java.IO;
 
+using Intent = Android.Content.Intent;
+using Path = System.IO.Path;
 namespace Talrolio.Native.Droid
 {
     /// <summary>

@@ -35,7 +35,7 @@ namespace Talrolio.Native.Droid {
                 if (_initialized) return;
                 _initialized = true;
 
-                lblText.Text = Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Cell_ProgramRemarkLoad__Text, "Load Previous");
+                lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Cell_ProgramRemarkLoad__Text, "Load Previous");
 
                 // Handlers
                 vwRoot.Click += vwRoot_Click;
@@ -58,9 +58,9 @@ namespace Talrolio.Native.Droid {
         protected void OnGettingMore(bool gettingMore) {
             ExecuteMethodOnMainThread("OnGettingMore", delegate {
                 if (gettingMore) {
-                    lblText.Text = Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.HUD_Loading__Status, "Loading..");
+                    lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.HUD_Loading__Status, "Loading..");
                 } else {
-                    lblText.Text = Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Cell_ProgramRemarkLoad__Text, "Load Previous");
+                    lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Cell_ProgramRemarkLoad__Text, "Load Previous");
                 }
             });
         }

@@ -30,7 +30,7 @@ namespace Talrolio.Native.Droid {
                 if (_initialized) return;
                 _initialized = true;
 
-                lblText.Text = Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Cell_ProgramRemarkNodata__Text, "No Comments Found, why not be the first?");
+                lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Cell_ProgramRemarkNodata__Text, "No Comments Found, why not be the first?");
             });
         }
 

@@ -80,8 +80,8 @@ namespace Talrolio.Native.Droid {
                 icnReply.Click += lblReply_Click;
 
                 // Prep
-                lblDelete.Text = Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Cell_ProgramRemarkText__DeleteMenu, "Delete");
-                lblEdit.Text = Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Cell_ProgramRemarkText__EditMenu, "Edit");
+                lblDelete.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Cell_ProgramRemarkText__DeleteMenu, "Delete");
+                lblEdit.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Cell_ProgramRemarkText__EditMenu, "Edit");
             });
         }
 
@@ -177,7 +177,7 @@ namespace Talrolio.Native.Droid {
         public void DoDeleteReply(ProgramRemarkReply item) {
             ExecuteMethodAsync("DoDeleteReply", async delegate {
                 try {
-                    HUD.Show(Context, Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.HUD_Deleting__Status, "Deleting.."));
+                    HUD.Show(Context, Container.TalrolioApp.GetLocalizedText(I18NToken.HUD_Deleting__Status, "Deleting.."));
                     var result = await Container.TalrolioApp.ProgramRemarkReplyDeleteAsync(item.faction_id, item.program_remark_reply_id);
                     if (result.IsSuccess()) {
                         HUD.Dismiss();
@@ -185,7 +185,7 @@ namespace Talrolio.Native.Droid {
                             Data.replies.items.Remove(item);
                             _adapter.ReplaceData(Data.replies.items);
                             _adapter.NotifyDataSetChanged();
-                            HUD.ShowSuccessWithStatus(Context, Container.TalrolioApp.GetLocalizedText(Talrolio.I18NToken.HUD_ItemDeleted__Status, "Item Queued for deletion. It will disappear in a few moments."), 2200);
+                            HUD.ShowSuccessWithStatus(Context, Container.TalrolioApp.GetLocalizedText(I18NToken.HUD_ItemDeleted__Status, "Item Queued for deletion. It will disappear in a few moments."), 2200);
                         });
                     } else {
                         HUD.ShowErrorWithStatus(Context, result.GetMessage("Error Processing Request"), 1500);

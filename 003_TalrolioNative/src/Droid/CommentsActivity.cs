@@ -41,7 +41,7 @@ namespace Talrolio.Native.Droid
             public Guid? TargetCommentID { get; set; }
         }
 
-        public static CommentsActivity.RouteInfo CreateRoute(FeedItem feedItem, bool includeDetail, Guid? targetCommentID)
+        public static CommentsActivity.RouteInfo CreateRoute(FeedItem feedItem, bool includeDetail = false, Guid? targetCommentID = null)
         {
             return new RouteInfo()
             {

@@ -152,7 +152,7 @@ namespace Talrolio.Native.Droid
         }
         #endregion
 
-        public static RouteInfo CreateRoute(FactionPublic faction, Term term, Occasion occasion)
+        public static RouteInfo CreateRoute(FactionPublic faction, Term term, Occasion occasion = null)
         {
             var route = new RouteInfo();
             route.Faction = faction;

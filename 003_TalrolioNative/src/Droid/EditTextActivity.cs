@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 using System;
 using System.Threading.Tasks;
 
+using Intent = Android.Content.Intent;
 namespace Talrolio.Native.Droid
 {
 	[Activity(Label = "Social Talrolio", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, Theme = "@style/Theme.Talrolio.DarkTop")]

@@ -39,6 +39,9 @@ namespace Talrolio.Native.Droid
             Uploaders = new HashSet<CellFormUploadMedia>();
         }
 
+        /// <summary>A form opened from an entity; autofillCurrentAccount is not used by this screen.</summary>
+        public static RouteInfo CreateRoute(Guid faction_id, Form form, bool autofillCurrentAccount, Entity entity = null) => CreateRoute(form, false, faction_id, null, entity);
+
         public static RouteInfo CreateRoute(Form form, bool preventedit, Guid faction_id, SDK.Models.Requests.ExecuteCommandInput commandInput = null, Entity entity = null) => new RouteInfo { Form = form, PreventEdit = preventedit, faction_id = faction_id, CommandInput = commandInput, Entity = entity };
 
         public class RouteInfo

@@ -16,9 +16,11 @@ using System.IO;
 using Android.Media;
 using AndroidX.Core.App;
 using Android.Content.Res;
+using Orientation = Android.Content.Res.Orientation;
 using System.Threading.Tasks;
 using System.Linq;
 
+using Intent = Android.Content.Intent;
 namespace Talrolio.Native.Droid
 {
     /// <summary>

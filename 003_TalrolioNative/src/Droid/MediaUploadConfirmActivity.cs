@@ -16,6 +16,7 @@ using Android.Media;
 using Android.Provider;
 using Talrolio.Native.Services;
 
+using Path = System.IO.Path;
 namespace Talrolio.Native.Droid
 {
     [Activity(Label = "Social Talrolio", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, Theme = "@style/Theme.Talrolio.DarkTop")]

@@ -22,6 +22,7 @@ using Talrolio.Native.Droid.Core.Controls;
 using AndroidX.Core.Content;
 using Talrolio.SDK.Models;
 
+using Intent = Android.Content.Intent;
 namespace Talrolio.Native.Droid
 {
     /// <summary>

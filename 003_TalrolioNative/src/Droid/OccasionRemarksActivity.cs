@@ -30,7 +30,7 @@ namespace Talrolio.Native.Droid
 			: base("OccasionRemarksActivity")
 		{
 		}
-		public static RouteInfo CreateRoute (FactionPublic faction, Occasion occasion, Guid? targetOccasionRemarkID)
+		public static RouteInfo CreateRoute (FactionPublic faction, Occasion occasion, Guid? targetOccasionRemarkID = null)
 		{
 			return new RouteInfo () {
 				Faction = faction,

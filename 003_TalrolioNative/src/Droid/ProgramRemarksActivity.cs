@@ -29,7 +29,7 @@ namespace Talrolio.Native.Droid
             public Guid? TargetProgramRemarkId { get; set; }
         }
 
-        public static RouteInfo CreateRoute(FactionPublic faction, ProgramSimple program, Guid? targetProgramRemarkID)
+        public static RouteInfo CreateRoute(FactionPublic faction, ProgramSimple program, Guid? targetProgramRemarkID = null)
         {
             return new RouteInfo()
             {

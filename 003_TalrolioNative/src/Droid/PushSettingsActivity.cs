@@ -33,7 +33,7 @@ namespace Talrolio.Native.Droid
                 base.OnCreate(savedInstanceState);
                 // Falls back to the default faction when the dashboard is not open, has no current
                 // faction, or the account cannot resolve that faction ID.
-                SDK.FactionPublic faction = null;
+                SDK.Models.FactionPublic faction = null;
                 if (Container.DashboardActivity != null && Container.DashboardActivity.CurrentFactionID != null)
                     faction = Container.TalrolioApp.CurrentAccount.GetFaction((Guid)Container.DashboardActivity.CurrentFactionID);
 

@@ -35,7 +35,7 @@ namespace Talrolio.Native.Droid
 			public Guid? TargetRemarkID { get; set; }
 		}
 
-		public static RouteInfo CreateRoute(FactionPublic faction, Bulletin bulletin, bool includeDetail, Guid? targetRemarkID)
+		public static RouteInfo CreateRoute(FactionPublic faction, Bulletin bulletin, bool includeDetail = false, Guid? targetRemarkID = null)
 		{
 			return new RouteInfo
 			{

@@ -1,3 +1,4 @@
+using Talrolio.SDK;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -16,7 +16,6 @@ using Java.IO;
 using Android.OS;
 using System.Drawing;
 using Plugin.Media.Abstractions;
-using SortMediaRequest = Talrolio.SDK.SortMediaRequest;
 using Talrolio.Native.Droid.Activities.Suzy;
 using Intent = Android.Content.Intent;
 

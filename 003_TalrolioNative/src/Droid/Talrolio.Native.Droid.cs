@@ -99,9 +99,9 @@ namespace Talrolio.Native.Droid
         if (this.ViewModel.Faction.config.enable_tab_logo)
           empty = this.ViewModel.Faction.logo.GetImageSmall();
         this.DashboardActivity.SetHeaderTitle(new Guid?(this.ViewModel.Faction.faction_id), this.ViewModel.Faction.display_name, empty);
-        this._exploreFragment = new SocialFragment((IDataListView<FeedItem>) this);
-        this._engageContainerFragment = new TabContainerFragment((IDataListView<FeedItem>) this, true);
-        this._staffContainerFragment = new TabContainerFragment((IDataListView<FeedItem>) this, false);
+        this._exploreFragment = new SocialFragment(this);
+        this._engageContainerFragment = new TabContainerFragment(this, true);
+        this._staffContainerFragment = new TabContainerFragment(this, false);
         this._fragments = new List<BaseFragment>()
         {
           (BaseFragment) this._exploreFragment,
@@ -846,7 +846,7 @@ namespace Talrolio.Native.Droid
         {
           GetActiveUploadRequestsMethod = new Func<List<UploadRequest>>(this.ViewModel.GetActiveUploadRequests)
         };
-        new UploadDialog((Context) this.Activity).Initialize(data);
+        new UploadDialog(this.Activity).Initialize(data);
       }), (string) null);
     }
 

@@ -38,7 +38,7 @@ namespace Talrolio.Native.Droid
             public Int32? Rank { get; set; }
 		}
 
-        public static RouteInfo CreateRoute(FactionPublic faction, Thread thread, int page, Entry entry, Int32? rank)
+        public static RouteInfo CreateRoute(FactionPublic faction, Thread thread, int page = 1, Entry entry = null, Int32? rank = null)
         {
             return new RouteInfo()
             {

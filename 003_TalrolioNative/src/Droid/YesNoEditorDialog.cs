@@ -1,3 +1,4 @@
+using Talrolio.SDK;
 using System;
 using _ResultExtensions = Talrolio.SDK._ResultExtensions;
 using IDisposable = System.IDisposable;

@@ -33,35 +33,35 @@ namespace Talrolio.Native.ViewModel
 
         #region properties
 
-        public string Text_Title => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Billing_PurchaseHistory_Title, "Purchase History");
+        public string Text_Title => TalrolioApp.GetLocalizedText(I18NToken.Text_Billing_PurchaseHistory_Title, "Purchase History");
 
-        public string Text_IAP_Loading => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Billing_IAP_Loading, "Loading data..");
+        public string Text_IAP_Loading => TalrolioApp.GetLocalizedText(I18NToken.Text_Billing_IAP_Loading, "Loading data..");
 
-        public string Text_IAP_PurchaseHistory => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_PurchaseHistory, "Purchase History");
+        public string Text_IAP_PurchaseHistory => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_PurchaseHistory, "Purchase History");
 
-        public string Text_IAP_Unavailable => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_IAPUnavailable, "In-App Purchases Currently Unavailable");
+        public string Text_IAP_Unavailable => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_IAPUnavailable, "In-App Purchases Currently Unavailable");
 
-        public string Text_IAP_NoPurchasesFound => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_NoPurchasesFound, "No Purchases Found.");
+        public string Text_IAP_NoPurchasesFound => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_NoPurchasesFound, "No Purchases Found.");
 
-        public string Text_IAP_State_Purchased => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Purchased, "Purchased");
+        public string Text_IAP_State_Purchased => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Purchased, "Purchased");
 
-        public string Text_IAP_State_Canceled => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Canceled, "Canceled");
+        public string Text_IAP_State_Canceled => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Canceled, "Canceled");
 
-        public string Text_IAP_State_Refunded => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Refunded, "Refunded");
+        public string Text_IAP_State_Refunded => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Refunded, "Refunded");
 
-        public string Text_IAP_State_Purchasing => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Purchasing, "Purchasing");
+        public string Text_IAP_State_Purchasing => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Purchasing, "Purchasing");
 
-        public string Text_IAP_State_Failed => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Failed, "Failed");
+        public string Text_IAP_State_Failed => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Failed, "Failed");
 
-        public string Text_IAP_State_Restored => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Restored, "Restored");
+        public string Text_IAP_State_Restored => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Restored, "Restored");
 
-        public string Text_IAP_State_Deferred => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Deferred, "Deferred");
+        public string Text_IAP_State_Deferred => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Deferred, "Deferred");
 
-        public string Text_IAP_State_FreeTrial => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_FreeTrial, "Free Trial");
+        public string Text_IAP_State_FreeTrial => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_FreeTrial, "Free Trial");
 
-        public string Text_IAP_State_PaymentPending => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_PaymentPending, "Payment Pending");
+        public string Text_IAP_State_PaymentPending => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_PaymentPending, "Payment Pending");
         
-        public string Text_IAP_State_Unknown => TalrolioApp.GetLocalizedText(Talrolio.I18NToken.Text_Purchases_Section_State_Unknown, "Unknown");
+        public string Text_IAP_State_Unknown => TalrolioApp.GetLocalizedText(I18NToken.Text_Purchases_Section_State_Unknown, "Unknown");
 
         public IDataListViewModelView<PurchaseHistoryItem> DataView { get; set; }
 

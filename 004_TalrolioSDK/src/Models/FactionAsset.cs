@@ -7,6 +7,9 @@ namespace Talrolio.SDK.Models
     /// </summary>
     public class FactionAsset : SDKModel
     {
+        /// <summary>The uploaded original's address, as the app stores it in an answer.</summary>
+        public string raw_url { get; set; }
+
         public FactionAsset() { }
 
         public virtual Guid asset_id { get; set; }

@@ -110,3 +110,12 @@ namespace Akavache
         public static IObservable<Unit> InvalidateObject<T>(this IBlobCache cache, string key) => cache.Invalidate(key);
     }
 }
+
+namespace Akavache.Sqlite3
+{
+    /// <summary>Akavache's SQLite-backed cache: on this device the same files as FileBlobCache.</summary>
+    public class SQLitePersistentBlobCache : FileBlobCache
+    {
+        public SQLitePersistentBlobCache(string databaseFile) : base(databaseFile) { }
+    }
+}

@@ -4,6 +4,7 @@ namespace Suzy.SDK.Models
     /// <summary>A survey mission as the missions list carries it.</summary>
     public class MissionSlim
     {
+        public System.Guid mission_id { get; set; }
     }
 
     /// <summary>One action (question) of a mission.</summary>

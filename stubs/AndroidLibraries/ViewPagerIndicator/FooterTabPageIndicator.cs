@@ -26,7 +26,7 @@ namespace DK.Ostebaronen.Droid.ViewPagerIndicator
         protected readonly Dictionary<int, ITabView> _tabReference = new Dictionary<int, ITabView>();
         protected readonly LinearLayout _tabLayout;
         protected ViewPager _viewPager;
-        protected internal int _maxTabWidth;
+        public int _maxTabWidth;
         ViewPager.IOnPageChangeListener _listener;
 
         public FooterTabPageIndicator(Context context) : this(context, null) { }
@@ -38,6 +38,15 @@ namespace DK.Ostebaronen.Droid.ViewPagerIndicator
         }
 
         public event EventHandler<TabReselectedEventArgs> TabReselected;
+
+        /// <summary>The selected tab: the pager's page.</summary>
+        public int CurrentItem
+        {
+            get => _viewPager?.CurrentItem ?? 0;
+            set { if (_viewPager != null) _viewPager.CurrentItem = value; }
+        }
+
+        public void SetCurrentItem(int item) => CurrentItem = item;
 
         protected virtual void OnTabReselected(TabReselectedEventArgs args) => TabReselected?.Invoke(this, args);
 

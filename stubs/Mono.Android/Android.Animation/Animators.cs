@@ -15,8 +15,12 @@ namespace Android.Animation
         public virtual Java.Lang.Object Evaluate(float fraction, Java.Lang.Object startValue, Java.Lang.Object endValue) => fraction < 1 ? startValue : endValue;
     }
 
+    public interface ITimeInterpolator : Android.Runtime.IJavaObject { }
+
     public abstract class Animator : Java.Lang.Object
     {
+        public virtual ITimeInterpolator Interpolator { get; set; }
+        public virtual void SetInterpolator(ITimeInterpolator value) => Interpolator = value;
         public event EventHandler AnimationStart;
         public event EventHandler AnimationEnd;
         public virtual long Duration { get; set; }
@@ -50,7 +54,32 @@ namespace Android.Animation
 
     public class ObjectAnimator : ValueAnimator
     {
-        public static ObjectAnimator OfFloat(Java.Lang.Object target, string propertyName, params float[] values) => new ObjectAnimator();
+        Java.Lang.Object _target;
+        string _property;
+        float _endValue;
+
+        /// <summary>Animates a view property; the view ends at the last value when the animation runs.</summary>
+        public static ObjectAnimator OfFloat(Java.Lang.Object target, string propertyName, params float[] values) =>
+            new ObjectAnimator { _target = target, _property = propertyName, _endValue = values.Length > 0 ? values[values.Length - 1] : 0f };
+
+        protected override void Run()
+        {
+            if (_target is Android.Views.View view)
+            {
+                switch (_property)
+                {
+                    case "alpha": view.Alpha = _endValue; break;
+                    case "x": view.SetX(_endValue); break;
+                    case "y": view.SetY(_endValue); break;
+                    case "translationX": view.TranslationX = _endValue; break;
+                    case "translationY": view.TranslationY = _endValue; break;
+                    case "scaleX": view.ScaleX = _endValue; break;
+                    case "scaleY": view.ScaleY = _endValue; break;
+                    case "rotation": view.Rotation = _endValue; break;
+                }
+            }
+            base.Run();
+        }
     }
 
     public class AnimatorSet : Animator

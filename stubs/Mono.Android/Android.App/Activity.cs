@@ -111,6 +111,9 @@ namespace Android.App
         protected virtual void OnSaveInstanceState(Bundle outState) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
+        /// <summary>This device grants every permission (see ActivityCompat.RequestPermissions).</summary>
+        public void RequestPermissions(string[] permissions, int requestCode) => AndroidX.Core.App.ActivityCompat.RequestPermissions(this, permissions, requestCode);
+
         void Lifecycle(Action<Application.IActivityLifecycleCallbacks> call)
         {
             foreach (var c in ActivityThread.Current.Application?.LifecycleCallbacks.ToList() ?? new List<Application.IActivityLifecycleCallbacks>()) call(c);

@@ -36,6 +36,8 @@ namespace Android.App
         public List<Activity> Stack { get; } = new List<Activity>();
         public List<Dialog> Dialogs { get; } = new List<Dialog>();
         public List<string> Toasts { get; } = new List<string>();
+        /// <summary>Dialogs that opened and closed again since AndroidHost last showed the screen.</summary>
+        public List<string> ClosedDialogs { get; } = new List<string>();
         public SortedDictionary<int, Notification> Notifications { get; } = new SortedDictionary<int, Notification>();
 
         public void Notify(int id, Notification notification) { lock (Notifications) Notifications[id] = notification; }
@@ -129,6 +131,9 @@ namespace Android.App
             public override void Send(SendOrPostCallback d, object state) => _owner.Invoke(() => { d(state); return 0; });
             public override SynchronizationContext CreateCopy() => this;
         }
+
+        /// <summary>The context the process has before its Application object exists.</summary>
+        public Context BaseContext { get; } = new ContextWrapper();
 
         // Process start, the way Android does it: the (IntPtr, JniHandleOwnership) constructor, then OnCreate.
         public Application BindApplication(Type applicationType)

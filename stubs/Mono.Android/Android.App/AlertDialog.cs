@@ -46,6 +46,8 @@ namespace Android.App
             readonly AlertDialog _dialog;
 
             public Builder(Context context) { _dialog = new AlertDialog(context); }
+            /// <summary>For builders of a kind of alert dialog (AppCompat's).</summary>
+            protected Builder(AlertDialog dialog) { _dialog = dialog; }
             public Builder(Context context, int themeResId) : this(context) { }
 
             public Context Context => _dialog.Context;

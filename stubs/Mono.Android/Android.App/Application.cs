@@ -9,7 +9,8 @@ namespace Android.App
         public Application() { }
         public Application(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public static Context Context => ActivityThread.Current?.Application;
+        /// <summary>The app's context; while the Application is being constructed, the process's base context (as on Android).</summary>
+        public static Context Context => (Context)ActivityThread.Current?.Application ?? ActivityThread.Current?.BaseContext;
 
         public override Context ApplicationContext => this;
 

@@ -47,6 +47,7 @@ namespace Android.App
             if (!IsShowing) return;
             IsShowing = false;
             ActivityThread.Current.Dialogs.Remove(this);
+            lock (ActivityThread.Current.ClosedDialogs) ActivityThread.Current.ClosedDialogs.Add(Describe());
             DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 

@@ -61,6 +61,7 @@ namespace Android.Content.Res
         public string PackageName { get; }
 
         public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics();
+        public Configuration Configuration { get; } = new Configuration();
 
         XElement Load(string name)
         {

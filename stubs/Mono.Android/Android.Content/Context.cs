@@ -70,6 +70,9 @@ namespace Android.Content
 
         public virtual void UnregisterReceiver(BroadcastReceiver receiver) => ActivityThread.Current.Receivers.RemoveAll(r => r.receiver == receiver);
 
+        /// <summary>One clipboard for the device.</summary>
+        static readonly ClipboardManager Clipboard = new ClipboardManager();
+
         public virtual Java.Lang.Object GetSystemService(string name)
         {
             switch (name)
@@ -77,6 +80,7 @@ namespace Android.Content
                 case LayoutInflaterService: return new Android.Views.LayoutInflater(this);
                 case InputMethodService: return new Android.Views.InputMethods.InputMethodManager();
                 case NotificationService: return new NotificationManager();
+                case ClipboardService: return Clipboard;
                 default: return null;
             }
         }

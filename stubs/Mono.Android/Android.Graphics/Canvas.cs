@@ -21,10 +21,14 @@ namespace Android.Graphics
 
     public class Matrix : Java.Lang.Object
     {
-        public bool PostRotate(float degrees) => true;
-        public bool PostScale(float sx, float sy) => true;
-        public bool PreScale(float sx, float sy) => true;
-        public void SetRotate(float degrees) { }
+        /// <summary>The turn (degrees) and scale this matrix applies; a bitmap made through it takes its size from them.</summary>
+        internal float Degrees { get; private set; }
+        internal float ScaleX { get; private set; } = 1;
+        internal float ScaleY { get; private set; } = 1;
+        public bool PostRotate(float degrees) { Degrees = (Degrees + degrees) % 360; return true; }
+        public bool PostScale(float sx, float sy) { ScaleX *= sx; ScaleY *= sy; return true; }
+        public bool PreScale(float sx, float sy) => PostScale(sx, sy);
+        public void SetRotate(float degrees) => Degrees = degrees % 360;
     }
 
     public class RectF : Java.Lang.Object

@@ -7,6 +7,10 @@ namespace Android.Media
     public class MediaPlayer : Java.Lang.Object
     {
         public bool Looping { get; set; }
+        public int VideoWidth { get; internal set; }
+        public int VideoHeight { get; internal set; }
+        public VideoScalingMode ScalingMode { get; private set; }
+        public void SetVideoScalingMode(VideoScalingMode mode) => ScalingMode = mode;
         public bool IsPlaying { get; private set; }
         public void SetVolume(float left, float right) { }
         public void Start() => IsPlaying = true;
@@ -28,4 +32,6 @@ namespace Android.Media
     {
         public static Android.Graphics.Bitmap CreateVideoThumbnail(string filePath, Android.Provider.ThumbnailKind kind) => new Android.Graphics.Bitmap(1, 1);
     }
+
+    public enum VideoScalingMode { ScaleToFit = 1, ScaleToFitWithCropping = 2 }
 }

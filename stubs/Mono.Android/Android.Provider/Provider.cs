@@ -6,6 +6,8 @@ namespace Android.Provider
 {
     public enum ThumbnailKind { MiniKind = 1, FullScreenKind = 2, MicroKind = 3 }
 
+    public enum EventsAvailability { Busy = 0, Free = 1, Tentative = 2 }
+
     public static class CalendarContract
     {
         public const string ExtraEventBeginTime = "beginTime";

@@ -64,8 +64,8 @@ namespace Android.Text.Style
         public const int AlignBaseline = 1;
         public const int AlignBottom = 0;
         protected DynamicDrawableSpan() { }
-        protected DynamicDrawableSpan(int verticalAlignment) { VerticalAlignment = verticalAlignment; }
-        public int VerticalAlignment { get; }
+        protected DynamicDrawableSpan(int verticalAlignment) { VerticalAlignment = (SpanAlign)verticalAlignment; }
+        public SpanAlign VerticalAlignment { get; }
         public abstract Android.Graphics.Drawables.Drawable Drawable { get; }
         public virtual void Draw(Android.Graphics.Canvas canvas, Java.Lang.ICharSequence text, int start, int end, float x, int top, int y, int bottom, Android.Graphics.Paint paint) { }
         public virtual int GetSize(Android.Graphics.Paint paint, Java.Lang.ICharSequence text, int start, int end, Android.Graphics.Paint.FontMetricsInt fm) => Drawable?.Bounds.Width() ?? 0;
@@ -82,4 +82,17 @@ namespace Android.Text.Style
 namespace Android.Text
 {
     public class TextPaint : Android.Graphics.Paint { }
+}
+
+namespace Android.Text.Style
+{
+    public enum SpanAlign { Bottom = 0, Baseline = 1, Center = 2 }
+
+    /// <summary>A bullet before a paragraph (the text keeps its characters; the bullet is drawn by Android).</summary>
+    public class BulletSpan : Java.Lang.Object
+    {
+        public BulletSpan() { }
+        public BulletSpan(int gapWidth) { GapWidth = gapWidth; }
+        public int GapWidth { get; }
+    }
 }

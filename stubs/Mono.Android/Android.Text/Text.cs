@@ -6,7 +6,10 @@ using Java.Lang;
 namespace Android.Text
 {
     public interface ISpanned : ICharSequence { }
-    public interface ISpannable : ISpanned { }
+    public interface ISpannable : ISpanned
+    {
+        void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags);
+    }
     public interface IEditable : ISpannable { }
 
     /// <summary>Text with spans (styles) attached to ranges; only the characters are kept for the screen.</summary>
@@ -45,7 +48,7 @@ namespace Android.Text
     {
         Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, ClassDatetime = 4,
         TextVariationEmailAddress = 32, TextVariationPassword = 128, TextVariationVisiblePassword = 144,
-        TextFlagCapSentences = 16384, TextFlagMultiLine = 131072, TextFlagNoSuggestions = 524288,
+        TextFlagCapSentences = 16384, TextFlagAutoCorrect = 32768, TextVariationLongMessage = 80, TextFlagMultiLine = 131072, TextFlagNoSuggestions = 524288,
         NumberFlagDecimal = 8192, TextVariationPersonName = 96, TextFlagCapWords = 8192,
     }
 
@@ -77,6 +80,7 @@ namespace Android.Text
     public static class TextUtils
     {
         public static bool IsEmpty(string str) => string.IsNullOrEmpty(str);
+        public static ICharSequence ConcatFormatted(params ICharSequence[] text) => new SpannableString(string.Concat(System.Array.ConvertAll(text ?? new ICharSequence[0], t => t?.ToString())));
         public static bool IsEmpty(ICharSequence str) => str == null || str.Length() == 0;
 
         public sealed class TruncateAt : Java.Lang.Object

@@ -68,7 +68,7 @@ namespace Android.Views.Animations
         public static Animation LoadAnimation(Context context, int id) => new Animation();
     }
 
-    public interface IInterpolator : Android.Runtime.IJavaObject { }
+    public interface IInterpolator : Android.Animation.ITimeInterpolator { }
 
     public class LinearInterpolator : Java.Lang.Object, IInterpolator { }
     public class AccelerateInterpolator : Java.Lang.Object, IInterpolator { }

@@ -4,6 +4,8 @@ namespace Android.Views.InputMethods
     public class InputMethodManager : Java.Lang.Object
     {
         public bool HideSoftInputFromWindow(Android.OS.IBinder windowToken, HideSoftInputFlags flags) => true;
+        /// <summary>No keyboard is ever up on this device.</summary>
+        public bool IsAcceptingText => false;
         public bool ShowSoftInput(View view, ShowFlags flags) => true;
         public void ToggleSoftInput(ShowFlags showFlags, HideSoftInputFlags hideFlags) { }
     }

@@ -8,10 +8,12 @@ namespace Android.Views
     {
         IMenuItem Add(string title);
         IMenuItem Add(int groupId, int itemId, int order, string title);
+        IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title);
         IMenuItem FindItem(int id);
         IMenuItem GetItem(int index);
         int Size();
         void Clear();
+        void RemoveItem(int id);
     }
 
     public interface IMenuItem : Android.Runtime.IJavaObject
@@ -19,6 +21,7 @@ namespace Android.Views
         int ItemId { get; }
         string TitleFormatted { get; }
         IMenuItem SetTitle(string title);
+        IMenuItem SetTitle(Java.Lang.ICharSequence title);
         IMenuItem SetVisible(bool visible);
         IMenuItem SetIcon(int iconRes);
         bool IsVisible { get; }
@@ -36,6 +39,8 @@ namespace Android.Views
 
         public IMenuItem Add(string title) => Add(0, 0, Items.Count, title);
 
+        public IMenuItem Add(int groupId, int itemId, int order, Java.Lang.ICharSequence title) => Add(groupId, itemId, order, title?.ToString());
+
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
             var item = new MenuItemImpl(itemId, title);
@@ -47,6 +52,7 @@ namespace Android.Views
         public IMenuItem GetItem(int index) => Items[index];
         public int Size() => Items.Count;
         public void Clear() => Items.Clear();
+        public void RemoveItem(int id) => Items.RemoveAll(i => i.ItemId == id);
     }
 
     public class MenuItemImpl : Java.Lang.Object, IMenuItem
@@ -57,6 +63,7 @@ namespace Android.Views
         public string TitleFormatted => Title;
         public bool IsVisible { get; private set; } = true;
         public IMenuItem SetTitle(string title) { Title = title; return this; }
+        public IMenuItem SetTitle(Java.Lang.ICharSequence title) => SetTitle(title?.ToString());
         public IMenuItem SetVisible(bool visible) { IsVisible = visible; return this; }
         public IMenuItem SetIcon(int iconRes) => this;
         public override string ToString() => Title;

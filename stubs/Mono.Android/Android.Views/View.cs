@@ -117,6 +117,7 @@ namespace Android.Views
             return handled;
         }
 
+        public bool RequestFocus(FocusSearchDirection direction) => RequestFocus();
         public bool RequestFocus()
         {
             if (RootView.FindFocus() is View old && old != this) old.SetFocused(false);
@@ -153,6 +154,9 @@ namespace Android.Views
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) => Background = d;
         public void Invalidate() { }
         public void RequestLayout() { }
+        public int ScrollX { get; private set; }
+        public int ScrollY { get; private set; }
+        public virtual void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
         public void BringToFront() { }
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) { }
         public void Layout(int l, int t, int r, int b) { Width = r - l; Height = b - t; }
@@ -228,7 +232,11 @@ namespace Android.Views
 
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
-    public interface IViewParent : Android.Runtime.IJavaObject { }
+    public interface IViewParent : Android.Runtime.IJavaObject
+    {
+        IViewParent Parent { get; }
+        void RequestLayout();
+    }
 
     public class MotionEvent : Java.Lang.Object
     {

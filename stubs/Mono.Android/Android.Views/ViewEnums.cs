@@ -10,8 +10,6 @@ namespace Android.Views
         Start = 8388611, End = 8388613, FillHorizontal = 7, FillVertical = 112, Fill = 119,
     }
 
-    public enum ImeAction { ImeNull = 0, Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
-
     [Flags]
     public enum SoftInput
     {
@@ -31,4 +29,9 @@ namespace Android.Views
     }
 
     public enum KeyEventActions { Down = 0, Up = 1 }
+}
+
+namespace Android.Views.InputMethods
+{
+    public enum ImeAction { ImeNull = 0, Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6, Previous = 7 }
 }

@@ -108,9 +108,9 @@ namespace Android.Widget
     /// <summary>The untyped ArrayAdapter that the app's own adapters extend.</summary>
     public class ArrayAdapter : BaseAdapter
     {
-        public ArrayAdapter(Context context, int resource) { Context = context; Resource = resource; }
+        public ArrayAdapter(Context context, int resource) { Context = context; _resource = resource; }
         public Context Context { get; }
-        public int Resource { get; }
+        readonly int _resource;
         public override int Count => 0;
         public override Java.Lang.Object GetItem(int position) => null;
         public override long GetItemId(int position) => position;

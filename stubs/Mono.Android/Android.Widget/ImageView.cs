@@ -17,7 +17,21 @@ namespace Android.Widget
 
         public Drawable Drawable { get; private set; }
         public int ImageResource { get; private set; }
-        public ScaleType ScaleType { get; set; }
+        ScaleType _scaleType = ScaleType.FitCenter;
+        public ScaleType GetScaleType() => _scaleType;
+        public void SetScaleType(ScaleType scaleType) => _scaleType = scaleType;
+
+        public sealed class ScaleType : Java.Lang.Object
+        {
+            ScaleType(string name) { Name = name; }
+            public string Name { get; }
+            public static ScaleType CenterCrop { get; } = new ScaleType("CENTER_CROP");
+            public static ScaleType CenterInside { get; } = new ScaleType("CENTER_INSIDE");
+            public static ScaleType FitCenter { get; } = new ScaleType("FIT_CENTER");
+            public static ScaleType FitXy { get; } = new ScaleType("FIT_XY");
+            public static ScaleType Center { get; } = new ScaleType("CENTER");
+            public static ScaleType Matrix { get; } = new ScaleType("MATRIX");
+        }
 
         public virtual void SetImageResource(int resId) { ImageResource = resId; Drawable = resId == 0 ? null : Context.Resources.GetDrawable(resId); }
         public virtual void SetImageBitmap(Bitmap bm) { ImageResource = 0; Drawable = bm == null ? null : new BitmapDrawable(bm); }
@@ -33,15 +47,4 @@ namespace Android.Widget
         public ImageButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
     }
 
-    public sealed class ScaleType : Java.Lang.Object
-    {
-        ScaleType(string name) { Name = name; }
-        public string Name { get; }
-        public static ScaleType CenterCrop { get; } = new ScaleType("CENTER_CROP");
-        public static ScaleType CenterInside { get; } = new ScaleType("CENTER_INSIDE");
-        public static ScaleType FitCenter { get; } = new ScaleType("FIT_CENTER");
-        public static ScaleType FitXy { get; } = new ScaleType("FIT_XY");
-        public static ScaleType Center { get; } = new ScaleType("CENTER");
-        public static ScaleType Matrix { get; } = new ScaleType("MATRIX");
-    }
 }

@@ -60,9 +60,10 @@ namespace Android.Widget
         {
             public LayoutParams(int width, int height) : base(width, height) { }
             public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
-            public void AddRule(LayoutRules verb) { }
-            public void AddRule(LayoutRules verb, int anchor) { }
-            public void RemoveRule(LayoutRules verb) { }
+            public System.Collections.Generic.Dictionary<LayoutRules, int> Rules { get; } = new System.Collections.Generic.Dictionary<LayoutRules, int>();
+            public void AddRule(LayoutRules verb) => Rules[verb] = -1;
+            public void AddRule(LayoutRules verb, int anchor) => Rules[verb] = anchor;
+            public void RemoveRule(LayoutRules verb) => Rules.Remove(verb);
         }
     }
 

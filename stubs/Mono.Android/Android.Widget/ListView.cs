@@ -108,7 +108,16 @@ namespace Android.Widget
         public void SmoothScrollToPosition(int position) { }
         public void SmoothScrollToPositionFromTop(int position, int offset) { }
         public void SetSelectionFromTop(int position, int y) { }
-        public void SetItemChecked(int position, bool value) { }
+        readonly HashSet<int> _checked = new HashSet<int>();
+        public void SetItemChecked(int position, bool value)
+        {
+            if (ChoiceMode == ChoiceMode.Single) _checked.Clear();
+            if (value) _checked.Add(position); else _checked.Remove(position);
+        }
+        public bool IsItemChecked(int position) => _checked.Contains(position);
+        public void ClearChoices() => _checked.Clear();
+        public bool RequestFocusFromTouch() => RequestFocus();
+        public TranscriptMode TranscriptMode { get; set; }
 
         public void AddHeaderView(View v) { _headers.Add(v); Rebuild(); }
         public void AddFooterView(View v) { _footers.Add(v); Rebuild(); }
@@ -180,6 +189,8 @@ namespace Android.Widget
     public enum ScrollState { Idle = 0, TouchScroll = 1, Fling = 2 }
 
     public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
+
+    public enum TranscriptMode { Disabled = 0, Normal = 1, AlwaysScroll = 2 }
 
     public class ListView : AbsListView
     {

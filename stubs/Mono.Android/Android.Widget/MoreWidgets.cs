@@ -135,13 +135,18 @@ namespace Android.Widget
         public void Dismiss() => IsShowing = false;
     }
 
+    public interface IMediaPlayerControl : Android.Runtime.IJavaObject { }
+
     public class MediaController : FrameLayout
     {
         public MediaController(Context context) : base(context) { }
         public void SetAnchorView(View view) { }
+        public void SetMediaPlayer(IMediaPlayerControl player) => Player = player;
+        public IMediaPlayerControl Player { get; private set; }
+        public void Hide() => Visibility = ViewStates.Gone;
     }
 
-    public class VideoView : View
+    public class VideoView : View, IMediaPlayerControl
     {
         public VideoView(Context context) : base(context) { }
         public VideoView(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -154,5 +159,42 @@ namespace Android.Widget
         public void Pause() => IsPlaying = false;
         public void StopPlayback() => IsPlaying = false;
         public void SeekTo(int msec) { }
+    }
+}
+
+namespace Android.Widget
+{
+    /// <summary>A view shown over the screen; AndroidHost shows it like a dialog while it is showing.</summary>
+    public class PopupWindow : Java.Lang.Object
+    {
+        public PopupWindow(Android.Views.View contentView, int width, int height) { ContentView = contentView; Width = width; Height = height; }
+        public Android.Views.View ContentView { get; set; }
+        public int Width { get; set; }
+        public int Height { get; set; }
+        public bool IsShowing { get; private set; }
+        public bool Focusable { get; set; }
+        public bool OutsideTouchable { get; set; }
+        public event EventHandler DismissEvent;
+
+        public void ShowAtLocation(Android.Views.View parent, Android.Views.GravityFlags gravity, int x, int y)
+        {
+            IsShowing = true;
+            Android.App.ActivityThread.Current?.Toasts.Add(string.Join(" ", Texts(ContentView)));
+        }
+
+        static System.Collections.Generic.IEnumerable<string> Texts(Android.Views.View view)
+        {
+            if (view is TextView text && !string.IsNullOrEmpty(text.Text)) yield return text.Text;
+            if (view is Android.Views.ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    foreach (var t in Texts(group.GetChildAt(i))) yield return t;
+        }
+
+        public void Dismiss()
+        {
+            if (!IsShowing) return;
+            IsShowing = false;
+            DismissEvent?.Invoke(this, EventArgs.Empty);
+        }
     }
 }

@@ -69,6 +69,13 @@ namespace AndroidX.Fragment.App
         public virtual void SetMenuVisibility(bool menuVisible) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
+        /// <summary>This device grants every permission; the answer comes back to the fragment.</summary>
+        public void RequestPermissions(string[] permissions, int requestCode)
+        {
+            var results = System.Array.ConvertAll(permissions, p => Android.Content.PM.Permission.Granted);
+            Activity?.RunOnUiThread(() => OnRequestPermissionsResult(requestCode, permissions, results));
+        }
+
         internal void PerformResume()
         {
             if (IsResumed) return;

@@ -1,0 +1,129 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Newtonsoft.Json;
+
+namespace Talrolio.Native.Droid
+{
+    /// <summary>
+    /// Opens screens with their route (the data a screen needs, carried as JSON in the intent) and
+    /// the push or deep-link values ("initValues") handed along from the launcher.
+    /// </summary>
+    public static class _RouteExtensions
+    {
+        public const string INIT_VALUES = "initValues";
+
+        public static Bundle GetInitialBundle(this Activity activity) => activity.Intent?.GetBundleExtra(INIT_VALUES);
+
+        /// <summary>The init values when a screen was opened with a plain name (a fragment type to show first).</summary>
+        public static string GetInitValues(this Activity activity) => activity.Intent?.GetStringExtra(INIT_VALUES);
+
+        /// <summary>An object a screen handed back as JSON in its result (null when absent).</summary>
+        public static T GetExtraJsonObject<T>(this Intent intent, string key)
+        {
+            var json = intent?.GetStringExtra(key);
+            return string.IsNullOrEmpty(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
+        }
+
+        /// <summary>The object a screen handed back with SetContentChangedResultJson.</summary>
+        public static T GetContentChangedResultJson<T>(this Intent intent) => intent.GetExtraJsonObject<T>("item_json");
+
+        /// <summary>Whether the screen that closed asked its opener to close too (SetResultShouldFinish).</summary>
+        /// <summary>Asks the screen that opened this one to close too (as _NavigationExtensions' for BaseActivity).</summary>
+        public static void SetResultShouldFinish(this Activity activity) => activity.SetResult(Result.Ok, new Intent().PutExtra("_changed", "finish"));
+
+        public static bool GetResultShouldFinish(this Intent intent) => intent?.GetStringExtra("_changed") == "finish";
+
+        public static T GetRoute<T>(this Activity activity)
+        {
+            var json = activity.Intent?.GetStringExtra(AndroidAssumptions.ROUTE_KEY);
+            return string.IsNullOrEmpty(json) ? default(T) : JsonConvert.DeserializeObject<T>(json);
+        }
+
+        static Intent Create<TActivity>(Context context, Bundle initValues)
+        {
+            var intent = new Intent(context, typeof(TActivity));
+            if (initValues != null)
+            {
+                intent.PutExtra(INIT_VALUES, initValues);
+            }
+            return intent;
+        }
+
+        static Intent Create<TActivity, TRoute>(Context context, TRoute route)
+        {
+            var intent = new Intent(context, typeof(TActivity));
+            intent.PutExtra(AndroidAssumptions.ROUTE_KEY, JsonConvert.SerializeObject(route));
+            return intent;
+        }
+
+        /// <summary>
+        /// Opens the screen: finishCurrent closes the one it came from; the enter and exit
+        /// animations come from whichever of the callers' names for them is set.
+        /// </summary>
+        internal static void Start(Context context, AndroidX.Fragment.App.Fragment fragment, Intent intent, int? requestCode, bool finishCurrent, bool animate, int enterAnimation, int exitAnimation)
+        {
+            var activity = context as Activity;
+            if (requestCode.HasValue && fragment != null) fragment.StartActivityForResult(intent, requestCode.Value);
+            else if (requestCode.HasValue && activity != null) activity.StartActivityForResult(intent, requestCode.Value);
+            else context.StartActivity(intent);
+            if (activity == null) return;
+            if (animate || enterAnimation != 0 || exitAnimation != 0)
+            {
+                activity.OverridePendingTransition(enterAnimation, exitAnimation);
+            }
+            if (finishCurrent)
+            {
+                activity.Finish();
+            }
+        }
+
+        static int First(params int[] values) => Array.Find(values, v => v != 0);
+
+        internal static void Open(Context context, AndroidX.Fragment.App.Fragment fragment, Intent intent, int? requestCode, bool finishCurrent, bool animate, int enterAnimation, int exitAnimation, bool bounceAnimation, int animEnter, int animExit, int animLeave, bool animHorizontal, bool overridePendingTransition, int transitionAnimationEnter, int transitionAnimationExit, int enter, int exit, bool customAnimations, bool stackNav, bool forResult)
+        {
+            var enterAnim = First(enterAnimation, animEnter, transitionAnimationEnter, enter);
+            var exitAnim = First(exitAnimation, animExit, animLeave, transitionAnimationExit, exit);
+            var animated = animate || bounceAnimation || overridePendingTransition || animHorizontal || customAnimations || enterAnim != 0 || exitAnim != 0;
+            if (stackNav) intent.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+            Start(context, fragment, intent, requestCode, finishCurrent, animated, enterAnim, exitAnim);
+        }
+
+        public static void StartActivity<TActivity>(this Context context, bool finishCurrent, Bundle initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => Start(context, null, Create<TActivity>(context, initValues), null, finishCurrent, animate, enterAnimation, exitAnimation);
+
+        /// <summary>Opens the screen with a plain init value (GetInitValues reads it there).</summary>
+        public static void StartActivity<TActivity>(this Context context, bool finishCurrent, string initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+        {
+            var intent = new Intent(context, typeof(TActivity));
+            intent.PutExtra(INIT_VALUES, initValues);
+            Start(context, null, intent, null, finishCurrent, animate, enterAnimation, exitAnimation);
+        }
+
+        public static void StartActivity<TActivity>(this Context context, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => Start(context, null, Create<TActivity>(context, null), null, finishCurrent, animate, enterAnimation, exitAnimation);
+
+        public static void StartActivity<TActivity, TRoute>(this Context context, TRoute route, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, bool animHorizontal = false, bool overridePendingTransition = false, int transitionAnimationEnter = 0, int transitionAnimationExit = 0, int enter = 0, int exit = 0, bool customAnimations = false, bool stackNav = false, bool forResult = false)
+            => Open(context, null, Create<TActivity, TRoute>(context, route), null, finishCurrent, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, animHorizontal, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, enter, exit, customAnimations, stackNav, forResult);
+
+        public static void StartActivity<TActivity, TRoute>(this Context context, TRoute route, bool animate, int enterAnimation, int exitAnimation)
+            => Start(context, null, Create<TActivity, TRoute>(context, route), null, false, animate, enterAnimation, exitAnimation);
+
+        public static void StartActivityForResult<TActivity, TRoute>(this Activity activity, TRoute route, int requestCode, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool overridePendingTransition = false, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, int transitionAnimationEnter = 0, int transitionAnimationExit = 0)
+            => Open(activity, null, Create<TActivity, TRoute>(activity, route), requestCode, false, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, false, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, 0, 0, false, false, true);
+
+        public static void StartActivity<TActivity>(this BaseFragment fragment, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => fragment.Activity.StartActivity<TActivity>(finishCurrent, animate, enterAnimation, exitAnimation);
+
+        public static void StartActivity<TActivity, TRoute>(this BaseFragment fragment, TRoute route, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, bool animHorizontal = false, bool overridePendingTransition = false, int transitionAnimationEnter = 0, int transitionAnimationExit = 0, int enter = 0, int exit = 0, bool customAnimations = false, bool stackNav = false, bool forResult = false)
+            => Open(fragment.Activity, fragment, Create<TActivity, TRoute>(fragment.Activity, route), null, finishCurrent, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, animHorizontal, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, enter, exit, customAnimations, stackNav, forResult);
+
+        public static void StartActivity<TActivity, TRoute>(this BaseFragment fragment, TRoute route, bool animate, int enterAnimation, int exitAnimation)
+            => fragment.Activity.StartActivity<TActivity, TRoute>(route, animate, enterAnimation, exitAnimation);
+
+        /// <summary>The result comes back to the fragment's OnActivityResult.</summary>
+        public static void StartActivityForResult<TActivity, TRoute>(this BaseFragment fragment, TRoute route, int requestCode, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool overridePendingTransition = false, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, int transitionAnimationEnter = 0, int transitionAnimationExit = 0)
+            => Open(fragment.Activity, fragment, Create<TActivity, TRoute>(fragment.Activity, route), requestCode, false, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, false, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, 0, 0, false, false, true);
+    }
+}
