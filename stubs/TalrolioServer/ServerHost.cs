@@ -47,6 +47,7 @@ namespace TalrolioServer
             app.UseRouting();
             app.Use((context, next) => Signature.Check(context, next, store));
             AuthRoutes.Map(app, store);
+            ServerRoutes.Map(app, store);
             MediaRoutes.Map(app, store);
             ResourceRoutes.Map(app, store);
             HubRoutes.Map(app, store);

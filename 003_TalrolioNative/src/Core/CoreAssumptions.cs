@@ -16,7 +16,7 @@ namespace Talrolio.Native
         /// <summary>
         /// The API's base address: the TALROLIO_API_URL setting, else the SDK's own.
         /// </summary>
-        public static readonly string BASE_URL = Environment.GetEnvironmentVariable("TALROLIO_API_URL") is string url && url.Length > 0 ? url : TalrolioSDK.API_BASE_URL;
+        public static string BASE_URL => Environment.GetEnvironmentVariable("TALROLIO_API_URL") is string url && url.Length > 0 ? url : TalrolioSDK.API_BASE_URL;
 
         /// <summary>The site beside the API (BASE_URL without its /api part).</summary>
         public static string SITE_URL => BASE_URL.TrimEnd('/').EndsWith("/api") ? BASE_URL.TrimEnd('/').Substring(0, BASE_URL.TrimEnd('/').Length - 4) : BASE_URL.TrimEnd('/');

@@ -29,7 +29,15 @@ namespace Android.Content.Res
         readonly Dictionary<string, XElement> _values = new Dictionary<string, XElement>();
 
         /// <summary>The resources of the running app.</summary>
-        public static Resources System => _system ??= new Resources(Android.App.ActivityThread.Current.AppAssembly);
+        public static Resources System
+        {
+            get
+            {
+                var app = Android.App.ActivityThread.Current.AppAssembly;
+                var current = _system;
+                return current != null && current._assembly == app ? current : (_system = new Resources(app));
+            }
+        }
 
         public Resources(Assembly appAssembly)
         {
