@@ -206,6 +206,11 @@ namespace AndroidHost
                     if (g.ShowsChild(g.GetChildAt(i))) Describe(g.GetChildAt(i), sb, indent);
         }
 
-        public void Dispose() => _thread.Quit();
+        /// <summary>Ends the app and removes the device's data folder (the app's files and caches).</summary>
+        public void Dispose()
+        {
+            _thread.Quit();
+            try { System.IO.Directory.Delete(_thread.DataDirectory, true); } catch (System.IO.IOException) { } catch (UnauthorizedAccessException) { }
+        }
     }
 }
