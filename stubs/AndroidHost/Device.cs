@@ -22,6 +22,7 @@ namespace AndroidHost
         /// <summary>Installs and starts the app in appAssembly: its Application, then its launcher activity.</summary>
         public Device(Assembly appAssembly)
         {
+            NetworkIdling.Start();
             _thread = new ActivityThread(appAssembly);
             var types = appAssembly.GetTypes();
             _thread.BindApplication(types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null));
@@ -29,6 +30,14 @@ namespace AndroidHost
                 ?? throw new InvalidOperationException("The app has no activity with MainLauncher = true.");
             var intent = new Intent(_thread.Application, launcher).SetAction(Intent.ActionMain);
             _thread.Invoke(() => { _thread.StartActivity(_thread.Application, intent); return 0; });
+            // A launcher that is a splash hands over to the app's first real screen once the app has started: wait
+            // for that while the app is busy (at most 15 s); a launcher that stays quiet for a second is the screen.
+            var handOver = DateTime.UtcNow.AddSeconds(15);
+            for (int quiet = 0; (_thread.Top == null || _thread.Top.GetType() == launcher) && quiet < 100 && DateTime.UtcNow < handOver; )
+            {
+                Thread.Sleep(10);
+                quiet = _thread.IsIdle && NetworkIdling.InFlight == 0 ? quiet + 1 : 0;
+            }
             Settle();
 
             _commands = new Dictionary<string, Func<string, string>>
@@ -74,14 +83,18 @@ namespace AndroidHost
         }
 
         /// <summary>Lets the main thread run until it has had nothing to do for a moment.</summary>
+        /// <summary>
+        /// Waits (at most 15 s) until the main thread has been idle, with no HTTP request of the app in flight, for 200 ms
+        /// (an answer still needs reading after its request ends). Slower work needs an explicit `wait`.
+        /// </summary>
         void Settle()
         {
-            var deadline = DateTime.UtcNow.AddSeconds(5);
+            var deadline = DateTime.UtcNow.AddSeconds(15);
             int quiet = 0;
-            while (quiet < 5 && DateTime.UtcNow < deadline)
+            while (quiet < 20 && DateTime.UtcNow < deadline)
             {
                 Thread.Sleep(10);
-                quiet = _thread.IsIdle ? quiet + 1 : 0;
+                quiet = _thread.IsIdle && NetworkIdling.InFlight == 0 ? quiet + 1 : 0;
             }
         }
 
