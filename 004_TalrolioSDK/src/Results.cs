@@ -22,6 +22,9 @@ namespace Talrolio.SDK
         }
 
         public T item { get; set; }
+
+        /// <summary>What the app adds to tell outcomes with the same success apart.</summary>
+        public string detail { get; set; }
     }
 
     /// <summary>

@@ -92,6 +92,39 @@ namespace Talrolio.Native
         /// <summary>The picked day as a UTC date at midnight, so no time zone moves it to another day.</summary>
         public static DateTime ToDateTimeZoneSafe(this DateTime value) => DateTime.SpecifyKind(value.Date, DateTimeKind.Utc);
 
+        /// <summary>Whole years from the birth date to today; 0 without one.</summary>
+        public static int CalculateAge(this DateTime? birthdate)
+        {
+            if (!birthdate.HasValue) return 0;
+            var today = DateTime.Today;
+            var age = today.Year - birthdate.Value.Year;
+            return birthdate.Value.Date > today.AddYears(-age) ? age - 1 : age;
+        }
+
+        public static bool IsValidEmail(this string value) => CoreUtility.IsValidEmail(value, out _);
+
+        public static bool IsValidInteger(this string value) => long.TryParse(value?.Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out _);
+
+        public static bool IsValidNumber(this string value) => Utility.IsValidNumber(value?.Trim());
+
+        /// <summary>Digits with the usual separators (+, spaces, dashes, dots, brackets), 7 to 15 digits.</summary>
+        public static bool IsValidPhoneNumber(this string value)
+        {
+            if (string.IsNullOrWhiteSpace(value)) return false;
+            int digits = 0;
+            foreach (var c in value.Trim())
+            {
+                if (char.IsDigit(c)) digits++;
+                else if ("+-.() ".IndexOf(c) < 0) return false;
+            }
+            return digits >= 7 && digits <= 15;
+        }
+
+        static readonly Random _random = new Random();
+
+        /// <summary>One item picked at random; default when there is none.</summary>
+        public static T GetRandom<T>(this T[] items) => items == null || items.Length == 0 ? default(T) : items[_random.Next(items.Length)];
+
         static DateTime Utc(DateTime value) => value.Kind == DateTimeKind.Unspecified ? DateTime.SpecifyKind(value, DateTimeKind.Utc) : value.ToUniversalTime();
 
         static string Plural(int count, string unit) => count + " " + unit + (count == 1 ? string.Empty : "s");

@@ -1171,7 +1171,7 @@ namespace Talrolio.Native.ViewModel.Suzy
                             action_id = this.FirstAction.action_id,
                             mission_id = this.Mission.mission_id,
                             intent = Talrolio.SDK.Models.SuzyFeedbackIntent.Custom,
-                            quality = Talrolio.SDK.Models.SuzyFeedbackQuality.Satisfactory
+                            quality = Talrolio.SDK.Models.SuzyFeedbackQuality.Acceptable
                         },
                         response = actionResponse,
                         started_utc = this.StartTime,
@@ -1246,7 +1246,7 @@ namespace Talrolio.Native.ViewModel.Suzy
                 //
                 // Send a bad skip
                 //
-                return this.SkipResponse(Talrolio.SDK.Models.SuzyFeedbackQuality.BadContent);
+                return this.SkipResponse(Talrolio.SDK.Models.SuzyFeedbackQuality.Unsupported);
             });
         }
 
