@@ -37,11 +37,16 @@ namespace TalrolioServer
         /// </summary>
         public static IResult Page(IList<JsonObject> all, int skip, int take)
         {
+            return Json(PageBody(all, skip, take));
+        }
+
+        public static JsonObject PageBody(IList<JsonObject> all, int skip, int take)
+        {
             if (skip < 0) skip = 0;
             if (take <= 0) take = 10;
             var items = new JsonArray(all.Skip(skip).Take(take).Select(x => (JsonNode)x.DeepClone()).ToArray());
             int total = all.Count;
-            return Json(new JsonObject
+            return new JsonObject
             {
                 ["success"] = true,
                 ["message"] = null,
@@ -60,7 +65,7 @@ namespace TalrolioServer
                     ["total"] = total,
                     ["more"] = skip + items.Count < total,
                 },
-            });
+            };
         }
     }
 }

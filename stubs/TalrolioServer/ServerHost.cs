@@ -49,6 +49,7 @@ namespace TalrolioServer
             AuthRoutes.Map(app, store);
             ServerRoutes.Map(app, store);
             MediaRoutes.Map(app, store);
+            AppRoutes.Map(app, store);
             ResourceRoutes.Map(app, store);
             HubRoutes.Map(app, store);
 

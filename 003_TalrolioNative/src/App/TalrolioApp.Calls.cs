@@ -159,7 +159,7 @@ namespace Talrolio.Native.App
 
         public Task<bool> CommentsGetUntilFoundAsync(RequestToken requestToken, Guid faction_id, Guid feed_item_id, Guid comment_id, int take, Action<RequestToken, ListResult<Comment>> onFetched, Action<bool> onFetching = null)
         {
-            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).Comments.GetCommentsUntilAsync(feed_item_id, comment_id, take)));
+            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).Comments.GetCommentsUntilAsync(feed_item_id, comment_id, take: take)));
         }
 
         public Task<ActionResult> CommentDeleteAsync(Guid faction_id, Guid comment_id, string reason, Action<bool> onFetching = null)
@@ -289,7 +289,7 @@ namespace Talrolio.Native.App
 
         public Task<bool> RemarksGetUntilAsync(RequestToken requestToken, Guid faction_id, Guid bulletin_id, Guid remark_id, int take, Action<RequestToken, ListResult<Remark>> onFetched, Action<bool> onFetching = null)
         {
-            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).Remarks.GetRemarksUntilAsync(bulletin_id, remark_id, take)));
+            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).Remarks.GetRemarksUntilAsync(bulletin_id, remark_id, take: take)));
         }
 
         public Task<ActionResult> RemarkDeleteAsync(Guid faction_id, Guid remark_id, string reason, Action<bool> onFetching = null)
@@ -618,7 +618,7 @@ namespace Talrolio.Native.App
 
         public Task<bool> ConversationsFetchAsync(RequestToken requestToken, Guid faction_id, bool include_archived, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Conversation>> onFetched, Action<bool> onFetching = null)
         {
-            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(ConversationsFetchAsync), include_archived, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Conversations.GetForFactionAccountAsync(faction_id, skip, take));
+            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(ConversationsFetchAsync), include_archived, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Conversations.GetForFactionAccountAsync(faction_id, skip, take, include_archived));
         }
 
         public Task<ActionResult> MessageDeleteAsync(Guid faction_id, Guid conversation_id, Guid message_id, string reason, Action<bool> onFetching = null)
@@ -643,12 +643,12 @@ namespace Talrolio.Native.App
 
         public Task<bool> MessagesFetchAsync(RequestToken requestToken, Guid faction_id, Guid conversation_id, DateTime? paging_started_utc, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Message>> onFetched, Action<bool> onFetching = null)
         {
-            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(MessagesFetchAsync), conversation_id, paging_started_utc, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Messages.GetMessageByFactionConversationAsync(faction_id, conversation_id, skip, take));
+            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(MessagesFetchAsync), conversation_id, paging_started_utc, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Messages.GetMessageByFactionConversationAsync(faction_id, conversation_id, skip, take, before_stamp_utc: paging_started_utc));
         }
 
         public Task<bool> MessagesUntilFoundAsync(RequestToken requestToken, Guid faction_id, Guid conversation_id, Guid message_id, int take, Action<RequestToken, ListResult<Message>> onFetched, Action<bool> onFetching = null)
         {
-            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).Messages.GetMessagesUntilAsync(conversation_id, message_id, take)));
+            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).Messages.GetMessagesUntilAsync(conversation_id, message_id, take: take)));
         }
 
         public Task<ItemResult<Conversation>> ConversationAddAccountAsync(Guid faction_id, Guid conversation_id, Guid account_id, Action<bool> onFetching = null)
@@ -663,7 +663,7 @@ namespace Talrolio.Native.App
 
         public Task<ListResult<Message>> MessagesGetSinceAsync(Guid faction_id, Guid conversation_id, DateTime date_stamp, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Messages.GetMessageByFactionConversationAsync(faction_id, conversation_id));
+            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Messages.GetMessageByFactionConversationAsync(faction_id, conversation_id, equal_or_after_stamp_utc: date_stamp));
         }
 
         public Task<ItemResult<FactionAccount>> GetFactionAccountUnsafeAsync(Guid faction_id, Action<bool> onFetching = null)
@@ -758,7 +758,7 @@ namespace Talrolio.Native.App
 
         public Task<bool> ProgramRemarksGetUntilFoundAsync(RequestToken requestToken, Guid faction_id, Guid program_id, Guid program_remark_id, int take, Action<RequestToken, ListResult<ProgramRemark>> onFetched, Action<bool> onFetching = null)
         {
-            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).ProgramRemarks.GetProgramRemarksUntilAsync(program_id, program_remark_id, take)));
+            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).ProgramRemarks.GetProgramRemarksUntilAsync(program_id, program_remark_id, take: take)));
         }
 
         public Task<ItemResult<ProgramRemark>> ProgramRemarkCreateAsync(Guid faction_id, ProgramRemark remark, Action<bool> onFetching = null)
@@ -858,7 +858,7 @@ namespace Talrolio.Native.App
 
         public Task<bool> OccasionRemarksGetUntilFoundAsync(RequestToken requestToken, Guid faction_id, Guid occasion_id, Guid occasion_remark_id, int take, Action<RequestToken, ListResult<OccasionRemark>> onFetched, Action<bool> onFetching = null)
         {
-            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).OccasionRemarks.GetOccasionRemarksUntilAsync(occasion_id, occasion_remark_id, take)));
+            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).OccasionRemarks.GetOccasionRemarksUntilAsync(occasion_id, occasion_remark_id, take: take)));
         }
 
         public Task<bool> OccasionRemarksGetAsync(RequestToken requestToken, Guid faction_id, Guid occasion_id, int skip, int take, Action<RequestToken, ListResult<OccasionRemark>> onFetched, Action<bool> onFetching = null)

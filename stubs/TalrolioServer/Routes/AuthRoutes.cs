@@ -109,7 +109,7 @@ namespace TalrolioServer
         /// The account as the app keeps it: who it is, the keys that sign its calls, and the factions
         /// it is a member of (the stored faction records).
         /// </summary>
-        private static JsonObject AccountInfo(Store store, User user)
+        internal static JsonObject AccountInfo(Store store, User user)
         {
             var factions = store.Resource("factions");
             var member = new JsonArray();

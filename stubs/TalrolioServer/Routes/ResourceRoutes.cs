@@ -25,7 +25,7 @@ namespace TalrolioServer
                 (HttpContext context, string resource, string rest) => Handle(context, store, resource, rest));
         }
 
-        private static async Task<IResult> Handle(HttpContext context, Store store, string resource, string rest)
+        internal static async Task<IResult> Handle(HttpContext context, Store store, string resource, string rest)
         {
             var segments = (rest ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
             string method = context.Request.Method;
@@ -103,7 +103,7 @@ namespace TalrolioServer
             return Replies.Fail($"No {resource} record {id}.");
         }
 
-        private static async Task<JsonObject> ReadBody(HttpContext context)
+        internal static async Task<JsonObject> ReadBody(HttpContext context)
         {
             string text = await new StreamReader(context.Request.Body).ReadToEndAsync();
             return string.IsNullOrWhiteSpace(text) ? null : JsonNode.Parse(text) as JsonObject;
@@ -113,7 +113,7 @@ namespace TalrolioServer
         /// Keeps the records whose parent fields hold the path's ids and whose fields equal the other
         /// query values, then matches the keyword against text fields, sorts and pages.
         /// </summary>
-        private static IResult List(HttpContext context, IEnumerable<JsonObject> records, List<string> parents, List<string> parentIds)
+        internal static IResult List(HttpContext context, IEnumerable<JsonObject> records, List<string> parents, List<string> parentIds)
         {
             var query = context.Request.Query;
             IEnumerable<JsonObject> found = records;

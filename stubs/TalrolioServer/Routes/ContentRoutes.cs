@@ -1,0 +1,101 @@
+// Stand-in for the Talrolio server's routes that every kind of content shares: flags, edits, a record by another route name, pages reaching one record.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace TalrolioServer
+{
+    /// <summary>
+    /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag (one value, several as a
+    /// list, or the JSON body). POST {res}/{id}/update_{part}: the body's fields replace the
+    /// record's. GET {res}/{word}/{id} and {res}/{id}/{word} with the record's own id: that record
+    /// (for_edit, for_faction_account, help); other ids list as the resource routes do.
+    /// GET {res}/for_account/{id}: the records that refer to the id, the caller's own as the item.
+    /// GET {res}/for_specific/{parent}/{id}: the parent's records, newest first, down to that one.
+    /// </summary>
+    public static class ContentRoutes
+    {
+        public static void Map(WebApplication app, Store store)
+        {
+            app.MapPost("/api/{resource}/set_{flag}/{id:guid}/{**values}", async (HttpContext context, string resource, string flag, Guid id, string values) =>
+                SetFlag(store, resource, flag, id, values, await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/{resource}/{id:guid}/update_{part}", async (HttpContext context, string resource, Guid id) => Update(store, resource, id, await ResourceRoutes.ReadBody(context)));
+            app.MapGet("/api/{resource}/{word}/{id:guid}", (HttpContext context, string resource, string word, Guid id) => ById(store, context, resource, word, id));
+            app.MapGet("/api/{resource}/{id:guid}/{word}", (string resource, Guid id) =>
+            {
+                lock (store.Sync) return Records.Find(store, resource, id) is JsonObject record ? Replies.Item(record) : Records.Missing(resource, id);
+            });
+            app.MapGet("/api/{resource}/for_specific/{parent:guid}/{id:guid}", (HttpContext context, string resource, Guid parent, Guid id) => Until(store, context, resource, parent, id));
+        }
+
+        private static IResult SetFlag(Store store, string resource, string flag, Guid id, string values, JsonObject body)
+        {
+            var parts = (values ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
+            lock (store.Sync)
+            {
+                var record = Records.Find(store, resource, id);
+                if (record == null)
+                {
+                    return Records.Missing(resource, id);
+                }
+                record[flag] = body != null ? body.DeepClone()
+                    : parts.Length == 1 ? Records.Value(parts[0])
+                    : parts.Length == 0 ? JsonValue.Create(true)
+                    : new JsonArray(parts.Select(Records.Value).ToArray());
+                return Replies.Done();
+            }
+        }
+
+        private static IResult Update(Store store, string resource, Guid id, JsonObject body)
+        {
+            lock (store.Sync)
+            {
+                var record = Records.Find(store, resource, id);
+                if (record == null)
+                {
+                    return Records.Missing(resource, id);
+                }
+                return body == null ? Replies.Fail("A body is needed.", StatusCodes.Status400BadRequest) : Replies.Item(Records.Merge(resource, record, body));
+            }
+        }
+
+        private static async Task<IResult> ById(Store store, HttpContext context, string resource, string word, Guid id)
+        {
+            lock (store.Sync)
+            {
+                var record = Records.Find(store, resource, id);
+                if (record != null)
+                {
+                    return Replies.Item(record);
+                }
+                if (word == "for_account")
+                {
+                    var user = Records.Caller(context);
+                    var found = Records.Where(store, resource, r => Records.Refers(r, null, id));
+                    var reply = Replies.PageBody(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                    reply["item"] = found.FirstOrDefault(r => Records.Refers(r, "account_id", user.account_id))?.DeepClone();
+                    return Replies.Json(reply);
+                }
+            }
+            string path = context.Request.Path.Value;
+            return await ResourceRoutes.Handle(context, store, resource, path.Substring(path.IndexOf(resource, StringComparison.Ordinal) + resource.Length).Trim('/'));
+        }
+
+        /// <summary>The parent's records, newest first; the page is long enough to hold the one asked for.</summary>
+        private static IResult Until(Store store, HttpContext context, string resource, Guid parent, Guid id)
+        {
+            lock (store.Sync)
+            {
+                var found = Records.Where(store, resource, r => Records.Refers(r, null, parent))
+                    .OrderByDescending(r => r["stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
+                int index = found.FindIndex(r => Records.Refers(r, Store.IdField(resource, r), id));
+                return Replies.Page(found, 0, Math.Max(Records.Number(context, "take", 10), index + 1));
+            }
+        }
+    }
+}

@@ -1,0 +1,205 @@
+// Stand-in for the Talrolio server's conversation routes: starting one, its messages (newest first), people and media.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace TalrolioServer
+{
+    /// <summary>
+    /// A conversation belongs to the accounts in its account_list; only they see it and write to
+    /// it. A message stored here is a new "messages" record, which the hub signals as message.added.
+    /// </summary>
+    public static class ConversationRoutes
+    {
+        public static void Map(WebApplication app, Store store)
+        {
+            app.MapGet("/api/conversations/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Mine(store, context, faction_id));
+            app.MapPost("/api/conversations/start", async (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/conversations/add", async (HttpContext context) => Add(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/conversations/{id:guid}/add_account/{account_id:guid}", (HttpContext context, Guid id, Guid account_id) => AddAccount(store, Records.Caller(context), id, account_id));
+            app.MapGet("/api/conversations/targets/{faction_id:guid}", (HttpContext context, Guid faction_id, string keyword) => Targets(store, context, faction_id, keyword));
+            app.MapPost("/api/conversations/{faction_id:guid}/{message_id:guid}/{kind}", async (HttpContext context, Guid faction_id, Guid message_id, string kind) =>
+                Media(store, faction_id, message_id, kind, await ResourceRoutes.ReadBody(context)));
+            app.MapGet("/api/messages/by_faction_conversation/{faction_id:guid}/{id:guid}", (HttpContext context, Guid id) => Messages(store, context, id, null));
+            app.MapGet("/api/messages/for_specific/{id:guid}/{message_id:guid}", (HttpContext context, Guid id, Guid message_id) => Messages(store, context, id, message_id));
+        }
+
+        internal static bool Includes(JsonObject conversation, User user)
+        {
+            return Records.Refers(conversation, "creator_account_id", user.account_id)
+                || (conversation["account_list"] as JsonArray ?? new JsonArray()).Any(a => string.Equals(a?.ToString(), user.account_id.ToString(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        static DateTime Stamp(JsonObject record, string field = "stamp_utc")
+        {
+            DateTime stamp;
+            return DateTime.TryParse(record[field]?.ToString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out stamp) ? stamp.ToUniversalTime() : DateTime.MinValue;
+        }
+
+        /// <summary>The caller's conversations in the faction, the latest first; archived ones only when asked for.</summary>
+        private static IResult Mine(Store store, HttpContext context, Guid faction_id)
+        {
+            var user = Records.Caller(context);
+            bool archived = string.Equals(context.Request.Query["archived"], "true", StringComparison.OrdinalIgnoreCase);
+            lock (store.Sync)
+            {
+                var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || (bool?)c["archived"] != true))
+                    .OrderByDescending(c => Stamp(c, "latest_stamp_utc")).ToList();
+                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+            }
+        }
+
+        /// <summary>A new conversation of the caller's faction, with the caller among its people.</summary>
+        private static IResult Start(Store store, User user, JsonObject conversation)
+        {
+            Guid faction;
+            if (conversation == null || !Guid.TryParse(conversation["faction_id"]?.ToString(), out faction) || !user.factions.Contains(faction))
+            {
+                return Replies.Fail("A conversation needs a faction the account is a member of.");
+            }
+            lock (store.Sync)
+            {
+                var people = conversation["account_list"] as JsonArray ?? new JsonArray();
+                if (!people.Any(a => a?.ToString() == user.account_id.ToString()))
+                {
+                    people.Add(user.account_id.ToString());
+                }
+                conversation["account_list"] = people.DeepClone();
+                conversation["creator_account_id"] = user.account_id.ToString();
+                conversation["latest_stamp_utc"] = Records.Now();
+                conversation["is_new_conversation"] = false;
+                conversation["account_names"] = Names(store, conversation);
+                return Replies.Item(store.Resource("conversations")[store.Put("conversations", conversation)]);
+            }
+        }
+
+        private static JsonArray Names(Store store, JsonObject conversation)
+        {
+            var names = new JsonArray();
+            foreach (var id in (conversation["account_list"] as JsonArray ?? new JsonArray()).Select(a => a?.ToString()))
+            {
+                var user = store.Users.FirstOrDefault(u => u.account_id.ToString() == id);
+                names.Add(new JsonObject { ["id"] = id, ["name"] = user?.display_name });
+            }
+            return names;
+        }
+
+        /// <summary>A message from one of the conversation's people; the conversation shows it as its latest.</summary>
+        private static IResult Add(Store store, User user, JsonObject message)
+        {
+            Guid id;
+            if (message == null || !Guid.TryParse(message["conversation_id"]?.ToString(), out id))
+            {
+                return Replies.Fail("A message needs its conversation.");
+            }
+            lock (store.Sync)
+            {
+                var conversation = Records.Find(store, "conversations", id);
+                if (conversation == null)
+                {
+                    return Records.Missing("conversations", id);
+                }
+                if (!Includes(conversation, user))
+                {
+                    return Replies.Fail("The account is not in this conversation.");
+                }
+                message["account_id"] = user.account_id.ToString();
+                message["account_name"] = user.display_name;
+                message["faction_id"] = conversation["faction_id"]?.DeepClone();
+                message["stamp_utc"] ??= Records.Now();
+                var stored = store.Resource("messages")[store.Put("messages", message)];
+                conversation["latest_stamp_utc"] = stored["stamp_utc"]?.DeepClone();
+                conversation["latest_message"] = stored.DeepClone();
+                return Replies.Item(stored);
+            }
+        }
+
+        private static IResult AddAccount(Store store, User user, Guid id, Guid account_id)
+        {
+            lock (store.Sync)
+            {
+                var conversation = Records.Find(store, "conversations", id);
+                if (conversation == null)
+                {
+                    return Records.Missing("conversations", id);
+                }
+                Guid faction;
+                Guid.TryParse(conversation["faction_id"]?.ToString(), out faction);
+                var added = store.Users.FirstOrDefault(u => u.account_id == account_id);
+                if (!Includes(conversation, user) || added == null || !added.factions.Contains(faction))
+                {
+                    return Replies.Fail("Only the conversation's people can add a member of its faction.");
+                }
+                var people = conversation["account_list"] as JsonArray ?? new JsonArray();
+                if (!Includes(conversation, added))
+                {
+                    people.Add(account_id.ToString());
+                }
+                conversation["account_list"] = people;
+                conversation["account_names"] = Names(store, conversation);
+                return Replies.Item(conversation);
+            }
+        }
+
+        /// <summary>The faction's other members the caller may write to, by name.</summary>
+        private static IResult Targets(Store store, HttpContext context, Guid faction_id, string keyword)
+        {
+            var user = Records.Caller(context);
+            lock (store.Sync)
+            {
+                var found = store.Users.Where(u => u != user && u.factions.Contains(faction_id)).Select(Records.Person)
+                    .Where(p => string.IsNullOrWhiteSpace(keyword) || p.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)))
+                    .ToList();
+                return Replies.Page(found, 0, Records.Number(context, "take", 10));
+            }
+        }
+
+        /// <summary>An uploaded photo or video becomes an asset of the message.</summary>
+        private static IResult Media(Store store, Guid faction_id, Guid message_id, string kind, JsonObject file)
+        {
+            if (kind != "photo" && kind != "video")
+            {
+                return Replies.Fail("No such route.", StatusCodes.Status404NotFound);
+            }
+            lock (store.Sync)
+            {
+                if (Records.Find(store, "messages", message_id) == null)
+                {
+                    return Records.Missing("messages", message_id);
+                }
+                return Assets.Add(store, faction_id, file, kind, "message_id", message_id);
+            }
+        }
+
+        /// <summary>
+        /// A conversation's messages, newest first, from before the paging began (before_stamp_utc)
+        /// or since a time (equal_or_after_stamp_utc). With a message to find, the page reaches
+        /// down to it.
+        /// </summary>
+        private static IResult Messages(Store store, HttpContext context, Guid id, Guid? until)
+        {
+            var query = context.Request.Query;
+            DateTime before, after;
+            var utc = DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal;
+            bool hasBefore = DateTime.TryParse(query["before_stamp_utc"], CultureInfo.InvariantCulture, utc, out before);
+            bool hasAfter = DateTime.TryParse(query["equal_or_after_stamp_utc"], CultureInfo.InvariantCulture, utc, out after);
+            lock (store.Sync)
+            {
+                var found = Records.Where(store, "messages", m => Records.Refers(m, "conversation_id", id)
+                        && (!hasBefore || Stamp(m) < before.AddSeconds(1)) && (!hasAfter || Stamp(m) >= after))
+                    .OrderByDescending(m => Stamp(m)).ToList();
+                int take = Records.Number(context, "take", 10);
+                if (until.HasValue)
+                {
+                    take = Math.Max(take, found.FindIndex(m => Records.Refers(m, "message_id", until.Value)) + 1);
+                }
+                return Replies.Page(found, until.HasValue ? 0 : Records.Number(context, "skip", 0), take);
+            }
+        }
+    }
+}

@@ -1,0 +1,266 @@
+// Stand-in for the Talrolio server's faction routes: codes, handles, members, search, counts, map data and in-app purchases.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace TalrolioServer
+{
+    /// <summary>
+    /// A faction's members are the accounts whose factions hold it; each has a "members" record
+    /// (its handle there). The counts of new items compare stamp_utc with the times the app says
+    /// it has seen.
+    /// </summary>
+    public static class FactionRoutes
+    {
+        /// <summary>What the search looks through: the reply's list name, the resource, the input's skip field.</summary>
+        private static readonly (string list, string resource, string skip, string field)[] Searched =
+        {
+            ("bulletins", "bulletins", "skip_bulletin", "bulletin"),
+            ("feeditems", "feeditems", "skip_feed", "feeditem"),
+            ("messages", "messages", "skip_message", "message"),
+            ("occasions", "occasions", "skip_occasion", "occasion"),
+            ("projects", "projects", "skip_project", "project"),
+            ("assignments", "assignments", "skip_assignment", "assignment"),
+            ("comments", "comments", "skip_comment", "comment"),
+            ("remarks", "remarks", "skip_remark", "remark"),
+            ("programremarks", "programremarks", "skip_programremark", "programremark"),
+            ("entries", "entrys", "skip_entry", "entry"),
+        };
+
+        public static void Map(WebApplication app, Store store)
+        {
+            app.MapGet("/api/factions/by_code", (string code) => ByCode(store, code));
+            app.MapGet("/api/factions/{id:guid}/handle_available", (HttpContext context, Guid id, string term) => HandleAvailable(store, Records.Caller(context), id, term));
+            app.MapPost("/api/factions/redeem_code", async (HttpContext context) => Redeem(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapGet("/api/factions/{id:guid}/orphan", (Guid id) => Faction(store, id));
+            app.MapGet("/api/factions/{id:guid}/factionaccount", (HttpContext context, Guid id) => FactionAccount(store, Records.Caller(context), id));
+            app.MapGet("/api/factions/{id:guid}/find_accounts", (HttpContext context, Guid id) => FindAccounts(store, context, id));
+            app.MapGet("/api/factions/{id:guid}/map_data", (Guid id, string provider) => MapData(store, id, provider));
+            app.MapPost("/api/factions/search_content/{id:guid}", async (HttpContext context, Guid id) => Search(store, id, await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/factions/{id:guid}/notifications", async (HttpContext context, Guid id) => Notifications(store, Records.Caller(context), id, await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/factions/{id:guid}/iap/should_purchase", async (HttpContext context, Guid id) => ShouldPurchase(store, id, await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/factions/{id:guid}/iap/apply", () => Replies.Fail("The purchase could not be verified with the store."));
+        }
+
+        private static IResult ByCode(Store store, string code)
+        {
+            lock (store.Sync)
+            {
+                var faction = FindByCode(store, code);
+                return faction == null ? Replies.Fail($"No faction has the code {code}.") : Replies.Item(faction);
+            }
+        }
+
+        private static JsonObject FindByCode(Store store, string code)
+        {
+            return string.IsNullOrWhiteSpace(code) ? null : store.Resource("factions").Values.FirstOrDefault(f => string.Equals(f["code"]?.ToString(), code.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>A handle is free when it is not empty and no other member of the faction has it.</summary>
+        internal static bool HandleFree(Store store, Guid faction_id, string handle, User caller)
+        {
+            return !string.IsNullOrWhiteSpace(handle) && !store.Resource("members").Values.Any(m =>
+                Records.Refers(m, "faction_id", faction_id) && !Records.Refers(m, "account_id", caller.account_id)
+                && string.Equals(m["handle"]?.ToString(), handle.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The caller's "members" record in the faction, made when missing.</summary>
+        internal static JsonObject Membership(Store store, Guid faction_id, User user)
+        {
+            var record = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", faction_id) && Records.Refers(m, "account_id", user.account_id));
+            if (record == null)
+            {
+                record = new JsonObject { ["faction_id"] = faction_id.ToString(), ["account_id"] = user.account_id.ToString(), ["display_name"] = user.display_name };
+                store.Put("members", record);
+            }
+            return record;
+        }
+
+        private static IResult HandleAvailable(Store store, User caller, Guid faction_id, string term)
+        {
+            lock (store.Sync)
+            {
+                return HandleFree(store, faction_id, term, caller) ? Replies.Done() : Replies.Fail($"The handle {term} is not available.");
+            }
+        }
+
+        /// <summary>A faction's code makes the caller a member there (with the handle, when one is given).</summary>
+        private static IResult Redeem(Store store, User user, JsonObject input)
+        {
+            lock (store.Sync)
+            {
+                var faction = FindByCode(store, input?["code"]?.ToString());
+                if (faction == null)
+                {
+                    return Replies.Fail($"No faction has the code {input?["code"]}.");
+                }
+                var id = Guid.Parse(faction["faction_id"].ToString());
+                string handle = input["handle"]?.ToString();
+                if (!string.IsNullOrWhiteSpace(handle) && !HandleFree(store, id, handle, user))
+                {
+                    return Replies.Fail($"The handle {handle} is not available.");
+                }
+                if (!user.factions.Contains(id))
+                {
+                    user.factions.Add(id);
+                }
+                var member = Membership(store, id, user);
+                if (!string.IsNullOrWhiteSpace(handle))
+                {
+                    member["handle"] = handle;
+                }
+                return Replies.Item(AuthRoutes.AccountInfo(store, user));
+            }
+        }
+
+        private static IResult Faction(Store store, Guid id)
+        {
+            lock (store.Sync)
+            {
+                var faction = Records.Find(store, "factions", id);
+                return faction == null ? Records.Missing("factions", id) : Replies.Item(faction);
+            }
+        }
+
+        /// <summary>The caller's own record in the faction, with the token of its calendar feed.</summary>
+        private static IResult FactionAccount(Store store, User user, Guid id)
+        {
+            lock (store.Sync)
+            {
+                if (!user.factions.Contains(id))
+                {
+                    return Replies.Fail("The account is not a member of that faction.");
+                }
+                var record = store.Resource("factionaccounts").Values.FirstOrDefault(r => Records.Refers(r, "faction_id", id) && Records.Refers(r, "account_id", user.account_id));
+                if (record == null)
+                {
+                    record = new JsonObject
+                    {
+                        ["faction_id"] = id.ToString(),
+                        ["account_id"] = user.account_id.ToString(),
+                        ["occasion_token"] = Guid.NewGuid().ToString("N"),
+                    };
+                    store.Put("factionaccounts", record);
+                }
+                return Replies.Item(record);
+            }
+        }
+
+        /// <summary>
+        /// The faction's members whose names or handle hold the keyword; with an occasion, those who
+        /// answered it; with a term, those whose member record lists it.
+        /// </summary>
+        private static IResult FindAccounts(Store store, HttpContext context, Guid id)
+        {
+            var query = context.Request.Query;
+            string keyword = query["keyword"];
+            Guid occasion, term;
+            bool byOccasion = Guid.TryParse(query["occasion_id"], out occasion);
+            bool byTerm = Guid.TryParse(query["term_id"], out term);
+            lock (store.Sync)
+            {
+                var found = new List<JsonObject>();
+                foreach (var user in store.Users.Where(u => u.factions.Contains(id)))
+                {
+                    var member = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", id) && Records.Refers(m, "account_id", user.account_id));
+                    var person = Records.Person(user);
+                    person["handle"] = member?["handle"]?.DeepClone();
+                    person["member_id"] = member?["member_id"]?.DeepClone();
+                    if (byOccasion && !store.Resource("occasionresponses").Values.Any(r => Records.Refers(r, "occasion_id", occasion) && Records.Refers(r, "account_id", user.account_id)))
+                    {
+                        continue;
+                    }
+                    if (byTerm && !(member?["term_list"] as JsonArray ?? new JsonArray()).Any(t => string.Equals(t?.ToString(), term.ToString(), StringComparison.OrdinalIgnoreCase)))
+                    {
+                        continue;
+                    }
+                    if (!string.IsNullOrWhiteSpace(keyword) && !person.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)))
+                    {
+                        continue;
+                    }
+                    found.Add(person);
+                }
+                return Replies.Page(found.OrderBy(p => p["display_name"]?.ToString()).ToList(), Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+            }
+        }
+
+        /// <summary>The faction's stored map ("mapinfos" record, of the provider when one is asked for); without one, an empty map.</summary>
+        private static IResult MapData(Store store, Guid id, string provider)
+        {
+            lock (store.Sync)
+            {
+                var maps = store.Resource("mapinfos").Values.Where(m => Records.Refers(m, "faction_id", id)).ToList();
+                var map = maps.FirstOrDefault(m => string.IsNullOrEmpty(provider) || string.Equals(m["provider"]?.ToString(), provider, StringComparison.OrdinalIgnoreCase)) ?? maps.FirstOrDefault();
+                return Replies.Item(map ?? new JsonObject { ["points"] = new JsonArray() });
+            }
+        }
+
+        /// <summary>Each kind of content of the faction whose text holds the keyword, one page of each from its own skip.</summary>
+        private static IResult Search(Store store, Guid id, JsonObject input)
+        {
+            string keyword = input?["keyword"]?.ToString()?.Trim();
+            if (string.IsNullOrEmpty(keyword))
+            {
+                return Replies.Fail("A keyword is needed.");
+            }
+            int take = (int?)input["take"] ?? 10;
+            var reply = new JsonObject { ["input"] = input.DeepClone() };
+            lock (store.Sync)
+            {
+                foreach (var (list, resource, skip, field) in Searched)
+                {
+                    var hits = store.Resource(resource).Values
+                        .Where(r => Records.Refers(r, "faction_id", id) && r.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword, StringComparison.OrdinalIgnoreCase)))
+                        .Select(r => new JsonObject { ["ui_token"] = field, [field] = r.DeepClone() })
+                        .ToList();
+                    int from = (int?)input[skip] ?? 0;
+                    reply[list] = Replies.PageBody(hits, from, take);
+                }
+            }
+            return Replies.Item(reply);
+        }
+
+        /// <summary>
+        /// What is new since the times the app sends: bulletins, feed items, programs and forms of the
+        /// faction stamped later, and the caller's unread conversations.
+        /// </summary>
+        private static IResult Notifications(Store store, User user, Guid id, JsonObject input)
+        {
+            lock (store.Sync)
+            {
+                int Newer(string resource, string since)
+                {
+                    DateTime seen;
+                    bool hasSeen = DateTime.TryParse(input?[since]?.ToString(), null, System.Globalization.DateTimeStyles.RoundtripKind, out seen);
+                    return store.Resource(resource).Values.Count(r => Records.Refers(r, "faction_id", id)
+                        && (!hasSeen || (DateTime.TryParse(r["stamp_utc"]?.ToString(), null, System.Globalization.DateTimeStyles.RoundtripKind, out var stamp) && stamp > seen)));
+                }
+                var info = new JsonObject
+                {
+                    ["browse_new"] = Newer("feeditems", "browse_utc"),
+                    ["bulletins_new"] = Newer("bulletins", "bulletins_utc"),
+                    ["programs_new"] = Newer("programs", "programs_utc"),
+                    ["forms_new"] = Newer("forms", "forms_utc"),
+                    ["conversations_unread"] = store.Resource("conversations").Values.Count(c => Records.Refers(c, "faction_id", id) && ConversationRoutes.Includes(c, user) && (int?)c["unread"] > 0),
+                };
+                info["global_badge"] = info.Sum(f => (int)f.Value);
+                return Replies.Item(info);
+            }
+        }
+
+        /// <summary>A purchase may start when the plan it names exists for the faction.</summary>
+        private static IResult ShouldPurchase(Store store, Guid id, JsonObject input)
+        {
+            string product = input?["product_id"]?.ToString();
+            lock (store.Sync)
+            {
+                bool known = store.Resource("plans").Values.Any(p => Records.Refers(p, "faction_id", id) && p.Any(f => f.Key.Contains("product") && f.Value?.ToString() == product));
+                return known ? Replies.Done() : Replies.Fail($"No plan of this faction is sold as {product}.");
+            }
+        }
+    }
+}

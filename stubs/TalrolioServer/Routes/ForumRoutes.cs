@@ -1,0 +1,119 @@
+// Stand-in for the Talrolio server's forum routes: starting threads, replying, recent threads and a thread's entries in rank order.
+using System;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+
+namespace TalrolioServer
+{
+    /// <summary>
+    /// A thread lives in a topic (one that is locked takes no new threads); its entries are ranked
+    /// 1, 2, 3... in the order they were added.
+    /// </summary>
+    public static class ForumRoutes
+    {
+        public static void Map(WebApplication app, Store store)
+        {
+            app.MapPost("/api/threads/start", async (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/entrys/add", async (HttpContext context) => Reply(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapGet("/api/threads/recent/{faction_id:guid}", (HttpContext context, Guid faction_id) => Recent(store, context, faction_id));
+            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Replies.Page(Entries(store, thread_id), Records.Number(context, "skip", 0), Records.Number(context, "take", 10)));
+            app.MapGet("/api/entrys/visible_rank/{thread_id:guid}/{rank:long}", (Guid thread_id, long rank) =>
+                Replies.Item(JsonValue.Create(Entries(store, thread_id).Count(e => (long?)e["rank"] <= rank))));
+        }
+
+        private static System.Collections.Generic.List<JsonObject> Entries(Store store, Guid thread_id)
+        {
+            lock (store.Sync)
+            {
+                return Records.Where(store, "entrys", e => Records.Refers(e, "thread_id", thread_id)).OrderBy(e => (long?)e["rank"] ?? 0).ToList();
+            }
+        }
+
+        private static IResult Start(Store store, User user, JsonObject thread)
+        {
+            Guid topic_id;
+            if (thread == null || !Guid.TryParse(thread["topic_id"]?.ToString(), out topic_id))
+            {
+                return Replies.Fail("A thread needs its topic.");
+            }
+            lock (store.Sync)
+            {
+                var topic = Records.Find(store, "topics", topic_id);
+                if (topic == null)
+                {
+                    return Records.Missing("topics", topic_id);
+                }
+                if ((bool?)topic["locked"] == true)
+                {
+                    return Replies.Fail("This topic takes no new threads.");
+                }
+                thread.Remove("files_add");
+                thread["faction_id"] = topic["faction_id"]?.DeepClone();
+                thread["account_id"] = user.account_id.ToString();
+                thread["account"] = Records.Person(user);
+                thread["stamp_utc"] ??= Records.Now();
+                thread["latest_stamp_utc"] = thread["stamp_utc"].DeepClone();
+                thread["topic_name"] = topic["name"]?.DeepClone();
+                thread["entry_count"] = 0;
+                topic["thread_count"] = ((int?)topic["thread_count"] ?? 0) + 1;
+                return Replies.Item(store.Resource("threads")[store.Put("threads", thread)]);
+            }
+        }
+
+        /// <summary>An entry takes the next rank of its thread and becomes the thread's latest.</summary>
+        private static IResult Reply(Store store, User user, JsonObject input)
+        {
+            var entry = input?["entry"] as JsonObject;
+            Guid thread_id;
+            if (entry == null || !Guid.TryParse(entry["thread_id"]?.ToString(), out thread_id))
+            {
+                return Replies.Fail("An entry needs its thread.");
+            }
+            lock (store.Sync)
+            {
+                var thread = Records.Find(store, "threads", thread_id);
+                if (thread == null)
+                {
+                    return Records.Missing("threads", thread_id);
+                }
+                if ((bool?)thread["locked"] == true)
+                {
+                    return Replies.Fail("This thread is locked.");
+                }
+                entry = (JsonObject)entry.DeepClone();
+                entry["rank"] = Entries(store, thread_id).Select(e => (long?)e["rank"] ?? 0).DefaultIfEmpty(0).Max() + 1;
+                entry["faction_id"] = thread["faction_id"]?.DeepClone();
+                entry["topic_id"] = thread["topic_id"]?.DeepClone();
+                entry["account_id"] = user.account_id.ToString();
+                entry["account"] = Records.Person(user);
+                entry["stamp_utc"] ??= Records.Now();
+                var stored = store.Resource("entrys")[store.Put("entrys", entry)];
+                thread["entry_count"] = ((int?)thread["entry_count"] ?? 0) + 1;
+                thread["reply_count"] = thread["entry_count"].DeepClone();
+                thread["latest_stamp_utc"] = stored["stamp_utc"].DeepClone();
+                thread["latest_entry"] = stored.DeepClone();
+                return Replies.Item(stored);
+            }
+        }
+
+        /// <summary>The faction's threads, latest first, in the included topics (all when none are named) less the excluded ones.</summary>
+        private static IResult Recent(Store store, HttpContext context, Guid faction_id)
+        {
+            var including = ((string)context.Request.Query["including"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            var excluding = ((string)context.Request.Query["excluding"] ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
+            Guid tag;
+            bool byTag = Guid.TryParse(context.Request.Query["topic_tag_id"], out tag);
+            lock (store.Sync)
+            {
+                var found = Records.Where(store, "threads", t => Records.Refers(t, "faction_id", faction_id)
+                        && (including.Length == 0 || including.Contains(t["topic_id"]?.ToString(), StringComparer.OrdinalIgnoreCase))
+                        && !excluding.Contains(t["topic_id"]?.ToString(), StringComparer.OrdinalIgnoreCase)
+                        && (!byTag || (t["tag_list"] as JsonArray ?? new JsonArray()).Any(x => string.Equals(x?.ToString(), tag.ToString(), StringComparison.OrdinalIgnoreCase))))
+                    .OrderByDescending(t => t["latest_stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
+                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+            }
+        }
+    }
+}

@@ -1,0 +1,126 @@
+// Stand-in for the Talrolio server's record handling shared by its special routes: the caller, records by id, values from paths.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Http;
+
+namespace TalrolioServer
+{
+    public static class Records
+    {
+        /// <summary>The signed-in account that made the call.</summary>
+        public static User Caller(HttpContext context)
+        {
+            return (User)context.Items[Signature.SignedUser];
+        }
+
+        public static JsonObject Find(Store store, string resource, Guid id)
+        {
+            JsonObject record;
+            return store.Resource(resource).TryGetValue(id.ToString(), out record) ? record : null;
+        }
+
+        /// <summary>The failed result a call on an unknown record gets (the same words as the resource routes').</summary>
+        public static IResult Missing(string resource, object id)
+        {
+            return Replies.Fail($"No {resource} record {id}.");
+        }
+
+        /// <summary>A value from a path: "true"/"false" as a bool, a whole number as a number, else the text.</summary>
+        public static JsonNode Value(string text)
+        {
+            bool flag;
+            long number;
+            if (bool.TryParse(text, out flag)) return JsonValue.Create(flag);
+            if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out number)) return JsonValue.Create(number);
+            return JsonValue.Create(text);
+        }
+
+        /// <summary>True when one of the record's id fields (faction_id, group_id, ...) holds the id.</summary>
+        public static bool Refers(JsonObject record, string field, Guid id)
+        {
+            return record.Any(f => (field == null ? f.Key.EndsWith("_id") : f.Key == field) && string.Equals(f.Value?.ToString(), id.ToString(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>Copies the body's fields onto the record, all but its id field.</summary>
+        public static JsonObject Merge(string resource, JsonObject record, JsonObject body)
+        {
+            string field = Store.IdField(resource, record);
+            foreach (var pair in (body ?? new JsonObject()).ToList())
+            {
+                if (pair.Key != field)
+                {
+                    record[pair.Key] = pair.Value?.DeepClone();
+                }
+            }
+            return record;
+        }
+
+        /// <summary>The account as lists of people show it (AccountSimple).</summary>
+        public static JsonObject Person(User user)
+        {
+            return new JsonObject
+            {
+                ["account_id"] = user.account_id.ToString(),
+                ["first_name"] = user.first_name,
+                ["last_name"] = user.last_name,
+                ["display_name"] = user.display_name,
+            };
+        }
+
+        public static string Now()
+        {
+            return DateTime.UtcNow.ToString("O", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The query value as a number, or the fallback.</summary>
+        public static int Number(HttpContext context, string name, int fallback)
+        {
+            int value;
+            return int.TryParse(context.Request.Query[name], out value) ? value : fallback;
+        }
+
+        public static List<JsonObject> Where(Store store, string resource, Func<JsonObject, bool> keep)
+        {
+            return store.Resource(resource).Values.Where(keep).ToList();
+        }
+    }
+}
+
+namespace TalrolioServer
+{
+    /// <summary>Files uploaded through media/upload_info, made assets ("factionassets") of the record they were sent for.</summary>
+    public static class Assets
+    {
+        public static IResult Add(Store store, Guid faction_id, JsonObject uploaded, string kind, string parentField, Guid parentId)
+        {
+            var asset = Make(store, faction_id, uploaded, kind, parentField, parentId);
+            return asset == null ? Replies.Fail("The file was not uploaded.") : Replies.Item(asset);
+        }
+
+        /// <summary>The asset made of the uploaded file; null when the file never arrived.</summary>
+        public static JsonObject Make(Store store, Guid faction_id, JsonObject uploaded, string kind, string parentField, Guid parentId)
+        {
+            Guid id;
+            var file = Guid.TryParse(uploaded?["id"]?.ToString(), out id) ? store.Files.FirstOrDefault(f => f.id == id) : null;
+            if (file == null || file.bytes == null)
+            {
+                return null;
+            }
+            var asset = new JsonObject
+            {
+                ["faction_id"] = faction_id.ToString(),
+                ["type"] = kind == "video" ? 1 : 0,
+                ["title"] = uploaded["name"]?.DeepClone() ?? file.name,
+                ["raw_url"] = uploaded["url"]?.DeepClone(),
+                ["public_url"] = uploaded["url"]?.DeepClone(),
+                [parentField] = parentId.ToString(),
+            };
+            string stored = store.Put("factionassets", asset);
+            asset["asset_id"] = stored;
+            return asset;
+        }
+    }
+}
