@@ -59,12 +59,12 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<PreSignedUrl>> PresignedUrlGetUnsafeAsync(Guid faction_id, AssetType asset_type, MediaTarget media_target, string name, Guid? target_id = null, Guid? parent_id = null, string verb = "PUT", string content_type = "multipart/form-data", Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Media.GetTemporaryUploadUrl(asset_type, media_target, name, target_id));
+            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Media.GetTemporaryUploadUrl(asset_type, media_target, name, target_id, parent_id, verb, content_type));
         }
 
         public Task<ItemResult<PreSignedUrl>> PresignedUrlGetForNewUserUnsafeAsync(AccountInfo account, Guid faction_id, AssetType asset_type, MediaTarget media_target, string name, Guid? target_id = null, Guid? parent_id = null, string verb = "PUT", string content_type = "multipart/form-data", Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Media.GetTemporaryUploadUrl(asset_type, media_target, name, target_id));
+            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Media.GetTemporaryUploadUrl(asset_type, media_target, name, target_id, parent_id, verb, content_type));
         }
 
         public Task<ItemResult<Principal>> PrincipalGetById(Guid faction_id, Guid principal_id, Action<bool> onFetching = null)
@@ -441,7 +441,7 @@ namespace Talrolio.Native.App
 
         public Task<bool> ForumTopicsFollowingFetchAsync(RequestToken requestToken, Guid faction_id, string excluding, string including, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Topic>> onFetched, Action<bool> onFetching = null)
         {
-            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(ForumTopicsFollowingFetchAsync), excluding, including, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Topics.GetByFactionAccount(faction_id, skip, take, including: including, excluding: excluding));
+            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(ForumTopicsFollowingFetchAsync), excluding, including, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Topics.GetByFactionAccount(faction_id, skip, take, true, including: including, excluding: excluding));
         }
 
         public Task<bool> ForumTopicsAllFetchAsync(RequestToken requestToken, Guid faction_id, string excluding, string including, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Topic>> onFetched, Action<bool> onFetching = null)
@@ -461,7 +461,9 @@ namespace Talrolio.Native.App
 
         public Task<bool> ForumThreadsFetchAsync(RequestToken requestToken, Guid faction_id, Guid topic_id, string keyword, string order_by, bool descending, bool only_following, Guid? topic_tag_id, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Thread>> onFetched, Action<bool> onFetching = null)
         {
-            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(ForumThreadsFetchAsync), topic_id, keyword, order_by, descending, only_following, topic_tag_id, skip, take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Threads.GetByTopicAccount(topic_id, skip, take, order_by, descending, favorite: only_following, topic_tag_id: topic_tag_id));
+            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(ForumThreadsFetchAsync), topic_id, keyword, order_by, descending, only_following, topic_tag_id, skip, take), allowStale ?? true, force, onFetched, onFetching, () => string.IsNullOrWhiteSpace(keyword)
+                ? GetSDKAuthenticated(faction_id).Threads.GetByTopicAccount(topic_id, skip, take, order_by, descending, favorite: only_following, topic_tag_id: topic_tag_id)
+                : GetSDKAuthenticated(faction_id).Threads.FindByTopicAccount(topic_id, keyword, skip, take, order_by, descending, favorite: only_following, topic_tag_id: topic_tag_id));
         }
 
         public Task<ListResult<TopicTag>> TopicTagsGetAsync(Guid faction_id, Guid topic_id, int skip, int take, Action<bool> onFetching = null)

@@ -14,14 +14,29 @@ namespace Akavache
     public static class BlobCache
     {
         static IBlobCache _localMachine;
+        static string _folder;
 
         public static string ApplicationName { get; set; } = "Akavache";
         public static DateTimeKind? ForcedDateTimeKind { get; set; }
 
+        /// <summary>The cache in the running app's data folder (a new one when another app run has its own folder).</summary>
         public static IBlobCache LocalMachine
         {
-            get => _localMachine ??= new FileBlobCache(Path.Combine(Android.App.ActivityThread.Current?.DataDirectory ?? Path.GetTempPath(), ApplicationName, "BlobCache"));
-            set => _localMachine = value;
+            get
+            {
+                var folder = Path.Combine(Android.App.ActivityThread.Current?.DataDirectory ?? Path.GetTempPath(), ApplicationName, "BlobCache");
+                if (_localMachine == null || (_folder != null && _folder != folder))
+                {
+                    _localMachine = new FileBlobCache(folder);
+                    _folder = folder;
+                }
+                return _localMachine;
+            }
+            set
+            {
+                _localMachine = value;
+                _folder = null;
+            }
         }
     }
 

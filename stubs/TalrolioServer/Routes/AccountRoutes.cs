@@ -17,11 +17,11 @@ namespace TalrolioServer
     {
         public static void Map(WebApplication app, Store store)
         {
-            app.MapPost("/api/accounts/profile", async (HttpContext context) => Profile(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
-            app.MapPost("/api/accounts/self/push_register", async (HttpContext context) => PerAccount(store, "pushtokens", Records.Caller(context), await ResourceRoutes.ReadBody(context)));
-            app.MapPost("/api/accounts/self/push_settings", async (HttpContext context) => PerAccount(store, "pushsettings", Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/accounts/profile", async Task<IResult> (HttpContext context) => Profile(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/accounts/self/push_register", async Task<IResult> (HttpContext context) => PerAccount(store, "pushtokens", Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/accounts/self/push_settings", async Task<IResult> (HttpContext context) => PerAccount(store, "pushsettings", Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/accounts/self/push_settings", (HttpContext context) => PushSettings(store, Records.Caller(context)));
-            app.MapPost("/api/accounts/self_push", async (HttpContext context) => SelfPush(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/accounts/self_push", async Task<IResult> (HttpContext context) => SelfPush(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
         }
 
         private static IResult Profile(Store store, User user, JsonObject input)

@@ -15,6 +15,7 @@ namespace TalrolioServer
     /// list, or the JSON body). POST {res}/{id}/update_{part}: the body's fields replace the
     /// record's. GET {res}/{word}/{id} and {res}/{id}/{word} with the record's own id: that record
     /// (for_edit, for_faction_account, help); other ids list as the resource routes do.
+    /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's.
     /// GET {res}/for_account/{id}: the records that refer to the id, the caller's own as the item.
     /// GET {res}/for_specific/{parent}/{id}: the parent's records, newest first, down to that one.
     /// </summary>
@@ -73,6 +74,13 @@ namespace TalrolioServer
                 {
                     return Replies.Item(record);
                 }
+                if (word == "for_account_faction" || word == "for_faction_account")
+                {
+                    // The faction's records that are the caller's, or no one's in particular.
+                    var user = Records.Caller(context);
+                    var mine = store.Resource(resource).Values.Where(r => r["account_id"] == null || Records.Refers(r, "account_id", user.account_id));
+                    return ResourceRoutes.List(context, mine, new List<string> { "faction" }, new List<string> { id.ToString() });
+                }
                 if (word == "for_account")
                 {
                     var user = Records.Caller(context);
@@ -82,8 +90,10 @@ namespace TalrolioServer
                     return Replies.Json(reply);
                 }
             }
+            // find_by_X is by_X with the query's keyword.
             string path = context.Request.Path.Value;
-            return await ResourceRoutes.Handle(context, store, resource, path.Substring(path.IndexOf(resource, StringComparison.Ordinal) + resource.Length).Trim('/'));
+            string rest = path.Substring(path.IndexOf(resource, StringComparison.Ordinal) + resource.Length).Trim('/');
+            return await ResourceRoutes.Handle(context, store, resource, rest.StartsWith("find_by_") ? rest.Substring("find_".Length) : rest);
         }
 
         /// <summary>The parent's records, newest first; the page is long enough to hold the one asked for.</summary>

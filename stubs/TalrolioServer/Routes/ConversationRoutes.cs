@@ -19,8 +19,8 @@ namespace TalrolioServer
         public static void Map(WebApplication app, Store store)
         {
             app.MapGet("/api/conversations/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Mine(store, context, faction_id));
-            app.MapPost("/api/conversations/start", async (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
-            app.MapPost("/api/conversations/add", async (HttpContext context) => Add(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/conversations/start", async Task<IResult> (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/conversations/add", async Task<IResult> (HttpContext context) => Add(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/conversations/{id:guid}/add_account/{account_id:guid}", (HttpContext context, Guid id, Guid account_id) => AddAccount(store, Records.Caller(context), id, account_id));
             app.MapGet("/api/conversations/targets/{faction_id:guid}", (HttpContext context, Guid faction_id, string keyword) => Targets(store, context, faction_id, keyword));
             app.MapPost("/api/conversations/{faction_id:guid}/{message_id:guid}/{kind}", async (HttpContext context, Guid faction_id, Guid message_id, string kind) =>

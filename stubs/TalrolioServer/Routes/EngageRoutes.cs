@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -19,7 +20,7 @@ namespace TalrolioServer
             app.MapPost("/api/bulletins/{id:guid}/ensure_form", (HttpContext context, Guid id) => EnsureForm(store, Records.Caller(context), id));
             app.MapPost("/api/bulletins/{id:guid}/ensure_package/{principal_id:guid}", (Guid id, Guid principal_id) => EnsurePackage(store, id, principal_id));
             app.MapGet("/api/bulletins/{faction_id:guid}/survey/intro", (Guid faction_id) => SurveyIntro(store, faction_id));
-            app.MapPost("/api/forms/submit", async (HttpContext context) => Submit(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/forms/submit", async Task<IResult> (HttpContext context) => Submit(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/forms/photo/{faction_id:guid}", async (HttpContext context, Guid faction_id) =>
             {
                 var file = await ResourceRoutes.ReadBody(context);
@@ -32,7 +33,7 @@ namespace TalrolioServer
             app.MapGet("/api/seatpackageitems/for_signing", (Guid seat_package_item_id) => ForSigning(store, seat_package_item_id));
             app.MapGet("/api/seatpackages/dashboard/{faction_id:guid}", (HttpContext context, Guid faction_id) => Dashboard(store, faction_id, Records.Number(context, "history_size", 5)));
             app.MapPost("/api/pins/{action}", async (HttpContext context, string action) => Pin(store, Records.Caller(context), action, await ResourceRoutes.ReadBody(context)));
-            app.MapPost("/api/strandstests/share", async (HttpContext context) => Share(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/strandstests/share", async Task<IResult> (HttpContext context) => Share(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
         }
 
         /// <summary>The caller's form for the bulletin's form config, made the first time.</summary>

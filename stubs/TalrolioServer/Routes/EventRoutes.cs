@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -22,7 +23,7 @@ namespace TalrolioServer
             app.MapGet("/api/occasions/{id:guid}/with_items", (HttpContext context, Guid id) => WithItems(store, Records.Caller(context), id));
             app.MapGet("/api/occasions/{id:guid}/available_items", (HttpContext context, Guid id) => Available(store, context, id));
             app.MapGet("/api/occasions/{id:guid}/attendees", (HttpContext context, Guid id, string keyword) => Attendees(store, context, id, keyword));
-            app.MapPost("/api/occasions/respond", async (HttpContext context) => Respond(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/occasions/respond", async Task<IResult> (HttpContext context) => Respond(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/occasions/downloaded/{id:guid}/{calendar_id}", (Guid id, string calendar_id) => Mark(store, "occasionresponses", id, calendar_id));
             app.MapPost("/api/occasions/synchronized/{id:guid}/{calendar_id}", (HttpContext context, Guid id, string calendar_id) =>
             {

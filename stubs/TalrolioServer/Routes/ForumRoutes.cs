@@ -2,6 +2,7 @@
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -15,8 +16,8 @@ namespace TalrolioServer
     {
         public static void Map(WebApplication app, Store store)
         {
-            app.MapPost("/api/threads/start", async (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
-            app.MapPost("/api/entrys/add", async (HttpContext context) => Reply(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/threads/start", async Task<IResult> (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/entrys/add", async Task<IResult> (HttpContext context) => Reply(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/threads/recent/{faction_id:guid}", (HttpContext context, Guid faction_id) => Recent(store, context, faction_id));
             app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Replies.Page(Entries(store, thread_id), Records.Number(context, "skip", 0), Records.Number(context, "take", 10)));
             app.MapGet("/api/entrys/visible_rank/{thread_id:guid}/{rank:long}", (Guid thread_id, long rank) =>

@@ -3,14 +3,15 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
 namespace TalrolioServer
 {
     /// <summary>
-    /// A membership is a "groupmembers" record of the account and the group; a group that is by
-    /// invitation only takes no one who asks. A group's activity is the feed items, bulletins and
+    /// A membership is a "groupmembers" record of the account and the group; asking to join a group
+    /// that is by invitation only leaves a request ("grouprequests"). A group's activity is the feed items, bulletins and
     /// forms posted to it.
     /// </summary>
     public static class GroupRoutes
@@ -24,7 +25,7 @@ namespace TalrolioServer
 
         public static void Map(WebApplication app, Store store)
         {
-            app.MapPost("/api/groupmembers/ensure", async (HttpContext context) => Join(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/groupmembers/ensure", async Task<IResult> (HttpContext context) => Join(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/groupmembers/leave/{group_id:guid}", (HttpContext context, Guid group_id) => Leave(store, Records.Caller(context), group_id));
             app.MapPost("/api/groups/activity/{faction_id:guid}", async (HttpContext context, Guid faction_id) => Activity(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context)));
         }
@@ -54,7 +55,11 @@ namespace TalrolioServer
                 }
                 if ((bool?)group["invite_only"] == true)
                 {
-                    return Replies.Fail("This group is by invitation only.");
+                    // Asking to join a group by invitation is a request its organizers answer.
+                    member["account_id"] = user.account_id.ToString();
+                    member["requested_utc"] = Records.Now();
+                    store.Put("grouprequests", member);
+                    return Replies.Done("Your request to join was sent.");
                 }
                 member["account_id"] = user.account_id.ToString();
                 member["account_name"] = user.display_name;

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Nodes;
+using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 
@@ -23,7 +24,7 @@ namespace TalrolioServer
             {
                 lock (store.Sync) return Replies.Item(Records.Find(store, "suzyaccounts", Records.Caller(context).account_id));
             });
-            app.MapPost("/api/surveys/{faction_id:guid}/self/update", async (HttpContext context) => Update(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/surveys/{faction_id:guid}/self/update", async Task<IResult> (HttpContext context) => Update(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/surveys/{faction_id:guid}/self/available", (HttpContext context, Guid faction_id) => Available(store, context, faction_id, false));
             app.MapGet("/api/surveys/{faction_id:guid}/self/profile_questions", (HttpContext context, Guid faction_id) => Available(store, context, faction_id, true));
             app.MapPost("/api/surveys/{faction_id:guid}/respond", async (HttpContext context, Guid faction_id) => Respond(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context), false));

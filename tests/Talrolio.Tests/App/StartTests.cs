@@ -13,7 +13,7 @@ namespace Talrolio.Tests.App
     public class StartTests
     {
         // The server's seed file, found from the test's folder up to the repository.
-        static string Seed
+        internal static string Seed
         {
             get
             {
