@@ -37,6 +37,8 @@ namespace Talrolio.Native
 
         public bool IsRefreshing { get; protected set; }
 
+        Task _refreshing;
+
         public bool IsGettingMore { get; protected set; }
 
         /// <summary>When the first page of this listing was asked for; later pages keep to it.</summary>
@@ -62,11 +64,17 @@ namespace Talrolio.Native
 
         /// <summary>
         /// Refreshes the first page. clearData empties the list first; onComplete is told when the
-        /// refresh has finished.
+        /// refresh has finished. While a refresh under the same filter is on its way (a screen
+        /// that starts and appears at once), that one brings the data.
         /// </summary>
         public Task DoRefreshData(bool force = false, bool clearData = false, Action<bool> onComplete = null)
         {
-            return ExecuteMethodAsync(nameof(DoRefreshData), async () =>
+            if (IsRefreshing && DataTrackerRefresh.Parameter == RefreshParameter)
+            {
+                onComplete?.Invoke(false);
+                return _refreshing ?? Task.CompletedTask;
+            }
+            return _refreshing = ExecuteMethodAsync(nameof(DoRefreshData), async () =>
             {
                 var token = new RequestToken(RefreshParameter);
                 DataTrackerRefresh = token;
@@ -153,7 +161,7 @@ namespace Talrolio.Native
                 {
                     return;
                 }
-                if (data == null || !data.IsSuccess() && data.items.Count == 0)
+                if (data?.items == null)
                 {
                     return;
                 }
