@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;
@@ -31,19 +30,28 @@ namespace Talrolio.Tests.RealTime
             return hub;
         }
 
+        /// <summary>
+        /// A started connection that joined the faction, and the first signal it receives.
+        /// </summary>
+        private async Task<Task<SignalMessage>> JoinAsync(HubConnection hub, Guid faction)
+        {
+            var proxy = hub.CreateHubProxy("talrolioSignalRHub");
+            var got = new TaskCompletionSource<SignalMessage>();
+            proxy.OnSignal(item => got.TrySetResult(item));
+            await hub.Start();
+            await proxy.Invoke("InitializeWeb", new[] { faction });
+            return got.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        }
+
         [Fact]
         public async Task MessageAddedReachesFaction()
         {
             var sdk = await _server.SignedAsync();
             Guid faction = Guid.NewGuid();
             using var hub = Connect(sdk);
-            var proxy = hub.CreateHubProxy("talrolioSignalRHub");
-            var got = new TaskCompletionSource<SignalMessage>();
-            proxy.OnSignal(item => got.TrySetResult(item));
-            await hub.Start();
-            await proxy.Invoke("InitializeWeb", new[] { faction });
+            var signal = await JoinAsync(hub, faction);
             var created = await sdk.Message.CreateMessageAsync(new Message { faction_id = faction, conversation_id = Guid.NewGuid(), text = "hello" });
-            var item = await got.Task.WaitAsync(TimeSpan.FromSeconds(10));
+            var item = await signal;
             Assert.Equal("message.added", item.name);
             Assert.Equal(created.item.message_id, JsonConvert.DeserializeObject<Message>(item.payload).message_id);
         }
@@ -55,15 +63,11 @@ namespace Talrolio.Tests.RealTime
             var sdk = await _server.SignedAsync();
             Guid faction = Guid.NewGuid();
             using var hub = Connect(sdk);
-            var proxy = hub.CreateHubProxy("talrolioSignalRHub");
-            var got = new TaskCompletionSource<SignalMessage>();
-            proxy.OnSignal(item => got.TrySetResult(item));
-            await hub.Start();
-            await proxy.Invoke("InitializeWeb", new[] { faction });
+            var signal = await JoinAsync(hub, faction);
             var conversation = await sdk.Conversation.CreateConversationAsync(new Conversation { faction_id = faction });
             await sdk.Message.CreateMessageAsync(new Message { faction_id = Guid.NewGuid(), conversation_id = conversation.item.conversation_id, text = "elsewhere" });
             await sdk.Message.CreateMessageAsync(new Message { conversation_id = conversation.item.conversation_id, text = "here" });
-            var message = JsonConvert.DeserializeObject<Message>((await got.Task.WaitAsync(TimeSpan.FromSeconds(10))).payload);
+            var message = JsonConvert.DeserializeObject<Message>((await signal).payload);
             Assert.Equal("here", message.text);
             Assert.Equal(faction, message.faction_id);
         }
