@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Talrolio.Native.Util;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
@@ -257,7 +256,7 @@ namespace Talrolio.Native
                                 {
                                     switch (section.kind)
                                     {
-                                        case BulletinSectionKind.Text:
+                                        case BulletinSectionKind.text:
                                         case BulletinSectionKind.SubHeading:
                                         case BulletinSectionKind.Quote:
                                             if (!section.is_markdown)

@@ -4,10 +4,8 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Talrolio.Core;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using MediaPlatform;
 using System;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using I18NPortable;
 
 using Talrolio.Native.Caching;
 using Talrolio.SDK;
@@ -599,7 +598,7 @@ namespace Talrolio.Native
             });
         }
 
-        public void SetFilter(OccasionFilter filter, bool userGenerated)
+        public void SetFilter(OccasionFilter filter, bool userGenerated = true)
         {
             ExecuteMethod(nameof(SetFilter), () =>
             {
@@ -646,7 +645,7 @@ namespace Talrolio.Native
             });
         }
 
-        public void SetFilterCategory(Guid? categoryID, string name, bool userGenerated)
+        public void SetFilterCategory(Guid? categoryID, string name, bool refreshAfterSet)
         {
             ExecuteMethod(nameof(SetFilterCategory), () =>
             {
@@ -664,12 +663,12 @@ namespace Talrolio.Native
 
                 DoRefreshData(false, false, null);
 
-                if (userGenerated)
+                if (refreshAfterSet)
                 {
                     ClearNotificationIfNeeded();
                 }
 
-                if (userGenerated)
+                if (refreshAfterSet)
                 {
                     TalrolioApp.ViewPlatform.Analytics.TrackFilter(nameof(Occasion), name);
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Talrolio.Native.Util;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Newtonsoft.Json;
@@ -162,7 +161,7 @@ namespace Talrolio.Native
                                 {
                                     new MarkdownSection()
                                     {
-                                        kind = MarkdownSectionKind.Text,
+                                        kind = MarkdownSectionKind.text,
                                         text = remark.text,
                                     },
                                 };
@@ -228,7 +227,7 @@ namespace Talrolio.Native
                                 {
                                     new MarkdownSection()
                                     {
-                                        kind = MarkdownSectionKind.Text,
+                                        kind = MarkdownSectionKind.text,
                                         text = remark.text,
                                     },
                                 };

@@ -171,12 +171,17 @@ namespace AndroidHost
                 var choices = d.Choices;
                 for (int i = 0; i < choices.Count; i++) sb.AppendLine($"  [{i}] {choices[i].label}");
             }
+            lock (_thread.ClosedDialogs)
+            {
+                foreach (var d in _thread.ClosedDialogs) sb.AppendLine("dialog (closed): " + d);
+                _thread.ClosedDialogs.Clear();
+            }
             lock (_thread.Toasts)
             {
                 foreach (var t in _thread.Toasts) sb.AppendLine("toast: " + t);
                 _thread.Toasts.Clear();
             }
-            foreach (var n in _thread.Notifications) sb.AppendLine("notification: " + n);
+            lock (_thread.Notifications) foreach (var n in _thread.Notifications.Values) sb.AppendLine("notification: " + n);
             return sb.ToString().TrimEnd('\n');
         }
 
@@ -201,6 +206,11 @@ namespace AndroidHost
                     if (g.ShowsChild(g.GetChildAt(i))) Describe(g.GetChildAt(i), sb, indent);
         }
 
-        public void Dispose() => _thread.Quit();
+        /// <summary>Ends the app and removes the device's data folder (the app's files and caches).</summary>
+        public void Dispose()
+        {
+            _thread.Quit();
+            try { System.IO.Directory.Delete(_thread.DataDirectory, true); } catch (System.IO.IOException) { } catch (UnauthorizedAccessException) { }
+        }
     }
 }

@@ -7,24 +7,20 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
-using Talrolio.iOS.Core;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.Droid.Core;
-using Talrolio.SDK.Controller;
-using Talrolio.Shared;
 using Plugin.CurrentActivity;
 using Android;
 using Android.Content.PM;
-using Android.Accounts;
 using Android.Provider;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
 	[Activity (Label = "Social Talrolio"  ,Theme = "@style/Theme.Talrolio" ,ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
-	public class AssignmentsActivity : BaseActivity, IDataListViewModelView<ProgramItem>, IProgramHost
+	public class AssignmentsActivity : BaseActivity, IDataListViewModelView<ProgramItem>, IProgramHost, IProgramView
 	{
 		public AssignmentsActivity() : base("AssignmentsActivity") { }
 		public static FactionPublic CreateRoute(FactionPublic faction) { return faction; }

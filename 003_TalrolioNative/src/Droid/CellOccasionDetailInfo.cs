@@ -2,14 +2,12 @@ using System;
 
 using Android.Content;
 using Android.Graphics;
-using Android.Opengl;
 using Android.Views;
 using Android.Widget;
 
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.ViewModels;
 
 using Newtonsoft.Json;
 
@@ -102,7 +100,7 @@ namespace Talrolio.Native.Droid
                             {
                                 switch (data.Occasion.occasion_response.response)
                                 {
-                                    case AttendingType.Yes:
+                                    case AttendingType.Attending:
                                         btnResponse.SetBackgroundColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
                                         btnResponse.SetTextColor(Color.White);
                                         btnResponse.Text = "\uF274";
@@ -110,7 +108,7 @@ namespace Talrolio.Native.Droid
                                         lblLocation.SetTextColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
                                         lblLocation.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.OccasionDetail_ui_YOUAREATTENDING, "You are attending.");
                                         break;
-                                    case AttendingType.No:
+                                    case AttendingType.Declined:
                                         btnResponse.SetBackgroundColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
                                         btnResponse.SetTextColor(Color.White);
                                         btnResponse.Text = "\uF272";
@@ -118,7 +116,7 @@ namespace Talrolio.Native.Droid
                                         lblLocation.SetTextColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
                                         lblLocation.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.OccasionDetail_ui_YOUHAVEDECLINED, "You have declined.");
                                         break;
-                                    case AttendingType.Maybe:
+                                    case AttendingType.Tentative:
                                         btnResponse.SetBackgroundColor(CoreAssumptions.COLOR_FocusOrange.ConvertHexToColor());
                                         btnResponse.SetTextColor(Color.White);
                                         btnResponse.Text = "\uF133";

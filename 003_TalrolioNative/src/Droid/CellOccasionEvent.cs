@@ -418,7 +418,7 @@ namespace Talrolio.Native.Droid
                 // it.
                 switch (data.kind)
                 {
-                    case OccasionKind.STANDARD:
+                    case OccasionKind.Event:
 
                         if (data.occasion_response == null)
                         {
@@ -429,11 +429,11 @@ namespace Talrolio.Native.Droid
                         {
                             switch (data.occasion_response.response)
                             {
-                                case AttendingType.YES:
+                                case AttendingType.Attending:
                                     lblResponse.SetTextColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
                                     lblResponse.Text = "\uF274";
                                     break;
-                                case AttendingType.MAYBE:
+                                case AttendingType.Tentative:
                                     lblResponse.SetTextColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
                                     lblResponse.Text = "\uF272";
                                     break;

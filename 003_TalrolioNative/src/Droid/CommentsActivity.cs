@@ -5,15 +5,15 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using Android.Runtime;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio;
-using Talrolio.Droid.Controller;
-using Talrolio.Clients.Models;
 using Realms;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -41,7 +41,7 @@ namespace Talrolio.Native.Droid
             public Guid? TargetCommentID { get; set; }
         }
 
-        public static CommentsActivity.RouteInfo CreateRoute(FeedItem feedItem, bool includeDetail, Guid? targetCommentID)
+        public static CommentsActivity.RouteInfo CreateRoute(FeedItem feedItem, bool includeDetail = false, Guid? targetCommentID = null)
         {
             return new RouteInfo()
             {

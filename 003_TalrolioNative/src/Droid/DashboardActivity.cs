@@ -1,9 +1,7 @@
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
-using Android.Gms.Security;
 using Android.Graphics;
-using Android.Locations;
 using Android.OS;
 using Android.Util;
 using Android.Views;
@@ -14,7 +12,6 @@ using AndroidX.DrawerLayout.Widget;
 using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Nostra13.Universalimageloading.Core;
 using Plugin.CurrentActivity;
 using Plugin.Media;
 using Realms;
@@ -23,9 +20,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reactive;
 using System.Threading.Tasks;
-using static Talrolio.SDK.CoreAssumptions;
+using static Talrolio.Native.CoreAssumptions;
 using static Talrolio.SDK.Resources;
-using Container = Talrolio.SDK.Container;
+using Container = Talrolio.Native.Container;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -34,7 +32,7 @@ namespace Talrolio.Native.Droid
          , Theme = "@style/Theme.Talrolio"
          , LaunchMode = (Android.Content.PM.LaunchMode.SingleTask)
          , WindowSoftInputMode = SoftInput.StateHidden | SoftInput.AdjustNothing)]
-    public class DashboardActivity : BaseBurgerActivity, Talrolio.SDK.IDashboardActivity, INavigateUI
+    public class DashboardActivity : BaseBurgerActivity, IDashboardActivity, INavigateUI
     {
         public DashboardActivity() : base("DashboardActivity")
         {
@@ -484,7 +482,7 @@ namespace Talrolio.Native.Droid
 
                 if (mine == null)
                 {
-                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18N.Tokens.Loading, "Loading.."));
+                    HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.Loading, "Loading.."));
                     Task.Run(async () =>
                     {
                         try
@@ -507,7 +505,7 @@ namespace Talrolio.Native.Droid
                         }
                         catch (Exception)
                         {
-                            HUD.ShowErrorWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18N.Tokens.ErrorLoadingData, "Error Loading data, please try again."), 2000);
+                            HUD.ShowErrorWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18NToken.ErrorLoadingData, "Error Loading data, please try again."), 2000);
                         }
                     });
                 }

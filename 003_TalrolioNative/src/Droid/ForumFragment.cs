@@ -4,7 +4,6 @@ namespace Talrolio.Native.Droid
 	using Android.App;
 	using Android.Content;
 	using Android.Graphics;
-	using Android.Locations;
 	using Android.OS;
 	using Android.Runtime;
 	using Android.Views;
@@ -14,7 +13,6 @@ namespace Talrolio.Native.Droid
 
 	using Talrolio.SDK;
 	using Talrolio.SDK.Models;
-	using Talrolio.SDK.Enums;
 	using Talrolio.Native.Core;
 	using Talrolio.Native.Droid.Core;
 	using Talrolio.Native.ViewModel;

@@ -7,19 +7,16 @@ using Android.Content;
 using Android.OS;
 using Android.Widget;
 using Talrolio;
-using Talrolio.Models;
-using Talrolio.Services;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
 using Talrolio.SDK.Models.Responses;
-using Talrolio.SDK.Services;
 using System.Collections.Generic;
 using Android.Media;
-using Xamarin.Essentials;
 using Android.Provider;
 using Talrolio.Native.Services;
 
+using Path = System.IO.Path;
 namespace Talrolio.Native.Droid
 {
     [Activity(Label = "Social Talrolio", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait, Theme = "@style/Theme.Talrolio.DarkTop")]
@@ -274,7 +271,7 @@ namespace Talrolio.Native.Droid
                     var preSigned = await TalrolioApp.PresignedUrlGetUnsafeAsync(
                                     faction_id: Route.faction_id,
                                     assetType: AssetType.Image,
-                                    target: MediaTarget.Post,
+                                    target: MediaTarget.post,
                                     path: "native_upload.jpg",
                                     post_id: post_id,
                                     faction_id_override: Route.faction_id);
@@ -350,7 +347,7 @@ namespace Talrolio.Native.Droid
                             account_id = TalrolioApp.CurrentAccount.account_id,
                             group_id = group_id,
                             stamp_utc = DateTime.UtcNow,
-                            type = PostType.Photo,
+                            type = PostType.Image,
                             title = ViewModel.Text_General_Photo,
                             body = "",
                             payload = caption,
@@ -399,7 +396,7 @@ namespace Talrolio.Native.Droid
                     var preSigned = await TalrolioApp.PresignedUrlGetUnsafeAsync(
                                     faction_id: Route.faction_id,
                                     assetType: AssetType.Video,
-                                    target: MediaTarget.Post,
+                                    target: MediaTarget.post,
                                     path: "native_upload.mov",
                                     post_id: post_id,
                                     faction_id_override: Route.faction_id);

@@ -11,13 +11,13 @@ using Android.Widget;
 
 using Talrolio.Native.Droid.Core;
 using Talrolio.SDK.Models;
-using Talrolio.UserDefaults;
 
 
 
 
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.Droid;
+using Notification = Talrolio.SDK.Models.Notification;
 
 
 namespace Talrolio.Native.Droid

@@ -13,9 +13,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 
-using Realms.Sync;
 
-using DK.Ostebaronen.Droid.ViewPagerIndicator;
 
 using Newtonsoft.Json;
 using AndroidX.SwipeRefreshLayout.Widget;
@@ -24,6 +22,7 @@ using Talrolio.Native.Droid.Core.Controls;
 using AndroidX.Core.Content;
 using Talrolio.SDK.Models;
 
+using Intent = Android.Content.Intent;
 namespace Talrolio.Native.Droid
 {
     /// <summary>

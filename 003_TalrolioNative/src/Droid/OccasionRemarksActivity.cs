@@ -12,6 +12,7 @@ using Talrolio;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -29,7 +30,7 @@ namespace Talrolio.Native.Droid
 			: base("OccasionRemarksActivity")
 		{
 		}
-		public static RouteInfo CreateRoute (FactionPublic faction, Occasion occasion, Guid? targetOccasionRemarkID)
+		public static RouteInfo CreateRoute (FactionPublic faction, Occasion occasion, Guid? targetOccasionRemarkID = null)
 		{
 			return new RouteInfo () {
 				Faction = faction,

@@ -16,9 +16,9 @@ using Android.Runtime;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.SDK.ViewModels;
 
 using Newtonsoft.Json;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -368,7 +368,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnAttend_Click), () =>
             {
-                DoSubmit(AttendingType.Yes);
+                DoSubmit(AttendingType.Attending);
             });
         }
 
@@ -376,7 +376,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnDecline_Click), () =>
             {
-                DoSubmit(AttendingType.No);
+                DoSubmit(AttendingType.Declined);
             });
         }
 
@@ -384,7 +384,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnTentative_Click), () =>
             {
-                DoSubmit(AttendingType.Maybe);
+                DoSubmit(AttendingType.Tentative);
             });
         }
 

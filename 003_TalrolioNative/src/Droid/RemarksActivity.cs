@@ -9,6 +9,7 @@ using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid.Core.Controls;
 using Android.Content;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -34,7 +35,7 @@ namespace Talrolio.Native.Droid
 			public Guid? TargetRemarkID { get; set; }
 		}
 
-		public static RouteInfo CreateRoute(FactionPublic faction, Bulletin bulletin, bool includeDetail, Guid? targetRemarkID)
+		public static RouteInfo CreateRoute(FactionPublic faction, Bulletin bulletin, bool includeDetail = false, Guid? targetRemarkID = null)
 		{
 			return new RouteInfo
 			{

@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -37,11 +38,11 @@ namespace Talrolio.Native.Droid
     {
     }
 
-    protected CoreTabPageIndicator tpIndicator
+    protected CoreFooterTabPageIndicator tpIndicator
     {
       get
       {
-        return this.GetControl<CoreTabPageIndicator>(2131296609);
+        return this.GetControl<CoreFooterTabPageIndicator>(2131296609);
       }
     }
 
@@ -98,9 +99,9 @@ namespace Talrolio.Native.Droid
         if (this.ViewModel.Faction.config.enable_tab_logo)
           empty = this.ViewModel.Faction.logo.GetImageSmall();
         this.DashboardActivity.SetHeaderTitle(new Guid?(this.ViewModel.Faction.faction_id), this.ViewModel.Faction.display_name, empty);
-        this._exploreFragment = new SocialFragment((IDataListView<FeedItem>) this);
-        this._engageContainerFragment = new TabContainerFragment((IDataListView<FeedItem>) this, true);
-        this._staffContainerFragment = new TabContainerFragment((IDataListView<FeedItem>) this, false);
+        this._exploreFragment = new SocialFragment(this);
+        this._engageContainerFragment = new TabContainerFragment(this, true);
+        this._staffContainerFragment = new TabContainerFragment(this, false);
         this._fragments = new List<BaseFragment>()
         {
           (BaseFragment) this._exploreFragment,
@@ -845,7 +846,7 @@ namespace Talrolio.Native.Droid
         {
           GetActiveUploadRequestsMethod = new Func<List<UploadRequest>>(this.ViewModel.GetActiveUploadRequests)
         };
-        new UploadDialog((Context) this.Activity).Initialize(data);
+        new UploadDialog(this.Activity).Initialize(data);
       }), (string) null);
     }
 

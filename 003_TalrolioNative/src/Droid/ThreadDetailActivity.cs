@@ -14,9 +14,8 @@ using Talrolio;
 using Talrolio.Droid;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
-using Talrolio.Resolvers;
-using Talrolio.Utilities;
 using Talrolio.Native.Droid.Core.Controls;
+using Intent = Android.Content.Intent;
 
 namespace Talrolio.Native.Droid
 {
@@ -39,7 +38,7 @@ namespace Talrolio.Native.Droid
             public Int32? Rank { get; set; }
 		}
 
-        public static RouteInfo CreateRoute(FactionPublic faction, Thread thread, int page, Entry entry, Int32? rank)
+        public static RouteInfo CreateRoute(FactionPublic faction, Thread thread, int page = 1, Entry entry = null, Int32? rank = null)
         {
             return new RouteInfo()
             {
@@ -121,7 +120,7 @@ namespace Talrolio.Native.Droid
 	            //Edit thread: current user or moderator
 	            var hide_tag = false;
 	            if (this.ViewModel.Thread.topic_designation != null
-	                && this.ViewModel.Thread.topic_designation.permission == TopicPermission.Moderate)
+	                && this.ViewModel.Thread.topic_designation.permission == TopicPermission.Moderator)
 	                hide_tag = true;
 	            else if (this.ViewModel.Thread.account_id == TalrolioApp.CurrentAccount.account_id)
 	                hide_tag = true;

@@ -29,11 +29,20 @@ namespace Android.App
         }
 
         public Assembly AppAssembly { get; }
+
+        /// <summary>The app's private data folder on this device.</summary>
+        public string DataDirectory { get; set; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "androidhost-" + Guid.NewGuid().ToString("N"));
         public Application Application { get; private set; }
         public List<Activity> Stack { get; } = new List<Activity>();
         public List<Dialog> Dialogs { get; } = new List<Dialog>();
         public List<string> Toasts { get; } = new List<string>();
-        public List<string> Notifications { get; } = new List<string>();
+        /// <summary>Dialogs that opened and closed again since AndroidHost last showed the screen.</summary>
+        public List<string> ClosedDialogs { get; } = new List<string>();
+        public SortedDictionary<int, Notification> Notifications { get; } = new SortedDictionary<int, Notification>();
+
+        public void Notify(int id, Notification notification) { lock (Notifications) Notifications[id] = notification; }
+
+        public void CancelNotification(int id) { lock (Notifications) Notifications.Remove(id); }
         public List<(BroadcastReceiver receiver, Android.Content.IntentFilter filter)> Receivers { get; } = new List<(BroadcastReceiver, Android.Content.IntentFilter)>();
         public List<Intent> ExternalIntents { get; } = new List<Intent>();
         public Activity Top => Stack.Count > 0 ? Stack[Stack.Count - 1] : null;
@@ -122,6 +131,9 @@ namespace Android.App
             public override void Send(SendOrPostCallback d, object state) => _owner.Invoke(() => { d(state); return 0; });
             public override SynchronizationContext CreateCopy() => this;
         }
+
+        /// <summary>The context the process has before its Application object exists.</summary>
+        public Context BaseContext { get; } = new ContextWrapper();
 
         // Process start, the way Android does it: the (IntPtr, JniHandleOwnership) constructor, then OnCreate.
         public Application BindApplication(Type applicationType)

@@ -47,6 +47,7 @@ namespace Android.App
             if (!IsShowing) return;
             IsShowing = false;
             ActivityThread.Current.Dialogs.Remove(this);
+            lock (ActivityThread.Current.ClosedDialogs) ActivityThread.Current.ClosedDialogs.Add(Describe());
             DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
@@ -62,12 +63,21 @@ namespace Android.App
         public virtual string Describe() => Title;
     }
 
+}
+
+namespace Android.Content
+{
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }
         public int Which { get; }
     }
 
+
+}
+
+namespace Android.App
+{
     public class ProgressDialog : AlertDialog
     {
         public ProgressDialog(Context context) : base(context) { }

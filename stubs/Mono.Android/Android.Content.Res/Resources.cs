@@ -29,7 +29,15 @@ namespace Android.Content.Res
         readonly Dictionary<string, XElement> _values = new Dictionary<string, XElement>();
 
         /// <summary>The resources of the running app.</summary>
-        public static Resources System => _system ??= new Resources(Android.App.ActivityThread.Current.AppAssembly);
+        public static Resources System
+        {
+            get
+            {
+                var app = Android.App.ActivityThread.Current.AppAssembly;
+                var current = _system;
+                return current != null && current._assembly == app ? current : (_system = new Resources(app));
+            }
+        }
 
         public Resources(Assembly appAssembly)
         {
@@ -61,6 +69,7 @@ namespace Android.Content.Res
         public string PackageName { get; }
 
         public DisplayMetrics DisplayMetrics { get; } = new DisplayMetrics();
+        public Configuration Configuration { get; } = new Configuration();
 
         XElement Load(string name)
         {
@@ -89,6 +98,12 @@ namespace Android.Content.Res
             return Load("layout/" + n.name + ".xml");
         }
 
+        public XElement GetMenu(int id)
+        {
+            if (!_names.TryGetValue(id, out var n) || n.kind != "menu") throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
+            return Load("menu/" + n.name + ".xml");
+        }
+
         XElement Value(int id, string kind)
         {
             if (_names.TryGetValue(id, out var n) && _values.TryGetValue(kind + "/" + n.name, out var e)) return e;
@@ -110,6 +125,8 @@ namespace Android.Content.Res
         public Color GetColor(int id) => Color.ParseColor(Text(Value(id, "color").Value.Trim()));
 
         public Color GetColor(int id, Theme theme) => GetColor(id);
+
+        public ColorStateList GetColorStateList(int id) => ColorStateList.ValueOf(GetColor(id));
 
         public Drawable GetDrawable(int id) => new ColorDrawable(Color.Transparent);
 

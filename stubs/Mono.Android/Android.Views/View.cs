@@ -51,6 +51,11 @@ namespace Android.Views
         public void SetY(float y) => _y = y;
         float _x, _y;
         public Java.Lang.Object Tag { get; set; }
+        readonly Dictionary<int, Java.Lang.Object> _tags = new Dictionary<int, Java.Lang.Object>();
+        public void SetTag(int key, Java.Lang.Object tag) => _tags[key] = tag;
+        public Java.Lang.Object GetTag(int key) => _tags.TryGetValue(key, out var tag) ? tag : null;
+        public Android.OS.IBinder WindowToken => RootView.Parent == null ? WindowTokenBinder : null;
+        static readonly Android.OS.IBinder WindowTokenBinder = new Android.OS.Binder();
         public IViewParent Parent { get; internal set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public virtual int Width { get; set; }
@@ -112,6 +117,7 @@ namespace Android.Views
             return handled;
         }
 
+        public bool RequestFocus(FocusSearchDirection direction) => RequestFocus();
         public bool RequestFocus()
         {
             if (RootView.FindFocus() is View old && old != this) old.SetFocused(false);
@@ -148,6 +154,9 @@ namespace Android.Views
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable d) => Background = d;
         public void Invalidate() { }
         public void RequestLayout() { }
+        public int ScrollX { get; private set; }
+        public int ScrollY { get; private set; }
+        public virtual void ScrollTo(int x, int y) { ScrollX = x; ScrollY = y; }
         public void BringToFront() { }
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) { }
         public void Layout(int l, int t, int r, int b) { Width = r - l; Height = b - t; }
@@ -159,6 +168,10 @@ namespace Android.Views
         public bool RemoveCallbacks(Action action) { Android.App.ActivityThread.Current.RemoveCallbacks(action); return true; }
 
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
+
+        public Android.Views.Animations.Animation Animation { get; private set; }
+        public void StartAnimation(Android.Views.Animations.Animation animation) { Animation = animation; animation.Run(); }
+        public void ClearAnimation() => Animation = null;
 
         /// <summary>What AndroidHost prints for this view after its id and type: its text and state.</summary>
         public virtual string Describe() => HasClickHandlers ? "(tappable)" : null;
@@ -193,6 +206,17 @@ namespace Android.Views
             bool OnLongClick(View v);
         }
 
+        readonly List<IOnLayoutChangeListener> _layoutListeners = new List<IOnLayoutChangeListener>();
+        public void AddOnLayoutChangeListener(IOnLayoutChangeListener listener) => _layoutListeners.Add(listener);
+        public void RemoveOnLayoutChangeListener(IOnLayoutChangeListener listener) => _layoutListeners.Remove(listener);
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec) { }
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) { Width = measuredWidth; Height = measuredHeight; }
+
+        public interface IOnLayoutChangeListener : Android.Runtime.IJavaObject
+        {
+            void OnLayoutChange(View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom);
+        }
+
         public interface IOnTouchListener : Android.Runtime.IJavaObject
         {
             bool OnTouch(View v, MotionEvent e);
@@ -208,7 +232,11 @@ namespace Android.Views
 
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
-    public interface IViewParent : Android.Runtime.IJavaObject { }
+    public interface IViewParent : Android.Runtime.IJavaObject
+    {
+        IViewParent Parent { get; }
+        void RequestLayout();
+    }
 
     public class MotionEvent : Java.Lang.Object
     {

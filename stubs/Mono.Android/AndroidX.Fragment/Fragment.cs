@@ -61,12 +61,20 @@ namespace AndroidX.Fragment.App
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
         public virtual void OnHiddenChanged(bool hidden) { }
+        public virtual void OnActivityResult(int requestCode, Android.App.Result resultCode, Intent data) { }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
         public virtual void OnSaveInstanceState(Bundle outState) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, IMenuInflater inflater) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
         public virtual void SetMenuVisibility(bool menuVisible) { }
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+
+        /// <summary>This device grants every permission; the answer comes back to the fragment.</summary>
+        public void RequestPermissions(string[] permissions, int requestCode)
+        {
+            var results = System.Array.ConvertAll(permissions, p => Android.Content.PM.Permission.Granted);
+            Activity?.RunOnUiThread(() => OnRequestPermissionsResult(requestCode, permissions, results));
+        }
 
         internal void PerformResume()
         {
