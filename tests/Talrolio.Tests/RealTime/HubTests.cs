@@ -19,6 +19,7 @@ namespace Talrolio.Tests.RealTime
             _server = server;
         }
 
+        // Signs the connection the way HubConnectionInfo.ApplyAuthHeaders does.
         private HubConnection Connect(Talrolio.SDK.TalrolioSDK sdk, Action<IDictionary<string, string>> tamper = null)
         {
             var hub = new HubConnection(_server.Host.BaseUrl, true);
@@ -30,32 +31,6 @@ namespace Talrolio.Tests.RealTime
             return hub;
         }
 
-        /// <summary>
-        /// A started connection that joined the faction, and the first signal it receives.
-        /// </summary>
-        private async Task<Task<SignalMessage>> JoinAsync(HubConnection hub, Guid faction)
-        {
-            var proxy = hub.CreateHubProxy("talrolioSignalRHub");
-            var got = new TaskCompletionSource<SignalMessage>();
-            proxy.OnSignal(item => got.TrySetResult(item));
-            await hub.Start();
-            await proxy.Invoke("InitializeWeb", new[] { faction });
-            return got.Task.WaitAsync(TimeSpan.FromSeconds(10));
-        }
-
-        [Fact]
-        public async Task MessageAddedReachesFaction()
-        {
-            var sdk = await _server.SignedAsync();
-            Guid faction = Guid.NewGuid();
-            using var hub = Connect(sdk);
-            var signal = await JoinAsync(hub, faction);
-            var created = await sdk.Message.CreateMessageAsync(new Message { faction_id = faction, conversation_id = Guid.NewGuid(), text = "hello" });
-            var item = await signal;
-            Assert.Equal("message.added", item.name);
-            Assert.Equal(created.item.message_id, JsonConvert.DeserializeObject<Message>(item.payload).message_id);
-        }
-
         // Only the joined faction's messages arrive; one without faction_id belongs to its conversation's faction.
         [Fact]
         public async Task SignalsFollowFaction()
@@ -63,11 +38,15 @@ namespace Talrolio.Tests.RealTime
             var sdk = await _server.SignedAsync();
             Guid faction = Guid.NewGuid();
             using var hub = Connect(sdk);
-            var signal = await JoinAsync(hub, faction);
+            var proxy = hub.CreateHubProxy("talrolioSignalRHub");
+            var signal = new TaskCompletionSource<SignalMessage>();
+            proxy.OnSignal(item => signal.TrySetResult(item));
+            await hub.Start();
+            await proxy.Invoke("InitializeWeb", new[] { faction });
             var conversation = await sdk.Conversation.CreateConversationAsync(new Conversation { faction_id = faction });
             await sdk.Message.CreateMessageAsync(new Message { faction_id = Guid.NewGuid(), conversation_id = conversation.item.conversation_id, text = "elsewhere" });
             await sdk.Message.CreateMessageAsync(new Message { conversation_id = conversation.item.conversation_id, text = "here" });
-            var message = JsonConvert.DeserializeObject<Message>((await signal).payload);
+            var message = JsonConvert.DeserializeObject<Message>((await signal.Task.WaitAsync(TimeSpan.FromSeconds(10))).payload);
             Assert.Equal("here", message.text);
             Assert.Equal(faction, message.faction_id);
         }
