@@ -92,17 +92,12 @@ namespace TalrolioServer
         /// <summary>A message from one of the conversation's people; the conversation shows it as its latest.</summary>
         private static IResult Add(Store store, User user, JsonObject message)
         {
-            Guid id;
-            if (message == null || !Guid.TryParse(message["conversation_id"]?.ToString(), out id))
-            {
-                return Replies.Fail("A message needs its conversation.");
-            }
             lock (store.Sync)
             {
-                var conversation = Records.Find(store, "conversations", id);
+                var conversation = Records.Named(store, message, "conversation_id", "conversations", out var failure);
                 if (conversation == null)
                 {
-                    return Records.Missing("conversations", id);
+                    return failure;
                 }
                 if (!Includes(conversation, user))
                 {

@@ -115,17 +115,12 @@ namespace TalrolioServer
         /// <summary>The caller's answers to one of their forms; a form is submitted once.</summary>
         private static IResult Submit(Store store, User user, JsonObject response)
         {
-            Guid form_id;
-            if (response == null || !Guid.TryParse(response["form_id"]?.ToString(), out form_id))
-            {
-                return Replies.Fail("A response needs its form.");
-            }
             lock (store.Sync)
             {
-                var form = Records.Find(store, "forms", form_id);
+                var form = Records.Named(store, response, "form_id", "forms", out var failure);
                 if (form == null)
                 {
-                    return Records.Missing("forms", form_id);
+                    return failure;
                 }
                 if (form["form_response"]?["submitted_utc"] != null)
                 {

@@ -130,18 +130,14 @@ namespace TalrolioServer
         /// </summary>
         private static IResult Respond(Store store, User user, JsonObject response)
         {
-            Guid occasion_id;
-            if (response == null || !Guid.TryParse(response["occasion_id"]?.ToString(), out occasion_id))
-            {
-                return Replies.Fail("An answer needs its occasion.");
-            }
             lock (store.Sync)
             {
-                var occasion = Records.Find(store, "occasions", occasion_id);
+                var occasion = Records.Named(store, response, "occasion_id", "occasions", out var failure);
                 if (occasion == null)
                 {
-                    return Records.Missing("occasions", occasion_id);
+                    return failure;
                 }
+                var occasion_id = Guid.Parse(occasion["occasion_id"].ToString());
                 var claims = (response["claimed_items"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().Select(c => c["occasion_item_id"]?.ToString()).ToList();
                 var items = Items(store, occasion_id);
                 if (items.Any(i => claims.Contains(i["occasion_item_id"]?.ToString()) && i["claimed_by_account_id"] != null && !Records.Refers(i, "claimed_by_account_id", user.account_id)))

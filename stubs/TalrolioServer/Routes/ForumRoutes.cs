@@ -34,17 +34,12 @@ namespace TalrolioServer
 
         private static IResult Start(Store store, User user, JsonObject thread)
         {
-            Guid topic_id;
-            if (thread == null || !Guid.TryParse(thread["topic_id"]?.ToString(), out topic_id))
-            {
-                return Replies.Fail("A thread needs its topic.");
-            }
             lock (store.Sync)
             {
-                var topic = Records.Find(store, "topics", topic_id);
+                var topic = Records.Named(store, thread, "topic_id", "topics", out var failure);
                 if (topic == null)
                 {
-                    return Records.Missing("topics", topic_id);
+                    return failure;
                 }
                 if ((bool?)topic["locked"] == true)
                 {
@@ -67,18 +62,14 @@ namespace TalrolioServer
         private static IResult Reply(Store store, User user, JsonObject input)
         {
             var entry = input?["entry"] as JsonObject;
-            Guid thread_id;
-            if (entry == null || !Guid.TryParse(entry["thread_id"]?.ToString(), out thread_id))
-            {
-                return Replies.Fail("An entry needs its thread.");
-            }
             lock (store.Sync)
             {
-                var thread = Records.Find(store, "threads", thread_id);
+                var thread = Records.Named(store, entry, "thread_id", "threads", out var failure);
                 if (thread == null)
                 {
-                    return Records.Missing("threads", thread_id);
+                    return failure;
                 }
+                var thread_id = Guid.Parse(thread["thread_id"].ToString());
                 if ((bool?)thread["locked"] == true)
                 {
                     return Replies.Fail("This thread is locked.");

@@ -37,18 +37,14 @@ namespace TalrolioServer
 
         private static IResult Join(Store store, User user, JsonObject member)
         {
-            Guid group_id;
-            if (member == null || !Guid.TryParse(member["group_id"]?.ToString(), out group_id))
-            {
-                return Replies.Fail("Name the group to join.");
-            }
             lock (store.Sync)
             {
-                var group = Records.Find(store, "groups", group_id);
+                var group = Records.Named(store, member, "group_id", "groups", out var failure);
                 if (group == null)
                 {
-                    return Records.Missing("groups", group_id);
+                    return failure;
                 }
+                var group_id = Guid.Parse(group["group_id"].ToString());
                 if (Membership(store, user, group_id) != null)
                 {
                     return Replies.Done();

@@ -28,6 +28,23 @@ namespace TalrolioServer
             return Replies.Fail($"No {resource} record {id}.");
         }
 
+        /// <summary>
+        /// The record of the resource whose id the body holds in the field (call under Sync); when
+        /// there is none, failure is the answer to give.
+        /// </summary>
+        public static JsonObject Named(Store store, JsonObject body, string field, string resource, out IResult failure)
+        {
+            Guid id;
+            if (body == null || !Guid.TryParse(body[field]?.ToString(), out id))
+            {
+                failure = Replies.Fail($"The {field} is missing.");
+                return null;
+            }
+            var record = Find(store, resource, id);
+            failure = record == null ? Missing(resource, id) : null;
+            return record;
+        }
+
         /// <summary>A value from a path: "true"/"false" as a bool, a whole number as a number, else the text.</summary>
         public static JsonNode Value(string text)
         {
