@@ -92,6 +92,7 @@ namespace TalrolioServer
                 {
                     store.Put("seatpackages", new JsonObject
                     {
+                        ["seat_package_id"] = Guid.NewGuid().ToString(),
                         ["package_id"] = package_id.ToString(),
                         ["principal_id"] = principal_id.ToString(),
                         ["faction_id"] = bulletin["faction_id"]?.DeepClone(),

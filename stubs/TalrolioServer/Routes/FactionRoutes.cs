@@ -140,6 +140,7 @@ namespace TalrolioServer
                 {
                     record = new JsonObject
                     {
+                        ["faction_account_id"] = Guid.NewGuid().ToString(),
                         ["faction_id"] = id.ToString(),
                         ["account_id"] = user.account_id.ToString(),
                         ["occasion_token"] = Guid.NewGuid().ToString("N"),

@@ -49,6 +49,7 @@ namespace TalrolioServer
                 }
                 store.Put("feeditems", new JsonObject
                 {
+                    ["feed_item_id"] = Guid.NewGuid().ToString(),
                     ["faction_id"] = faction.ToString(),
                     ["stamp_utc"] = post["stamp_utc"].DeepClone(),
                     ["intent"] = 1,

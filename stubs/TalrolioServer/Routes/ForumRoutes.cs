@@ -9,8 +9,8 @@ using Microsoft.AspNetCore.Http;
 namespace TalrolioServer
 {
     /// <summary>
-    /// A thread lives in a topic (one that is locked takes no new threads); its entries are ranked
-    /// 1, 2, 3... in the order they were added.
+    /// A thread lives in a topic (one that is locked takes no new threads) and starts with its
+    /// first post (latest_entry); its entries are ranked 1, 2, 3... in the order they were added.
     /// </summary>
     public static class ForumRoutes
     {
@@ -54,7 +54,16 @@ namespace TalrolioServer
                 thread["topic_name"] = topic["name"]?.DeepClone();
                 thread["entry_count"] = 0;
                 topic["thread_count"] = ((int?)topic["thread_count"] ?? 0) + 1;
-                return Replies.Item(store.Resource("threads")[store.Put("threads", thread)]);
+                var first = thread["latest_entry"] as JsonObject;
+                thread.Remove("latest_entry");
+                var stored = store.Resource("threads")[store.Put("threads", thread)];
+                if (first != null)
+                {
+                    // The thread's first post comes with it.
+                    first["thread_id"] = stored["thread_id"].DeepClone();
+                    Reply(store, user, new JsonObject { ["entry"] = first.DeepClone() });
+                }
+                return Replies.Item(stored);
             }
         }
 

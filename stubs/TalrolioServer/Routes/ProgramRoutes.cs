@@ -61,6 +61,7 @@ namespace TalrolioServer
                 {
                     response = new JsonObject
                     {
+                        ["assignment_response_id"] = Guid.NewGuid().ToString(),
                         ["assignment_id"] = id.ToString(),
                         ["principal_id"] = principal_id.ToString(),
                         ["faction_id"] = assignment["faction_id"]?.DeepClone(),

@@ -11,8 +11,8 @@ namespace TalrolioServer
 {
     /// <summary>
     /// A member's survey account ("suzyaccounts", id = the account's) holds the profile they
-    /// share; per faction its credits are a "suzyaccountfactions" record. A faction's missions
-    /// ("suzymissions", MissionSlim with the credits they give as points) are answered action by
+    /// share (active once the faction's profile questions are answered); per faction its credits are a "suzyaccountfactions" record. A faction's missions
+    /// ("missions", MissionSlim with the credits they give as points) are answered action by
     /// action; the last answer completes the mission and earns its points. An offer
     /// ("suzyoffers") is redeemed for its points_required.
     /// </summary>
@@ -24,7 +24,7 @@ namespace TalrolioServer
             {
                 lock (store.Sync) return Replies.Item(Records.Find(store, "suzyaccounts", Records.Caller(context).account_id));
             });
-            app.MapPost("/api/surveys/{faction_id:guid}/self/update", async Task<IResult> (HttpContext context) => Update(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/surveys/{faction_id:guid}/self/update", async (HttpContext context, Guid faction_id) => Update(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/surveys/{faction_id:guid}/self/available", (HttpContext context, Guid faction_id) => Available(store, context, faction_id, false));
             app.MapGet("/api/surveys/{faction_id:guid}/self/profile_questions", (HttpContext context, Guid faction_id) => Available(store, context, faction_id, true));
             app.MapPost("/api/surveys/{faction_id:guid}/respond", async (HttpContext context, Guid faction_id) => Respond(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context), false));
@@ -42,7 +42,7 @@ namespace TalrolioServer
         }
 
         /// <summary>The member's survey account with the profile they send (made on the first send).</summary>
-        private static IResult Update(Store store, User user, JsonObject profile)
+        private static IResult Update(Store store, User user, Guid faction_id, JsonObject profile)
         {
             if (string.IsNullOrWhiteSpace(profile?["first_name"]?.ToString()) || string.IsNullOrWhiteSpace(profile["handle"]?.ToString()))
             {
@@ -57,13 +57,19 @@ namespace TalrolioServer
                     ["user_id"] = user.account_id.ToString(),
                     ["accept_terms_utc"] = Records.Now(),
                 };
-                account["suzy_account_status"] = 1;
+                account["suzy_account_status"] = Status(store, user, faction_id);
                 account["profile_data"] = profile.DeepClone();
                 account["profile_confirmed_utc"] = Records.Now();
                 account["display_name"] = profile["handle"].DeepClone();
                 store.Put("suzyaccounts", account);
                 return Replies.Item(account);
             }
+        }
+
+        /// <summary>Active (3) once no profile question of the faction is left open, else FillingProfile (0).</summary>
+        static int Status(Store store, User user, Guid faction_id)
+        {
+            return store.Resource("missions").Values.Any(m => Records.Refers(m, "faction_id", faction_id) && (bool?)m["profile"] == true && !Completed(store, user, m["mission_id"]?.ToString())) ? 0 : 3;
         }
 
         static JsonObject Credits(Store store, User user, Guid faction_id)
@@ -73,6 +79,7 @@ namespace TalrolioServer
             {
                 record = new JsonObject
                 {
+                    ["suzy_account_faction_id"] = Guid.NewGuid().ToString(),
                     ["faction_id"] = faction_id.ToString(),
                     ["suzy_account_id"] = user.account_id.ToString(),
                     ["total_earned_points"] = 0,
@@ -99,7 +106,7 @@ namespace TalrolioServer
                 {
                     return Replies.Fail("The member has no survey account yet.");
                 }
-                var found = Records.Where(store, "suzymissions", m => Records.Refers(m, "faction_id", faction_id) && ((bool?)m["profile"] == true) == profile && !Completed(store, user, m["mission_id"]?.ToString()));
+                var found = Records.Where(store, "missions", m => Records.Refers(m, "faction_id", faction_id) && ((bool?)m["profile"] == true) == profile && !Completed(store, user, m["mission_id"]?.ToString()));
                 var reply = Replies.PageBody(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
                 reply["meta"] = Credits(store, user, faction_id).DeepClone();
                 return Replies.Json(reply);
@@ -129,7 +136,7 @@ namespace TalrolioServer
             }
             lock (store.Sync)
             {
-                var mission = Records.Find(store, "suzymissions", mission_id);
+                var mission = Records.Find(store, "missions", mission_id);
                 if (mission == null || !Records.Refers(mission, "faction_id", faction_id) || Completed(store, user, mission_id.ToString()))
                 {
                     return Replies.Fail("That mission is not open.");
@@ -152,6 +159,11 @@ namespace TalrolioServer
                     ["stamp_utc"] = Records.Now(),
                 });
                 var credits = Credits(store, user, faction_id);
+                var account = Records.Find(store, "suzyaccounts", user.account_id);
+                if (account != null)
+                {
+                    account["suzy_account_status"] = Status(store, user, faction_id);
+                }
                 if (last && !skip)
                 {
                     int points = (int?)mission["points"] ?? 0;
