@@ -44,6 +44,20 @@ namespace Talrolio.Tests.ViewModels
         }
 
         [Fact]
+        public async Task AScreenThatStartsAndAppearsAtOnceShowsItsBulletins()
+        {
+            await using var app = await SignedIn.StartAsync(("bulletins", Record("bulletin_id", "Regatta entries open", 1)));
+            var view = new BulletinView();
+            var viewModel = new BulletinsViewModel(view, app.Faction);
+
+            viewModel.Start();
+            viewModel.OnAppear();
+            for (int i = 0; i < 100 && (viewModel.IsRefreshing || view.Bound.Count == 0); i++) await Task.Delay(50);
+
+            Assert.Equal(new[] { "Regatta entries open" }, view.Bound.Select(b => b.title));
+        }
+
+        [Fact]
         public async Task NotificationsComeFromTheCacheUntilRefreshedAndWhileOffline()
         {
             await using var app = await SignedIn.StartAsync(("notifications", Record("notification_id", "Practice moved", 1)));
