@@ -56,7 +56,7 @@ namespace TalrolioServer
                     ["current_page"] = skip / take + 1,
                     ["page_size"] = take,
                     ["total_items"] = total,
-                    ["total_pages"] = (total + take - 1) / take,
+                    ["total_pages"] = (int)(((long)total + take - 1) / take),
                 },
                 ["stepping"] = new JsonObject
                 {

@@ -11,8 +11,8 @@ using Microsoft.AspNetCore.Http;
 namespace TalrolioServer
 {
     /// <summary>
-    /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag (one value, several as a
-    /// list, or the JSON body). POST {res}/{id}/update_{part}: the body's fields replace the
+    /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag as set_{flag} (one value,
+    /// several as a list, or the JSON body). POST {res}/{id}/update_{part}: the body's fields replace the
     /// record's. GET {res}/{word}/{id} and {res}/{id}/{word} with the record's own id: that record
     /// (for_edit, for_faction_account, help); other ids list as the resource routes do.
     /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's.
@@ -44,7 +44,8 @@ namespace TalrolioServer
                 {
                     return Records.Missing(resource, id);
                 }
-                record[flag] = body != null ? body.DeepClone()
+                // Kept as set_{flag}, apart from the model's own fields (a feed item's status is its enum).
+                record["set_" + flag] = body != null ? body.DeepClone()
                     : parts.Length == 1 ? Records.Value(parts[0])
                     : parts.Length == 0 ? JsonValue.Create(true)
                     : new JsonArray(parts.Select(Records.Value).ToArray());

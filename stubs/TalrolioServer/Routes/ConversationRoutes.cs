@@ -48,7 +48,7 @@ namespace TalrolioServer
             bool archived = string.Equals(context.Request.Query["archived"], "true", StringComparison.OrdinalIgnoreCase);
             lock (store.Sync)
             {
-                var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || (bool?)c["archived"] != true))
+                var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || (bool?)c["set_archived"] != true))
                     .OrderByDescending(c => Stamp(c, "latest_stamp_utc")).ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }
