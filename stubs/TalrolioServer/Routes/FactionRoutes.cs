@@ -33,8 +33,9 @@ namespace TalrolioServer
 
         public static void Map(WebApplication app, Store store)
         {
-            app.MapGet("/api/factions/by_code", (string code) => ByCode(store, code));
-            app.MapGet("/api/factions/{id:guid}/handle_available", (HttpContext context, Guid id, string term) => HandleAvailable(store, Records.Caller(context), id, term));
+            // Asked before sign-up too: a code to join with, a handle to take.
+            app.MapGet("/api/factions/by_code", (string code) => ByCode(store, code)).WithMetadata(new PublicRoute());
+            app.MapGet("/api/factions/{id:guid}/handle_available", (HttpContext context, Guid id, string term) => HandleAvailable(store, context.Items[Signature.SignedUser] as User, id, term)).WithMetadata(new PublicRoute());
             app.MapPost("/api/factions/redeem_code", async Task<IResult> (HttpContext context) => Redeem(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/factions/{id:guid}/orphan", (Guid id) => Faction(store, id));
             app.MapGet("/api/factions/{id:guid}/factionaccount", (HttpContext context, Guid id) => FactionAccount(store, Records.Caller(context), id));
@@ -60,11 +61,11 @@ namespace TalrolioServer
             return string.IsNullOrWhiteSpace(code) ? null : store.Resource("factions").Values.FirstOrDefault(f => string.Equals(f["code"]?.ToString(), code.Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
-        /// <summary>A handle is free when it is not empty and no other member of the faction has it.</summary>
+        /// <summary>A handle is free when it is not empty and no other member of the faction (than the caller, if signed in) has it.</summary>
         internal static bool HandleFree(Store store, Guid faction_id, string handle, User caller)
         {
             return !string.IsNullOrWhiteSpace(handle) && !store.Resource("members").Values.Any(m =>
-                Records.Refers(m, "faction_id", faction_id) && !Records.Refers(m, "account_id", caller.account_id)
+                Records.Refers(m, "faction_id", faction_id) && (caller == null || !Records.Refers(m, "account_id", caller.account_id))
                 && string.Equals(m["handle"]?.ToString(), handle.Trim(), StringComparison.OrdinalIgnoreCase));
         }
 
