@@ -149,8 +149,21 @@ namespace Android.Widget
             _scrollListener?.OnScroll(this, 0, count, count);
         }
 
-        /// <summary>Clicks row N, as a tap on it would.</summary>
-        public virtual bool ClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
+        /// <summary>Clicks row N, as a tap on it would: a view of the row that takes taps gets it, else the list.</summary>
+        public virtual bool ClickRow(int position)
+        {
+            if (position < 0 || position >= Rows.Count) return false;
+            var tappable = Tappable(Rows[position]);
+            return tappable != null ? tappable.PerformClick() : PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
+        }
+
+        static View Tappable(View view)
+        {
+            if (view.HasClickHandlers) return view;
+            for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
+                if (Tappable(group.GetChildAt(i)) is View found) return found;
+            return null;
+        }
 
         public bool LongClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemLongClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
 
