@@ -149,8 +149,9 @@ namespace Android.Widget
             _scrollListener?.OnScroll(this, 0, count, count);
         }
 
-        /// <summary>Clicks row N, as a tap on it would.</summary>
-        public virtual bool ClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
+        /// <summary>Clicks row N, as a tap on it would: the list's item click, else the row's first view that takes taps.</summary>
+        public virtual bool ClickRow(int position) => position >= 0 && position < Rows.Count
+            && (PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position)) || Rows[position].FindViewTraversal(v => v.HasClickHandlers)?.PerformClick() == true);
 
         public bool LongClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemLongClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
 

@@ -1,32 +1,31 @@
-using System.Collections.Generic;
-using Com.Flurry.Android;
+using System;
+using System.Threading.Tasks;
+using Talrolio.Native;
+using Talrolio.Native.Core;
+using Talrolio.Tests.ViewModels;
 using Xunit;
 using Agent = JavaLibraries.Flurry.FlurryAgent;
 
 namespace Talrolio.Tests.Analytics
 {
-    // F1: the Flurry binding's calls, made the way AndroidAnalytics (003) makes them (it does not compile yet),
-    // reach the recording Flurry stand-in.
+    // F1: AndroidAnalytics as the app joins it reaches the recording Flurry stand-in: TalrolioApplication builds the
+    // agent with the app's key, signing in makes the account its user, and a category the member picks on the
+    // bulletins screen is an event with the filter as its parameter.
+    [Collection("AndroidHost")]
     public class FlurryTests
     {
         [Fact]
-        public void KeyUserIdAndEventsWithParametersReachTheAgent()
+        public async Task KeyUserIdAndAPickedFilterReachTheAgent()
         {
-            new FlurryAgent.Builder()
-                .WithDataSaleOptOut(false)
-                .WithCaptureUncaughtExceptions(true)
-                .WithIncludeBackgroundSessionsInMetrics(true)
-                .WithPerformanceMetrics(FlurryPerformance.All)
-                .Build(new Android.App.Application(), "flurry-key");
-            FlurryAgent.SetUserId("42");
-            FlurryAgent.LogEvent("Forms_Filter", new Dictionary<string, string> { { "filter", "open" } });
-            FlurryAgent.LogEvent("Directory_View");
+            await using var app = await SignedIn.StartAsync();
+            var viewModel = new BulletinsViewModel(new BulletinView(), app.Faction);
 
-            Assert.Equal("flurry-key", Agent.ApiKey);
-            Assert.True(Agent.Settings.CaptureUncaughtExceptions && Agent.Settings.IncludeBackgroundSessionsInMetrics && !Agent.Settings.DataSaleOptOut);
-            Assert.Equal("42", Agent.UserId);
-            Assert.Contains(Agent.Events, e => e.name == "Forms_Filter" && e.parameters["filter"] == "open");
-            Assert.Contains(Agent.Events, e => e.name == "Directory_View" && e.parameters.Count == 0);
+            viewModel.SetFilterCategory(Guid.NewGuid(), "Regattas", true);
+            for (int i = 0; i < 100 && viewModel.IsRefreshing; i++) await Task.Delay(50);
+
+            Assert.Equal(CoreAssumptions.FLURRY_API_KEY_ANDROID, Agent.ApiKey);
+            Assert.Equal(app.App.CurrentAccount.account_id.ToString(), Agent.UserId);
+            Assert.Contains(Agent.Events, e => e.name == "Bulletin_Filter" && e.parameters["filter"] == "Regattas");
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Talrolio.Tests.App
         }
 
         // Runs the command, then shows the screen until it contains the text (the app works on other threads).
-        static string ShowUntil(Device device, string text)
+        internal static string ShowUntil(Device device, string text)
         {
             string screen = null;
             for (int i = 0; i < 100 && (screen == null || !screen.Contains(text)); i++)

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using AndroidX.Fragment.App;
 using AndroidHost;
-using BetterPickers.CalendarDatePickers;
 using BetterPickers.DatePickers;
 using BetterPickers.ExpirationPickers;
 using BetterPickers.RadialTimePickers;
@@ -10,8 +9,8 @@ using Xunit;
 
 namespace Talrolio.Tests.Pickers
 {
-    // P1-P2: the BetterPickers bindings' public calls, shown on AndroidHost over a bare fragment activity (the app's
-    // profile screen, CellPublicProfileField, does not compile yet); the host's pick commands reach the listeners.
+    // P2: the BetterPickers bindings' public calls that the app does not make, shown on AndroidHost over a bare fragment
+    // activity; the host's pick commands reach the listeners. (P1 goes through the app: ProfileDateTests.)
     [Collection("AndroidHost")]
     public class PickerTests : IDisposable
     {
@@ -29,29 +28,6 @@ namespace Talrolio.Tests.Pickers
             picker.Show(((FragmentActivity) ActivityThread.Current.Top).SupportFragmentManager, "picker");
             return picker;
         });
-
-        class DateListener : Java.Lang.Object, CalendarDatePickerDialog.IOnDateSetListener
-        {
-            public CalendarDatePickerDialog Dialog;
-            public (int, int, int)? Date;
-
-            public void OnDateSet(CalendarDatePickerDialog dialog, int year, int monthOfYear, int dayOfMonth) =>
-                (Dialog, Date) = (dialog, (year, monthOfYear, dayOfMonth));
-        }
-
-        [Fact]
-        public void CalendarDatePickerHandsThePickedDateToItsListener()
-        {
-            var listener = new DateListener();
-            var dialog = Show(() => CalendarDatePickerDialog.NewInstance(listener, 2024, 2, 15));
-            Assert.Contains("dialog: CalendarDatePickerDialog 2024-03-15 (pick-date Y M D)", device.Run("show"));
-
-            Assert.Equal("", device.Run("pick-date 2025 12 31"));
-
-            Assert.Equal((2025, 11, 31), listener.Date);
-            Assert.Same(dialog, listener.Dialog);
-            Assert.DoesNotContain("dialog:", device.Run("show"));
-        }
 
         class Handlers : Java.Lang.Object, DatePickerDialogFragment.IDatePickerDialogHandler, ExpirationPickerDialogFragment.IExpirationPickerDialogHandler
         {

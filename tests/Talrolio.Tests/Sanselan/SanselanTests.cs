@@ -3,17 +3,23 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
+using AndroidHost;
 using Org.Apache.Sanselan.Formats.Jpeg;
 using Org.Apache.Sanselan.Formats.Jpeg.ExifRewrite;
 using Org.Apache.Sanselan.Formats.Tiff.Constants;
 using Org.Apache.Sanselan.Formats.Tiff.Write;
+using Talrolio.Native.Droid;
+using TalrolioServer;
 using Xunit;
 using Binding = Org.Apache.Sanselan.Sanselan;
 
 namespace Talrolio.Tests.Sanselan
 {
-    // S1-S3: the Sanselan binding's public calls on small JPEG files the tests write, with an EXIF block of
-    // their own making (orientation and DateTime in IFD0, optionally a field in an EXIF sub-directory).
+    // S1-S3: the Sanselan binding's public calls, and 003's SanselanExtensions.CopyExifData, on small JPEG files the
+    // tests write, with an EXIF block of their own making (orientation and DateTime in IFD0, optionally a field in an
+    // EXIF sub-directory).
+    [Collection("AndroidHost")]
     public class SanselanTests : IDisposable
     {
         const string Taken = "2021:02:03 04:05:06";
@@ -56,12 +62,12 @@ namespace Talrolio.Tests.Sanselan
         }
 
         [Fact]
-        public void CopyingExifLeavesOutExcludedTagsAndKeepsTheImageData()
+        public async Task CopyingExifLeavesOutExcludedTagsAndKeepsTheImageData()
         {
             var src = Write("src.jpg", Jpeg(Exif(true, 6, exifSubDirectory: true)));
             var dst = Write("dst.jpg", Jpeg(null));
 
-            CopyExifData(src, dst, "datetime");
+            Assert.True(await CopyInTheApp(src, dst, "datetime"));
 
             var metadata = (JpegImageMetadata) Binding.GetMetadata(new Java.IO.File(dst));
             Assert.Equal(90, Binding.GetRotationAngle(dst));
@@ -105,10 +111,11 @@ namespace Talrolio.Tests.Sanselan
         }
 
         [Fact]
-        public void CopyFailsWithoutTouchingTheDestination()
+        public async Task CopyFailsWithoutTouchingTheDestination()
         {
             var dst = Write("dst.jpg", Jpeg(null));
-            Assert.ThrowsAny<Exception>(() => CopyExifData(Path.Combine(dir, "missing.jpg"), dst));
+            Assert.False(await CopyInTheApp(Path.Combine(dir, "missing.jpg"), dst));
+            Assert.Equal(new[] { "dst.jpg" }, Directory.GetFiles(dir).Select(Path.GetFileName));
             Assert.Equal(Jpeg(null), File.ReadAllBytes(dst));
 
             var set = new TiffOutputSet(73);
@@ -116,22 +123,14 @@ namespace Talrolio.Tests.Sanselan
             Assert.ThrowsAny<Exception>(() => set.AddDirectory(new TiffOutputDirectory(0)));
         }
 
-        // The calls SanselanExtensions.CopyExifData (003, not compiled yet) makes through the binding.
-        void CopyExifData(string source, string dest, params string[] exclude)
+        // S3 runs in the app started on AndroidHost (against the in-process server), whose TalrolioApplication registers
+        // the Container.FileStore and Container.Track that SanselanExtensions.CopyExifData writes and logs through.
+        static async Task<bool> CopyInTheApp(string source, string dest, params string[] exclude)
         {
-            var sourceSet = ((JpegImageMetadata) Binding.GetMetadata(new Java.IO.File(source)))?.Exif?.OutputSet ?? new TiffOutputSet(73);
-            var destSet = ((JpegImageMetadata) Binding.GetMetadata(new Java.IO.File(dest)))?.Exif?.OutputSet ?? new TiffOutputSet(sourceSet.ByteOrder);
-            foreach (TiffOutputDirectory sourceDirectory in sourceSet.Directories) {
-                var newDirectory = new TiffOutputDirectory(sourceDirectory.Type);
-                destSet.AddDirectory(newDirectory);
-                foreach (TiffOutputField field in sourceDirectory.Fields) {
-                    if (!exclude.Any(a => a.Equals(field.TagInfo.Name, StringComparison.OrdinalIgnoreCase))) {
-                        newDirectory.RemoveField(field.TagInfo);
-                        newDirectory.Add(field);
-                    }
-                }
-            }
-            Rewrite(dest, destSet);
+            await using var server = await ServerHost.StartAsync();
+            Environment.SetEnvironmentVariable("TALROLIO_API_URL", server.ApiUrl);
+            using var device = new Device(typeof(TalrolioApplication).Assembly);
+            return SanselanExtensions.CopyExifData(source, dest, exclude.ToList());
         }
 
         static void Rewrite(string path, TiffOutputSet set)
