@@ -149,21 +149,9 @@ namespace Android.Widget
             _scrollListener?.OnScroll(this, 0, count, count);
         }
 
-        /// <summary>Clicks row N, as a tap on it would: a view of the row that takes taps gets it, else the list.</summary>
-        public virtual bool ClickRow(int position)
-        {
-            if (position < 0 || position >= Rows.Count) return false;
-            var tappable = Tappable(Rows[position]);
-            return tappable != null ? tappable.PerformClick() : PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
-        }
-
-        static View Tappable(View view)
-        {
-            if (view.HasClickHandlers) return view;
-            for (int i = 0; view is ViewGroup group && i < group.ChildCount; i++)
-                if (Tappable(group.GetChildAt(i)) is View found) return found;
-            return null;
-        }
+        /// <summary>Clicks row N, as a tap on it would: the row's first view that takes taps, else the list's item click.</summary>
+        public virtual bool ClickRow(int position) => position >= 0 && position < Rows.Count
+            && (Rows[position].FindViewTraversal(v => v.HasClickHandlers)?.PerformClick() ?? PerformItemClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position)));
 
         public bool LongClickRow(int position) => position >= 0 && position < Rows.Count && PerformItemLongClick(Rows[position], position + HeaderViewsCount, _adapter.GetItemId(position));
 
