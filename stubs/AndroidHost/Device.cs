@@ -125,9 +125,22 @@ namespace AndroidHost
                 }
         }
 
+        /// <summary>The view a touch on that id reaches: children drawn later lie on top, so they are searched first.</summary>
         View Find(string id) =>
-            ScreenRoots().SelectMany(Shown).FirstOrDefault(v => IdName(v) == id)
+            ScreenRoots().Select(root => Touched(root, id)).FirstOrDefault(v => v != null)
             ?? throw new InvalidOperationException("no view " + id + " on screen");
+
+        static View Touched(View view, string id)
+        {
+            if (view.Visibility != ViewStates.Visible) return null;
+            if (IdName(view) == id) return view;
+            for (int i = (view as ViewGroup)?.ChildCount - 1 ?? -1; i >= 0; i--)
+            {
+                var child = ((ViewGroup)view).GetChildAt(i);
+                if (((ViewGroup)view).ShowsChild(child) && Touched(child, id) is View found) return found;
+            }
+            return null;
+        }
 
         string OnView(string id, Func<View, string> action) => action(Find(id));
 

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A1/A2: the app starts on AndroidHost against the in-process server and signs in.</summary>
+    /// <summary>A1/A2: the app starts on AndroidHost against the in-process server, signs in and signs out.</summary>
     [Collection("AndroidHost")]
     public class StartTests
     {
@@ -70,6 +70,12 @@ namespace Talrolio.Tests.App
             Assert.StartsWith("DashboardActivity", dashboard);
             Assert.Contains("Harbor Rowing Club", dashboard);
             Assert.Contains("Northside Choir", dashboard);
+
+            // Sign out from the side menu: its last row.
+            device.Run("tap btnBurger");
+            Assert.Contains("[15]\n      lblText TextView \"Sign Out\"", device.Run("show"));
+            device.Run("item lvData 15");
+            Assert.StartsWith("OnboardIntroActivity", ShowUntil(device, "OnboardIntroActivity"));
         }
     }
 }

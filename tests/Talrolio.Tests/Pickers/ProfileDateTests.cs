@@ -40,7 +40,7 @@ namespace Talrolio.Tests.Pickers
             device.Run("type txtPassword talrolio-try");
             device.Run("tap btnPrimary");
             StartTests.ShowUntil(device, "Harbor Rowing Club");
-            device.Run("tap vwRoot");
+            device.Run("item lvData 0");
 
             Assert.Contains("lblName TextView \"Birthday\"", OpenMyProfile(device));
             device.Run("tap lblEdit");
