@@ -25,22 +25,17 @@ namespace Akavache
             get
             {
                 var folder = Path.Combine(Android.App.ActivityThread.Current?.DataDirectory ?? Path.GetTempPath(), ApplicationName, "BlobCache");
-                if (_localMachine == null || (_folder != null && _folder != folder))
+                if (_folder != folder)
                 {
                     _localMachine = new FileBlobCache(folder);
                     _folder = folder;
                 }
                 return _localMachine;
             }
-            set
-            {
-                _localMachine = value;
-                _folder = null;
-            }
         }
     }
 
-    public interface IBlobCache : IDisposable
+    public interface IBlobCache
     {
         IObservable<Unit> Insert(string key, byte[] data, DateTimeOffset? absoluteExpiration = null);
         IObservable<byte[]> Get(string key);
@@ -108,8 +103,6 @@ namespace Akavache
         }
 
         public IObservable<Unit> Flush() => Observable.Return(Unit.Default);
-
-        public void Dispose() { }
     }
 
     public static class JsonSerializationMixin
@@ -128,9 +121,8 @@ namespace Akavache
 
 namespace Akavache.Sqlite3
 {
-    /// <summary>Akavache's SQLite-backed cache: on this device the same files as FileBlobCache.</summary>
-    public class SQLitePersistentBlobCache : FileBlobCache
+    /// <summary>Akavache's SQLite-backed cache, named only by the app's linker list; this device keeps FileBlobCache.</summary>
+    public class SQLitePersistentBlobCache
     {
-        public SQLitePersistentBlobCache(string databaseFile) : base(databaseFile) { }
     }
 }

@@ -6,8 +6,7 @@ namespace Plugin.CurrentActivity
 {
     public interface ICurrentActivity
     {
-        Activity Activity { get; set; }
-        Android.Content.Context AppContext { get; }
+        Activity Activity { get; }
         void Init(Application application);
     }
 
@@ -18,16 +17,9 @@ namespace Plugin.CurrentActivity
 
     class CurrentActivityImplementation : Java.Lang.Object, ICurrentActivity, Application.IActivityLifecycleCallbacks
     {
-        Application _application;
+        public Activity Activity { get; private set; }
 
-        public Activity Activity { get; set; }
-        public Android.Content.Context AppContext => _application;
-
-        public void Init(Application application)
-        {
-            _application = application;
-            application.RegisterActivityLifecycleCallbacks(this);
-        }
+        public void Init(Application application) => application.RegisterActivityLifecycleCallbacks(this);
 
         public void OnActivityCreated(Activity activity, Bundle savedInstanceState) => Activity = activity;
         public void OnActivityResumed(Activity activity) => Activity = activity;

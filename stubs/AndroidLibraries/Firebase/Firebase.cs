@@ -1,5 +1,5 @@
-// Stand-in for Firebase (app and cloud messaging): the app registers; pushes reach its messaging service through the
-// device host (`push JSON`), and a new token is handed to OnNewToken.
+// Stand-in for Firebase (app and cloud messaging): the app registers; a push would reach its messaging service as a
+// RemoteMessage from the device host's `push JSON`, which has no handler yet, so none arrives.
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;

@@ -1,5 +1,5 @@
 // Stand-in for Plugin.InAppBilling (Google Play billing): answers unpaid. There are no purchases and no products
-// unless a test's own call adds them (Products, Purchases); a purchase without such a product is refused.
+// unless a test's own call adds them (Products, Purchases); every purchase is refused as unavailable.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -62,7 +62,7 @@ namespace Plugin.InAppBilling.Abstractions
 
     public enum PurchaseError
     {
-        BillingUnavailable, DeveloperError, ItemUnavailable, GeneralError, UserCancelled, AppStoreUnavailable, PaymentNotAllowed,
+        BillingUnavailable, ItemUnavailable, GeneralError, UserCancelled, AppStoreUnavailable, PaymentNotAllowed,
         PaymentInvalid, InvalidProduct, ProductRequestFailed, RestoreFailed, ServiceUnavailable, AlreadyOwned, NotOwned,
     }
 
@@ -76,20 +76,14 @@ namespace Plugin.InAppBilling.Abstractions
     {
         public string ProductId { get; set; }
         public string Name { get; set; }
-        public string Description { get; set; }
         public string LocalizedPrice { get; set; }
-        public string CurrencyCode { get; set; }
-        public long MicrosPrice { get; set; }
     }
 
     public class InAppBillingPurchase
     {
-        public string Id { get; set; }
         public string ProductId { get; set; }
         public DateTime TransactionDateUtc { get; set; }
         public bool AutoRenewing { get; set; }
-        public string PurchaseToken { get; set; }
         public PurchaseState State { get; set; }
-        public string Payload { get; set; }
     }
 }

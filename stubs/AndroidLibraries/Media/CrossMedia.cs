@@ -1,7 +1,5 @@
-// Stand-in for Plugin.Media: taking or picking a photo or video. On this device the user's pick comes from the
-// device host (`pick-file PATH`), which completes the pending request; a cancelled pick gives null.
-using System;
-using System.IO;
+// Stand-in for Plugin.Media: taking or picking a photo or video. On this device the user's pick would come from the
+// device host (`pick-file PATH`, which has no handler yet) and complete the pending request; a cancelled pick gives null.
 using System.Threading.Tasks;
 using Plugin.Media.Abstractions;
 
@@ -15,12 +13,6 @@ namespace Plugin.Media
     class MediaImplementation : IMedia
     {
         TaskCompletionSource<MediaFile> _pending;
-
-        public bool IsCameraAvailable => true;
-        public bool IsTakePhotoSupported => true;
-        public bool IsPickPhotoSupported => true;
-        public bool IsTakeVideoSupported => true;
-        public bool IsPickVideoSupported => true;
 
         public Task<bool> Initialize() => Task.FromResult(true);
 
@@ -42,7 +34,7 @@ namespace Plugin.Media
         {
             var pending = _pending;
             _pending = null;
-            pending?.TrySetResult(path == null ? null : new MediaFile(path, () => File.OpenRead(path)));
+            pending?.TrySetResult(path == null ? null : new MediaFile(path));
         }
     }
 }
@@ -51,11 +43,6 @@ namespace Plugin.Media.Abstractions
 {
     public interface IMedia
     {
-        bool IsCameraAvailable { get; }
-        bool IsTakePhotoSupported { get; }
-        bool IsPickPhotoSupported { get; }
-        bool IsTakeVideoSupported { get; }
-        bool IsPickVideoSupported { get; }
         Task<bool> Initialize();
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
         Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
@@ -67,38 +54,24 @@ namespace Plugin.Media.Abstractions
         void Deliver(string path);
     }
 
-    public class MediaFile : IDisposable
+    public class MediaFile
     {
-        readonly Func<Stream> _stream;
-
-        public MediaFile(string path, Func<Stream> stream, string albumPath = null)
+        public MediaFile(string path)
         {
             Path = path;
-            AlbumPath = albumPath ?? path;
-            _stream = stream;
         }
 
         public string Path { get; }
-        public string AlbumPath { get; }
-        public Stream GetStream() => _stream();
-        public Stream GetStreamWithImageRotatedForExternalStorage() => _stream();
-        public void Dispose() { }
     }
 
-    public enum PhotoSize { Small, Medium, Large, Full, Custom, MaxWidthHeight }
-
-    public enum CameraDevice { Rear, Front }
-
-    public enum VideoQuality { Low, Medium, High }
+    public enum PhotoSize { Large }
 
     public class PickMediaOptions
     {
-        public PhotoSize PhotoSize { get; set; } = PhotoSize.Full;
-        public int CompressionQuality { get; set; } = 100;
-        public int CustomPhotoSize { get; set; } = 100;
+        public PhotoSize PhotoSize { get; set; }
         public int? MaxWidthHeight { get; set; }
-        public bool RotateImage { get; set; } = true;
-        public bool SaveMetaData { get; set; } = true;
+        public bool RotateImage { get; set; }
+        public bool SaveMetaData { get; set; }
     }
 
     public class StoreMediaOptions
@@ -109,21 +82,13 @@ namespace Plugin.Media.Abstractions
 
     public class StoreCameraMediaOptions : StoreMediaOptions
     {
-        public CameraDevice DefaultCamera { get; set; }
-        public bool SaveToAlbum { get; set; }
-        public PhotoSize PhotoSize { get; set; } = PhotoSize.Full;
-        public int CompressionQuality { get; set; } = 100;
-        public int CustomPhotoSize { get; set; } = 100;
+        public PhotoSize PhotoSize { get; set; }
         public int? MaxWidthHeight { get; set; }
-        public bool AllowCropping { get; set; }
-        public bool RotateImage { get; set; } = true;
-        public bool SaveMetaData { get; set; } = true;
+        public bool RotateImage { get; set; }
+        public bool SaveMetaData { get; set; }
     }
 
     public class StoreVideoOptions : StoreCameraMediaOptions
     {
-        public TimeSpan DesiredLength { get; set; } = TimeSpan.FromMinutes(10);
-        public VideoQuality Quality { get; set; } = VideoQuality.High;
-        public long DesiredSize { get; set; }
     }
 }

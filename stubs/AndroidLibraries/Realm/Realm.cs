@@ -4,10 +4,9 @@ using System;
 
 namespace Realms
 {
-    public class Realm : IDisposable
+    public class Realm
     {
         public static Realm GetInstance() => new Realm();
-        public void Dispose() { }
     }
 
     public class RealmObject

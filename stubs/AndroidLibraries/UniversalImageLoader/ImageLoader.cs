@@ -1,6 +1,5 @@
 // Stand-in for Universal Image Loader (com.nostra13.universalimageloader): shows images in image views. This device
 // draws no pixels, so a loaded image is a blank placeholder bitmap of the view's size, handed to the displayer.
-using System.Collections.Generic;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
@@ -17,18 +16,12 @@ namespace Com.Nostra13.Universalimageloader.Core
 
         ImageLoaderConfiguration _configuration;
 
-        /// <summary>The uri each image view was last asked to show.</summary>
-        public Dictionary<ImageView, string> Shown { get; } = new Dictionary<ImageView, string>();
-
-        public bool IsInited => _configuration != null;
-
         public void Init(ImageLoaderConfiguration configuration) => _configuration = configuration;
 
         public void DisplayImage(string uri, ImageView imageView) => DisplayImage(uri, imageView, _configuration?.DefaultOptions);
 
         public void DisplayImage(string uri, ImageView imageView, DisplayImageOptions options)
         {
-            Shown[imageView] = uri;
             var aware = new ImageViewAware(imageView);
             var bitmap = new Bitmap(System.Math.Max(1, imageView.Width), System.Math.Max(1, imageView.Height));
             var displayer = options?.Displayer ?? _configuration?.DefaultOptions?.Displayer;
@@ -66,13 +59,7 @@ namespace Com.Nostra13.Universalimageloader.Core
             public Builder BitmapConfig(Bitmap.Config config) => this;
             public Builder ImageScaleType(ImageScaleType type) => this;
             public Builder CacheOnDisc(bool cache) => this;
-            public Builder CacheOnDisk(bool cache) => this;
             public Builder CacheInMemory(bool cache) => this;
-            public Builder ConsiderExifParams(bool consider) => this;
-            public Builder ResetViewBeforeLoading(bool reset) => this;
-            public Builder ShowImageOnLoading(int resId) => this;
-            public Builder ShowImageOnFail(int resId) => this;
-            public Builder ShowImageForEmptyUri(int resId) => this;
             public Builder Displayer(IBitmapDisplayer displayer) { _options.Displayer = displayer; return this; }
             public DisplayImageOptions Build() => _options;
         }
@@ -85,17 +72,12 @@ namespace Com.Nostra13.Universalimageloader.Core.Assist
     {
         ImageScaleType() { }
         public static ImageScaleType Exactly { get; } = new ImageScaleType();
-        public static ImageScaleType ExactlyStretched { get; } = new ImageScaleType();
-        public static ImageScaleType InSampleInt { get; } = new ImageScaleType();
-        public static ImageScaleType None { get; } = new ImageScaleType();
     }
 
     public sealed class LoadedFrom : Java.Lang.Object
     {
         LoadedFrom() { }
         public static LoadedFrom Network { get; } = new LoadedFrom();
-        public static LoadedFrom DiscCache { get; } = new LoadedFrom();
-        public static LoadedFrom MemoryCache { get; } = new LoadedFrom();
     }
 
     public class FailReason : Java.Lang.Object
@@ -141,8 +123,6 @@ namespace Com.Nostra13.Universalimageloader.Core.Listener
     public interface IImageLoadingListener : Android.Runtime.IJavaObject
     {
         void OnLoadingStarted(string imageUri, View view);
-        void OnLoadingFailed(string imageUri, View view, Assist.FailReason failReason);
         void OnLoadingComplete(string imageUri, View view, Bitmap loadedImage);
-        void OnLoadingCancelled(string imageUri, View view);
     }
 }

@@ -37,18 +37,12 @@ namespace DK.Ostebaronen.Droid.ViewPagerIndicator
             AddView(_tabLayout);
         }
 
-        public event EventHandler<TabReselectedEventArgs> TabReselected;
-
         /// <summary>The selected tab: the pager's page.</summary>
-        public int CurrentItem
+        public int CurrentItem => _viewPager?.CurrentItem ?? 0;
+
+        protected virtual void OnTabReselected(TabReselectedEventArgs args)
         {
-            get => _viewPager?.CurrentItem ?? 0;
-            set { if (_viewPager != null) _viewPager.CurrentItem = value; }
         }
-
-        public void SetCurrentItem(int item) => CurrentItem = item;
-
-        protected virtual void OnTabReselected(TabReselectedEventArgs args) => TabReselected?.Invoke(this, args);
 
         public void SetViewPager(ViewPager view)
         {
