@@ -1,6 +1,6 @@
 // Stand-in for the Java side of the Flurry analytics SDK (com.flurry.android), an analytics service that is not
-// rebuilt: a plain agent that records what it is told (the key it is built with and the builder's settings, the
-// user id, each event with its parameters) and sends nothing anywhere. Only the members the binding reaches.
+// rebuilt: a plain agent that records what it is told (the key it is built with, the user id, each event with its
+// parameters) and sends nothing anywhere. Only the members the binding reaches.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,9 +13,8 @@ namespace JavaLibraries.Flurry
     {
         static readonly List<(string name, IReadOnlyDictionary<string, string> parameters)> events = new List<(string, IReadOnlyDictionary<string, string>)>();
 
-        /// <summary>The key of the last build, and the builder it was built with.</summary>
-        public static string ApiKey { get; private set; }
-        public static Builder Settings { get; private set; }
+        /// <summary>The key of the last build.</summary>
+        public static string ApiKey { get; internal set; }
         public static string UserId { get; private set; }
 
         /// <summary>Every event logged so far, oldest first; an event without parameters has an empty set.</summary>
@@ -36,46 +35,19 @@ namespace JavaLibraries.Flurry
             lock (events)
                 events.Add((eventId, copy));
         }
-
-        internal static void Start(string apiKey, Builder settings)
-        {
-            ApiKey = apiKey;
-            Settings = settings;
-        }
     }
 
     [JavaClass("com/flurry/android/FlurryAgent$Builder")]
     public class Builder
     {
-        public bool DataSaleOptOut { get; private set; }
-        public bool CaptureUncaughtExceptions { get; private set; }
-        public bool IncludeBackgroundSessionsInMetrics { get; private set; }
-        public int PerformanceMetrics { get; private set; }
+        public Builder withDataSaleOptOut(bool isOptOut) => this;
 
-        public Builder withDataSaleOptOut(bool isOptOut)
-        {
-            DataSaleOptOut = isOptOut;
-            return this;
-        }
+        public Builder withCaptureUncaughtExceptions(bool captureExceptions) => this;
 
-        public Builder withCaptureUncaughtExceptions(bool captureExceptions)
-        {
-            CaptureUncaughtExceptions = captureExceptions;
-            return this;
-        }
+        public Builder withIncludeBackgroundSessionsInMetrics(bool include) => this;
 
-        public Builder withIncludeBackgroundSessionsInMetrics(bool include)
-        {
-            IncludeBackgroundSessionsInMetrics = include;
-            return this;
-        }
+        public Builder withPerformanceMetrics(int performanceMetrics) => this;
 
-        public Builder withPerformanceMetrics(int performanceMetrics)
-        {
-            PerformanceMetrics = performanceMetrics;
-            return this;
-        }
-
-        public void build(object context, string apiKey) => FlurryAgent.Start(apiKey, this);
+        public void build(object context, string apiKey) => FlurryAgent.ApiKey = apiKey;
     }
 }

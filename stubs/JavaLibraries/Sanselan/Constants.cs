@@ -11,20 +11,17 @@ namespace JavaLibraries.Sanselan
 
         // The TIFF field types by their number, with the size of one value.
         static readonly FieldType[] types = {
-            new FieldType(BYTE, 1, "Byte"), new FieldType(ASCII, 1, "ASCII"), new FieldType(SHORT, 2, "Short"),
-            new FieldType(LONG, 4, "Long"), new FieldType(RATIONAL, 8, "Rational"), new FieldType(SBYTE, 1, "SByte"),
-            new FieldType(UNDEFINED, 1, "Undefined"), new FieldType(SSHORT, 2, "SShort"), new FieldType(SLONG, 4, "SLong"),
-            new FieldType(SRATIONAL, 8, "SRational"), new FieldType(FLOAT, 4, "Float"), new FieldType(DOUBLE, 8, "Double"),
+            new FieldType(BYTE, 1), new FieldType(ASCII, 1), new FieldType(SHORT, 2), new FieldType(LONG, 4),
+            new FieldType(RATIONAL, 8), new FieldType(SBYTE, 1), new FieldType(UNDEFINED, 1), new FieldType(SSHORT, 2),
+            new FieldType(SLONG, 4), new FieldType(SRATIONAL, 8), new FieldType(FLOAT, 4), new FieldType(DOUBLE, 8),
         };
 
         public readonly int type, length;
-        public readonly string name;
 
-        FieldType(int type, int length, string name)
+        FieldType(int type, int length)
         {
             this.type = type;
             this.length = length;
-            this.name = name;
         }
 
         internal static FieldType Of(int type) => type >= 1 && type <= types.Length ? types[type - 1] : null;
@@ -47,11 +44,7 @@ namespace JavaLibraries.Sanselan
             this.tag = tag;
         }
 
-        static readonly TagInfo[] known = {
-            TiffTagConstants.TIFF_TAG_ORIENTATION, TiffTagConstants.TIFF_TAG_DATE_TIME, TiffTagConstants.TIFF_TAG_JPEG_INTERCHANGE_FORMAT,
-            TiffTagConstants.TIFF_TAG_JPEG_INTERCHANGE_FORMAT_LENGTH, ExifTagConstants.EXIF_TAG_EXIF_OFFSET, ExifTagConstants.EXIF_TAG_GPSINFO,
-            ExifTagConstants.EXIF_TAG_INTEROP_OFFSET,
-        };
+        static readonly TagInfo[] known = { TiffTagConstants.TIFF_TAG_ORIENTATION, TiffTagConstants.TIFF_TAG_DATE_TIME };
 
         internal static TagInfo Of(int tag) => known.FirstOrDefault(t => t.tag == tag) ?? new TagInfo($"Unknown Tag (0x{tag:x})", tag);
 
@@ -72,16 +65,11 @@ namespace JavaLibraries.Sanselan
     {
         static readonly TagInfo TIFF_TAG_ORIENTATION = new TagInfo("Orientation", 0x0112);
         static readonly TagInfo TIFF_TAG_DATE_TIME = new TagInfo("DateTime", 0x0132);
-        static readonly TagInfo TIFF_TAG_JPEG_INTERCHANGE_FORMAT = new TagInfo("JPEGInterchangeFormat", TagInfo.JPEG_OFFSET);
-        static readonly TagInfo TIFF_TAG_JPEG_INTERCHANGE_FORMAT_LENGTH = new TagInfo("JPEGInterchangeFormatLength", TagInfo.JPEG_LENGTH);
     }
 
     [JavaClass("org/apache/sanselan/formats/tiff/constants/ExifTagConstants")]
     public interface ExifTagConstants
     {
         static readonly TagInfo EXIF_TAG_ORIENTATION = TiffTagConstants.TIFF_TAG_ORIENTATION;
-        static readonly TagInfo EXIF_TAG_EXIF_OFFSET = new TagInfo("ExifIFDPointer", TagInfo.EXIF_OFFSET);
-        static readonly TagInfo EXIF_TAG_GPSINFO = new TagInfo("GPSInfoIFDPointer", TagInfo.GPS_OFFSET);
-        static readonly TagInfo EXIF_TAG_INTEROP_OFFSET = new TagInfo("InteroperabilityIFDPointer", TagInfo.INTEROP_OFFSET);
     }
 }

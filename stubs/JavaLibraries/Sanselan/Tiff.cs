@@ -75,32 +75,17 @@ namespace JavaLibraries.Sanselan
         }
     }
 
-    [JavaClass("org/apache/sanselan/common/RationalNumber")]
-    public class RationalNumber
-    {
-        public readonly int numerator, divisor;
-
-        public RationalNumber(int numerator, int divisor)
-        {
-            this.numerator = numerator;
-            this.divisor = divisor;
-        }
-
-        public double doubleValue() => (double) numerator / divisor;
-    }
-
     [JavaClass("org/apache/sanselan/formats/tiff/TiffField")]
     public class TiffField
     {
-        public readonly int tag, directoryType, type, length, byteOrder;
+        public readonly int tag, type, length, byteOrder;
         public readonly TagInfo tagInfo;
         public readonly FieldType fieldType;
         internal readonly byte[] valueBytes;
 
-        public TiffField(int tag, int directoryType, FieldType fieldType, int length, byte[] valueBytes, int byteOrder)
+        public TiffField(int tag, FieldType fieldType, int length, byte[] valueBytes, int byteOrder)
         {
             this.tag = tag;
-            this.directoryType = directoryType;
             this.fieldType = fieldType;
             type = fieldType.type;
             this.length = length;
@@ -109,7 +94,7 @@ namespace JavaLibraries.Sanselan
             tagInfo = TagInfo.Of(tag);
         }
 
-        /// <summary>Text for ASCII; an int, a RationalNumber, or an array of them when the field holds several; raw bytes otherwise.</summary>
+        /// <summary>Text for ASCII; an int, or an int array when the field holds several; raw bytes otherwise.</summary>
         public object getValue()
         {
             var data = new ByteData(valueBytes, byteOrder == TiffReader.INTEL);
@@ -128,16 +113,10 @@ namespace JavaLibraries.Sanselan
             case FieldType.SLONG:
                 values = Enumerable.Range(0, length).Select(i => (object) data.U32(4 * i)).ToArray();
                 break;
-            case FieldType.RATIONAL:
-            case FieldType.SRATIONAL:
-                values = Enumerable.Range(0, length).Select(i => (object) new RationalNumber(data.U32(8 * i), data.U32(8 * i + 4))).ToArray();
-                break;
             default:
                 return valueBytes;
             }
-            if (values.Length == 1)
-                return values[0];
-            return type == FieldType.RATIONAL || type == FieldType.SRATIONAL ? values.Cast<RationalNumber>().ToArray() : values.Cast<int>().ToArray();
+            return values.Length == 1 ? values[0] : values.Cast<int>().ToArray();
         }
 
         public int getIntValue() => getValue() switch {
@@ -220,7 +199,7 @@ namespace JavaLibraries.Sanselan
                     continue;
                 long length = (uint) data.U32(entry + 4), size = length * fieldType.length;
                 var value = data.Bytes(size <= 4 ? entry + 8 : (uint) data.U32(entry + 8), size);
-                fields.Add(new TiffField(data.U16(entry), type, fieldType, (int) length, value, byteOrder));
+                fields.Add(new TiffField(data.U16(entry), fieldType, (int) length, value, byteOrder));
             }
             int next = data.U32(offset + 2 + 12 * count);
             var directory = new TiffDirectory(type, fields);

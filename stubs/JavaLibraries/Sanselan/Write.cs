@@ -62,8 +62,6 @@ namespace JavaLibraries.Sanselan
         public void add(TiffOutputField field) => fields.Add(field);
 
         public void removeField(TagInfo tagInfo) => fields.RemoveAll(f => f.tag == tagInfo.tag);
-
-        public TiffOutputField findField(TagInfo tagInfo) => fields.FirstOrDefault(f => f.tag == tagInfo.tag);
     }
 
     [JavaClass("org/apache/sanselan/formats/tiff/write/TiffOutputSet")]
