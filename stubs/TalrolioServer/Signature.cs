@@ -45,6 +45,17 @@ namespace TalrolioServer
             return false;
         }
 
+        /// <summary>The account whose key this is, when the signature was made with its secret; else null.</summary>
+        public static User UserFor(Store store, string key, string signature)
+        {
+            lock (store.Sync)
+            {
+                var user = store.FindUserByKey(key);
+                return user == null || user.api_secret == null || string.IsNullOrEmpty(signature)
+                    || !IsValid(user.api_key, user.api_secret, signature, DateTime.UtcNow) ? null : user;
+            }
+        }
+
         /// <summary>
         /// Every /api route needs a signed account unless it carries PublicRoute; the account is
         /// left in HttpContext.Items for the handlers.
@@ -57,15 +68,8 @@ namespace TalrolioServer
                 await next();
                 return;
             }
-            string key = context.Request.Headers["api_key"];
-            string signature = context.Request.Headers["api_signature"];
-            User user;
-            lock (store.Sync)
-            {
-                user = store.FindUserByKey(key);
-            }
-            if (user == null || user.api_secret == null || string.IsNullOrEmpty(signature)
-                || !IsValid(user.api_key, user.api_secret, signature, DateTime.UtcNow))
+            var user = UserFor(store, context.Request.Headers["api_key"], context.Request.Headers["api_signature"]);
+            if (user == null)
             {
                 await Replies.Fail("A signed account is needed.", StatusCodes.Status401Unauthorized).ExecuteAsync(context);
                 return;

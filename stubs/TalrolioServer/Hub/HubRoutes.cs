@@ -41,7 +41,7 @@ namespace TalrolioServer
             var query = context.Request.Query;
             if (action == "negotiate")
             {
-                var user = Signed(context, store);
+                var user = Signature.UserFor(store, context.Request.Headers["ak"], context.Request.Headers["as"]);
                 if (user == null)
                 {
                     return Results.Text("A signed account is needed.", "text/plain", null, StatusCodes.Status401Unauthorized);
@@ -102,22 +102,6 @@ namespace TalrolioServer
         private static async Task<Dictionary<string, StringValues>> ReadForm(HttpContext context)
         {
             return QueryHelpers.ParseQuery(await new StreamReader(context.Request.Body).ReadToEndAsync());
-        }
-
-        /// <summary>
-        /// The client's key and a signature of it made this minute (give or take one), as the
-        /// SDK's own api_key/api_signature pair is checked.
-        /// </summary>
-        private static User Signed(HttpContext context, Store store)
-        {
-            string key = context.Request.Headers["ak"];
-            string signature = context.Request.Headers["as"];
-            lock (store.Sync)
-            {
-                var user = store.FindUserByKey(key);
-                return user == null || user.api_secret == null || string.IsNullOrEmpty(signature)
-                    || !Signature.IsValid(user.api_key, user.api_secret, signature, DateTime.UtcNow) ? null : user;
-            }
         }
 
         /// <summary>

@@ -82,7 +82,7 @@ namespace TalrolioServer
         /// </summary>
         private static IResult Logout(Store store, HttpContext context)
         {
-            var user = (User)context.Items[Signature.SignedUser];
+            var user = Records.Caller(context);
             lock (store.Sync)
             {
                 user.api_secret = null;
@@ -92,7 +92,7 @@ namespace TalrolioServer
 
         private static IResult Self(Store store, HttpContext context)
         {
-            var user = (User)context.Items[Signature.SignedUser];
+            var user = Records.Caller(context);
             lock (store.Sync)
             {
                 return Replies.Item(AccountInfo(store, user));

@@ -21,16 +21,16 @@ namespace TalrolioServer
                 Member(store, Records.Caller(context), faction_id, account_id, include_principal_data ?? true));
             app.MapGet("/api/profiles/{faction_id:guid}/principal_public_data/{principal_id:guid}", (Guid faction_id, Guid principal_id) =>
             {
-                lock (store.Sync) return Page(Principal(store, faction_id, principal_id), true, new JsonArray());
+                lock (store.Sync) return Page(Principal(store, faction_id, principal_id), true);
             });
             app.MapPost("/api/profiles/{faction_id:guid}/update_data", async (HttpContext context, Guid faction_id) => Update(store, Records.Caller(context), faction_id, "profile", await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/principals/{faction_id:guid}/update_data", async (HttpContext context, Guid faction_id) => Update(store, Records.Caller(context), faction_id, "principal", await ResourceRoutes.ReadBody(context)));
         }
 
-        static IResult Page(List<JsonObject> items, bool conversation, JsonArray members)
+        static IResult Page(List<JsonObject> items, bool conversation)
         {
             var reply = Replies.PageBody(items, 0, Math.Max(items.Count, 1));
-            reply["meta"] = new JsonObject { ["conversation"] = conversation, ["members"] = members };
+            reply["meta"] = new JsonObject { ["conversation"] = conversation, ["members"] = new JsonArray() };
             return Replies.Json(reply);
         }
 
@@ -91,7 +91,7 @@ namespace TalrolioServer
                         rows.AddRange(Principal(store, faction_id, Guid.Parse(principal["principal_id"].ToString())));
                     }
                 }
-                return Page(rows, !self, new JsonArray());
+                return Page(rows, !self);
             }
         }
 

@@ -22,7 +22,7 @@ namespace TalrolioServer
             return store.Resource(resource).TryGetValue(id.ToString(), out record) ? record : null;
         }
 
-        /// <summary>The failed result a call on an unknown record gets (the same words as the resource routes').</summary>
+        /// <summary>The failed result a call on an unknown record gets.</summary>
         public static IResult Missing(string resource, object id)
         {
             return Replies.Fail($"No {resource} record {id}.");

@@ -45,14 +45,14 @@ namespace TalrolioServer
                 if (method == "GET" && segments.Length == 1 && Guid.TryParse(segments[0], out id))
                 {
                     JsonObject record;
-                    return records.TryGetValue(id.ToString(), out record) ? Replies.Item(record) : NotFound(resource, id);
+                    return records.TryGetValue(id.ToString(), out record) ? Replies.Item(record) : Records.Missing(resource, id);
                 }
                 if (method == "GET" && (segments[0].StartsWith("by_") || segments[0].StartsWith("for_")))
                 {
                     var words = segments[0].Substring(segments[0].IndexOf('_') + 1).Split('_').ToList();
                     var ids = segments.Skip(1).TakeWhile(s => Guid.TryParse(s, out id)).ToList();
                     // "account" names the signed-in caller when the path has fewer ids than words:
-                    // for_account_faction/{faction_id} is the faction's records.
+                    // by_faction_account/{faction_id} is the faction's records.
                     if (ids.Count < words.Count)
                     {
                         words.Remove("account");
@@ -78,29 +78,16 @@ namespace TalrolioServer
                     JsonObject record;
                     if (!records.TryGetValue(Guid.Parse(first).ToString(), out record))
                     {
-                        return NotFound(resource, Guid.Parse(first));
+                        return Records.Missing(resource, Guid.Parse(first));
                     }
-                    string field = Store.IdField(resource, record);
-                    foreach (var pair in body.ToList())
-                    {
-                        if (pair.Key != field)
-                        {
-                            record[pair.Key] = pair.Value?.DeepClone();
-                        }
-                    }
-                    return Replies.Item(record);
+                    return Replies.Item(Records.Merge(resource, record, body));
                 }
                 if (method == "DELETE" && first != null)
                 {
-                    return records.Remove(Guid.Parse(first).ToString()) ? Replies.Done() : NotFound(resource, Guid.Parse(first));
+                    return records.Remove(Guid.Parse(first).ToString()) ? Replies.Done() : Records.Missing(resource, Guid.Parse(first));
                 }
                 return Replies.Fail("No such route.", StatusCodes.Status404NotFound);
             }
-        }
-
-        private static IResult NotFound(string resource, Guid id)
-        {
-            return Replies.Fail($"No {resource} record {id}.");
         }
 
         internal static async Task<JsonObject> ReadBody(HttpContext context)
