@@ -25,8 +25,7 @@ namespace TalrolioServer
             app.MapGet("/api/conversations/targets/{faction_id:guid}", (HttpContext context, Guid faction_id, string keyword) => Targets(store, context, faction_id, keyword));
             app.MapPost("/api/conversations/{faction_id:guid}/{message_id:guid}/{kind}", async (HttpContext context, Guid faction_id, Guid message_id, string kind) =>
                 Media(store, faction_id, message_id, kind, await ResourceRoutes.ReadBody(context)));
-            app.MapGet("/api/messages/by_faction_conversation/{faction_id:guid}/{id:guid}", (HttpContext context, Guid id) => Messages(store, context, id, null));
-            app.MapGet("/api/messages/for_specific/{id:guid}/{message_id:guid}", (HttpContext context, Guid id, Guid message_id) => Messages(store, context, id, message_id));
+            app.MapGet("/api/messages/by_faction_conversation/{faction_id:guid}/{id:guid}", (HttpContext context, Guid id) => Messages(store, context, id));
         }
 
         internal static bool Includes(JsonObject conversation, User user)
@@ -173,10 +172,9 @@ namespace TalrolioServer
 
         /// <summary>
         /// A conversation's messages, newest first, from before the paging began (before_stamp_utc)
-        /// or since a time (equal_or_after_stamp_utc). With a message to find, the page reaches
-        /// down to it.
+        /// or since a time (equal_or_after_stamp_utc).
         /// </summary>
-        private static IResult Messages(Store store, HttpContext context, Guid id, Guid? until)
+        private static IResult Messages(Store store, HttpContext context, Guid id)
         {
             var query = context.Request.Query;
             DateTime before, after;
@@ -188,12 +186,7 @@ namespace TalrolioServer
                 var found = Records.Where(store, "messages", m => Records.Refers(m, "conversation_id", id)
                         && (!hasBefore || Stamp(m) < before.AddSeconds(1)) && (!hasAfter || Stamp(m) >= after))
                     .OrderByDescending(m => Stamp(m)).ToList();
-                int take = Records.Number(context, "take", 10);
-                if (until.HasValue)
-                {
-                    take = Math.Max(take, found.FindIndex(m => Records.Refers(m, "message_id", until.Value)) + 1);
-                }
-                return Replies.Page(found, until.HasValue ? 0 : Records.Number(context, "skip", 0), take);
+                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }
         }
     }

@@ -11,7 +11,7 @@ namespace TalrolioServer
     /// <summary>
     /// A form is filled in by its account and submitted once; a command makes a form to fill in
     /// and is carried out with the answers; a document (seat package item) is signed by its
-    /// principal; pins keep bulletins, forms and feed items in the caller's categories.
+    /// principal; a pin moves to another of the caller's categories.
     /// </summary>
     public static class EngageRoutes
     {
@@ -32,7 +32,7 @@ namespace TalrolioServer
             app.MapPost("/api/documents/sign/{id:guid}/{allow_remind:bool}", (Guid id) => Sign(store, id));
             app.MapGet("/api/seatpackageitems/for_signing", (Guid seat_package_item_id) => ForSigning(store, seat_package_item_id));
             app.MapGet("/api/seatpackages/dashboard/{faction_id:guid}", (HttpContext context, Guid faction_id) => Dashboard(store, faction_id, Records.Number(context, "history_size", 5)));
-            app.MapPost("/api/pins/{action}", async (HttpContext context, string action) => Pin(store, Records.Caller(context), action, await ResourceRoutes.ReadBody(context)));
+            app.MapPost("/api/pins/move", async (HttpContext context) => Move(store, await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/strandstests/share", async Task<IResult> (HttpContext context) => Share(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
         }
 
@@ -244,36 +244,18 @@ namespace TalrolioServer
             }
         }
 
-        /// <summary>ensure keeps a pin, remove drops the caller's pins of that item, move files a pin under another category.</summary>
-        private static IResult Pin(Store store, User user, string action, JsonObject pin)
+        /// <summary>The pin the body names is filed under the body's category.</summary>
+        private static IResult Move(Store store, JsonObject pin)
         {
-            if (pin == null)
-            {
-                return Replies.Fail("A pin is needed.");
-            }
             lock (store.Sync)
             {
-                var pins = store.Resource("pins");
-                bool Same(JsonObject p) => Records.Refers(p, "account_id", user.account_id)
-                    && new[] { "bulletin_id", "form_id", "feed_item_id" }.Any(f => pin[f] != null && p[f]?.ToString() == pin[f].ToString());
-                switch (action)
+                var moved = Records.Named(store, pin, "pin_id", "pins", out var failure);
+                if (moved == null)
                 {
-                    case "ensure":
-                        pin["account_id"] = user.account_id.ToString();
-                        pin["added_utc"] = Records.Now();
-                        if (!pins.Values.Any(Same)) store.Put("pins", pin);
-                        return Replies.Done();
-                    case "remove":
-                        foreach (var p in pins.Where(p => Same(p.Value)).ToList()) pins.Remove(p.Key);
-                        return Replies.Done();
-                    case "move":
-                        Guid id;
-                        var moved = Guid.TryParse(pin["pin_id"]?.ToString(), out id) ? Records.Find(store, "pins", id) : null;
-                        if (moved == null) return Records.Missing("pins", pin["pin_id"]);
-                        moved["pin_category_id"] = pin["pin_category_id"]?.DeepClone();
-                        return Replies.Done();
+                    return failure;
                 }
-                return Replies.Fail("No such route.", StatusCodes.Status404NotFound);
+                moved["pin_category_id"] = pin["pin_category_id"]?.DeepClone();
+                return Replies.Done();
             }
         }
 

@@ -37,7 +37,6 @@ namespace TalrolioServer
             app.MapGet("/api/factions/by_code", (string code) => ByCode(store, code)).WithMetadata(new PublicRoute());
             app.MapGet("/api/factions/{id:guid}/handle_available", (HttpContext context, Guid id, string term) => HandleAvailable(store, context.Items[Signature.SignedUser] as User, id, term)).WithMetadata(new PublicRoute());
             app.MapPost("/api/factions/redeem_code", async Task<IResult> (HttpContext context) => Redeem(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
-            app.MapGet("/api/factions/{id:guid}/orphan", (Guid id) => Faction(store, id));
             app.MapGet("/api/factions/{id:guid}/factionaccount", (HttpContext context, Guid id) => FactionAccount(store, Records.Caller(context), id));
             app.MapGet("/api/factions/{id:guid}/find_accounts", (HttpContext context, Guid id) => FindAccounts(store, context, id));
             app.MapGet("/api/factions/{id:guid}/map_data", (Guid id, string provider) => MapData(store, id, provider));
@@ -115,15 +114,6 @@ namespace TalrolioServer
                     member["handle"] = handle;
                 }
                 return Replies.Item(AuthRoutes.AccountInfo(store, user));
-            }
-        }
-
-        private static IResult Faction(Store store, Guid id)
-        {
-            lock (store.Sync)
-            {
-                var faction = Records.Find(store, "factions", id);
-                return faction == null ? Records.Missing("factions", id) : Replies.Item(faction);
             }
         }
 

@@ -11,9 +11,9 @@ using Microsoft.AspNetCore.Http;
 namespace TalrolioServer
 {
     /// <summary>
-    /// media/upload_info hands out a file slot with a signed URL; the app sends the bytes there and
-    /// they are served back from the plain URL. A report export (a program's PDF or spreadsheet, a
-    /// form's CSV) is the newest file of that kind uploaded for the record: the server renders none.
+    /// media/upload_info hands out a file slot with a signed URL; the app sends the bytes there. A
+    /// program's export (its PDF or spreadsheet) is the newest file of that kind uploaded for the
+    /// program: the server renders none.
     /// </summary>
     public static class MediaRoutes
     {
@@ -21,10 +21,8 @@ namespace TalrolioServer
         {
             app.MapGet("/api/media/upload_info", (HttpContext context) => UploadInfo(store, context));
             app.MapMethods("/api/media/files/{id:guid}", new[] { "PUT", "POST" }, (HttpContext context, Guid id) => Upload(store, context, id)).WithMetadata(new PublicRoute());
-            app.MapGet("/api/media/files/{id:guid}", (Guid id) => Download(store, id)).WithMetadata(new PublicRoute());
             app.MapGet("/api/programs/{id:guid}/export_pdf", (Guid id) => Export(store, id, ".pdf"));
             app.MapGet("/api/programs/{id:guid}/export_excel", (Guid id) => Export(store, id, ".xlsx", ".xls", ".csv"));
-            app.MapGet("/api/forms/{id:guid}/export_csv", (Guid id) => Export(store, id, ".csv"));
         }
 
         private static IResult UploadInfo(Store store, HttpContext context)
@@ -76,15 +74,6 @@ namespace TalrolioServer
                 file.uploaded_utc = DateTime.UtcNow;
             }
             return Replies.Done();
-        }
-
-        private static IResult Download(Store store, Guid id)
-        {
-            lock (store.Sync)
-            {
-                var file = store.Files.FirstOrDefault(f => f.id == id && f.bytes != null);
-                return file == null ? Results.NotFound() : Results.Bytes(file.bytes, file.content_type, file.name);
-            }
         }
 
         private static IResult Export(Store store, Guid recordId, params string[] extensions)
