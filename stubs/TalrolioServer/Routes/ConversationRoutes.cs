@@ -1,7 +1,6 @@
 // Stand-in for the Talrolio server's conversation routes: starting one, its messages (newest first), people and media.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
@@ -36,8 +35,7 @@ namespace TalrolioServer
 
         static DateTime Stamp(JsonObject record, string field = "stamp_utc")
         {
-            DateTime stamp;
-            return DateTime.TryParse(record[field]?.ToString(), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out stamp) ? stamp.ToUniversalTime() : DateTime.MinValue;
+            return Records.Time(record[field]?.ToString()) ?? DateTime.MinValue;
         }
 
         /// <summary>The caller's conversations in the faction, the latest first; archived ones only when asked for.</summary>
@@ -147,7 +145,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var found = store.Users.Where(u => u != user && u.factions.Contains(faction_id)).Select(Records.Person)
-                    .Where(p => string.IsNullOrWhiteSpace(keyword) || p.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)))
+                    .Where(p => Records.Mentions(p, keyword))
                     .ToList();
                 return Replies.Page(found, 0, Records.Number(context, "take", 10));
             }
@@ -176,15 +174,12 @@ namespace TalrolioServer
         /// </summary>
         private static IResult Messages(Store store, HttpContext context, Guid id)
         {
-            var query = context.Request.Query;
-            DateTime before, after;
-            var utc = DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal;
-            bool hasBefore = DateTime.TryParse(query["before_stamp_utc"], CultureInfo.InvariantCulture, utc, out before);
-            bool hasAfter = DateTime.TryParse(query["equal_or_after_stamp_utc"], CultureInfo.InvariantCulture, utc, out after);
+            var before = Records.Time(context.Request.Query["before_stamp_utc"]);
+            var after = Records.Time(context.Request.Query["equal_or_after_stamp_utc"]);
             lock (store.Sync)
             {
                 var found = Records.Where(store, "messages", m => Records.Refers(m, "conversation_id", id)
-                        && (!hasBefore || Stamp(m) < before.AddSeconds(1)) && (!hasAfter || Stamp(m) >= after))
+                        && (before == null || Stamp(m) < before.Value.AddSeconds(1)) && (after == null || Stamp(m) >= after))
                     .OrderByDescending(m => Stamp(m)).ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }

@@ -1,7 +1,6 @@
 // Stand-in for the Talrolio server's event routes: a faction's occasions by date, RSVPs, items to bring, attendees and calendar marks.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
@@ -35,12 +34,6 @@ namespace TalrolioServer
             });
         }
 
-        static DateTime Date(string text, DateTime fallback)
-        {
-            DateTime value;
-            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out value) ? value : fallback;
-        }
-
         internal static JsonObject Answer(Store store, User user, Guid occasion_id)
         {
             return store.Resource("occasionresponses").Values.FirstOrDefault(r => Records.Refers(r, "occasion_id", occasion_id) && Records.Refers(r, "account_id", user.account_id));
@@ -61,19 +54,19 @@ namespace TalrolioServer
         {
             var query = context.Request.Query;
             var user = Records.Caller(context);
-            var start = Date(query["start"], DateTime.MinValue);
-            var end = list ? DateTime.MaxValue : Date(query["end"], DateTime.MaxValue);
+            var start = Records.Time(query["start"]) ?? DateTime.MinValue;
+            var end = list ? DateTime.MaxValue : Records.Time(query["end"]) ?? DateTime.MaxValue;
             bool onlyMine = string.Equals(query["only_responded"], "true", StringComparison.OrdinalIgnoreCase);
             string category = query["occasion_category_id"], keyword = query["keyword"];
             lock (store.Sync)
             {
                 var found = Records.Where(store, "occasions", o => Records.Refers(o, "faction_id", faction_id)
-                        && Date(o["end_utc"]?.ToString() ?? o["start_utc"]?.ToString(), DateTime.MaxValue) >= start
-                        && Date(o["start_utc"]?.ToString(), DateTime.MinValue) <= end
+                        && (Records.Time(o["end_utc"]?.ToString() ?? o["start_utc"]?.ToString()) ?? DateTime.MaxValue) >= start
+                        && (Records.Time(o["start_utc"]?.ToString()) ?? DateTime.MinValue) <= end
                         && (string.IsNullOrEmpty(category) || string.Equals(o["occasion_category_id"]?.ToString(), category, StringComparison.OrdinalIgnoreCase))
-                        && (string.IsNullOrWhiteSpace(keyword) || o.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)))
+                        && Records.Mentions(o, keyword)
                         && (!onlyMine || Answer(store, user, Guid.Parse(o["occasion_id"].ToString())) != null))
-                    .OrderBy(o => Date(o["start_utc"]?.ToString(), DateTime.MinValue))
+                    .OrderBy(o => Records.Time(o["start_utc"]?.ToString()) ?? DateTime.MinValue)
                     .Select(o => WithAnswer(store, user, o)).ToList();
                 return Replies.Page(found, 0, list ? Records.Number(context, "take", 10) : Math.Max(found.Count, 1));
             }
@@ -118,7 +111,7 @@ namespace TalrolioServer
                 var attending = store.Resource("occasionresponses").Values.Where(r => Records.Refers(r, "occasion_id", id) && (int?)r["response"] != 2)
                     .Select(r => r["account_id"]?.ToString()).ToHashSet(StringComparer.OrdinalIgnoreCase);
                 var found = store.Users.Where(u => attending.Contains(u.account_id.ToString())).Select(Records.Person)
-                    .Where(p => string.IsNullOrWhiteSpace(keyword) || p.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)))
+                    .Where(p => Records.Mentions(p, keyword))
                     .ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }

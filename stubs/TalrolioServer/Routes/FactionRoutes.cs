@@ -170,7 +170,7 @@ namespace TalrolioServer
                     {
                         continue;
                     }
-                    if (!string.IsNullOrWhiteSpace(keyword) && !person.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)))
+                    if (!Records.Mentions(person, keyword))
                     {
                         continue;
                     }
@@ -206,7 +206,7 @@ namespace TalrolioServer
                 foreach (var (list, resource, skip, field) in Searched)
                 {
                     var hits = store.Resource(resource).Values
-                        .Where(r => Records.Refers(r, "faction_id", id) && r.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword, StringComparison.OrdinalIgnoreCase)))
+                        .Where(r => Records.Refers(r, "faction_id", id) && Records.Mentions(r, keyword))
                         .Select(r => new JsonObject { ["ui_token"] = field, [field] = r.DeepClone() })
                         .ToList();
                     int from = (int?)input[skip] ?? 0;
@@ -226,10 +226,9 @@ namespace TalrolioServer
             {
                 int Newer(string resource, string since)
                 {
-                    DateTime seen;
-                    bool hasSeen = DateTime.TryParse(input?[since]?.ToString(), null, System.Globalization.DateTimeStyles.RoundtripKind, out seen);
+                    var seen = Records.Time(input?[since]?.ToString());
                     return store.Resource(resource).Values.Count(r => Records.Refers(r, "faction_id", id)
-                        && (!hasSeen || (DateTime.TryParse(r["stamp_utc"]?.ToString(), null, System.Globalization.DateTimeStyles.RoundtripKind, out var stamp) && stamp > seen)));
+                        && (seen == null || Records.Time(r["stamp_utc"]?.ToString()) > seen));
                 }
                 var info = new JsonObject
                 {

@@ -92,6 +92,19 @@ namespace TalrolioServer
             return DateTime.UtcNow.ToString("O", CultureInfo.InvariantCulture);
         }
 
+        /// <summary>A time as UTC (one without a zone is taken as UTC); null when the text is none.</summary>
+        public static DateTime? Time(string text)
+        {
+            DateTime value;
+            return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out value) ? value : null;
+        }
+
+        /// <summary>True when the keyword is empty or one of the record's text fields holds it (any case).</summary>
+        public static bool Mentions(JsonObject record, string keyword)
+        {
+            return string.IsNullOrWhiteSpace(keyword) || record.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
         /// <summary>The query value as a number, or the fallback.</summary>
         public static int Number(HttpContext context, string name, int fallback)
         {

@@ -114,10 +114,7 @@ namespace TalrolioServer
                 found = found.Where(r => !r.ContainsKey(pair.Key) || Same(r[pair.Key], pair.Value));
             }
             string keyword = query["keyword"];
-            if (!string.IsNullOrWhiteSpace(keyword))
-            {
-                found = found.Where(r => r.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword, StringComparison.OrdinalIgnoreCase)));
-            }
+            found = found.Where(r => Records.Mentions(r, keyword));
             string orderBy = query["order_by"];
             if (!string.IsNullOrEmpty(orderBy))
             {
