@@ -1,6 +1,6 @@
 // Stand-in for the Android device's launcher and touch screen: starts the app the way Android does and runs the
-// host commands (show, tap, type, back, menu, item, longpress, wait, quit) against its screens. Tests drive it in
-// process through Run(command), which returns what the command prints.
+// host commands (show, tap, type, back, menu, item, longpress, pick-date, pick-time, pick-expiry, wait, quit) against
+// its screens. Tests drive it in process through Run(command), which returns what the command prints.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -82,7 +82,6 @@ namespace AndroidHost
             return output ?? "";
         }
 
-        /// <summary>Lets the main thread run until it has had nothing to do for a moment.</summary>
         /// <summary>
         /// Waits (at most 15 s) until the main thread has been idle, with no HTTP request of the app in flight, for 200 ms
         /// (an answer still needs reading after its request ends). Slower work needs an explicit `wait`.
@@ -110,19 +109,6 @@ namespace AndroidHost
             foreach (var d in _thread.Dialogs.AsEnumerable().Reverse())
                 if (d.ContentView != null) yield return d.ContentView;
             if (_thread.Top?.DecorView != null) yield return _thread.Top.DecorView;
-        }
-
-        static IEnumerable<View> Shown(View view)
-        {
-            if (view.Visibility != ViewStates.Visible) yield break;
-            yield return view;
-            if (view is ViewGroup g)
-                for (int i = 0; i < g.ChildCount; i++)
-                {
-                    var child = g.GetChildAt(i);
-                    if (g.ShowsChild(child))
-                        foreach (var v in Shown(child)) yield return v;
-                }
         }
 
         /// <summary>The view a touch on that id reaches: children drawn later lie on top, so they are searched first.</summary>
