@@ -35,7 +35,7 @@ namespace TalrolioServer
         {
             // Asked before sign-up too: a code to join with, a handle to take.
             app.MapGet("/api/factions/by_code", (string code) => ByCode(store, code)).WithMetadata(new PublicRoute());
-            app.MapGet("/api/factions/{id:guid}/handle_available", (HttpContext context, Guid id, string term) => HandleAvailable(store, context.Items[Signature.SignedUser] as User, id, term)).WithMetadata(new PublicRoute());
+            app.MapGet("/api/factions/{id:guid}/handle_available", (HttpContext context, Guid id, string term) => HandleAvailable(store, Records.Caller(context), id, term)).WithMetadata(new PublicRoute());
             app.MapPost("/api/factions/redeem_code", async Task<IResult> (HttpContext context) => Redeem(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/factions/{id:guid}/factionaccount", (HttpContext context, Guid id) => FactionAccount(store, Records.Caller(context), id));
             app.MapGet("/api/factions/{id:guid}/find_accounts", (HttpContext context, Guid id) => FindAccounts(store, context, id));

@@ -10,7 +10,7 @@ namespace TalrolioServer
 {
     public static class Records
     {
-        /// <summary>The signed-in account that made the call.</summary>
+        /// <summary>The signed-in account that made the call; null on a public route called unsigned.</summary>
         public static User Caller(HttpContext context)
         {
             return (User)context.Items[Signature.SignedUser];
