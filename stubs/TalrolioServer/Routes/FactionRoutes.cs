@@ -71,13 +71,7 @@ namespace TalrolioServer
         /// <summary>The caller's "members" record in the faction, made when missing.</summary>
         internal static JsonObject Membership(Store store, Guid faction_id, User user)
         {
-            var record = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", faction_id) && Records.Refers(m, "account_id", user.account_id));
-            if (record == null)
-            {
-                record = new JsonObject { ["faction_id"] = faction_id.ToString(), ["account_id"] = user.account_id.ToString(), ["display_name"] = user.display_name };
-                store.Put("members", record);
-            }
-            return record;
+            return Records.OfFaction(store, "members", faction_id, "account_id", user.account_id, new JsonObject { ["display_name"] = user.display_name });
         }
 
         private static IResult HandleAvailable(Store store, User caller, Guid faction_id, string term)
@@ -126,19 +120,11 @@ namespace TalrolioServer
                 {
                     return Replies.Fail("The account is not a member of that faction.");
                 }
-                var record = store.Resource("factionaccounts").Values.FirstOrDefault(r => Records.Refers(r, "faction_id", id) && Records.Refers(r, "account_id", user.account_id));
-                if (record == null)
+                return Replies.Item(Records.OfFaction(store, "factionaccounts", id, "account_id", user.account_id, new JsonObject
                 {
-                    record = new JsonObject
-                    {
-                        ["faction_account_id"] = Guid.NewGuid().ToString(),
-                        ["faction_id"] = id.ToString(),
-                        ["account_id"] = user.account_id.ToString(),
-                        ["occasion_token"] = Guid.NewGuid().ToString("N"),
-                    };
-                    store.Put("factionaccounts", record);
-                }
-                return Replies.Item(record);
+                    ["faction_account_id"] = Guid.NewGuid().ToString(),
+                    ["occasion_token"] = Guid.NewGuid().ToString("N"),
+                }));
             }
         }
 

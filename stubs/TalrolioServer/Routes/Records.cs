@@ -116,6 +116,20 @@ namespace TalrolioServer
         {
             return store.Resource(resource).Values.Where(keep).ToList();
         }
+
+        /// <summary>The resource's record of the faction whose ownerField holds owner; made from fields when there is none.</summary>
+        public static JsonObject OfFaction(Store store, string resource, Guid faction_id, string ownerField, Guid owner, JsonObject fields)
+        {
+            var record = store.Resource(resource).Values.FirstOrDefault(r => Refers(r, "faction_id", faction_id) && Refers(r, ownerField, owner));
+            if (record == null)
+            {
+                record = fields;
+                record["faction_id"] = faction_id.ToString();
+                record[ownerField] = owner.ToString();
+                store.Put(resource, record);
+            }
+            return record;
+        }
     }
 }
 

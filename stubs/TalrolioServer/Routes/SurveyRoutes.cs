@@ -48,21 +48,13 @@ namespace TalrolioServer
 
         static JsonObject Credits(Store store, User user, Guid faction_id)
         {
-            var record = store.Resource("suzyaccountfactions").Values.FirstOrDefault(r => Records.Refers(r, "faction_id", faction_id) && Records.Refers(r, "suzy_account_id", user.account_id));
-            if (record == null)
+            return Records.OfFaction(store, "suzyaccountfactions", faction_id, "suzy_account_id", user.account_id, new JsonObject
             {
-                record = new JsonObject
-                {
-                    ["suzy_account_faction_id"] = Guid.NewGuid().ToString(),
-                    ["faction_id"] = faction_id.ToString(),
-                    ["suzy_account_id"] = user.account_id.ToString(),
-                    ["total_earned_points"] = 0,
-                    ["total_redeemed_points"] = 0,
-                    ["total_unredeemed_points"] = 0,
-                };
-                store.Put("suzyaccountfactions", record);
-            }
-            return record;
+                ["suzy_account_faction_id"] = Guid.NewGuid().ToString(),
+                ["total_earned_points"] = 0,
+                ["total_redeemed_points"] = 0,
+                ["total_unredeemed_points"] = 0,
+            });
         }
 
         static bool Completed(Store store, User user, string mission_id)
