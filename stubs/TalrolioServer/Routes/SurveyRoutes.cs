@@ -10,9 +10,8 @@ using Microsoft.AspNetCore.Http;
 namespace TalrolioServer
 {
     /// <summary>
-    /// A member's survey account ("suzyaccounts", id = the account's; stored beforehand, as the
-    /// opt-in screen that makes one is not built) is active once the faction's profile questions
-    /// are answered; per faction its credits are a "suzyaccountfactions" record. A faction's missions
+    /// A member's survey account ("suzyaccounts", id = the account's) holds the profile they
+    /// share (active once the faction's profile questions are answered); per faction its credits are a "suzyaccountfactions" record. A faction's missions
     /// ("missions", MissionSlim with the credits they give as points) are answered action by
     /// action; the last answer completes the mission and earns its points. An offer
     /// ("suzyoffers") is redeemed for its points_required.
@@ -25,7 +24,9 @@ namespace TalrolioServer
             {
                 lock (store.Sync) return Replies.Item(Records.Find(store, "suzyaccounts", Records.Caller(context).account_id));
             });
-            app.MapGet("/api/surveys/{faction_id:guid}/self/available", (HttpContext context, Guid faction_id) => Available(store, context, faction_id));
+            app.MapPost("/api/surveys/{faction_id:guid}/self/update", async (HttpContext context, Guid faction_id) => Update(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context)));
+            app.MapGet("/api/surveys/{faction_id:guid}/self/available", (HttpContext context, Guid faction_id) => Available(store, context, faction_id, false));
+            app.MapGet("/api/surveys/{faction_id:guid}/self/profile_questions", (HttpContext context, Guid faction_id) => Available(store, context, faction_id, true));
             app.MapPost("/api/surveys/{faction_id:guid}/respond", async (HttpContext context, Guid faction_id) => Respond(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context), false));
             app.MapPost("/api/surveys/{faction_id:guid}/skip", async (HttpContext context, Guid faction_id) => Respond(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context), true));
             app.MapPost("/api/suzyredemptions/{faction_id:guid}/redeem", async (HttpContext context, Guid faction_id) => Redeem(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context)));
@@ -38,6 +39,31 @@ namespace TalrolioServer
                     return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
                 }
             });
+        }
+
+        /// <summary>The member's survey account with the profile they send (made on the first send).</summary>
+        private static IResult Update(Store store, User user, Guid faction_id, JsonObject profile)
+        {
+            if (string.IsNullOrWhiteSpace(profile?["first_name"]?.ToString()) || string.IsNullOrWhiteSpace(profile["handle"]?.ToString()))
+            {
+                return Replies.Fail("A first name and a user name are needed.");
+            }
+            lock (store.Sync)
+            {
+                var account = Records.Find(store, "suzyaccounts", user.account_id) ?? new JsonObject
+                {
+                    ["suzy_account_id"] = user.account_id.ToString(),
+                    ["account_id"] = user.account_id.ToString(),
+                    ["user_id"] = user.account_id.ToString(),
+                    ["accept_terms_utc"] = Records.Now(),
+                };
+                account["suzy_account_status"] = Status(store, user, faction_id);
+                account["profile_data"] = profile.DeepClone();
+                account["profile_confirmed_utc"] = Records.Now();
+                account["display_name"] = profile["handle"].DeepClone();
+                store.Put("suzyaccounts", account);
+                return Replies.Item(account);
+            }
         }
 
         /// <summary>Active (3) once no profile question of the faction is left open, else FillingProfile (0).</summary>
@@ -62,8 +88,8 @@ namespace TalrolioServer
             return store.Resource("suzyresponses").Values.Any(r => Records.Refers(r, "account_id", user.account_id) && r["mission_id"]?.ToString() == mission_id && (bool?)r["completes"] == true);
         }
 
-        /// <summary>The faction's missions (not its profile questions) the member has not finished, with their credits as meta.</summary>
-        private static IResult Available(Store store, HttpContext context, Guid faction_id)
+        /// <summary>The faction's missions the member has not finished (profile questions or the others), with their credits as meta.</summary>
+        private static IResult Available(Store store, HttpContext context, Guid faction_id, bool profile)
         {
             var user = Records.Caller(context);
             lock (store.Sync)
@@ -72,7 +98,7 @@ namespace TalrolioServer
                 {
                     return Replies.Fail("The member has no survey account yet.");
                 }
-                var found = Records.Where(store, "missions", m => Records.Refers(m, "faction_id", faction_id) && (bool?)m["profile"] != true && !Completed(store, user, m["mission_id"]?.ToString()));
+                var found = Records.Where(store, "missions", m => Records.Refers(m, "faction_id", faction_id) && ((bool?)m["profile"] == true) == profile && !Completed(store, user, m["mission_id"]?.ToString()));
                 var reply = Replies.PageBody(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
                 reply["meta"] = Credits(store, user, faction_id).DeepClone();
                 return Replies.Json(reply);
