@@ -215,12 +215,19 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var item = Records.Find(store, "seatpackageitems", id);
-                return item == null ? Records.Missing("seatpackageitems", id) : Replies.Item(new JsonObject
+                if (item == null)
+                {
+                    return Records.Missing("seatpackageitems", id);
+                }
+                // The item's stored signers ("documentsigners"); as many must sign as the item says, else those stored.
+                var signers = Records.Where(store, "documentsigners", s => Records.Refers(s, "seat_package_item_id", id));
+                int required = (int?)item["signers_required"] ?? signers.Count;
+                return Replies.Item(new JsonObject
                 {
                     ["seat_package_item"] = item.DeepClone(),
-                    ["signers"] = new JsonArray(),
-                    ["signers_required"] = 1,
-                    ["missing_signer"] = false,
+                    ["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray()),
+                    ["signers_required"] = required,
+                    ["missing_signer"] = signers.Count < required,
                 });
             }
         }
