@@ -37,7 +37,7 @@ namespace Talrolio.Native
         public string Text_SearchPlaceholder => TalrolioApp.GetLocalizedText(I18NToken.Search_Prompt, "Search people");
         public string Text_Add_Account => TalrolioApp.GetLocalizedText(I18NToken.TextAdd, "Add");
         public string Text_Account_Added => TalrolioApp.GetLocalizedText(I18NToken.Updating, "Added to the conversation");
-        public string Text_LoadPrevious => TalrolioApp.GetLocalizedText(I18NToken.Load_Previous, "Load previous");
+        public string Text_LoadPrevious => TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load previous");
 
         public FactionPublic Faction { get; }
         public Conversation Conversation { get; private set; }

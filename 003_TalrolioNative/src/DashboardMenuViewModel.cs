@@ -31,27 +31,27 @@ namespace Talrolio.Native
 
         public string Text_HelpAndSettings
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.HelpAndSettings, "HELP & SETTINGS"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.HELPANDSETTINGS, "HELP & SETTINGS"); }
         }
 
         public string Text_Session
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.Session, "SESSION"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.SESSION, "SESSION"); }
         }
 		
 		public string Text_Help
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.Help, "HELP"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.HELP, "HELP"); }
         }
 
         public string Text_Disclaimers
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.Disclaimers, "DISCLAIMERS"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.DISCLAIMERS, "DISCLAIMERS"); }
         }
 
         public string Text_Platform
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.Platform, "PLATFORM"); }
+            get { return TalrolioApp.GetLocalizedText(I18NToken.PLATFORM, "PLATFORM"); }
         }
 
 
@@ -94,12 +94,12 @@ namespace Talrolio.Native
 
         public string Text_SETTINGS
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.Settings, "SETTINGS");}
+            get { return TalrolioApp.GetLocalizedText(I18NToken.SETTINGS, "SETTINGS");}
         }
 
         public string Text_ACTIONS
         {
-            get { return TalrolioApp.GetLocalizedText(I18NToken.Actions, "ACTIONS");}
+            get { return TalrolioApp.GetLocalizedText(I18NToken.ACTIONS, "ACTIONS");}
         }
 
         public string Text_EditAccount

@@ -150,7 +150,7 @@ namespace Talrolio.Native
 
 		public string Text_ViewDiscussion
 		{
-			get { return TalrolioApp.GetLocalizedText(I18NToken.View_Discussion, "View Discussion"); }
+			get { return TalrolioApp.GetLocalizedText(I18NToken.ViewDiscussion, "View Discussion"); }
 		}
 
 		public IEntityDetailView EntityDetailView { get; set; }

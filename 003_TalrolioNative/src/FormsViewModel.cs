@@ -13,8 +13,8 @@ namespace Talrolio.Native
             this.IsManager = this.Container.TalrolioApp.CurrentAccount.IsFactionManager(this.Faction.faction_id);
         }
 
-        public string Text_GenerateForm => TalrolioApp.GetLocalizedText(I18NToken.generate_form, "Generate Form");
-        public string Text_Pending => TalrolioApp.GetLocalizedText(I18NToken.pending, "pending");
+        public string Text_GenerateForm => TalrolioApp.GetLocalizedText(I18NToken.GenerateForm, "Generate Form");
+        public string Text_Pending => TalrolioApp.GetLocalizedText(I18NToken.Pending, "pending");
         public string Text_Current => TalrolioApp.GetLocalizedText(I18NToken.current, "current");
         public string Text_Past => TalrolioApp.GetLocalizedText(I18NToken.past, "past");
         public string Text_Title => this.Faction.naming.forms.ToUpper();

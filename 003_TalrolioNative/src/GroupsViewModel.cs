@@ -70,8 +70,8 @@ namespace Talrolio.Native
 		public string Text_UnableToLoadGroups { get { return TalrolioApp.GetLocalizedText(I18NToken.GROUPS_UNABLE_TO_LOAD, "Unable to load groups. Please refresh and try again."); } }
 
 		// For Media Upload
-		public string Text_AddPhoto { get { return TalrolioApp.GetLocalizedText(I18NToken.ADD_PHOTO, "add photo"); } }
-		public string Text_AddVideo { get { return TalrolioApp.GetLocalizedText(I18NToken.ADD_VIDEO, "add video"); } }
+		public string Text_AddPhoto { get { return TalrolioApp.GetLocalizedText(I18NToken.AddPhoto, "add photo"); } }
+		public string Text_AddVideo { get { return TalrolioApp.GetLocalizedText(I18NToken.AddVideo, "add video"); } }
 		public string Text_AddText { get { return TalrolioApp.GetLocalizedText(I18NToken.ADD_TEXT, "add text"); } }
 
 		// For Filter Dialog

@@ -30,7 +30,7 @@ namespace Talrolio.Native
         {
             get
             {
-                var format = TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Updated, "{0} Updated Succesfully" );
+                var format = TalrolioApp.GetLocalizedText ( I18NToken.OccasionUpdated, "{0} Updated Succesfully" );
                 return string.Format ( format, this.Faction.naming.occasion );
             }
         }
@@ -48,7 +48,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_MyNote, "My Notes" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionMyNote, "My Notes" );
             }
         }
 
@@ -56,7 +56,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Summary, "Summary" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionSummary, "Summary" );
             }
         }
 
@@ -64,7 +64,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Location, "Location" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionLocation, "Location" );
             }
         }
 
@@ -72,7 +72,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Attend, "Attend" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionAttend, "Attend" );
             }
         }
 
@@ -80,7 +80,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Tentative, "Tentative" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionTentative, "Tentative" );
             }
         }
 
@@ -88,7 +88,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Decline, "Decline" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionDecline, "Decline" );
             }
         }
 

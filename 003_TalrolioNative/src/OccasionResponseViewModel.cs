@@ -63,7 +63,7 @@ namespace Talrolio.Native
         {
             get
             {
-                string format = TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Response, "{0} Response");
+                string format = TalrolioApp.GetLocalizedText ( I18NToken.OccasionResponse, "{0} Response");
                 return string.Format ( format, this.Faction.naming.occasion );
             }
         }
@@ -80,7 +80,7 @@ namespace Talrolio.Native
 		{
 			get
 			{
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_DelegateNotice, "Respond on behalf of the people checked" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionDelegateNotice, "Respond on behalf of the people checked" );
 			}
 		}
 
@@ -106,7 +106,7 @@ namespace Talrolio.Native
 		{
 			get
 			{
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_MyNote, "My Notes" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionMyNote, "My Notes" );
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace Talrolio.Native
 		{
 			get
 			{
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Select, "Claim" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionSelect, "Claim" );
 			}
 		}
 
@@ -138,7 +138,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Attend, "Attend" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionAttend, "Attend" );
             }
         }
 
@@ -146,7 +146,7 @@ namespace Talrolio.Native
 		{
 			get
 			{
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Tentative, "Tentative" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionTentative, "Tentative" );
 			}
 		}
 
@@ -154,7 +154,7 @@ namespace Talrolio.Native
 		{
 			get
 			{
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_Decline, "Decline" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionDecline, "Decline" );
 			}
 		}
 
@@ -453,7 +453,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_ValidateClaimedTentative, "Tentative responses cannot claim {0}." );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionValidateClaimedTentative, "Tentative responses cannot claim {0}." );
             }
         }
 
@@ -461,7 +461,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_ValidateMinItems, "You must claim at least {0} {1}." );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionValidateMinItems, "You must claim at least {0} {1}." );
             }
         }
 
@@ -469,7 +469,7 @@ namespace Talrolio.Native
 		{
 			get
 			{
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_ValidateMaxItems, "You cannot claim more than {0} {1}." );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionValidateMaxItems, "You cannot claim more than {0} {1}." );
 			}
 		}
 
@@ -477,7 +477,7 @@ namespace Talrolio.Native
         {
             get
             {
-                return TalrolioApp.GetLocalizedText ( I18NToken.Occasion_ValidateAttendees, "You must specify the count of attendees" );
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionValidateAttendees, "You must specify the count of attendees" );
             }
         }
 

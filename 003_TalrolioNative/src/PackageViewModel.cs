@@ -35,7 +35,7 @@ namespace Talrolio.Native
         public string Text_Title => string.Format(TalrolioApp.GetLocalizedText(I18NToken.DOCUMENT_DETAIL_TITLE, "{0} DETAIL"), Faction.naming.packageitem.ToUpper());
         public string Text_PendingDocuments => TalrolioApp.GetLocalizedText(I18NToken.DOCUMENT_DETAIL_PENDING, "Pending").ToUpper();
         public string Text_CompletedDocuments => TalrolioApp.GetLocalizedText(I18NToken.DOCUMENT_DETAIL_COMPLETE, "Completed").ToUpper();
-        public string Text_You => TalrolioApp.GetLocalizedText(I18NToken.YOU, "You");
+        public string Text_You => TalrolioApp.GetLocalizedText(I18NToken.You, "You");
 
         public FactionPublic Faction { get; set; }
 

@@ -25,7 +25,7 @@ namespace Talrolio.Native
         public string Text_LastNameWatermark { get { return TalrolioApp.GetLocalizedText(I18NToken.Last_name, "Last name"); } }
         public string Text_ErrorLoadingImage { get { return TalrolioApp.GetLocalizedText(I18NToken.ErrorLoadingImage, "Error loading image, please try again."); } }
         public string Text_UploadFailed { get { return TalrolioApp.GetLocalizedText(I18NToken.Profile_Image_upload_failed, "Unable to upload image, the rest of your profile will continue to be saved"); } }
-        public string Text_ResetPasswordHere { get { return TalrolioApp.GetLocalizedText(I18NToken.Reset_Password_Here, "Reset Password Here"); } }
+        public string Text_ResetPasswordHere { get { return TalrolioApp.GetLocalizedText(I18NToken.ResetPasswordHere, "Reset Password Here"); } }
         /// <summary>
         /// Upper-cased with the current culture's rules after localization.
         /// </summary>
@@ -44,7 +44,7 @@ namespace Talrolio.Native
         public string Text_MissingField { get { return TalrolioApp.GetLocalizedText(I18NToken.You_must_provide_something_for_all_fields, "You must fill out all fields"); } }
         public string Text_UpdateProfile { get { return TalrolioApp.GetLocalizedText(I18NToken.Update_Profile, "Update Profile"); } }
         public string Text_UpdateAliass { get { return TalrolioApp.GetLocalizedText(I18NToken.Profile_Update_Alias, "Update Aliases"); } }
-        public string Text_PushSettings { get { return TalrolioApp.GetLocalizedText(I18NToken.Push_Settings, "Push Settings"); } }
+        public string Text_PushSettings { get { return TalrolioApp.GetLocalizedText(I18NToken.PushSettings, "Push Settings"); } }
         public string Text_YourAliases { get { return TalrolioApp.GetLocalizedText(I18NToken.Your_Aliases, "Account Aliases / User Names"); } }
         public string Text_Language { get { return TalrolioApp.GetLocalizedText(I18NToken.Language, "Language"); } }
         /// <summary>

@@ -348,7 +348,7 @@ namespace Talrolio.Native
         {
             get
             {
-                string text = TalrolioApp.GetLocalizedText(I18NToken.Browse, "BROWSE");
+                string text = TalrolioApp.GetLocalizedText(I18NToken.BROWSE, "BROWSE");
 
                 if (!string.IsNullOrEmpty(Faction.config.menu_browse_text))
                 {
@@ -365,7 +365,7 @@ namespace Talrolio.Native
         {
             get
             {
-                string text = TalrolioApp.GetLocalizedText(I18NToken.Engage, "ENGAGE");
+                string text = TalrolioApp.GetLocalizedText(I18NToken.ENGAGE, "ENGAGE");
 
                 if (!string.IsNullOrEmpty(Faction.config.menu_engage_text))
                 {

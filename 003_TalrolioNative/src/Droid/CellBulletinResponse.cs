@@ -926,7 +926,7 @@ namespace Talrolio.Native.Droid
 							}
 							{
 								var awesome = "\uf112";
-								var regular = "  " + Container.TalrolioApp.GetLocalizedText (I18NToken.MarkUnread, "Mark Unread");
+								var regular = "  " + Container.TalrolioApp.GetLocalizedText (I18NToken.MarkUnRead, "Mark Unread");
 								var buildString = awesome + regular;
 
 								label = new Android.Text.SpannableString (buildString);
@@ -965,7 +965,7 @@ namespace Talrolio.Native.Droid
 
 								{
 									var awesome = "\uf112";
-									var regular = "  " + Container.TalrolioApp.GetLocalizedText (I18NToken.MarkUnread, "Mark Unread");
+									var regular = "  " + Container.TalrolioApp.GetLocalizedText (I18NToken.MarkUnRead, "Mark Unread");
 									var buildString = awesome + regular;
 
 									label = new Android.Text.SpannableString (buildString);
@@ -1002,7 +1002,7 @@ namespace Talrolio.Native.Droid
 
 							{
 								var awesome = "\uf112";
-								var regular = "  " + Container.TalrolioApp.GetLocalizedText (I18NToken.MarkUnread, "Mark Unread");
+								var regular = "  " + Container.TalrolioApp.GetLocalizedText (I18NToken.MarkUnRead, "Mark Unread");
 								var buildString = awesome + regular;
 
 								label = new Android.Text.SpannableString (buildString);

@@ -38,7 +38,7 @@ namespace Talrolio.Native.Droid
                 // vwRoot_Click twice.
                 _initialized = true;
 
-                lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Load_Previous, "Load Previous");
+                lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load Previous");
                 vwRoot.Click += vwRoot_Click;
             });
         }
@@ -68,7 +68,7 @@ namespace Talrolio.Native.Droid
                 }
                 else
                 {
-                    lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.Load_Previous, "Load Previous");
+                    lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load Previous");
                 }
             });
         }

@@ -104,7 +104,7 @@ namespace Talrolio.Native.Droid
             {
                 // The fallback text takes the faction's own word for a program, so a naming of
                 // "Course" gives "START COURSE" once upper-cased.
-                String text_start_program = Container.TalrolioApp.GetLocalizedText(I18NToken.Program_Start, "Start {0}");
+                String text_start_program = Container.TalrolioApp.GetLocalizedText(I18NToken.ProgramStart, "Start {0}");
 
                 btnAction.Text = String.Format(text_start_program, ViewModel.Faction.naming.program).ToUpper();
 
