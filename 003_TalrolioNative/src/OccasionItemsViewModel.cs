@@ -1,3 +1,4 @@
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;

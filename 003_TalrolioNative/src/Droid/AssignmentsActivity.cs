@@ -7,6 +7,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.Native.Droid.Core.Controls;

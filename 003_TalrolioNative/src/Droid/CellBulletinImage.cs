@@ -4,6 +4,7 @@ using Akavache;
 using Android.App;
 using Android.Content;
 using Android.Views;
+using Android.Webkit;
 using Android.Widget;
 using Talrolio.Droid;
 using Talrolio.SDK.Models;

@@ -2,6 +2,7 @@ using Akavache;
 using Android.Content;
 using Android.Util;
 using Android.Views;
+using Android.Webkit;
 using Android.Widget;
 using Talrolio.Droid;
 using Talrolio.SDK.Models;

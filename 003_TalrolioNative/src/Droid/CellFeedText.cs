@@ -4,6 +4,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio;
 using Talrolio.SDK.Models;
 using System.Timers;

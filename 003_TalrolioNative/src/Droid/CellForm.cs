@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Java.Lang;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;

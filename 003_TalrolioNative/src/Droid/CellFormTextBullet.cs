@@ -7,6 +7,7 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Java.Lang;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;

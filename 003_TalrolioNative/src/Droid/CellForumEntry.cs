@@ -2,6 +2,7 @@ using System;
 using Android.Content;
 using System.Drawing;
 using Android.Views;
+using Android.Webkit;
 using AndroidX.RecyclerView.Widget;
 using Talrolio;
 using Talrolio.SDK;

@@ -3,6 +3,7 @@ using Android.Views;
 using Talrolio;
 using Talrolio.SDK;
 using Talrolio.Droid;
+using Android.Webkit;
 using Java.Interop;
 using Android.Widget;
 using Android.Content;

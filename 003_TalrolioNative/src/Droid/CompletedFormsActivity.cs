@@ -8,6 +8,7 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
+using Android.Webkit;
 using Android.Widget;
 using Talrolio.Native.Droid.Core.Controls;
 using Talrolio.Native.ViewModel;

@@ -10,6 +10,7 @@ using Android.Runtime;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Newtonsoft.Json;

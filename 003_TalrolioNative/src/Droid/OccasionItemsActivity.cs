@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using AndroidX.AppCompat.App;
 using AndroidX.DrawerLayout.Widget;
 

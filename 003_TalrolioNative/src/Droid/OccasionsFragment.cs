@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using AndroidX.RecyclerView.Widget;
 using Android.Graphics.Drawables;
 using Android.OS;
+using Android.Webkit;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;

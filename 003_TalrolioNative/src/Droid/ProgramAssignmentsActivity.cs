@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Suzy.SDK;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;

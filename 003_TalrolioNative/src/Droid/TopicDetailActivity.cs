@@ -1,3 +1,4 @@
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using System;
 using System.Collections.Generic;
 using System.Linq;

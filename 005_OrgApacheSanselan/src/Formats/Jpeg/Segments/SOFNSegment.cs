@@ -3,6 +3,7 @@ using Android.Runtime;
 using Java.IO;
 using Org.Apache.Sanselan.Common;
 using Org.Apache.Sanselan;
+using Android.Graphics;
 namespace Org.Apache.Sanselan.Formats.Jpeg.Segments
 {
 	public partial class SOFNSegment
