@@ -645,7 +645,7 @@ namespace Talrolio.Native
             });
         }
 
-        public void SetFilterCategory(Guid? categoryID, string name, bool refreshAfterSet)
+        public void SetFilterCategory(Guid? categoryID, string name, bool userGenerated)
         {
             ExecuteMethod(nameof(SetFilterCategory), () =>
             {
@@ -663,12 +663,12 @@ namespace Talrolio.Native
 
                 DoRefreshData(false, false, null);
 
-                if (refreshAfterSet)
+                if (userGenerated)
                 {
                     ClearNotificationIfNeeded();
                 }
 
-                if (refreshAfterSet)
+                if (userGenerated)
                 {
                     TalrolioApp.ViewPlatform.Analytics.TrackFilter(nameof(Occasion), name);
                 }

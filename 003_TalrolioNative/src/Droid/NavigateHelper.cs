@@ -320,7 +320,7 @@ namespace Talrolio.Native.Droid
         /// Opens a thread at the page holding a target entry. If entry_id is given, it is used and
         /// rank is ignored. Otherwise rank is used if given. With neither, the page stays 0.
         /// </summary>
-        public async static Task NavigateToThread(this Object owner, Context context, FactionPublic faction, Guid thread_id, Guid? selected_entry_id = null, Int32? rank = null)
+        public async static Task NavigateToThread(this Object owner, Context context, FactionPublic faction, Guid thread_id, Guid? entry_id = null, Int32? rank = null)
         {
             try
             {
@@ -334,11 +334,11 @@ namespace Talrolio.Native.Droid
                     var page = 0;
                     Talrolio.SDK.Models.Entry routeEntry = null;
 
-                    if (selected_entry_id != null)
+                    if (entry_id != null)
                     {
                         // The HUD from the thread fetch stays up across these extra calls. Each
                         // failure replaces it with the error and returns without navigating.
-                        var entryData = await Container.TalrolioApp.EntryGetAsync(faction.faction_id, selected_entry_id.Value);
+                        var entryData = await Container.TalrolioApp.EntryGetAsync(faction.faction_id, entry_id.Value);
 
                         if (!entryData.IsSuccess())
                         {

@@ -622,7 +622,7 @@ namespace Talrolio.Native.Droid
             ExecuteMethod(nameof(OnCategorySelected), () => {
                 // refreshAfterSet makes the view model reload the data right away for the chosen
                 // category.
-                ViewModel.SetFilterCategory(category.occasion_category_id, category.name, refreshAfterSet: true);
+                ViewModel.SetFilterCategory(category.occasion_category_id, category.name, userGenerated: true);
             });
         }
 

@@ -4,12 +4,12 @@ using Android.App;
 using Android.OS;
 using Android.Widget;
 using Talrolio.SDK;
-using SDK = Talrolio.SDK.Models;
 
 namespace Talrolio.Native.Droid
 {
+    using SDK = Talrolio.SDK.Models;
     [Activity(Label = "Social Talrolio", Theme = "@style/Theme.Talrolio", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
-    public class PushSettingsActivity : BaseActivity, IDataListViewModelView<SDK.Models.ValuePair>
+    public class PushSettingsActivity : BaseActivity, IDataListViewModelView<SDK.ValuePair>
     {
         public PushSettingsActivity() : base("PushSettingsActivity") { }
 
@@ -23,7 +23,7 @@ namespace Talrolio.Native.Droid
 
 
         public PushSettingsViewModel ViewModel { get; set; }
-        public CoreArrayAdapter<SDK.Models.ValuePair> ListAdapter { get; set; }
+        public CoreArrayAdapter<SDK.ValuePair> ListAdapter { get; set; }
 
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -33,7 +33,7 @@ namespace Talrolio.Native.Droid
                 base.OnCreate(savedInstanceState);
                 // Falls back to the default faction when the dashboard is not open, has no current
                 // faction, or the account cannot resolve that faction ID.
-                SDK.Models.FactionPublic faction = null;
+                SDK.FactionPublic faction = null;
                 if (Container.DashboardActivity != null && Container.DashboardActivity.CurrentFactionID != null)
                     faction = Container.TalrolioApp.CurrentAccount.GetFaction((Guid)Container.DashboardActivity.CurrentFactionID);
 
@@ -70,7 +70,7 @@ namespace Talrolio.Native.Droid
         /// Called by the view model and can arrive off the UI thread, so the adapter work is
         /// marshalled to the main thread.
         /// </summary>
-        public void BindData(bool live_data, List<SDK.Models.ValuePair> data)
+        public void BindData(bool live_data, List<SDK.ValuePair> data)
         {
             ExecuteMethodOnMainThread(nameof(BindData), () =>
             {
@@ -78,7 +78,7 @@ namespace Talrolio.Native.Droid
                 {
                     // The adapter is bound to ViewModel.Data rather than the data argument, so the
                     // list always shows the view model's copy and the argument is not used.
-                    ListAdapter = new CoreArrayAdapter<SDK.Models.ValuePair>(this, this, ViewModel.Data, CellCreate, CellGetType);
+                    ListAdapter = new CoreArrayAdapter<SDK.ValuePair>(this, this, ViewModel.Data, CellCreate, CellGetType);
                     lvData.Adapter = ListAdapter;
                 }
                 else
@@ -92,7 +92,7 @@ namespace Talrolio.Native.Droid
         /// <summary>
         /// Paging is not used here; the whole list comes through BindData.
         /// </summary>
-        public void AddData(List<SDK.Models.ValuePair> data) { }
+        public void AddData(List<SDK.ValuePair> data) { }
 
         public void OnDataRefreshing(bool refreshing)
         {
@@ -106,9 +106,9 @@ namespace Talrolio.Native.Droid
 
         public void OnDataGettingMore(bool gettingMore) { }
 
-        CoreCell<SDK.Models.ValuePair> CellCreate(int position, Android.Views.View convertView, Android.Views.ViewGroup parent)
+        CoreCell<SDK.ValuePair> CellCreate(int position, Android.Views.View convertView, Android.Views.ViewGroup parent)
         {
-            return ExecuteFunction<CoreCell<SDK.Models.ValuePair>>(nameof(CellCreate), () =>
+            return ExecuteFunction<CoreCell<SDK.ValuePair>>(nameof(CellCreate), () =>
             {
                 var item = ViewModel.Data[position];
 

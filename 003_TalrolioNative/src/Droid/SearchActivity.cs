@@ -426,7 +426,7 @@ namespace Talrolio.Native.Droid
                 if (selectedItem is Entry)
                 {
                     var entry = selectedItem as Entry;
-                    await NavigateHelper.NavigateToThread(this, this, Route.Faction, entry.thread_id, selected_entry_id: entry.entry_id);
+                    await NavigateHelper.NavigateToThread(this, this, Route.Faction, entry.thread_id, entry_id: entry.entry_id);
                 }
             });
         }
