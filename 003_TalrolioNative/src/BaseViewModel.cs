@@ -13,10 +13,7 @@ namespace Talrolio.Native
     {
         protected BaseViewModel(IViewModelView view, string trackPrefix) : base(trackPrefix)
         {
-            ViewModelView = view;
         }
-
-        public IViewModelView ViewModelView { get; }
 
         public bool HasAppeared { get; set; }
 
@@ -61,7 +58,6 @@ namespace Talrolio.Native
         public string Text_General_Cancel => TalrolioApp.GetLocalizedText(I18NToken.General_Cancel, "Cancel");
         public string Text_General_Delete => TalrolioApp.GetLocalizedText(I18NToken.General_Delete, "Delete");
         public string Text_General_EmailWatermark => TalrolioApp.GetLocalizedText(I18NToken.General_EmailWatermark, "Email");
-        public string Text_General_Error => TalrolioApp.GetLocalizedText(I18NToken.General_Error, "Error");
         public string Text_General_ErrorSearching => TalrolioApp.GetLocalizedText(I18NToken.General_ErrorSearching, "Error searching, please try again.");
         public string Text_General_ErrorUploading => TalrolioApp.GetLocalizedText(I18NToken.General_ErrorUploading, "Error uploading, please try again.");
         public string Text_General_Leave => TalrolioApp.GetLocalizedText(I18NToken.General_Leave, "Leave");

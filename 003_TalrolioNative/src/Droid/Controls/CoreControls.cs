@@ -80,11 +80,8 @@ namespace Talrolio.Droid
         public void close(bool animation) => _opened = false;
 
         /// <summary>A locked layout cannot be swiped open.</summary>
-        public bool LockDrag { get; private set; }
-
         public void setLockDrag(bool lockDrag)
         {
-            LockDrag = lockDrag;
             if (lockDrag) _opened = false;
         }
     }

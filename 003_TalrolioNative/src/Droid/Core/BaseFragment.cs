@@ -28,8 +28,6 @@ namespace Talrolio.Native.Droid
 
         public ITalrolioApp TalrolioApp => Container.TalrolioApp;
 
-        public bool IsMadeVisibleInPager { get; private set; }
-
         /// <summary>True while the fragment has its view.</summary>
         public bool ViewCreated { get; private set; }
 
@@ -38,21 +36,6 @@ namespace Talrolio.Native.Droid
         public void OnReturnDismiss(TextView field) => field.OnReturnDismiss();
 
         public Android.Graphics.Color ConvertHexToColor(string hex) => hex.ConvertHexToColor();
-
-        public void StartActivity<TActivity>(bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
-            => _RouteExtensions.StartActivity<TActivity>(this, finishCurrent, animate, enterAnimation, exitAnimation);
-
-        public void StartActivity<TActivity>(bool finishCurrent, Bundle initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
-            => _RouteExtensions.StartActivity<TActivity>(Activity, finishCurrent, initValues, animate, enterAnimation, exitAnimation);
-
-        public void StartActivity<TActivity, TRoute>(TRoute route, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, bool animHorizontal = false, bool overridePendingTransition = false, int transitionAnimationEnter = 0, int transitionAnimationExit = 0, int enter = 0, int exit = 0, bool customAnimations = false, bool stackNav = false, bool forResult = false)
-            => _RouteExtensions.StartActivity<TActivity, TRoute>(this, route, finishCurrent, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, animHorizontal, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, enter, exit, customAnimations, stackNav, forResult);
-
-        public void StartActivity<TActivity, TRoute>(TRoute route, bool animate, int enterAnimation, int exitAnimation)
-            => _RouteExtensions.StartActivity<TActivity, TRoute>(this, route, animate, enterAnimation, exitAnimation);
-
-        public void StartActivityForResult<TActivity, TRoute>(TRoute route, int requestCode, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool overridePendingTransition = false, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, int transitionAnimationEnter = 0, int transitionAnimationExit = 0)
-            => _RouteExtensions.StartActivityForResult<TActivity, TRoute>(this, route, requestCode, animate, enterAnimation, exitAnimation, overridePendingTransition, bounceAnimation, animEnter, animExit, animLeave, transitionAnimationEnter, transitionAnimationExit);
 
         public T GetControl<T>(int id) where T : View => View?.FindViewById<T>(id);
 
@@ -79,7 +62,6 @@ namespace Talrolio.Native.Droid
         /// <summary>A pager calls this when the fragment's page is the one showing.</summary>
         public virtual void OnMadeVisibleInPager()
         {
-            IsMadeVisibleInPager = true;
         }
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)

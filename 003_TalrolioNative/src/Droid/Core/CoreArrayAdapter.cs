@@ -37,10 +37,10 @@ namespace Talrolio.Native.Droid
 
         public override long GetItemId(int position) => position;
 
-        /// <summary>Rows can be swiped open to show their actions (or not).</summary>
-        public bool RevealLayoutEnabled { get; private set; }
-
-        public void IntializeRevealLayout(bool enabled) => RevealLayoutEnabled = enabled;
+        /// <summary>Rows can be swiped open to show their actions (or not); rows are not swiped here.</summary>
+        public void IntializeRevealLayout(bool enabled)
+        {
+        }
 
         /// <summary>
         /// Sizes a list that sits inside a scrolling screen to the height of all its rows, so it
@@ -122,35 +122,15 @@ namespace Talrolio.Native.Droid.Core.Controls
 {
     /// <summary>
     /// A list adapter whose items are grouped under header rows: items with the same header
-    /// identifier share one header, made by the header cell functions.
+    /// identifier share one header, made by the header cell functions (a sticky-header list asks
+    /// for them; the lists here show the rows alone).
     /// </summary>
     public class CoreArrayHeaderAdapter<T> : CoreArrayAdapter<T>
     {
-        readonly Func<int, View, ViewGroup, CoreCell<T>> _headerCreate;
-        readonly Func<int, Type> _headerGetType;
-        readonly Func<int, long> _headerGetIdentifier;
-
         public CoreArrayHeaderAdapter(object owner, Context context, List<T> data, Func<int, View, ViewGroup, CoreCell<T>> cellCreate, Func<int, Type> cellGetType,
             Func<int, View, ViewGroup, CoreCell<T>> headerCreate, Func<int, Type> headerGetType, Func<int, long> headerGetIdentifier)
             : base(owner, context, data, cellCreate, cellGetType)
         {
-            _headerCreate = headerCreate;
-            _headerGetType = headerGetType;
-            _headerGetIdentifier = headerGetIdentifier;
-        }
-
-        public long GetHeaderId(int position) => _headerGetIdentifier(position);
-
-        public View GetHeaderView(int position, View convertView, ViewGroup parent)
-        {
-            var cell = convertView?.GetTag(Resource.Id.ViewHolder) as CoreCell<T>;
-            if (cell == null || cell.GetType() != _headerGetType(position))
-            {
-                cell = _headerCreate(position, convertView, parent);
-                cell.CreateView(Context, parent);
-            }
-            cell.BindData(Owner, Context, Data[position]);
-            return cell.View;
         }
     }
 }
