@@ -29,10 +29,10 @@ namespace Talrolio.Native.Droid
         /// <summary>The object a screen handed back with SetContentChangedResultJson.</summary>
         public static T GetContentChangedResultJson<T>(this Intent intent) => intent.GetExtraJsonObject<T>("item_json");
 
-        /// <summary>Whether the screen that closed asked its opener to close too (SetResultShouldFinish).</summary>
         /// <summary>Asks the screen that opened this one to close too (as _NavigationExtensions' for BaseActivity).</summary>
         public static void SetResultShouldFinish(this Activity activity) => activity.SetResult(Result.Ok, new Intent().PutExtra("_changed", "finish"));
 
+        /// <summary>Whether the screen that closed asked its opener to close too (SetResultShouldFinish).</summary>
         public static bool GetResultShouldFinish(this Intent intent) => intent?.GetStringExtra("_changed") == "finish";
 
         public static T GetRoute<T>(this Activity activity)
