@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using AndroidX.RecyclerView.Widget;
 using Android.Graphics.Drawables;
 using Android.OS;
+using Android.Webkit;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;
@@ -621,7 +622,7 @@ namespace Talrolio.Native.Droid
             ExecuteMethod(nameof(OnCategorySelected), () => {
                 // refreshAfterSet makes the view model reload the data right away for the chosen
                 // category.
-                ViewModel.SetFilterCategory(category.occasion_category_id, category.name, refreshAfterSet: true);
+                ViewModel.SetFilterCategory(category.occasion_category_id, category.name, userGenerated: true);
             });
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Reactive.Linq;
 
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
 using Suzy.SDK;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
@@ -104,7 +105,7 @@ namespace Talrolio.Native.Droid
             {
                 // The fallback text takes the faction's own word for a program, so a naming of
                 // "Course" gives "START COURSE" once upper-cased.
-                String text_start_program = Container.TalrolioApp.GetLocalizedText(I18NToken.Program_Start, "Start {0}");
+                String text_start_program = Container.TalrolioApp.GetLocalizedText(I18NToken.ProgramStart, "Start {0}");
 
                 btnAction.Text = String.Format(text_start_program, ViewModel.Faction.naming.program).ToUpper();
 
