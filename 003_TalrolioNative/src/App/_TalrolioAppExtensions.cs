@@ -1,5 +1,3 @@
-// Missing from the project: ITalrolioApp members as some screens call them (other parameter names, fewer
-// arguments), each passing on to the interface's member.
 using System;
 using System.Threading.Tasks;
 using Talrolio.Native.Caching;

@@ -1,4 +1,3 @@
-// Missing from the project: the app's small extension helpers on strings, numbers, dates and dictionaries.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

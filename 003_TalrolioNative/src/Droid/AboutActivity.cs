@@ -1,4 +1,3 @@
-// Missing from the project: the about screen (app name, version, copyright); the route is an optional note.
 using System;
 using System.Collections.Generic;
 using System.Linq;

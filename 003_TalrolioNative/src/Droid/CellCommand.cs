@@ -1,4 +1,3 @@
-// Missing from the project: a command row: its name.
 using Android.Content;
 using Android.Widget;
 using Talrolio.SDK.Models;

@@ -1,4 +1,3 @@
-// Missing from the project: an available form: its title.
 using Android.Content;
 using Android.Widget;
 using Talrolio.SDK.Models;

@@ -1,4 +1,3 @@
-// Missing from the project: the first message of a run from one sender: avatar, name, time and text.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

@@ -1,4 +1,3 @@
-// Missing from the project: the search row for a message, over the message header cell.
 using Android.Content;
 using Android.Views;
 using Android.Widget;
@@ -9,8 +8,7 @@ using Newtonsoft.Json;
 namespace Talrolio.Native.Droid
 {   
 	/// <summary>
-	/// Missing from the project: adapts the message header cell to search rows (after the
-	/// project's other search shims).
+	/// Adapts the message header cell to search rows (after the project's other search shims).
 	/// </summary>
 	public class CellMessageHeaderSearchShim : CoreCell<SearchResponseItem>
     {

@@ -1,4 +1,3 @@
-// Missing from the project: a message following others from the same sender: text, and the time when it is shown.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

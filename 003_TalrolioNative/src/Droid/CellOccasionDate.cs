@@ -1,4 +1,3 @@
-// Missing from the project: the date header above a day's occasions in the schedule.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

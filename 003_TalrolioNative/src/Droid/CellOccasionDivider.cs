@@ -1,4 +1,3 @@
-// Missing from the project: a dividing line between groups of occasions.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

@@ -1,4 +1,3 @@
-// Missing from the project: a text row in the occasion list (its ui text, else the title).
 using Android.Content;
 using Android.Views;
 using Android.Widget;

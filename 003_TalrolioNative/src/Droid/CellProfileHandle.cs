@@ -1,4 +1,3 @@
-// Missing from the project: one of the account's aliases: the group and the handle used there.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

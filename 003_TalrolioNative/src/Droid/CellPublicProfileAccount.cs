@@ -1,4 +1,3 @@
-// Missing from the project: the account row at the top of a public profile: avatar, name and handle.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

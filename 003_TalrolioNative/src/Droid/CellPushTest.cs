@@ -1,4 +1,3 @@
-// Missing from the project: the push settings row that sends a test notification.
 using Android.Content;
 using Android.Views;
 using Android.Widget;

@@ -1,4 +1,3 @@
-// Missing from the project: the commands available in a group; tapping one runs it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

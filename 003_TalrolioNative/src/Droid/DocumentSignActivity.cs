@@ -1,5 +1,3 @@
-// Missing from the project: the signing page of a document (or, in view mode, the document itself); leaving it
-// hands Ok back so the opener refreshes the document's state.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-// Missing from the project: finding a group to join by name (or opening one from an app code) and joining it.
 using System;
 using System.Collections.Generic;
 using System.Linq;

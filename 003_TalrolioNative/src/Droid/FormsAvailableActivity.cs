@@ -1,4 +1,3 @@
-// Missing from the project: the forms a member can fill in for a group.
 using System;
 using System.Collections.Generic;
 using System.Linq;

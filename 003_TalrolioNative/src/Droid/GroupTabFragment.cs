@@ -1,4 +1,3 @@
-// Missing from the project: a tab listing the group's sub-groups: all of them, the ones the member joined, or the others.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-// Missing from the project: a map tab; this device has no map view, so the map's points are listed by position.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-// Missing from the project: the numbered-list span (the paragraph's number in its leading margin).
 namespace Talrolio.Native.Droid
 {
     public class NumberedSpan : Java.Lang.Object

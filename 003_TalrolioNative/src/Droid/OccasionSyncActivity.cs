@@ -1,4 +1,3 @@
-// Missing from the project: how to subscribe a calendar to the group's occasions, with the personal link to copy.
 using System;
 using System.Collections.Generic;
 using System.Linq;

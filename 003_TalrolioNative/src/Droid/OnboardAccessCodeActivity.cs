@@ -1,4 +1,3 @@
-// Missing from the project: entering an access code; a valid code is redeemed and the signed-in member goes on to the dashboard.
 using System;
 using System.Collections.Generic;
 using System.Linq;

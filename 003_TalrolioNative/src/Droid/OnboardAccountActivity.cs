@@ -1,4 +1,3 @@
-// Missing from the project: the last step of creating an account (e-mail, password, the terms); the new member is signed in.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-// Missing from the project: the first step of creating an account (name and alias); the next step takes them in the route.
 using System;
 using System.Collections.Generic;
 using System.Linq;

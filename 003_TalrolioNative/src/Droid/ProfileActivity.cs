@@ -1,4 +1,3 @@
-// Missing from the project: the account's profile: its aliases in each group (tap one to change it).
 using System;
 using System.Collections.Generic;
 using System.Linq;

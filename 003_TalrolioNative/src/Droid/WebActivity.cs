@@ -1,4 +1,3 @@
-// Missing from the project: the in-app browser; the route carries the address (id) and the title (name).
 using System;
 using System.Collections.Generic;
 using System.Linq;

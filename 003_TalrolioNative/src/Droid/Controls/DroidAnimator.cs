@@ -1,4 +1,3 @@
-// Missing from the project: the app's fluent view animator (Begin → steps → Commit gives an AnimatorSet to Start).
 using System.Collections.Generic;
 using Android.Animation;
 using Android.Views;
