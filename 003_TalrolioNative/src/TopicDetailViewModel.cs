@@ -183,19 +183,25 @@ namespace Talrolio.Native
             });
         }
 
+        Task _topicFetch;
+
         /// <summary>
-        /// Fetches only when Topic is null. The result arrives through OnTopicFetched, so the call
-        /// should not be relied on to have set Topic once it returns.
+        /// Fetches only when Topic is null. The result arrives through OnTopicFetched; a call made
+        /// while a fetch is on its way waits for that fetch, and Topic stays null only when it failed.
         /// </summary>
         protected Task EnsureTopic()
         {
-            return ExecuteMethodAsync(nameof(EnsureTopic), async () =>
+            if (_topicFetch == null || (_topicFetch.IsCompleted && Topic == null))
             {
-                if (Topic == null)
+                _topicFetch = ExecuteMethodAsync(nameof(EnsureTopic), async () =>
                 {
-                    await TalrolioApp.ForumTopicFetchAsync(Faction.faction_id, TabTopicID, true, false, OnTopicFetched);
-                }
-            });
+                    if (Topic == null)
+                    {
+                        await TalrolioApp.ForumTopicFetchAsync(Faction.faction_id, TabTopicID, true, false, OnTopicFetched);
+                    }
+                });
+            }
+            return _topicFetch;
         }
 
         void OnTopicFetched(bool isFreshData, ItemResult<Topic> foundData)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Suzy.SDK.Models;
 using Talrolio.Native.Caching;
@@ -79,17 +80,17 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Post>> PostTextCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info));
+            return GroupsChangeAsync(info.faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info)));
         }
 
         public Task<ItemResult<Post>> PostPhotoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info));
+            return GroupsChangeAsync(info.faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info)));
         }
 
         public Task<ItemResult<Post>> PostVideoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info));
+            return GroupsChangeAsync(info.faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info)));
         }
 
         public Task<ItemResult<Post>> PostUpdateContentAsync(Guid faction_id, PostCreateInput post, Action<bool> onFetching = null)
@@ -376,17 +377,17 @@ namespace Talrolio.Native.App
 
         public Task<bool> GroupsActivityFetchAsync(RequestToken requestToken, Guid faction_id, GroupActivityInput input, bool? allowStale, bool force, FetchedRequestDelegate<ListResult<GroupActivityInfo, GroupActivityInput>> onFetched, Action<bool> onFetching = null)
         {
-            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(GroupsActivityFetchAsync), input), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Groups.GetActivity(faction_id, input));
+            return DataCache.WithRefreshAsync(requestToken, CacheKey(faction_id, nameof(GroupsActivityFetchAsync), input.specific_group_id, input.skip_feed, input.skip_bulletin, input.skip_form, input.take), allowStale ?? true, force, onFetched, onFetching, () => GetSDKAuthenticated(faction_id).Groups.GetActivity(faction_id, input));
         }
 
         public Task<ActionResult> GroupMemberEnsureAsync(Guid faction_id, GroupMember groupMember, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.EnsureGroupMemberAsync(groupMember));
+            return GroupsChangeAsync(faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.EnsureGroupMemberAsync(groupMember)));
         }
 
         public Task<ActionResult> GroupMemberLeaveAsync(Guid faction_id, Guid group_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.LeaveGroupAsync(group_id));
+            return GroupsChangeAsync(faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.LeaveGroupAsync(group_id)));
         }
 
         public Task<ItemResult<GroupMember>> GroupMemberGetAsync(Guid faction_id, Guid group_id, Action<bool> onFetching = null)
@@ -593,9 +594,21 @@ namespace Talrolio.Native.App
             return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.FindTarget(faction_id, take, keyword));
         }
 
+        /// <summary>The term's seats (its principals), as the directory's rows: each a "seat" named by its principal.</summary>
         public Task<ListResult<AccountSimple>> SeatFindUnsafeAsync(Guid faction_id, Guid term_id, string keyword, int skip, int take, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Factions.FindAccountsAsync(faction_id, skip, take, keyword, term_id));
+            return CallUnsafeAsync(onFetching, async () =>
+            {
+                var seats = await GetSDKAuthenticated(faction_id).Seats.FindMember(faction_id, term_id, skip, take, keyword);
+                return new ListResult<AccountSimple>
+                {
+                    success = seats.success,
+                    message = seats.message,
+                    paging = seats.paging,
+                    stepping = seats.stepping,
+                    items = seats.items.Where(x => !x.removed).Select(x => new AccountSimple { account_id = x.principal_id, display_name = x.principal_display_name, avatar = x.avatar, ui_tag = "seat" }).ToList(),
+                };
+            });
         }
 
         public Task<ListResult<AccountSimple>> AccountFindUnsafeAsync(Guid faction_id, Guid? term_id, Guid? occasion_id, string keyword, int skip, int take, Action<bool> onFetching = null)

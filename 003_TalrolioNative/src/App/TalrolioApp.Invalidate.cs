@@ -26,6 +26,14 @@ namespace Talrolio.Native.App
 
         public void FormsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(FormsFetchAsync), nameof(FormConfigsGetAsync));
 
+        /// <summary>A join, a leave or a post changes the faction's group lists and activity: their next refresh fetches them.</summary>
+        async System.Threading.Tasks.Task<T> GroupsChangeAsync<T>(Guid faction_id, System.Threading.Tasks.Task<T> call)
+        {
+            var result = await call;
+            GroupsInvalidateCache(faction_id);
+            return result;
+        }
+
         public void GroupsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(GroupsAvailableFetchAsync), nameof(GroupsCurrentFetchAsync), nameof(GroupsActivityFetchAsync));
 
         public void ForumInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(ForumThreadsRecentFetchAsync), nameof(ForumTopicsFollowingFetchAsync), nameof(ForumTopicsAllFetchAsync), nameof(ForumThreadsFetchAsync));

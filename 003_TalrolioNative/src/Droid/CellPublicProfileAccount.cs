@@ -17,13 +17,21 @@ namespace Talrolio.Native.Droid
         protected TextView lblName => GetControl<TextView>(Resource.Id.lblName);
         protected TextView lblHandle => GetControl<TextView>(Resource.Id.lblHandle);
 
+        PublicProfileActivity _activity;
+
+        /// <summary>A related account: its name and how it is related; a tap opens its profile.</summary>
         public override void BindData(object owner, Context context, PublicProfileData data)
         {
             ExecuteMethod(nameof(BindData), () =>
             {
                 Data = data;
-                lblName.Text = data.name;
-                lblHandle.Text = data.data_display;
+                if (_activity == null)
+                {
+                    View.Click += (sender, e) => _activity.OnActionSelected(Data);
+                }
+                _activity = owner as PublicProfileActivity;
+                lblName.Text = data.account?.display_name ?? data.name;
+                lblHandle.Text = data.account != null ? data.account.GetDescription(_activity?.ViewModel.Faction) : data.data_display;
             });
         }
     }

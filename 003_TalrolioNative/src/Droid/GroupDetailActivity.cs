@@ -199,10 +199,10 @@ namespace Talrolio.Native.Droid
 				this.Route = this.GetRoute<RouteInfo>();
                 this.ViewModel = new GroupDetailViewModel(this, this.Route.Faction, this.Route.Group.group_id, Route.Group.group_name);
 
-                // Infinite scroll is set up before SetContentView. The srlRefresh and lvData
-                // getters are evaluated in this argument list, before the layout is inflated.
-                this.InitializeInfiniteScroll(this.ViewModel, srlRefresh, lvData);
+                // Infinite scroll is set up once the layout is inflated, since the srlRefresh and
+                // lvData getters look their views up in it.
                 this.SetContentView(Resource.Layout.GroupDetail);
+                this.InitializeInfiniteScroll(this.ViewModel, srlRefresh, lvData);
 
 				// Wire up events
 				btnClose.Click += btnClose_Click;

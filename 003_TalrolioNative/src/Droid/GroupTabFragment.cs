@@ -38,32 +38,20 @@ namespace Talrolio.Native.Droid
             return ExecuteFunction(nameof(OnCreateView), () => inflater.Inflate(Resource.Layout.fragment_group_tab, null));
         }
 
+        /// <summary>The groups that the tab's config entry names (Group_1 is the faction's first groups entry).</summary>
+        GroupConfigEntry[] Groups => _faction.config.groups[(int)_type].groups;
+
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             ExecuteMethod(nameof(OnViewCreated), () =>
             {
                 base.OnViewCreated(view, savedInstanceState);
-                LoadGroups(false);
-            });
-        }
-
-        void Show(IEnumerable<string> names) => Activity?.RunOnUiThread(() => lvData.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, names.ToList()));
-
-        void LoadGroups(bool force)
-        {
-            ExecuteMethodAsync(nameof(LoadGroups), async () =>
-            {
-                var joined = new List<GroupMember>();
-                await TalrolioApp.GroupsCurrentFetchAsync(RequestToken.Empty, _faction.faction_id, true, force, 0, 500, (token, fresh, data) => joined = data?.items ?? joined);
-                if (_type == TalrolioViewModel.GroupType.Joined)
+                lvData.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, Groups.Select(g => g.name).ToList());
+                lvData.ItemClick += (sender, e) => ExecuteMethod("lvData_ItemClick", () =>
                 {
-                    Show(joined.Select(g => g.group_name));
-                    return;
-                }
-                var available = new List<Group>();
-                await TalrolioApp.GroupsAvailableFetchAsync(RequestToken.Empty, _faction.faction_id, true, force, 0, 500, (token, fresh, data) => available = data?.items ?? available);
-                var joinedIds = new HashSet<Guid>(joined.Select(g => g.group_id));
-                Show(available.Where(g => _type == TalrolioViewModel.GroupType.Directory || !joinedIds.Contains(g.group_id)).Select(g => g.name));
+                    var group = Groups[e.Position];
+                    this.StartActivity<GroupDetailActivity, GroupDetailActivity.RouteInfo>(GroupDetailActivity.CreateRoute(_faction, new GroupMember { group_id = group.id, group_name = group.name }));
+                });
             });
         }
     }
