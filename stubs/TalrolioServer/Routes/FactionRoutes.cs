@@ -39,6 +39,7 @@ namespace TalrolioServer
             app.MapPost("/api/factions/redeem_code", async Task<IResult> (HttpContext context) => Redeem(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/factions/{id:guid}/factionaccount", (HttpContext context, Guid id) => FactionAccount(store, Records.Caller(context), id));
             app.MapGet("/api/factions/{id:guid}/find_accounts", (HttpContext context, Guid id) => FindAccounts(store, context, id));
+            app.MapGet("/api/seats/{id:guid}/member", (HttpContext context, Guid id) => TermSeats(store, context, id));
             app.MapGet("/api/factions/{id:guid}/map_data", (Guid id, string provider) => MapData(store, id, provider));
             app.MapPost("/api/factions/search_content/{id:guid}", async (HttpContext context, Guid id) => Search(store, id, await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/factions/{id:guid}/notifications", async (HttpContext context, Guid id) => Notifications(store, Records.Caller(context), id, await ResourceRoutes.ReadBody(context)));
@@ -166,6 +167,27 @@ namespace TalrolioServer
             }
         }
 
+        /// <summary>The term's seats (not removed) in the faction, each with its principal's names; the keyword looks through them.</summary>
+        private static IResult TermSeats(Store store, HttpContext context, Guid id)
+        {
+            Guid term;
+            Guid.TryParse(context.Request.Query["term_id"], out term);
+            lock (store.Sync)
+            {
+                var found = Records.Where(store, "seats", s => Records.Refers(s, "faction_id", id) && Records.Refers(s, "term_id", term) && (bool?)s["removed"] != true)
+                    .Select(s =>
+                    {
+                        var seat = (JsonObject)s.DeepClone();
+                        var principal = Records.Find(store, "principals", Guid.Parse(s["principal_id"].ToString()));
+                        seat["principal_display_name"] = principal?["display_name"]?.DeepClone();
+                        seat["principal_full_name"] = principal?["full_name"]?.DeepClone();
+                        return seat;
+                    })
+                    .Where(s => Records.Mentions(s, context.Request.Query["keyword"])).OrderBy(s => s["principal_display_name"]?.ToString()).ToList();
+                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+            }
+        }
+
         /// <summary>The faction's stored map ("mapinfos" record, of the provider when one is asked for); without one, an empty map.</summary>
         private static IResult MapData(Store store, Guid id, string provider)
         {
@@ -177,7 +199,7 @@ namespace TalrolioServer
             }
         }
 
-        /// <summary>Each kind of content of the faction whose text holds the keyword, one page of each from its own skip.</summary>
+        /// <summary>Each kind of content of the faction whose text holds the keyword (or, for "by:HANDLE", that member wrote), one page of each from its own skip.</summary>
         private static IResult Search(Store store, Guid id, JsonObject input)
         {
             string keyword = input?["keyword"]?.ToString()?.Trim();
@@ -189,10 +211,17 @@ namespace TalrolioServer
             var reply = new JsonObject { ["input"] = input.DeepClone() };
             lock (store.Sync)
             {
+                Func<JsonObject, bool> matches = r => Records.Mentions(r, keyword);
+                if (keyword.StartsWith("by:", StringComparison.OrdinalIgnoreCase))
+                {
+                    // What a profile's Find Content asks for: the content of the member with that handle.
+                    var author = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", id) && string.Equals(m["handle"]?.ToString(), keyword.Substring(3), StringComparison.OrdinalIgnoreCase));
+                    matches = r => author != null && string.Equals(r["account_id"]?.ToString(), author["account_id"]?.ToString(), StringComparison.OrdinalIgnoreCase);
+                }
                 foreach (var (list, resource, skip, field) in Searched)
                 {
                     var hits = store.Resource(resource).Values
-                        .Where(r => Records.Refers(r, "faction_id", id) && Records.Mentions(r, keyword))
+                        .Where(r => Records.Refers(r, "faction_id", id) && matches(r))
                         .Select(r => new JsonObject { ["ui_token"] = field, [field] = r.DeepClone() })
                         .ToList();
                     int from = (int?)input[skip] ?? 0;

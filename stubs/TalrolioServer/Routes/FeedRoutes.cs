@@ -34,7 +34,13 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 post["type"] = type;
+                // What the app writes (payload, markdown) is what the post shows (body).
+                if (string.IsNullOrEmpty(post["body"]?.ToString()))
+                {
+                    post["body"] = post["payload"]?.DeepClone();
+                }
                 post["account_id"] = user.account_id.ToString();
+                post["account_name"] = user.display_name;
                 post["stamp_utc"] ??= Records.Now();
                 string id = store.Put("posts", post);
                 if (type > 0)

@@ -89,7 +89,11 @@ namespace TalrolioServer
                 entry["topic_id"] = thread["topic_id"]?.DeepClone();
                 entry["account_id"] = user.account_id.ToString();
                 entry["account"] = Records.Person(user);
-                entry["stamp_utc"] ??= Records.Now();
+                if ((Records.Time(entry["stamp_utc"]?.ToString()) ?? default) == default)
+                {
+                    // None, or the default date the app sends with a thread's first post: the time it is added.
+                    entry["stamp_utc"] = Records.Now();
+                }
                 var stored = store.Resource("entrys")[store.Put("entrys", entry)];
                 thread["entry_count"] = ((int?)thread["entry_count"] ?? 0) + 1;
                 thread["reply_count"] = thread["entry_count"].DeepClone();

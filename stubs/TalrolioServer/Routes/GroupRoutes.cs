@@ -1,4 +1,4 @@
-// Stand-in for the Talrolio server's group routes: joining and leaving a group, and the activity of the caller's groups.
+// Stand-in for the Talrolio server's group routes: a faction's groups, joining and leaving a group, and the activity of the caller's groups.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,12 +27,28 @@ namespace TalrolioServer
         {
             app.MapPost("/api/groupmembers/ensure", async Task<IResult> (HttpContext context) => Join(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/groupmembers/leave/{group_id:guid}", (HttpContext context, Guid group_id) => Leave(store, Records.Caller(context), group_id));
+            app.MapGet("/api/groups/for_faction/{faction_id:guid}/public", (HttpContext context, Guid faction_id) => Public(store, Records.Caller(context), context, faction_id));
             app.MapPost("/api/groups/activity/{faction_id:guid}", async (HttpContext context, Guid faction_id) => Activity(store, Records.Caller(context), faction_id, await ResourceRoutes.ReadBody(context)));
         }
 
         static JsonObject Membership(Store store, User user, Guid group_id)
         {
             return store.Resource("groupmembers").Values.FirstOrDefault(m => Records.Refers(m, "group_id", group_id) && Records.Refers(m, "account_id", user.account_id));
+        }
+
+        /// <summary>The faction's groups that are not hidden, each telling whether the caller is in it.</summary>
+        private static IResult Public(Store store, User user, HttpContext context, Guid faction_id)
+        {
+            lock (store.Sync)
+            {
+                var groups = Records.Where(store, "groups", g => Records.Refers(g, "faction_id", faction_id) && (bool?)g["hidden"] != true).Select(g =>
+                {
+                    var group = (JsonObject)g.DeepClone();
+                    group["is_member"] = Membership(store, user, Guid.Parse(g["group_id"].ToString())) != null;
+                    return group;
+                }).ToList();
+                return Replies.Page(groups, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+            }
         }
 
         private static IResult Join(Store store, User user, JsonObject member)

@@ -21,16 +21,21 @@ namespace TalrolioServer
                 Member(store, Records.Caller(context), faction_id, account_id, include_principal_data ?? true));
             app.MapGet("/api/profiles/{faction_id:guid}/principal_public_data/{principal_id:guid}", (Guid faction_id, Guid principal_id) =>
             {
-                lock (store.Sync) return Page(Principal(store, faction_id, principal_id), true);
+                lock (store.Sync)
+                {
+                    // Its related members: the accounts it belongs to.
+                    var principal = Records.Find(store, "principals", principal_id);
+                    return Page(Principal(store, faction_id, principal_id), true, store.Users.Where(u => principal != null && Records.Refers(principal, "account_id", u.account_id)).Select(Records.Person));
+                }
             });
             app.MapPost("/api/profiles/{faction_id:guid}/update_data", async (HttpContext context, Guid faction_id) => Update(store, Records.Caller(context), faction_id, "profile", await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/principals/{faction_id:guid}/update_data", async (HttpContext context, Guid faction_id) => Update(store, Records.Caller(context), faction_id, "principal", await ResourceRoutes.ReadBody(context)));
         }
 
-        static IResult Page(List<JsonObject> items, bool conversation)
+        static IResult Page(List<JsonObject> items, bool conversation, IEnumerable<JsonObject> members)
         {
             var reply = Replies.PageBody(items, 0, Math.Max(items.Count, 1));
-            reply["meta"] = new JsonObject { ["conversation"] = conversation, ["members"] = new JsonArray() };
+            reply["meta"] = new JsonObject { ["conversation"] = conversation, ["members"] = new JsonArray(members.ToArray<JsonNode>()) };
             return Replies.Json(reply);
         }
 
@@ -84,14 +89,21 @@ namespace TalrolioServer
                 {
                     row["account"] = Records.Person(user);
                 }
+                // Its related members: its principals, each named by its principal id.
+                var principals = Records.Where(store, "principals", p => Records.Refers(p, "account_id", account_id) && Records.Refers(p, "faction_id", faction_id));
                 if (withPrincipals)
                 {
-                    foreach (var principal in Records.Where(store, "principals", p => Records.Refers(p, "account_id", account_id) && Records.Refers(p, "faction_id", faction_id)))
+                    foreach (var principal in principals)
                     {
                         rows.AddRange(Principal(store, faction_id, Guid.Parse(principal["principal_id"].ToString())));
                     }
                 }
-                return Page(rows, !self);
+                return Page(rows, !self, principals.Select(p => new JsonObject
+                {
+                    ["account_id"] = p["principal_id"]?.DeepClone(),
+                    ["display_name"] = p["display_name"]?.DeepClone(),
+                    ["ui_param"] = p["full_name"]?.DeepClone() ?? p["display_name"]?.DeepClone(),
+                }));
             }
         }
 
