@@ -80,17 +80,17 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Post>> PostTextCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return GroupsChangeAsync(info.faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info)));
+            return ChangeAsync(() => GroupsInvalidateCache(info.faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info)));
         }
 
         public Task<ItemResult<Post>> PostPhotoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return GroupsChangeAsync(info.faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info)));
+            return ChangeAsync(() => GroupsInvalidateCache(info.faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info)));
         }
 
         public Task<ItemResult<Post>> PostVideoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return GroupsChangeAsync(info.faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info)));
+            return ChangeAsync(() => GroupsInvalidateCache(info.faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info)));
         }
 
         public Task<ItemResult<Post>> PostUpdateContentAsync(Guid faction_id, PostCreateInput post, Action<bool> onFetching = null)
@@ -382,12 +382,12 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> GroupMemberEnsureAsync(Guid faction_id, GroupMember groupMember, Action<bool> onFetching = null)
         {
-            return GroupsChangeAsync(faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.EnsureGroupMemberAsync(groupMember)));
+            return ChangeAsync(() => GroupsInvalidateCache(faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.EnsureGroupMemberAsync(groupMember)));
         }
 
         public Task<ActionResult> GroupMemberLeaveAsync(Guid faction_id, Guid group_id, Action<bool> onFetching = null)
         {
-            return GroupsChangeAsync(faction_id, CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.LeaveGroupAsync(group_id)));
+            return ChangeAsync(() => GroupsInvalidateCache(faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).GroupMembers.LeaveGroupAsync(group_id)));
         }
 
         public Task<ItemResult<GroupMember>> GroupMemberGetAsync(Guid faction_id, Guid group_id, Action<bool> onFetching = null)
@@ -479,7 +479,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Entry>> EntryCreateAsync(Guid faction_id, EntryInput entry, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.AddEntryAsync(entry));
+            return ChangeAsync(() => ForumInvalidateCache(faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.AddEntryAsync(entry)));
         }
 
         public Task<ItemResult<Thread>> ChangeThreadAsync(Guid faction_id, Thread thread, Action<bool> onFetching = null)
@@ -489,7 +489,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Thread>> StartThreadAsync(Guid faction_id, ThreadStartInput thread, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Threads.StartThreadAsync(thread));
+            return ChangeAsync(() => ForumInvalidateCache(faction_id), CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Threads.StartThreadAsync(thread)));
         }
 
         public Task<ItemResult<Thread>> ThreadGetAsync(Guid faction_id, Guid thread_id, Action<bool> onFetching = null)

@@ -26,11 +26,11 @@ namespace Talrolio.Native.App
 
         public void FormsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(FormsFetchAsync), nameof(FormConfigsGetAsync));
 
-        /// <summary>A join, a leave or a post changes the faction's group lists and activity: their next refresh fetches them.</summary>
-        async System.Threading.Tasks.Task<T> GroupsChangeAsync<T>(Guid faction_id, System.Threading.Tasks.Task<T> call)
+        /// <summary>Runs a call that changes what lists show (a join, a leave, a post, a thread, a reply); their cached pages are forgotten, so their next refresh fetches them.</summary>
+        async System.Threading.Tasks.Task<T> ChangeAsync<T>(Action forget, System.Threading.Tasks.Task<T> call)
         {
             var result = await call;
-            GroupsInvalidateCache(faction_id);
+            forget();
             return result;
         }
 
