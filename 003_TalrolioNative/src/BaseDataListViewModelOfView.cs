@@ -50,12 +50,26 @@ namespace Talrolio.Native
 
         public virtual int ScrollThresholdSize => 20;
 
+        bool _started;
+
+        /// <summary>Issues the first refresh; the appearance that follows leaves the data to it.</summary>
+        public override void Start()
+        {
+            ExecuteMethod(nameof(Start), () =>
+            {
+                base.Start();
+                _started = true;
+                DoRefreshData(false, false, null);
+            });
+        }
+
         public override void OnAppear()
         {
             ExecuteMethod(nameof(OnAppear), () =>
             {
+                var refresh = HasAppeared || !_started;
                 base.OnAppear();
-                if (!SupressRefreshDataOnAppear)
+                if (refresh && !SupressRefreshDataOnAppear)
                 {
                     DoRefreshData(false, false, null);
                 }
@@ -64,8 +78,8 @@ namespace Talrolio.Native
 
         /// <summary>
         /// Refreshes the first page. clearData empties the list first; onComplete is told when the
-        /// refresh has finished. While a refresh under the same filter is on its way (a screen
-        /// that starts and appears at once), that one brings the data.
+        /// refresh has finished. While a refresh under the same filter is on its way (a filter set
+        /// as the screen starts), that one brings the data.
         /// </summary>
         public Task DoRefreshData(bool force = false, bool clearData = false, Action<bool> onComplete = null)
         {

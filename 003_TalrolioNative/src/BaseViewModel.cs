@@ -104,12 +104,26 @@ namespace Talrolio.Native
 
         public virtual bool SupressRefreshDataOnAppear { get; set; }
 
+        bool _started;
+
+        /// <summary>Issues the first refresh; the appearance that follows leaves the data to it.</summary>
+        public override void Start()
+        {
+            ExecuteMethod(nameof(Start), () =>
+            {
+                base.Start();
+                _started = true;
+                DoRefreshData(false);
+            });
+        }
+
         public override void OnAppear()
         {
             ExecuteMethod(nameof(OnAppear), () =>
             {
+                var refresh = HasAppeared || !_started;
                 base.OnAppear();
-                if (!SupressRefreshDataOnAppear)
+                if (refresh && !SupressRefreshDataOnAppear)
                 {
                     DoRefreshData(false);
                 }
