@@ -138,7 +138,7 @@ namespace Talrolio.Native.Droid
             ExecuteMethod(nameof(OnConversationSelected), () =>
             {
                 var route = ConversationActivity.CreateRoute(RouteData, conversation, null);
-                this.StartActivity<ConversationActivity, ConversationActivity.RouteInfo>(route, false, true, Resource.Animation.slide_up, Resource.Animation.hold);
+                this.StartActivity<ConversationActivity, ConversationActivity.RouteInfo>(route, true, Resource.Animation.slide_up, Resource.Animation.hold);
             });
         }
 

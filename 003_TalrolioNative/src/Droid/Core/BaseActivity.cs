@@ -81,8 +81,8 @@ namespace Talrolio.Native.Droid
 
         public void SetContentChangedResult(string data) => _NavigationExtensions.SetContentChangedResult(this, data);
 
-        public void StartActivity<TActivity>(bool finishCurrent, string initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
-            => _RouteExtensions.StartActivity<TActivity>(this, finishCurrent, initValues, animate, enterAnimation, exitAnimation);
+        public void StartActivity<TActivity>(bool clearStack, string initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => _RouteExtensions.StartActivity<TActivity>(this, clearStack, initValues, animate, enterAnimation, exitAnimation);
 
         public void StartActivityForResult<TActivity, TRoute>(TRoute route, int requestCode, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool overridePendingTransition = false, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, int transitionAnimationEnter = 0, int transitionAnimationExit = 0)
             => _RouteExtensions.StartActivityForResult<TActivity, TRoute>(this, route, requestCode, animate, enterAnimation, exitAnimation, overridePendingTransition, bounceAnimation, animEnter, animExit, animLeave, transitionAnimationEnter, transitionAnimationExit);

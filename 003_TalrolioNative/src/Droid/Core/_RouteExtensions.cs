@@ -51,6 +51,12 @@ namespace Talrolio.Native.Droid
             return intent;
         }
 
+        /// <summary>
+        /// clearStack (the first bool of a call without a route): the screen opened becomes the only
+        /// one, the screens under it close (the signed-in dashboard never stands on the sign-in ones).
+        /// </summary>
+        static Intent Root(Intent intent, bool clearStack) => clearStack ? intent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask) : intent;
+
         static Intent Create<TActivity, TRoute>(Context context, TRoute route)
         {
             var intent = new Intent(context, typeof(TActivity));
@@ -59,8 +65,9 @@ namespace Talrolio.Native.Droid
         }
 
         /// <summary>
-        /// Opens the screen: finishCurrent closes the one it came from; the enter and exit
-        /// animations come from whichever of the callers' names for them is set.
+        /// Opens the screen: finishCurrent (the bool after an activity's route) closes the one it
+        /// came from; the enter and exit animations come from whichever of the callers' names for
+        /// them is set.
         /// </summary>
         internal static void Start(Context context, AndroidX.Fragment.App.Fragment fragment, Intent intent, int? requestCode, bool finishCurrent, bool animate, int enterAnimation, int exitAnimation)
         {
@@ -90,19 +97,19 @@ namespace Talrolio.Native.Droid
             Start(context, fragment, intent, requestCode, finishCurrent, animated, enterAnim, exitAnim);
         }
 
-        public static void StartActivity<TActivity>(this Context context, bool finishCurrent, Bundle initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
-            => Start(context, null, Create<TActivity>(context, initValues), null, finishCurrent, animate, enterAnimation, exitAnimation);
+        public static void StartActivity<TActivity>(this Context context, bool clearStack, Bundle initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => Start(context, null, Root(Create<TActivity>(context, initValues), clearStack), null, false, animate, enterAnimation, exitAnimation);
 
         /// <summary>Opens the screen with a plain init value (GetInitValues reads it there).</summary>
-        public static void StartActivity<TActivity>(this Context context, bool finishCurrent, string initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+        public static void StartActivity<TActivity>(this Context context, bool clearStack, string initValues, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
         {
             var intent = new Intent(context, typeof(TActivity));
             intent.PutExtra(INIT_VALUES, initValues);
-            Start(context, null, intent, null, finishCurrent, animate, enterAnimation, exitAnimation);
+            Start(context, null, Root(intent, clearStack), null, false, animate, enterAnimation, exitAnimation);
         }
 
-        public static void StartActivity<TActivity>(this Context context, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
-            => Start(context, null, Create<TActivity>(context, null), null, finishCurrent, animate, enterAnimation, exitAnimation);
+        public static void StartActivity<TActivity>(this Context context, bool clearStack = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => Start(context, null, Root(Create<TActivity>(context, null), clearStack), null, false, animate, enterAnimation, exitAnimation);
 
         public static void StartActivity<TActivity, TRoute>(this Context context, TRoute route, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, bool animHorizontal = false, bool overridePendingTransition = false, int transitionAnimationEnter = 0, int transitionAnimationExit = 0, int enter = 0, int exit = 0, bool customAnimations = false, bool stackNav = false, bool forResult = false)
             => Open(context, null, Create<TActivity, TRoute>(context, route), null, finishCurrent, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, animHorizontal, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, enter, exit, customAnimations, stackNav, forResult);
@@ -113,14 +120,12 @@ namespace Talrolio.Native.Droid
         public static void StartActivityForResult<TActivity, TRoute>(this Activity activity, TRoute route, int requestCode, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool overridePendingTransition = false, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, int transitionAnimationEnter = 0, int transitionAnimationExit = 0)
             => Open(activity, null, Create<TActivity, TRoute>(activity, route), requestCode, false, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, false, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, 0, 0, false, false, true);
 
-        public static void StartActivity<TActivity>(this BaseFragment fragment, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
-            => fragment.Activity.StartActivity<TActivity>(finishCurrent, animate, enterAnimation, exitAnimation);
+        public static void StartActivity<TActivity>(this BaseFragment fragment, bool clearStack = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0)
+            => fragment.Activity.StartActivity<TActivity>(clearStack, animate, enterAnimation, exitAnimation);
 
-        public static void StartActivity<TActivity, TRoute>(this BaseFragment fragment, TRoute route, bool finishCurrent = false, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, bool animHorizontal = false, bool overridePendingTransition = false, int transitionAnimationEnter = 0, int transitionAnimationExit = 0, int enter = 0, int exit = 0, bool customAnimations = false, bool stackNav = false, bool forResult = false)
-            => Open(fragment.Activity, fragment, Create<TActivity, TRoute>(fragment.Activity, route), null, finishCurrent, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, animHorizontal, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, enter, exit, customAnimations, stackNav, forResult);
-
-        public static void StartActivity<TActivity, TRoute>(this BaseFragment fragment, TRoute route, bool animate, int enterAnimation, int exitAnimation)
-            => fragment.Activity.StartActivity<TActivity, TRoute>(route, animate, enterAnimation, exitAnimation);
+        /// <summary>A fragment's first bool after the route is animate: it never closes the screen it stands on.</summary>
+        public static void StartActivity<TActivity, TRoute>(this BaseFragment fragment, TRoute route, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, bool animHorizontal = false, bool overridePendingTransition = false, int transitionAnimationEnter = 0, int transitionAnimationExit = 0, int enter = 0, int exit = 0, bool customAnimations = false, bool stackNav = false, bool forResult = false)
+            => Open(fragment.Activity, fragment, Create<TActivity, TRoute>(fragment.Activity, route), null, false, animate, enterAnimation, exitAnimation, bounceAnimation, animEnter, animExit, animLeave, animHorizontal, overridePendingTransition, transitionAnimationEnter, transitionAnimationExit, enter, exit, customAnimations, stackNav, forResult);
 
         /// <summary>The result comes back to the fragment's OnActivityResult.</summary>
         public static void StartActivityForResult<TActivity, TRoute>(this BaseFragment fragment, TRoute route, int requestCode, bool animate = false, int enterAnimation = 0, int exitAnimation = 0, bool overridePendingTransition = false, bool bounceAnimation = false, int animEnter = 0, int animExit = 0, int animLeave = 0, int transitionAnimationEnter = 0, int transitionAnimationExit = 0)
