@@ -58,17 +58,18 @@ namespace TalrolioServer
 
         /// <summary>
         /// Every /api route needs a signed account unless it carries PublicRoute; the account is
-        /// left in HttpContext.Items for the handlers.
+        /// left in HttpContext.Items for the handlers (on a public route too, when the call is signed).
         /// </summary>
         public static async Task Check(HttpContext context, Func<Task> next, Store store)
         {
             var endpoint = context.GetEndpoint();
+            var user = UserFor(store, context.Request.Headers["api_key"], context.Request.Headers["api_signature"]);
             if (endpoint == null || endpoint.Metadata.GetMetadata<PublicRoute>() != null)
             {
+                context.Items[SignedUser] = user;
                 await next();
                 return;
             }
-            var user = UserFor(store, context.Request.Headers["api_key"], context.Request.Headers["api_signature"]);
             if (user == null)
             {
                 await Replies.Fail("A signed account is needed.", StatusCodes.Status401Unauthorized).ExecuteAsync(context);

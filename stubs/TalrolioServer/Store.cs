@@ -82,13 +82,14 @@ namespace TalrolioServer
         }
 
         /// <summary>
-        /// Stores the record, giving it a new id when its id field is missing or empty. Returns the id.
+        /// Stores the record, giving it a new id when its id field is missing or empty (a seed's
+        /// records keep the id they give, an empty one too). Returns the id.
         /// </summary>
-        public string Put(string resource, JsonObject record)
+        public string Put(string resource, JsonObject record, bool seeded = false)
         {
             string field = IdField(resource, record);
             Guid id;
-            if (!Guid.TryParse(record[field]?.ToString(), out id) || id == Guid.Empty)
+            if (!Guid.TryParse(record[field]?.ToString(), out id) || (id == Guid.Empty && !seeded))
             {
                 id = Guid.NewGuid();
                 record[field] = id.ToString();
@@ -136,7 +137,7 @@ namespace TalrolioServer
                 }
                 foreach (var record in entry.Value.AsArray())
                 {
-                    Put(entry.Key, record.DeepClone().AsObject());
+                    Put(entry.Key, record.DeepClone().AsObject(), true);
                 }
             }
         }

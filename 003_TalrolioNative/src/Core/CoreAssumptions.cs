@@ -34,8 +34,8 @@ namespace Talrolio.Native
         public const bool SHOW_BILLING = true;
         public const bool PREVENT_ACCESSCODE = false;
 
-        /// <summary>No faction is preselected for registration or profiles.</summary>
-        public static readonly Guid DEFAULT_FACTION = Guid.Empty;
+        /// <summary>The app's own faction: registration joins it, and every account holds it.</summary>
+        public static readonly Guid DEFAULT_FACTION = new Guid("0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a00");
         public static readonly Guid EMPTY_FACTION_ID = Guid.Empty;
 
         public const string FONT_REGULAR = "fonts/Roboto-Regular.ttf";

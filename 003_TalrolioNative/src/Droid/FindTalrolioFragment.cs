@@ -69,6 +69,16 @@ namespace Talrolio.Native.Droid
                 HUD.Dismiss();
                 if (result.IsSuccess())
                 {
+                    // As a code redeemed at onboarding: the dashboard opens on the group joined.
+                    TalrolioApp.ApplyAppPreferences(pref =>
+                    {
+                        if (pref.RecentFactionID != faction.faction_id)
+                        {
+                            pref.RecentFactionID = faction.faction_id;
+                            return true;
+                        }
+                        return false;
+                    });
                     Activity.RunOnUiThread(() => Activity.StartActivity<DashboardActivity>(true));
                 }
                 else

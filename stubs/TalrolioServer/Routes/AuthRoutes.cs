@@ -36,7 +36,7 @@ namespace TalrolioServer
 
         /// <summary>
         /// A new e-mail becomes an account, signed in at once; a faction_id or a faction's code
-        /// makes it a member there.
+        /// makes it a member there, with the handle given.
         /// </summary>
         private static IResult Register(Store store, JsonObject input)
         {
@@ -69,6 +69,7 @@ namespace TalrolioServer
                     if (faction.Key == factionId || (!string.IsNullOrEmpty(code) && string.Equals(faction.Value["code"]?.ToString(), code, StringComparison.OrdinalIgnoreCase)))
                     {
                         user.factions.Add(Guid.Parse(faction.Key));
+                        FactionRoutes.Membership(store, Guid.Parse(faction.Key), user)["handle"] = input["handle"]?.DeepClone();
                     }
                 }
                 GiveKeys(user);
@@ -107,7 +108,7 @@ namespace TalrolioServer
 
         /// <summary>
         /// The account as the app keeps it: who it is, the keys that sign its calls, and the factions
-        /// it is a member of (the stored faction records).
+        /// it is a member of (the stored faction records, with its member_id and handle there).
         /// </summary>
         internal static JsonObject AccountInfo(Store store, User user)
         {
@@ -118,7 +119,11 @@ namespace TalrolioServer
                 JsonObject faction;
                 if (factions.TryGetValue(id.ToString(), out faction))
                 {
-                    member.Add(faction.DeepClone());
+                    var copy = faction.DeepClone().AsObject();
+                    var membership = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", id) && Records.Refers(m, "account_id", user.account_id));
+                    copy["member_id"] = membership?["member_id"]?.DeepClone();
+                    copy["handle"] = membership?["handle"]?.DeepClone();
+                    member.Add(copy);
                 }
             }
             return new JsonObject

@@ -55,9 +55,12 @@ namespace TalrolioServer
             }
         }
 
+        /// <summary>The faction with the code; a faction's id serves as its code too (a group picked from a search).</summary>
         private static JsonObject FindByCode(Store store, string code)
         {
-            return string.IsNullOrWhiteSpace(code) ? null : store.Resource("factions").Values.FirstOrDefault(f => string.Equals(f["code"]?.ToString(), code.Trim(), StringComparison.OrdinalIgnoreCase));
+            Guid id;
+            return string.IsNullOrWhiteSpace(code) ? null : store.Resource("factions").Values.FirstOrDefault(f => string.Equals(f["code"]?.ToString(), code.Trim(), StringComparison.OrdinalIgnoreCase))
+                ?? (Guid.TryParse(code, out id) ? Records.Find(store, "factions", id) : null);
         }
 
         /// <summary>A handle is free when it is not empty and no other member of the faction (than the caller, if signed in) has it.</summary>

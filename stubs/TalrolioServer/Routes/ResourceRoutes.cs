@@ -69,6 +69,11 @@ namespace TalrolioServer
                     {
                         return Replies.Fail("A record is needed.", StatusCodes.Status400BadRequest);
                     }
+                    // A record whose model names its account (a comment, a remark) is the caller's.
+                    if (body.ContainsKey("account"))
+                    {
+                        body["account"] = Records.Person(Records.Caller(context));
+                    }
                     return Replies.Item(records[store.Put(resource, body)]);
                 }
                 // PUT and DELETE act on the first id in the path: entrys/change/{id}, feeditems/{id}/spam/{reason}.

@@ -73,8 +73,8 @@ namespace Talrolio.Tests.App
 
             // Sign out from the side menu: its last row.
             device.Run("tap btnBurger");
-            Assert.Contains("[15]\n      lblText TextView \"Sign Out\"", device.Run("show"));
-            device.Run("item lvData 15");
+            Assert.Contains("[16]\n      lblText TextView \"Sign Out\"", device.Run("show"));
+            device.Run("item lvData 16");
             Assert.StartsWith("OnboardIntroActivity", ShowUntil(device, "OnboardIntroActivity"));
         }
     }
