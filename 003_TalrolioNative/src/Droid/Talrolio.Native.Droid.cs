@@ -375,9 +375,10 @@ namespace Talrolio.Native.Droid
         NotificationInfo notificationInfo = this.TalrolioApp.NotificationResultCacheGet(this.ViewModel.Faction.faction_id);
         if (this.tpIndicator != null)
         {
-          // In MiniHeader mode Browse is not in the pager, so there is no tab to badge for it.
+          // In MiniHeader mode Browse is not in the pager, so there is no tab to badge for it;
+          // otherwise it is the first page, even when an engage tab took over the explore fragment.
           if (!this.ViewModel.MiniHeader)
-            this.tpIndicator.Tabs[this._fragments.IndexOf((BaseFragment) this._exploreFragment)].ShowNotificationIcon = notificationInfo.browse_new > 0;
+            this.tpIndicator.Tabs[0].ShowNotificationIcon = notificationInfo.browse_new > 0;
           this.tpIndicator.Tabs[this._fragments.IndexOf((BaseFragment) this._engageContainerFragment)].ShowNotificationIcon = notificationInfo.GetTotalEngage() > 0;
         }
         // Only a sync triggered by a background notification asks the view model to clear it.
