@@ -5,6 +5,7 @@ using Talrolio.SDK.Models;
 
 namespace Talrolio.Native.Droid
 {
+    /// <summary>A faction's name and the account's alias there, edited in place (Data.handle).</summary>
     public class CellProfileHandle : CoreCell<Member>
     {
         public CellProfileHandle() : base(nameof(CellProfileHandle))
@@ -14,15 +15,28 @@ namespace Talrolio.Native.Droid
         public override int ResourceID => Resource.Layout.cell_profile_handle;
 
         protected TextView lblName => GetControl<TextView>(Resource.Id.lblName);
-        protected TextView lblHandle => GetControl<TextView>(Resource.Id.lblHandle);
+        protected EditText txtHandle => GetControl<EditText>(Resource.Id.txtHandle);
+
+        bool _binding;
+
+        public override void OnViewCreated(View view)
+        {
+            base.OnViewCreated(view);
+            txtHandle.TextChanged += (sender, e) => ExecuteMethod("txtHandle_TextChanged", () =>
+            {
+                if (!_binding && Data != null) Data.handle = txtHandle.Text;
+            });
+        }
 
         public override void BindData(object owner, Context context, Member data)
         {
             ExecuteMethod(nameof(BindData), () =>
             {
+                _binding = true;
                 Data = data;
                 lblName.Text = data.faction?.display_name;
-                lblHandle.Text = "@" + data.handle;
+                txtHandle.Text = data.handle;
+                _binding = false;
             });
         }
     }

@@ -5,6 +5,7 @@ using Talrolio.SDK.Models;
 
 namespace Talrolio.Native.Droid
 {
+    /// <summary>The test row of the push settings: sends the account a test push.</summary>
     public class CellPushTest : CoreCell<Talrolio.SDK.Models.ValuePair>
     {
         public CellPushTest() : base(nameof(CellPushTest))
@@ -13,16 +14,29 @@ namespace Talrolio.Native.Droid
 
         public override int ResourceID => Resource.Layout.cell_push_test;
 
-        protected TextView lblTitle => GetControl<TextView>(Resource.Id.lblTitle);
         protected TextView lblDescription => GetControl<TextView>(Resource.Id.lblDescription);
+        protected Button btnSend => GetControl<Button>(Resource.Id.btnSend);
+
+        PushSettingsViewModel _viewModel;
+
+        public override void OnViewCreated(View view)
+        {
+            base.OnViewCreated(view);
+            btnSend.Click += (sender, e) => ExecuteMethodAsync("btnSend_Click", async () =>
+            {
+                var sent = await _viewModel.SendTestPush();
+                HUD.ShowToast(Context, sent ? _viewModel.Text_SendSuccess : _viewModel.Text_SendError);
+            });
+        }
 
         public override void BindData(object owner, Context context, Talrolio.SDK.Models.ValuePair data)
         {
             ExecuteMethod(nameof(BindData), () =>
             {
                 Data = data;
-                lblTitle.Text = data.name;
-                lblDescription.Text = data.value;
+                _viewModel = (owner as PushSettingsActivity)?.ViewModel;
+                lblDescription.Text = _viewModel?.Text_Notice;
+                btnSend.Text = _viewModel?.Text_Send;
             });
         }
     }

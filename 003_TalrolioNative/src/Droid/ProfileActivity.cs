@@ -24,6 +24,8 @@ namespace Talrolio.Native.Droid
         protected TextView lblTitle => GetControl<TextView>(Resource.Id.lblTitle);
         protected Talrolio.Native.Droid.Core.Controls.CoreSwipeRefreshLayout srlRefresh => GetControl<Talrolio.Native.Droid.Core.Controls.CoreSwipeRefreshLayout>(Resource.Id.srlRefresh);
         protected ListView lvData => GetControl<ListView>(Resource.Id.lvData);
+        protected TextView lblLanguage => GetControl<TextView>(Resource.Id.lblLanguage);
+        protected TextView lblPushSettings => GetControl<TextView>(Resource.Id.lblPushSettings);
 
         
         public ProfileViewModel ViewModel { get; set; }
@@ -38,7 +40,11 @@ namespace Talrolio.Native.Droid
                 ViewModel = new ProfileViewModel(this);
                 SetContentView(Resource.Layout.activity_profile);
                 lblTitle.Text = TalrolioApp.GetLocalizedText(I18NToken.Your_Aliases, "Your Aliases");
+                lblLanguage.Text = ViewModel.Text_Language;
+                lblPushSettings.Text = ViewModel.Text_PushSettings;
                 btnBack.Click += (sender, e) => OnBackPressed();
+                lblLanguage.Click += (sender, e) => this.StartActivity<LanguageActivity>(false, true);
+                lblPushSettings.Click += (sender, e) => this.StartActivity<PushSettingsActivity>(false, true);
                 srlRefresh.OnRefreshRequested = () => ViewModel.DoRefreshData(true);
                 lvData.ItemClick += (sender, e) => ExecuteMethod("ItemClick", () => OnRowClicked(ViewModel.Data[e.Position]));
                 ViewModel.Start();
