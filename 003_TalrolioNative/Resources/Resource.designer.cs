@@ -855,6 +855,8 @@ namespace Talrolio.Native.Droid
             public const int Dialog_Faction = 2131034113;
             public const int FloatingDialogTheme = 2131034114;
             public const int MyDialogTheme = 2131034115;
+            public const int Theme_Talrolio = 2131034116;
+            public const int Theme_Talrolio_DarkTop = 2131034117;
         }
     }
 }
