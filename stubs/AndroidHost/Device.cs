@@ -1,11 +1,13 @@
-// Stand-in for the Android device's launcher and touch screen: starts the app the way Android does and runs the
-// host commands (show, tap, type, back, menu, item, longpress, pick-date, pick-time, pick-expiry, wait, quit) against
-// its screens. Tests drive it in process through Run(command), which returns what the command prints.
+// Stand-in for the Android device's launcher, touch screen, notification shade and push service: starts the app the
+// way Android does and runs the host commands (show, tap, type, back, menu, item, longpress, pick-date, pick-time,
+// pick-expiry, pick-file, push, notification, open-link, wait, quit) against its screens. Tests drive it in process
+// through Run(command), which returns what the command prints.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -17,14 +19,19 @@ namespace AndroidHost
     public sealed class Device : IDisposable
     {
         readonly ActivityThread _thread;
+        readonly Type[] _types;
         readonly Dictionary<string, Func<string, string>> _commands;
+
+        /// <summary>The action with which the device's push service hands a message to the app's messaging service.</summary>
+        const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
 
         /// <summary>Installs and starts the app in appAssembly: its Application, then its launcher activity.</summary>
         public Device(Assembly appAssembly)
         {
             NetworkIdling.Start();
             _thread = new ActivityThread(appAssembly);
-            var types = appAssembly.GetTypes();
+            _thread.Invoke(() => AppWork.Value = this);
+            var types = _types = appAssembly.GetTypes();
             _thread.BindApplication(types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null));
             var launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 ?? throw new InvalidOperationException("The app has no activity with MainLauncher = true.");
@@ -36,7 +43,7 @@ namespace AndroidHost
             for (int quiet = 0; (_thread.Top == null || _thread.Top.GetType() == launcher) && quiet < 100 && DateTime.UtcNow < handOver; )
             {
                 Thread.Sleep(10);
-                quiet = _thread.IsIdle && NetworkIdling.InFlight == 0 ? quiet + 1 : 0;
+                quiet = Quiet ? quiet + 1 : 0;
             }
             Settle();
 
@@ -52,6 +59,10 @@ namespace AndroidHost
                 ["pick-date"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-date", arg),
                 ["pick-time"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-time", arg),
                 ["pick-expiry"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-expiry", arg),
+                ["pick-file"] = PickFile,
+                ["push"] = Push,
+                ["notification"] = OpenNotification,
+                ["open-link"] = OpenLink,
                 ["wait"] = arg => { Thread.Sleep(int.Parse(arg)); return null; },
                 ["quit"] = _ => { _thread.Quit(); return null; },
             };
@@ -83,8 +94,8 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// Waits (at most 15 s) until the main thread has been idle, with no HTTP request of the app in flight, for 200 ms
-        /// (an answer still needs reading after its request ends). Slower work needs an explicit `wait`.
+        /// Waits (at most 15 s) until the app has been quiet for 200 ms (an answer still needs reading after its request
+        /// ends). Work that waits on a timer (a delayed search, a message that closes itself) needs an explicit `wait`.
         /// </summary>
         void Settle()
         {
@@ -93,9 +104,28 @@ namespace AndroidHost
             while (quiet < 20 && DateTime.UtcNow < deadline)
             {
                 Thread.Sleep(10);
-                quiet = _thread.IsIdle && NetworkIdling.InFlight == 0 ? quiet + 1 : 0;
+                quiet = Quiet ? quiet + 1 : 0;
             }
         }
+
+        /// <summary>
+        /// The main thread has nothing due, no HTTP request of the app is in flight, and no work of the app runs or waits
+        /// in the thread pool: its Task.Run work and the continuations of what it awaits (the SDK sends each request from
+        /// the pool and reads its answer there).
+        /// </summary>
+        bool Quiet => _thread.IsIdle && NetworkIdling.InFlight == 0 && Volatile.Read(ref _appWorkRunning) == 0 && ThreadPool.PendingWorkItemCount == 0;
+
+        /// <summary>
+        /// Marks the app's work: set on its main thread, it flows into all the work the app starts there and from there
+        /// on, so the pool threads that run it at a time are counted (and the host's, a test's or the server's are not).
+        /// </summary>
+        static readonly AsyncLocal<Device> AppWork = new AsyncLocal<Device>(e =>
+        {
+            if (!e.ThreadContextChanged || e.PreviousValue == e.CurrentValue) return;
+            if (e.PreviousValue != null) Interlocked.Decrement(ref e.PreviousValue._appWorkRunning);
+            if (e.CurrentValue != null) Interlocked.Increment(ref e.CurrentValue._appWorkRunning);
+        });
+        int _appWorkRunning;
 
         static string IdName(View v)
         {
@@ -111,22 +141,33 @@ namespace AndroidHost
             if (_thread.Top?.DecorView != null) yield return _thread.Top.DecorView;
         }
 
-        /// <summary>The view a touch on that id reaches: children drawn later lie on top, so they are searched first.</summary>
-        View Find(string id) =>
-            ScreenRoots().Select(root => Touched(root, id)).FirstOrDefault(v => v != null)
-            ?? throw new InvalidOperationException("no view " + id + " on screen");
+        /// <summary>The view a touch on that id or "text" reaches, the dialogs' first.</summary>
+        View Find(string target) =>
+            ScreenRoots().Select(root => Search(root, target)).FirstOrDefault(v => v != null)
+            ?? throw new InvalidOperationException("no view " + target + " on screen");
 
-        static View Touched(View view, string id)
+        static View Search(View root, string target) => target.Length > 1 && target.StartsWith("\"") && target.EndsWith("\"")
+            ? Touched(root, target.Substring(1, target.Length - 2), true) : Touched(root, target, false);
+
+        /// <summary>
+        /// The view a touch on that id reaches, or (byText) on that text: the innermost view that takes taps and holds it,
+        /// as a view without an id (a tab that the app builds in code) is tapped on Android. Children drawn later lie on
+        /// top, so they are searched first.
+        /// </summary>
+        static View Touched(View view, string target, bool byText)
         {
             if (view.Visibility != ViewStates.Visible) return null;
-            if (IdName(view) == id) return view;
+            if (!byText && IdName(view) == target) return view;
             for (int i = (view as ViewGroup)?.ChildCount - 1 ?? -1; i >= 0; i--)
             {
                 var child = ((ViewGroup)view).GetChildAt(i);
-                if (((ViewGroup)view).ShowsChild(child) && Touched(child, id) is View found) return found;
+                if (((ViewGroup)view).ShowsChild(child) && Touched(child, target, byText) is View found) return found;
             }
-            return null;
+            return byText && view.HasClickHandlers && Holds(view, target) ? view : null;
         }
+
+        static bool Holds(View view, string text) => view.Visibility == ViewStates.Visible
+            && ((view as TextView)?.Text.Trim() == text || view is ViewGroup g && Enumerable.Range(0, g.ChildCount).Any(i => g.ShowsChild(g.GetChildAt(i)) && Holds(g.GetChildAt(i), text)));
 
         string OnView(string id, Func<View, string> action) => action(Find(id));
 
@@ -141,11 +182,81 @@ namespace AndroidHost
             return null;
         }
 
+        /// <summary>`item ID N` taps row N; `item ID N TARGET` taps the view with that id or "text" inside row N.</summary>
         string Item(string arg)
         {
-            var parts = arg.Split(' ');
+            var parts = arg.Split(' ', 3);
             var list = Find(parts[0]) as AbsListView ?? throw new InvalidOperationException(parts[0] + " is not a list");
-            return list.ClickRow(int.Parse(parts[1])) ? null : "row " + parts[1] + " of " + parts[0] + " is not there or takes no tap";
+            var n = int.Parse(parts[1]);
+            if (parts.Length < 3)
+                return list.ClickRow(n) ? null : "row " + parts[1] + " of " + parts[0] + " is not there or takes no tap";
+            if (n < 0 || n >= list.Rows.Count) return "row " + parts[1] + " of " + parts[0] + " is not there";
+            var view = Search(list.Rows[n], parts[2]) ?? throw new InvalidOperationException("no view " + parts[2] + " in row " + n);
+            return view.PerformClick() ? null : "nothing happens on tap of " + parts[2];
+        }
+
+        /// <summary>The user's photo or video, as the camera or gallery hands it to an open take or pick.</summary>
+        string PickFile(string path)
+        {
+            var media = Plugin.Media.CrossMedia.Current;
+            if (!media.IsPicking) return "no take or pick of a photo or video is open";
+            if (!System.IO.File.Exists(path)) return "no file " + path;
+            media.Deliver(System.IO.Path.GetFullPath(path));
+            return null;
+        }
+
+        /// <summary>
+        /// A push message with the JSON object's keys as its data, as the device's push service hands it over: it starts the
+        /// service that the app declares for messaging events, with the data as the intent's extras.
+        /// </summary>
+        string Push(string json)
+        {
+            var service = _types.FirstOrDefault(t => t.GetCustomAttribute<ServiceAttribute>() != null
+                && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(MessagingEvent)))
+                ?? throw new InvalidOperationException("the app declares no service for push messages");
+            var intent = new Intent(_thread.Application, service).SetAction(MessagingEvent);
+            foreach (var p in JsonDocument.Parse(json).RootElement.EnumerateObject())
+                intent.PutExtra(p.Name, p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText());
+            _thread.Application.StartService(intent);
+            return null;
+        }
+
+        /// <summary>Opens notification N of the shade (as `show` numbers them): its content intent starts.</summary>
+        string OpenNotification(string arg)
+        {
+            KeyValuePair<int, Notification>[] shade;
+            lock (_thread.Notifications) shade = _thread.Notifications.ToArray();
+            var n = int.Parse(arg);
+            if (n < 0 || n >= shade.Length) return "no notification " + n;
+            var notification = shade[n].Value;
+            if (notification.AutoCancel) _thread.CancelNotification(shade[n].Key);
+            if (notification.ContentIntent == null) return "nothing happens on opening notification " + n;
+            notification.ContentIntent.Send();
+            return null;
+        }
+
+        /// <summary>
+        /// Opens a link as Android does: starts the activity whose declared intent filter takes that VIEW URL (its scheme,
+        /// and its host and path prefix where the filter names them), with the URL as the intent's data.
+        /// </summary>
+        string OpenLink(string url)
+        {
+            var uri = Android.Net.Uri.Parse(url);
+            var activity = _types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>() != null
+                && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => Takes(f, uri)));
+            if (activity == null) return "no activity of the app opens " + url;
+            _thread.StartActivity(_thread.Application, new Intent(Intent.ActionView, uri) { ComponentType = activity });
+            return null;
+        }
+
+        static bool Takes(IntentFilterAttribute filter, Android.Net.Uri uri)
+        {
+            var schemes = (filter.DataSchemes ?? new string[0]).Append(filter.DataScheme).Where(x => x != null);
+            var hosts = (filter.DataHosts ?? new string[0]).Append(filter.DataHost).Where(x => x != null);
+            return filter.Actions.Contains(Intent.ActionView) && filter.Categories?.Contains(Intent.CategoryBrowsable) == true
+                && schemes.Contains(uri.Scheme, StringComparer.OrdinalIgnoreCase)
+                && (!hosts.Any() || hosts.Contains(uri.Host, StringComparer.OrdinalIgnoreCase))
+                && (filter.DataPathPrefix == null || (uri.Path ?? "").StartsWith(filter.DataPathPrefix, StringComparison.Ordinal));
         }
 
         string Menu(string arg)
@@ -193,7 +304,11 @@ namespace AndroidHost
                 foreach (var t in _thread.Toasts) sb.AppendLine("toast: " + t);
                 _thread.Toasts.Clear();
             }
-            lock (_thread.Notifications) foreach (var n in _thread.Notifications.Values) sb.AppendLine("notification: " + n);
+            lock (_thread.Notifications)
+            {
+                int i = 0;
+                foreach (var n in _thread.Notifications.Values) sb.AppendLine($"notification [{i++}]: {n}");
+            }
             return sb.ToString().TrimEnd('\n');
         }
 

@@ -1,5 +1,5 @@
-// Stand-in for Plugin.Media: taking or picking a photo or video. On this device the user's pick would come from the
-// device host (`pick-file PATH`, which has no handler yet) and complete the pending request; a cancelled pick gives null.
+// Stand-in for Plugin.Media: taking or picking a photo or video. On this device the user's file comes from the device
+// host (`pick-file PATH`) and completes the pending request; a cancelled pick gives null.
 using System.Threading.Tasks;
 using Plugin.Media.Abstractions;
 

@@ -19,6 +19,7 @@ namespace Android.App
         readonly Thread _thread;
         long _seq;
         bool _quit;
+        bool _running;
 
         public ActivityThread(Assembly appAssembly)
         {
@@ -82,10 +83,10 @@ namespace Android.App
             return result;
         }
 
-        /// <summary>True when nothing is due on the queue now.</summary>
+        /// <summary>True when the main thread runs nothing and nothing is due on its queue now.</summary>
         public bool IsIdle
         {
-            get { lock (_queue) return !_queue.Any(x => x.due <= _clock.ElapsedMilliseconds); }
+            get { lock (_queue) return !_running && !_queue.Any(x => x.due <= _clock.ElapsedMilliseconds); }
         }
 
         public void Quit()
@@ -110,6 +111,7 @@ namespace Android.App
                         {
                             _queue.RemoveAll(x => x.seq == ready.seq);
                             next = ready.action;
+                            _running = true;
                         }
                         else
                         {
@@ -120,6 +122,7 @@ namespace Android.App
                 }
                 try { next(); }
                 catch (Exception ex) { Console.Error.WriteLine("main thread: " + ex); }
+                lock (_queue) _running = false;
             }
         }
 

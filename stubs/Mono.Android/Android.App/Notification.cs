@@ -9,6 +9,8 @@ namespace Android.App
         public string Title { get; set; }
         public string Text { get; set; }
         public PendingIntent ContentIntent { get; set; }
+        /// <summary>Opening it from the shade removes it.</summary>
+        public bool AutoCancel { get; set; }
         public override string ToString() => Title + ": " + Text;
     }
 

@@ -34,7 +34,7 @@ namespace AndroidX.Core.App
             public Builder SetContentTitle(string title) { _notification.Title = title; return this; }
             public Builder SetContentText(string text) { _notification.Text = text; return this; }
             public Builder SetSmallIcon(int icon) => this;
-            public Builder SetAutoCancel(bool autoCancel) => this;
+            public Builder SetAutoCancel(bool autoCancel) { _notification.AutoCancel = autoCancel; return this; }
             public Builder SetPriority(int priority) => this;
             public Builder SetSound(Android.Net.Uri sound) => this;
             public Builder SetVibrate(long[] pattern) => this;
