@@ -22,6 +22,17 @@ namespace Talrolio.Tests.App
             return (server, new Device(typeof(Talrolio.Native.Droid.TalrolioApplication).Assembly));
         }
 
+        static async Task<(ServerHost, Device)> SignInAsync()
+        {
+            var (server, device) = await StartAsync();
+            ShowUntil(device, "OnboardIntroActivity");
+            device.Run("tap btnLogin");
+            device.Run("type txtUser sam@example.com");
+            device.Run("type txtPassword talrolio-try");
+            device.Run("tap btnPrimary");
+            return (server, device);
+        }
+
         static string Handle(ServerHost server, string email, Guid faction)
         {
             lock (server.Store.Sync)
@@ -70,16 +81,72 @@ namespace Talrolio.Tests.App
         }
 
         [Fact]
-        public async Task AccountSettingsKeepAnAliasAPushSettingAndALanguage()
+        public async Task TheGroupHomesPagesAndTabsOpenTheirScreens()
         {
-            var (server, device) = await StartAsync();
+            var (server, device) = await SignInAsync();
             await using var _ = server;
             using var __ = device;
-            ShowUntil(device, "OnboardIntroActivity");
-            device.Run("tap btnLogin");
-            device.Run("type txtUser sam@example.com");
-            device.Run("type txtPassword talrolio-try");
-            device.Run("tap btnPrimary");
+            Assert.Contains("lblName TextView \"Social Talrolio\"", ShowUntil(device, "Social Talrolio"));
+            device.Run("item lvData 0");
+            device.Run("tap \"ENGAGE\"");
+            device.Run("tap \"Events\"");
+            Assert.Contains("lblSchedule TextView \"schedule\"", device.Run("show"));
+            device.Run("tap \"\uf19c\"");
+            Assert.Contains("txtFormSearch EditText", device.Run("show"));
+            device.Run("tap \"BROWSE\"");
+            Assert.Contains("vwText LinearLayout (tappable)", device.Run("show"));
+
+            // The side menu switches to the Choir: its tabs past the fifth sit in the More row, and
+            // the Programs tab carries the dot of the program the server holds as new.
+            device.Run("tap btnBurger");
+            device.Run("item lvData 6");
+            var choir = ShowUntil(device, "Rehearsals on Thursdays");
+            Assert.Contains("TextView \"Programs\"\n  - TextView \"\uf111\"", choir);
+            Assert.DoesNotContain("TextView \"Forms\"\n  - TextView \"\uf111\"", choir);
+            device.Run("tap btnMore");
+            device.Run("tap \"Groups\"");
+            Assert.Contains("lblTitle TextView \"Groups - Rehearsals on Thursdays\"", device.Run("show"));
+
+            device.Run("tap btnBurger");
+            device.Run("item lvData 16");
+            Assert.StartsWith("OnboardIntroActivity", ShowUntil(device, "OnboardIntroActivity"));
+            lock (server.Store.Sync) Assert.Null(server.Store.Users.Single(u => u.email == "sam@example.com").api_secret);
+        }
+
+        [Fact]
+        public async Task TheNotificationsTabListsTheServersAndOpensTheirItems()
+        {
+            var (server, device) = await SignInAsync();
+            await using var _ = server;
+            using var __ = device;
+            ShowUntil(device, "Social Talrolio");
+            lock (server.Store.Sync) server.Store.Put("notifications", new System.Text.Json.Nodes.JsonObject
+            {
+                ["faction_id"] = "0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a02",
+                ["account_id"] = server.Store.Users.Single(u => u.email == "sam@example.com").account_id.ToString(),
+                ["stamp_utc"] = DateTime.UtcNow.ToString("O"),
+                ["header_format"] = "Concert dress: black",
+                ["body"] = "Black shirts for the spring concert",
+            });
+            device.Run("item lvData 1");
+            device.Run("tap btnMore");
+            device.Run("tap \"Alerts\"");
+            var alerts = ShowUntil(device, "Concert dress: black");
+            Assert.Contains("[0]\n      vwRoot LinearLayout (tappable)\n      lblAvatar TextView \"\"\n      lblHeader TextView \"New program: Spring concert pieces\"", alerts);
+            Assert.Contains("lblHeader TextView \"Rehearsal moved\"", alerts);
+
+            device.Run("item lvData 0");
+            Assert.Contains("lblText TextView \"SPRING CONCERT PIECES\"", ShowUntil(device, "ProgramDetailActivity"));
+            device.Run("back");
+            Assert.Contains("lblTitle TextView \"Alerts - Rehearsals on Thursdays\"", device.Run("show"));
+        }
+
+        [Fact]
+        public async Task AccountSettingsKeepAnAliasAPushSettingAndALanguage()
+        {
+            var (server, device) = await SignInAsync();
+            await using var _ = server;
+            using var __ = device;
             ShowUntil(device, "lblName TextView \"Social Talrolio\"");
             device.Run("tap btnBurger");
             device.Run("tap lblSettings");
