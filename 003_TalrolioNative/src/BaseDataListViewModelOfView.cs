@@ -52,7 +52,7 @@ namespace Talrolio.Native
 
         bool _started;
 
-        /// <summary>Issues the first refresh; the appearance that follows leaves the data to it.</summary>
+        /// <summary>Issues the first refresh; an appearance while it is on its way leaves the data to it.</summary>
         public override void Start()
         {
             ExecuteMethod(nameof(Start), () =>
@@ -67,7 +67,8 @@ namespace Talrolio.Native
         {
             ExecuteMethod(nameof(OnAppear), () =>
             {
-                var refresh = HasAppeared || !_started;
+                // A pager's page starts when shown and first appears on a later resume: that refreshes.
+                var refresh = HasAppeared || !_started || !IsRefreshing;
                 base.OnAppear();
                 if (refresh && !SupressRefreshDataOnAppear)
                 {

@@ -584,7 +584,9 @@ namespace Talrolio.Native.Droid
             {
                 FragmentMap selectedTab = null;
 
-                if (_container.vwPagerEngageSecondary != null)
+                // Only a row in the two-row switch has a self pager; any other reports its
+                // selection directly from its map (an expanded group's engage row, which has no More).
+                if (_selfPager != null && _container.vwPagerEngageSecondary != null)
                 {
                     bool isContent = false;
                     if (_selfPager == _container.vwPagerEngageSecondary)
