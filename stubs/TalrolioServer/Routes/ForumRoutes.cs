@@ -10,7 +10,8 @@ namespace TalrolioServer
 {
     /// <summary>
     /// A thread lives in a topic (one that is locked takes no new threads) and starts with its
-    /// first post (latest_entry); its entries are ranked 1, 2, 3... in the order they were added.
+    /// first post (latest_entry); its entries are ranked 1, 2, 3... in the order they were added,
+    /// and one that replies to another (replyto_entry_id) is listed in that one's replies.
     /// </summary>
     public static class ForumRoutes
     {
@@ -95,6 +96,23 @@ namespace TalrolioServer
                     entry["stamp_utc"] = Records.Now();
                 }
                 var stored = store.Resource("entrys")[store.Put("entrys", entry)];
+                Guid orig;
+                if (Guid.TryParse(stored["replyto_entry_id"]?.ToString(), out orig) && Records.Find(store, "entrys", orig) is JsonObject original)
+                {
+                    // A reply to an entry names the entry it answers, which lists its replies.
+                    JsonObject Reply(JsonObject of) => new JsonObject
+                    {
+                        ["entry_reply_id"] = Guid.NewGuid().ToString(),
+                        ["entry_id_orig"] = orig.ToString(),
+                        ["entry_id_reply"] = stored["entry_id"]?.DeepClone(),
+                        ["text"] = of["text"]?.DeepClone(),
+                        ["account_name"] = of["account"]?["display_name"]?.DeepClone(),
+                        ["rank"] = of["rank"]?.DeepClone(),
+                        ["stamp_utc"] = stored["stamp_utc"].DeepClone(),
+                    };
+                    stored["replyto"] = Reply(original);
+                    (original["replies"] ??= new JsonArray()).AsArray().Add(Reply(stored));
+                }
                 thread["entry_count"] = ((int?)thread["entry_count"] ?? 0) + 1;
                 thread["reply_count"] = thread["entry_count"].DeepClone();
                 thread["latest_stamp_utc"] = stored["stamp_utc"].DeepClone();

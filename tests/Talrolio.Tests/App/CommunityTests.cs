@@ -55,13 +55,16 @@ namespace Talrolio.Tests.App
             device.Run("type txtTitle Sunday opening");
             device.Run("tap btnPost");
             Assert.StartsWith("ThreadDetailActivity", ShowUntil(device, "Is the boathouse open Sunday?"));
+            device.Run("item lvData 0 lblReply");
             device.Run("type txtInput Yes, from nine.");
             device.Run("tap btnSend");
             Assert.Contains("lblText TextView \"Yes, from nine.\"", ShowUntil(device, "Yes, from nine."));
+            Assert.Contains("lblReplyingTo TextView \"Reply to post by Morgan Lake\"", device.Run("show"));
 
             var thread = Assert.Single(Records(server, "threads", t => t["text"]?.ToString() == "Sunday opening"));
             var entries = Records(server, "entrys", e => e["thread_id"]?.ToString() == thread["thread_id"]?.ToString()).OrderBy(e => (long)e["rank"]).ToArray();
             Assert.Equal(new[] { "Is the boathouse open Sunday?", "Yes, from nine." }, entries.Select(e => e["text"].ToString()));
+            Assert.Equal(entries[0]["entry_id"].ToString(), entries[1]["replyto_entry_id"].ToString());
             Assert.True(DateTime.UtcNow - DateTime.Parse(entries[0]["stamp_utc"].ToString()).ToUniversalTime() < TimeSpan.FromMinutes(5));
             device.Run("back");
             Assert.Contains("lblThreadTitle TextView \"Sunday opening\"", ShowUntil(device, "Sunday opening"));
