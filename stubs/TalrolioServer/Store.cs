@@ -10,7 +10,7 @@ namespace TalrolioServer
 {
     /// <summary>
     /// A signed-in person: the login e-mail and password, the key pair that signs their calls, and
-    /// the factions they belong to.
+    /// the factions they belong to and manage.
     /// </summary>
     public class User
     {
@@ -24,6 +24,8 @@ namespace TalrolioServer
         public string api_key { get; set; }
         public string api_secret { get; set; }
         public List<Guid> factions { get; set; } = new List<Guid>();
+        /// <summary>The factions the person manages (a coach, an organizer).</summary>
+        public List<Guid> manages { get; set; } = new List<Guid>();
     }
 
     /// <summary>

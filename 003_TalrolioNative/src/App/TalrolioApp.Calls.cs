@@ -34,7 +34,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<SendDocumentResult>> SignDocumentUnsafeAsync(Guid faction_id, Guid seat_package_item_id, bool allow_remind, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Documents.SignAsync(seat_package_item_id, allow_remind));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Documents.SignAsync(seat_package_item_id, allow_remind)), () => DocumentDashboardInvalidateCache(faction_id));
         }
 
         public Task<bool> DocumentDashboardGetAsync(Guid faction_id, bool? allowStale, bool force, int page_size, FetchedDelegate<ItemResult<SeatPackageDashboard>> onFetched, Action<bool> onFetching = null)
@@ -79,17 +79,17 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Post>> PostTextCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info)), () => FeedItemsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<Post>> PostPhotoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info)), () => FeedItemsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<Post>> PostVideoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info)), () => FeedItemsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<Post>> PostUpdateContentAsync(Guid faction_id, PostCreateInput post, Action<bool> onFetching = null)
@@ -299,7 +299,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Form>> FormSendSelfAsync(Guid faction_id, Guid form_config_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Forms.SendSelfAsync(form_config_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Forms.SendSelfAsync(form_config_id)), () => FormsInvalidateCache(faction_id));
         }
 
         public Task<bool> FormConfigsGetAsync(RequestToken requestToken, Guid faction_id, int skip, int take, Action<RequestToken, ListResult<FormConfig>> onFetched, Action<bool> onFetching = null)
@@ -319,7 +319,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> FormSubmitAsync(FormResponse info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(null).Forms.SubmitFormAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(null).Forms.SubmitFormAsync(info)), () => FormsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<FactionAsset>> FormAddPhotoAsync(Guid faction_id, UploadedFile uploadedFile, Action<bool> onFetching = null)

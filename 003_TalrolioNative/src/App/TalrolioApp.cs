@@ -469,6 +469,17 @@ namespace Talrolio.Native.App
             }
         }
 
+        /// <summary>A call that changes what a cached list shows: once it succeeds, that cache is dropped, so the list is fetched again.</summary>
+        async Task<T> Invalidating<T>(Task<T> call, Action invalidate) where T : ActionResult
+        {
+            var result = await call;
+            if (result != null && result.IsSuccess())
+            {
+                invalidate();
+            }
+            return result;
+        }
+
         /// <summary>Runs a call whose failure the caller handles (the UnSafe members).</summary>
         async Task<T> CallUnsafeAsync<T>(Action<bool> onFetching, Func<Task<T>> call)
         {

@@ -48,7 +48,7 @@ namespace Talrolio.Native.Droid
 				this.Data = data;
 
 				// content
-				lblText.Text = data.summary;
+				lblText.Text = data.payload;
 			});
 		}
 

@@ -17,7 +17,7 @@ namespace Talrolio.Native.Droid
             ExecuteMethod(nameof(BindData), () =>
             {
                 Data = data;
-                lblTitle.Text = data.title;
+                lblTitle.Text = data.title ?? data.ui_text;
             });
         }
     }

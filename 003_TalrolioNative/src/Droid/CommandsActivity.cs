@@ -70,20 +70,34 @@ namespace Talrolio.Native.Droid
             this.OverridePendingTransitionDefault();
         }
 
+        /// <summary>The command's form opens to be filled in; submitting it executes the command.</summary>
         void OnRowClicked(Command item)
         {
-            ExecuteMethodAsync("RunCommand", async () =>
+            ExecuteMethodAsync("PrepareCommand", async () =>
             {
-                var input = Route.ExecuteInput ?? new ExecuteCommandInput();
-                input.command_id = item.command_id;
-                var result = await ViewModel.ExecuteCommand(input);
-                RunOnUiThread(() => Toast.MakeText(this, result.GetMessage(ViewModel.Text_General_UnableToSubmit), ToastLength.Short).Show());
-                if (result.IsSuccess())
+                HUD.Show(this, ViewModel.Text_General_Loading);
+                var result = await ViewModel.PrepareCommand(item.command_id);
+                if (!result.IsSuccess())
                 {
-                    SetResult(Result.Ok);
-                    Finish();
+                    HUD.ShowErrorWithStatus(this, ViewModel.Text_General_UnableToLoad, 1500);
+                    return;
                 }
+                HUD.Dismiss();
+                var route = FormDetailActivity.CreateRoute(result.item, false, ViewModel.Faction.faction_id, ViewModel.CommandInput);
+                this.StartActivityForResult<FormDetailActivity, FormDetailActivity.RouteInfo>(route, ExecuteCommandCode);
             });
+        }
+
+        const int ExecuteCommandCode = 71;
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            if (requestCode == ExecuteCommandCode && resultCode == Result.Ok)
+            {
+                SetResult(Result.Ok);
+                Finish();
+            }
         }
 
         public void BindData(bool live_data, List<Command> data) => AddData(data);

@@ -67,10 +67,25 @@ namespace Talrolio.Native.Droid
             this.OverridePendingTransitionDefault();
         }
 
+        /// <summary>The config makes a form for the account itself, which opens to be filled in.</summary>
         void OnRowClicked(FormConfig item)
         {
-            SetResult(Result.Ok, new Intent().PutExtra("form_config_id", item.form_config_id.ToString()));
-            Finish();
+            ExecuteMethodAsync("GenerateForm", async () =>
+            {
+                if (item.ui_token != null)
+                {
+                    return;
+                }
+                HUD.Show(this, ViewModel.Text_General_Loading);
+                var result = await TalrolioApp.FormSendSelfAsync(Route.Faction.faction_id, item.form_config_id);
+                if (!result.IsSuccess())
+                {
+                    HUD.ShowErrorWithStatus(this, ViewModel.Text_General_UnableToLoad, 1500);
+                    return;
+                }
+                HUD.Dismiss();
+                this.StartActivity<FormDetailActivity, FormDetailActivity.RouteInfo>(FormDetailActivity.CreateRoute(Route.Faction.faction_id, result.item, false), finishCurrent: true);
+            });
         }
 
         public void BindData(bool live_data, List<FormConfig> data) => AddData(data);

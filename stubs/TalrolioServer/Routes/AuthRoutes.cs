@@ -107,7 +107,8 @@ namespace TalrolioServer
 
         /// <summary>
         /// The account as the app keeps it: who it is, the keys that sign its calls, and the factions
-        /// it is a member of (the stored faction records).
+        /// it is a member of (the stored faction records, each with the account's member_id there)
+        /// and of those, the ones it manages.
         /// </summary>
         internal static JsonObject AccountInfo(Store store, User user)
         {
@@ -118,7 +119,9 @@ namespace TalrolioServer
                 JsonObject faction;
                 if (factions.TryGetValue(id.ToString(), out faction))
                 {
-                    member.Add(faction.DeepClone());
+                    var mine = faction.DeepClone().AsObject();
+                    mine["member_id"] = FactionRoutes.Membership(store, id, user)["member_id"]?.DeepClone();
+                    member.Add(mine);
                 }
             }
             return new JsonObject
@@ -132,7 +135,7 @@ namespace TalrolioServer
                 ["api_key"] = user.api_key,
                 ["api_secret"] = user.api_secret,
                 ["factions_member"] = member,
-                ["factions_manager"] = new JsonArray(),
+                ["factions_manager"] = new JsonArray(member.Where(f => user.manages.Contains(Guid.Parse(f["faction_id"].ToString()))).Select(f => f.DeepClone()).ToArray()),
             };
         }
     }

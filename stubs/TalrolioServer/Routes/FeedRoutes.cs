@@ -1,5 +1,6 @@
 // Stand-in for the Talrolio server's posting routes: a text, photo or video post and the feed item that shows it.
 using System;
+using System.Linq;
 using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
@@ -7,14 +8,60 @@ using Microsoft.AspNetCore.Http;
 namespace TalrolioServer
 {
     /// <summary>
-    /// A post of a faction the caller belongs to is stored with a feed item carrying it (intent
-    /// Post); a photo or video post needs its file uploaded first and keeps it as its asset.
+    /// A post of a faction the caller belongs to is stored, with its author's name and handle, with a
+    /// feed item carrying it (intent Post); a photo or video post needs its file uploaded first and
+    /// keeps it as its asset (its image or video). The feed lists them newest first; an edit of a
+    /// post's content shows there.
     /// </summary>
     public static class FeedRoutes
     {
         public static void Map(WebApplication app, Store store)
         {
+            app.MapGet("/api/feeditems/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id));
+            app.MapPost("/api/posts/{id:guid}/update_content", async (HttpContext context, Guid id) =>
+            {
+                var body = await ResourceRoutes.ReadBody(context);
+                lock (store.Sync) return Records.Find(store, "posts", id) is JsonObject post ? Replies.Item(Rendered(Records.Merge("posts", post, body))) : Records.Missing("posts", id);
+            });
             app.MapPost("/api/posts/{kind}", async (HttpContext context, string kind) => Post(store, Records.Caller(context), kind, await ResourceRoutes.ReadBody(context)));
+        }
+
+        /// <summary>
+        /// The faction's feed as the caller sees it, newest first: without the items the caller
+        /// reported, text posts alone with text_only, each with the caller's like and save and
+        /// its counts of likes and comments.
+        /// </summary>
+        private static IResult Feed(Store store, HttpContext context, Guid faction_id)
+        {
+            string me = Records.Caller(context).account_id.ToString();
+            bool textOnly = string.Equals(context.Request.Query["text_only"], "true", StringComparison.OrdinalIgnoreCase);
+            bool Mine(JsonObject item, string flag) => (bool?)item["set_" + flag + "_by"]?[me] == true;
+            lock (store.Sync)
+            {
+                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Mine(f, "spam") && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
+                    .OrderByDescending(f => f["stamp_utc"]?.ToString(), StringComparer.Ordinal)
+                    .Select(f =>
+                    {
+                        var copy = f.DeepClone().AsObject();
+                        copy["post"] = Records.Find(store, "posts", Guid.Parse(f["post_id"]?.ToString() ?? Guid.Empty.ToString()))?.DeepClone() ?? copy["post"]?.DeepClone();
+                        copy["liked"] = Mine(f, "like");
+                        copy["saved"] = Mine(f, "favorite");
+                        copy["likes"] = (f["set_like_by"] as JsonObject)?.Count(l => (bool?)l.Value == true) ?? (int?)f["likes"] ?? 0;
+                        copy["comments"] = store.Resource("comments").Values.Count(c => Records.Refers(c, "feed_item_id", Guid.Parse(f["feed_item_id"].ToString())));
+                        return copy;
+                    }).ToList();
+                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+            }
+        }
+
+        /// <summary>A markdown post's text (its payload) is its body: the stand-in renders no markdown.</summary>
+        private static JsonObject Rendered(JsonObject post)
+        {
+            if ((bool?)post["is_markdown"] == true && !string.IsNullOrEmpty(post["payload"]?.ToString()))
+            {
+                post["body"] = post["payload"].ToString();
+            }
+            return post;
         }
 
         private static IResult Post(Store store, User user, string kind, JsonObject post)
@@ -35,7 +82,10 @@ namespace TalrolioServer
             {
                 post["type"] = type;
                 post["account_id"] = user.account_id.ToString();
+                post["account_name"] = user.display_name;
+                post["account_handle"] = FactionRoutes.Membership(store, faction, user)["handle"]?.DeepClone();
                 post["stamp_utc"] ??= Records.Now();
+                Rendered(post);
                 string id = store.Put("posts", post);
                 if (type > 0)
                 {
@@ -46,6 +96,7 @@ namespace TalrolioServer
                         return Replies.Fail("The file was not uploaded.");
                     }
                     post["asset_id"] = asset["asset_id"]?.DeepClone();
+                    post[kind == "video" ? "video" : "image"] = asset.DeepClone();
                 }
                 store.Put("feeditems", new JsonObject
                 {
@@ -53,6 +104,7 @@ namespace TalrolioServer
                     ["faction_id"] = faction.ToString(),
                     ["stamp_utc"] = post["stamp_utc"].DeepClone(),
                     ["intent"] = 1,
+                    ["scope"] = post["group_id"] == null ? 1 : 7,
                     ["post_id"] = id,
                     ["group_id"] = post["group_id"]?.DeepClone(),
                     ["account_id"] = user.account_id.ToString(),

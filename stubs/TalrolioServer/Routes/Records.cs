@@ -160,6 +160,7 @@ namespace TalrolioServer
                 ["title"] = uploaded["name"]?.DeepClone() ?? file.name,
                 ["raw_url"] = uploaded["url"]?.DeepClone(),
                 ["public_url"] = uploaded["url"]?.DeepClone(),
+                ["thumb_medium_url"] = uploaded["url"]?.DeepClone(),
                 [parentField] = parentId.ToString(),
             };
             string stored = store.Put("factionassets", asset);

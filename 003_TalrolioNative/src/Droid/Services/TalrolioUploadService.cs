@@ -103,11 +103,11 @@ namespace Talrolio.Native.Droid
                 var response = await Http.PutAsync(request.FileName, content);
                 response.EnsureSuccessStatusCode();
                 CurrentToast.PercentComplete = 100;
+                request.Succeeded = true;
                 if (request.StrongCallbackAction != null)
                 {
                     await request.StrongCallbackAction(request);
                 }
-                request.Succeeded = true;
             }
             catch (Exception ex)
             {
