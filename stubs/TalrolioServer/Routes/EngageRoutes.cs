@@ -49,8 +49,8 @@ namespace TalrolioServer
         /// <summary>
         /// The faction's bulletins as the caller sees them: of the category asked for, of the stack
         /// tab asked for (stack_tab) or of none (stack -1), without the caller's archived ones
-        /// unless include_archived; or those the caller saved (favorites) or has not viewed
-        /// (unread). Each carries the caller's own state.
+        /// unless include_archived; or, of those of no stack, the ones the caller saved (favorites)
+        /// or has not viewed (unread). Each carries the caller's own state.
         /// </summary>
         private static IResult Bulletins(Store store, HttpContext context, Guid faction_id, string mine)
         {
@@ -63,7 +63,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var found = Records.Where(store, "bulletins", b => Records.Refers(b, "faction_id", faction_id)
-                        && (mine != null || (!byCategory || Records.Refers(b, "bulletin_category_id", category)) && ((int?)b["stack_tab"] ?? -1) == stack)
+                        && ((int?)b["stack_tab"] ?? -1) == stack && (mine != null || !byCategory || Records.Refers(b, "bulletin_category_id", category))
                         && (mine == "favorites" ? Flag(b, "favorite", me) : mine == "unread" ? !Flag(b, "viewed", me) : archived || !Flag(b, "archived", me)))
                     .Select(b => SeenBy(b, me)).ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
