@@ -106,14 +106,14 @@ namespace Talrolio.Native
 
         bool _started;
 
-        /// <summary>Issues the first refresh; the appearance that follows leaves the data to it.</summary>
+        /// <summary>Issues the first refresh; an appearance while it is on its way leaves the data to it.</summary>
         public override void Start()
         {
             ExecuteMethod(nameof(Start), () =>
             {
                 base.Start();
                 _started = true;
-                DoRefreshData(false);
+                DoRefreshData(false, false, () => _started = false);
             });
         }
 

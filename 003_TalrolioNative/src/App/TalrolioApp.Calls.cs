@@ -124,17 +124,17 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> FeedItemLikeUnSafeAsync(Guid faction_id, Guid feed_item_id, bool like, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetLike(feed_item_id, like));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetLike(feed_item_id, like)), () => FeedItemsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> FeedItemSpamUnSafeAsync(Guid faction_id, Guid feed_item_id, bool spam, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetSpam(feed_item_id, spam));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetSpam(feed_item_id, spam)), () => FeedItemsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> FeedItemFavoriteUnSafeAsync(Guid faction_id, Guid feed_item_id, bool favorite, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetFavorite(feed_item_id, favorite));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetFavorite(feed_item_id, favorite)), () => FeedItemsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> FeedItemDeleteAsync(Guid faction_id, Guid feed_item_id, string reason, Action<bool> onFetching = null)
@@ -234,22 +234,22 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> BulletinFavoriteUnSafeAsync(Guid faction_id, Guid bulletin_id, bool favorite, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetFavorite(bulletin_id, favorite));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetFavorite(bulletin_id, favorite)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinViewedUnSafeAsync(Guid faction_id, Guid bulletin_id, bool viewed, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetViewed(bulletin_id, viewed));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetViewed(bulletin_id, viewed)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinArchivedUnSafeAsync(Guid faction_id, Guid bulletin_id, bool archive, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetArchived(bulletin_id, archive));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetArchived(bulletin_id, archive)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinDismissedUnSafeAsync(Guid faction_id, Guid bulletin_id, bool dismissed, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetDismissed(bulletin_id, dismissed));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetDismissed(bulletin_id, dismissed)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinCTAUnSafeAsync(Guid faction_id, Guid bulletin_id, bool clicked, Action<bool> onFetching = null)
@@ -259,7 +259,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> BulletinReponseUnSafeAsync(Guid faction_id, Guid bulletin_id, BulletinResponseInput response, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetResponse(bulletin_id, response));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetResponse(bulletin_id, response)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Form>> BulletinEnsureFormUnSafeAsync(Guid faction_id, Guid bulletin_id, Action<bool> onFetching = null)

@@ -43,8 +43,8 @@ namespace Talrolio.Native.Droid
         private IEngageDashboardHost _host;
 
         /// <summary>
-        /// Runs once per cell instance, so style and title are set on first bind only and are not
-        /// redone when the cell is reused for another item.
+        /// Runs once per cell instance and header kind, so style and title are not redone when the
+        /// cell is reused for another item of the same kind.
         /// </summary>
         private void EnsureInitialized()
             => ExecuteMethod(nameof(EnsureInitialized), () =>
@@ -89,6 +89,11 @@ namespace Talrolio.Native.Droid
                 //--- Bind Data ---//
 
                 _host = owner as IEngageDashboardHost;
+                // A cell reused for the other header (the list shares one cell type for both) is
+                // styled again for it.
+                var pending = data.kind == UIEngageListItem.Kind.pending_header;
+                _initialized &= pending == _pending;
+                _pending = pending;
                 // The host must be assigned before this call, since initialization reads it to
                 // choose the title text.
                 EnsureInitialized();

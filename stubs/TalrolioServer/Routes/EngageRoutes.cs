@@ -50,7 +50,7 @@ namespace TalrolioServer
         /// The faction's bulletins as the caller sees them: of the category asked for, of the stack
         /// tab asked for (stack_tab) or of none (stack -1), without the caller's archived ones
         /// unless include_archived; or, of those of no stack, the ones the caller saved (favorites)
-        /// or has not viewed (unread). Each carries the caller's own state.
+        /// or has not viewed, answered or accepted (unread). Each carries the caller's own state.
         /// </summary>
         private static IResult Bulletins(Store store, HttpContext context, Guid faction_id, string mine)
         {
@@ -64,8 +64,8 @@ namespace TalrolioServer
             {
                 var found = Records.Where(store, "bulletins", b => Records.Refers(b, "faction_id", faction_id)
                         && ((int?)b["stack_tab"] ?? -1) == stack && (mine != null || !byCategory || Records.Refers(b, "bulletin_category_id", category))
-                        && (mine == "favorites" ? Flag(b, "favorite", me) : mine == "unread" ? !Flag(b, "viewed", me) : archived || !Flag(b, "archived", me)))
-                    .Select(b => SeenBy(b, me)).ToList();
+                        && (mine == "favorites" ? Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Flag(b, "archived", me)))
+                    .Select(b => SeenBy(store, b, me)).ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }
         }
@@ -73,10 +73,11 @@ namespace TalrolioServer
         /// <summary>The value the account last set for the record's flag (set_{flag}_by) is true.</summary>
         private static bool Flag(JsonObject record, string flag, string account) => (bool?)record["set_" + flag + "_by"]?[account] == true;
 
-        /// <summary>The bulletin with the account's state: saved, its response, and what it still asks of them.</summary>
-        private static JsonObject SeenBy(JsonObject bulletin, string account)
+        /// <summary>The bulletin with the account's state (saved, its response, what it still asks of them) and its count of remarks.</summary>
+        private static JsonObject SeenBy(Store store, JsonObject bulletin, string account)
         {
             var copy = bulletin.DeepClone().AsObject();
+            copy["remark_total"] = store.Resource("remarks").Values.Count(r => Records.Refers(r, "bulletin_id", Guid.Parse(bulletin["bulletin_id"].ToString())));
             var answer = bulletin["set_response_by"]?[account];
             bool responded = (bool?)answer?["did_responded"] == true;
             int engagement = (int?)bulletin["engagement"] ?? 0;
@@ -91,7 +92,7 @@ namespace TalrolioServer
                 ["has_responded"] = responded,
                 ["response_rated"] = responded ? answer["response_rated"]?.DeepClone() : null,
                 ["response_open"] = answer?["response_open"]?.DeepClone(),
-                ["viewed_utc"] = When(Flag(bulletin, "viewed", account) || responded),
+                ["viewed_utc"] = When(Flag(bulletin, "viewed", account) || responded || Flag(bulletin, "dismissed", account)),
                 ["dismissed_utc"] = When(Flag(bulletin, "dismissed", account)),
                 ["archived_utc"] = When(Flag(bulletin, "archived", account)),
                 ["is_archived"] = Flag(bulletin, "archived", account),
@@ -304,7 +305,7 @@ namespace TalrolioServer
                 var mine = signers.FirstOrDefault(s => Records.Refers(s, "member_id", Guid.Parse(member_id)));
                 if (mine == null && !remind)
                 {
-                    mine = new JsonObject { ["seat_package_item_id"] = id.ToString(), ["member_id"] = member_id, ["account_display_name"] = user.display_name, ["status"] = 1, ["status_name"] = "Sent" };
+                    mine = new JsonObject { ["document_signer_id"] = Guid.NewGuid().ToString(), ["seat_package_item_id"] = id.ToString(), ["member_id"] = member_id, ["account_display_name"] = user.display_name, ["status"] = 1, ["status_name"] = "Sent" };
                     string signer_id = store.Put("documentsigners", mine);
                     mine["signing_url"] = $"{context.Request.Scheme}://{context.Request.Host}/api/documents/signing/{signer_id}";
                     signers.Add(mine);
