@@ -71,10 +71,15 @@ namespace Talrolio.Tests.App
             var file = server.Store.Files.Single(f => f.id.ToString() == fileId);
             Assert.Equal(new byte[] { 0, 0, 5, 0, 0, 0, 3, 192 }, file.bytes.Skip(16).Take(8).ToArray());
 
-            // The feed shows it first once refreshed (Show Recent).
-            device.Run("tap lblMore");
-            device.Run("menu 1");
-            var feed = ShowUntil(device, "Oars out at six");
+            // The feed shows it first once refreshed (Show Recent) after the app has the post back.
+            string feed = null;
+            for (int i = 0; i < 20 && feed?.Contains("Oars out at six") != true; i++)
+            {
+                device.Run("tap lblMore");
+                device.Run("menu 1");
+                feed = device.Run("show");
+            }
+            Assert.Contains("Oars out at six", feed);
             Assert.True(feed.IndexOf("Oars out at six") < feed.IndexOf("First crew out at dawn"));
         }
 
