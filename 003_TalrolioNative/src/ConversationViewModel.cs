@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Talrolio.Native.RTC;
 using Talrolio.SDK;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
@@ -16,7 +17,7 @@ namespace Talrolio.Native
     /// pages exist), sending text, photos and videos, adding people, and live new messages.
     /// A new conversation is created on the server with its first message.
     /// </summary>
-    public class ConversationViewModel : BaseDataListViewModel<Message, IConversationViewModelView>
+    public class ConversationViewModel : BaseDataListViewModel<Message, IConversationViewModelView>, ISignalReceiver
     {
         public const string TOKEN_TEXT = "text";
         public const string TOKEN_LOAD_PREVIOUS = "load_previous";
@@ -63,6 +64,35 @@ namespace Talrolio.Native
             });
         }
 
+        /// <summary>While the screen shows, messages added to the faction's conversations come in over the hub.</summary>
+        public override void OnAppear()
+        {
+            ExecuteMethod(nameof(OnAppear), () =>
+            {
+                base.OnAppear();
+                TalrolioApp.RealTime.Subscribe(Faction.faction_id, "message.added", this);
+            });
+        }
+
+        public override void OnDisappear()
+        {
+            ExecuteMethod(nameof(OnDisappear), () =>
+            {
+                base.OnDisappear();
+                TalrolioApp.RealTime.UnSubscribe(Faction.faction_id, "message.added", this);
+            });
+        }
+
+        /// <summary>A message added to this conversation is fetched in, as a push about it would be.</summary>
+        public void OnSignalReceived(string eventName, string jsonPayload)
+        {
+            ExecuteMethod(nameof(OnSignalReceived), () =>
+            {
+                var message = Newtonsoft.Json.JsonConvert.DeserializeObject<Message>(jsonPayload);
+                OnPushMessageReceived(Faction.faction_id.ToString(), message.conversation_id.ToString(), message.message_id.ToString());
+            });
+        }
+
         protected override Task PerformRefreshData(RequestToken requestToken, bool force)
         {
             return ExecuteFunction(nameof(PerformRefreshData), () =>
@@ -94,7 +124,7 @@ namespace Talrolio.Native
                 {
                     return;
                 }
-                var page = Ordered(data.items);
+                var page = MarkRuns(Ordered(data.items));
                 var result = new ListResult<Message> { success = data.success, message = data.message, paging = data.paging, stepping = data.stepping, items = page };
                 base.OnDataRetrieved(requestToken, live_data, result);
                 RecentPreviousIndex = 0;
@@ -118,11 +148,24 @@ namespace Talrolio.Native
                 NextStart = (int)(data.stepping?.skip ?? Data.Count);
                 RecentPreviousIndex = older.Count;
                 AddLoadPreviousRow();
+                MarkRuns(Data);
                 View.BindData(live_data, Data);
             });
         }
 
         static List<Message> Ordered(IEnumerable<Message> items) => items.OrderBy(x => x.stamp_utc).ToList();
+
+        /// <summary>Each run of messages by one author starts with its name, avatar and time.</summary>
+        static List<Message> MarkRuns(List<Message> messages)
+        {
+            Message previous = null;
+            foreach (var message in messages.Where(x => x.ui_token == null))
+            {
+                message.ui_show_avatar = previous?.account_id != message.account_id;
+                previous = message;
+            }
+            return messages;
+        }
 
         void AddLoadPreviousRow()
         {
@@ -265,6 +308,7 @@ namespace Talrolio.Native
         void Append(Message message)
         {
             Data.Add(message);
+            MarkRuns(Data);
             View.BindData(true, Data);
         }
     }

@@ -189,7 +189,7 @@ namespace Talrolio.Native.Droid
 				
 				// Whole-day difference from the current target date. Example: moving from the 10th
 				// to the 13th gives 3. Picking the same day leaves the date unchanged.
-				var days = (args.Date - Data.assignment.target_relative.Value).Days;
+				var days = (args.Date - Data.assignment.target_relative.Value.Date).Days;
 				if (days != 0) {
 					Host.DoMove (this, days);
 				}

@@ -74,7 +74,7 @@ namespace Talrolio.Native.Droid
 
 				Data = data;
 
-				lblText.SetText (_bodyOptions, data.Section.text, data.Section.sections);
+				lblText.SetText (_bodyOptions, data.Section?.text ?? data.text ?? data.OccasionItem?.name, data.Section?.sections);
 			});
 		}
 		

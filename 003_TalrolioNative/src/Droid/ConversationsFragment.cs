@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Intent = Android.Content.Intent;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
@@ -12,9 +13,10 @@ namespace Talrolio.Native.Droid
 {
     /// <summary>
     /// The conversations tab: the member's conversations in the faction, newest first, with pull
-    /// to refresh, archive and flag on each row, and a tap opening the conversation.
+    /// to refresh, archive and flag on each row, and a tap opening the conversation; a search for
+    /// someone to chat with starts a new one.
     /// </summary>
-    public class ConversationsFragment : BaseFragment, IConversationsView
+    public class ConversationsFragment : BaseFragment, IConversationsView, IAccountSearchHost
     {
         readonly TabContainerFragment _container;
         bool _hasStarted;
@@ -28,9 +30,12 @@ namespace Talrolio.Native.Droid
 
         protected ListView lvData => GetControl<ListView>(Resource.Id.lvData);
         protected CoreSwipeRefreshLayout srlRefresh => GetControl<CoreSwipeRefreshLayout>(Resource.Id.srlRefresh);
+        protected EditText txtSearch => GetControl<EditText>(Resource.Id.txtSearch);
+        protected ListView lvSearch => GetControl<ListView>(Resource.Id.lvSearch);
 
         public int ContainerPosition { get; set; }
         public FactionPublic RouteData { get; set; }
+        public FactionPublic Faction => RouteData;
         public ConversationsViewModel ViewModel { get; set; }
         public CoreArrayAdapter<Conversation> ListAdapter { get; set; }
 
@@ -54,6 +59,8 @@ namespace Talrolio.Native.Droid
 
                 InitializeInfiniteScroll(ViewModel, srlRefresh, lvData);
                 srlRefresh.OnRefreshRequested = () => ViewModel.DoRefreshData(true, false);
+                txtSearch.Hint = ViewModel.Text_SearchPlaceholder;
+                txtSearch.TextChanged += (sender, e) => DoSearch(txtSearch.Text);
 
                 // Only the first page of the pager starts at once; the others start when shown.
                 if (ContainerPosition == 0)
@@ -127,10 +134,57 @@ namespace Talrolio.Native.Droid
         {
         }
 
-        /// <summary>A new message moved its conversation to the top: the list is fetched again.</summary>
+        /// <summary>Another member's new message shows as the message banner, which opens its conversation.</summary>
         public void OnMessageReceived(Message message)
         {
-            ExecuteMethodOnMainThread(nameof(OnMessageReceived), () => ViewModel.DoRefreshData(true, false));
+            ExecuteMethodOnMainThread(nameof(OnMessageReceived), () =>
+            {
+                if (message.account_id == TalrolioApp.CurrentAccount.account_id)
+                {
+                    return;
+                }
+                var push = new Bundle();
+                push.PutString(PushNotificationProcessor.KEY_TYPE, nameof(NotificationIntent.InstantMessage));
+                push.PutString(PushNotificationProcessor.KEY_TYPE_ARGUMENT, message.conversation_id.ToString());
+                push.PutString(PushNotificationProcessor.KEY_TARGET, RouteData.faction_id.ToString());
+                push.PutString(PushNotificationProcessor.KEY_ALERT, message.text);
+                var intent = new Intent(MessageBroadcastReceiver.FILTER);
+                intent.PutExtra(MessageBroadcastReceiver.ARGUMENT, message.conversation_id.ToString());
+                intent.PutExtra(MessageBroadcastReceiver.ROUTE, RouteData.faction_id.ToString());
+                intent.PutExtra(_RouteExtensions.INIT_VALUES, push);
+                Activity.SendBroadcast(intent);
+            });
+        }
+
+        void DoSearch(string text)
+        {
+            ExecuteMethodAsync(nameof(DoSearch), async () =>
+            {
+                var found = string.IsNullOrWhiteSpace(text) ? new List<AccountSimple>() : await ViewModel.FindTarget(text);
+                ExecuteMethodOnMainThread(nameof(DoSearch), () => lvSearch.Adapter = new CoreArrayAdapter<AccountSimple>(this, Activity, found,
+                    (position, convertView, parent) => found[position].ui_token == ConversationsViewModel.TOKEN_TEXT ? new CellConversationSearchText() : new CellConversationSearch(),
+                    position => found[position].ui_token == ConversationsViewModel.TOKEN_TEXT ? typeof(CellConversationSearchText) : typeof(CellConversationSearch)));
+            });
+        }
+
+        /// <summary>The member picked in the search: a new conversation with them opens, made on the server with its first message.</summary>
+        public void OnSearchSelected(AccountSimple account)
+        {
+            ExecuteMethod(nameof(OnSearchSelected), () =>
+            {
+                var me = TalrolioApp.CurrentAccount;
+                var conversation = new Conversation
+                {
+                    is_new_conversation = true,
+                    faction_id = RouteData.faction_id,
+                    creator_account_id = me.account_id,
+                    account_list = new List<Guid> { account.account_id },
+                    account_names = new List<IDPair> { new IDPair { id = me.account_id.ToString(), name = me.display_name }, new IDPair { id = account.account_id.ToString(), name = account.display_name } },
+                    ui_text = account.display_name,
+                };
+                txtSearch.Text = string.Empty;
+                OnConversationSelected(conversation);
+            });
         }
 
         public void OnConversationSelected(Conversation conversation)

@@ -584,7 +584,7 @@ namespace Talrolio.Native.Droid
             {
                 FragmentMap selectedTab = null;
 
-                if (_container.vwPagerEngageSecondary != null)
+                if (_selfPager != null && _container.vwPagerEngageSecondary != null)
                 {
                     bool isContent = false;
                     if (_selfPager == _container.vwPagerEngageSecondary)

@@ -45,7 +45,7 @@ namespace TalrolioServer
 
         /// <summary>
         /// mark_complete, mark_ignore or mark_resume set the completion; a move pushes the target
-        /// date by the days (from the assignment's own target, else today).
+        /// date by the days (from the assignment's own target, else today), and the assignment shows it.
         /// </summary>
         private static IResult Respond(Store store, User user, Guid id, Guid principal_id, JsonObject input, int days)
         {
@@ -90,7 +90,12 @@ namespace TalrolioServer
                     {
                         target = DateTime.UtcNow.Date;
                     }
-                    response["target_utc"] = target.AddDays(days).ToString("O");
+                    var moved = target.AddDays(days).ToString("O");
+                    foreach (var record in new[] { response, assignment })
+                    {
+                        record["target_utc"] = moved;
+                        record["target_relative"] = moved;
+                    }
                     response["day_offset"] = ((int?)response["day_offset"] ?? 0) + days;
                 }
                 assignment["assignment_response"] = response.DeepClone();

@@ -16,6 +16,7 @@ namespace Talrolio.Native.Droid
     public abstract class BaseActivity : AppCompatActivity, IActivity, IViewModelView
     {
         readonly HashSet<string> _running = new HashSet<string>();
+        MessageBroadcastReceiver _messageReceiver;
 
         protected BaseActivity(string trackPrefix)
         {
@@ -35,11 +36,14 @@ namespace Talrolio.Native.Droid
             base.OnResume();
             IsActivityVisible = true;
             Container.TalrolioApp?.ViewPlatform?.Analytics?.TrackScreenView(TrackPrefix);
+            // The screen in front shows the banner of a new message.
+            RegisterReceiver(_messageReceiver = new MessageBroadcastReceiver(this), new Android.Content.IntentFilter(MessageBroadcastReceiver.FILTER));
         }
 
         protected override void OnPause()
         {
             IsActivityVisible = false;
+            UnregisterReceiver(_messageReceiver);
             base.OnPause();
         }
 
