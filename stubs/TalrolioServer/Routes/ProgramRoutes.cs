@@ -9,7 +9,8 @@ namespace TalrolioServer
 {
     /// <summary>
     /// A principal's answer to an assignment is one "assignmentresponses" record (completion 0
-    /// pending, 1 completed, 2 skipped), carried on the assignment as its assignment_response.
+    /// pending, 1 completed, 2 skipped), carried on the assignment as its assignment_response; the
+    /// assignment's "pending" says which of the member's lists (pending=true or false) holds it.
     /// </summary>
     public static class ProgramRoutes
     {
@@ -80,6 +81,7 @@ namespace TalrolioServer
                         return Replies.Fail("Say whether the assignment is completed, skipped or resumed.");
                     }
                     response["completion"] = completion;
+                    assignment["pending"] = completion == 0;
                     response["submitted_utc"] = Records.Now();
                     response["performed_utc"] = completion == 1 ? (input["performed_utc"]?.DeepClone() ?? Records.Now()) : null;
                 }
