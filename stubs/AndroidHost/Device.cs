@@ -56,7 +56,7 @@ namespace AndroidHost
                 ["item"] = Item,
                 ["menu"] = Menu,
                 ["back"] = _ => Back(),
-                ["pick-date"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-date", arg),
+                ["pick-date"] = PickDate,
                 ["pick-time"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-time", arg),
                 ["pick-expiry"] = arg => JavaLibraries.BetterPickers.Picker.Pick("pick-expiry", arg),
                 ["pick-file"] = PickFile,
@@ -193,6 +193,18 @@ namespace AndroidHost
             if (n < 0 || n >= list.Rows.Count) return "row " + parts[1] + " of " + parts[0] + " is not there";
             var view = Search(list.Rows[n], parts[2]) ?? throw new InvalidOperationException("no view " + parts[2] + " in row " + n);
             return view.PerformClick() ? null : "nothing happens on tap of " + parts[2];
+        }
+
+        /// <summary>A date picked in the open picker: Android's date picker (months from 0), else a BetterPickers one.</summary>
+        string PickDate(string arg)
+        {
+            if (!(_thread.Dialogs.LastOrDefault() is DatePickerDialog picker))
+            {
+                return JavaLibraries.BetterPickers.Picker.Pick("pick-date", arg);
+            }
+            var date = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+            picker.PickDate(date[0], date[1] - 1, date[2]);
+            return null;
         }
 
         /// <summary>The user's photo or video, as the camera or gallery hands it to an open take or pick.</summary>

@@ -39,6 +39,8 @@ namespace Talrolio.Native.Droid
         protected TextView btnBack => GetControl<TextView>(Resource.Id.btnBack);
         protected ListView lvData => GetControl<ListView>(Resource.Id.lvData);
 
+        const int REQUEST_RESPONSE = 85;
+
         public RouteInfo Route { get; set; }
         public OccasionDetailViewModel ViewModel { get; set; }
         public CoreArrayAdapter<OccasionUIModel> ListAdapter { get; set; }
@@ -84,13 +86,25 @@ namespace Talrolio.Native.Droid
             });
         }
 
-        /// <summary>Attending or tentative takes the member to the response screen (items, guests, note).</summary>
+        /// <summary>Attending or tentative takes the member to the response screen (items, guests, note); a sent answer shows on return.</summary>
         public void NavigateToResponse(Occasion occasion)
         {
             ExecuteMethod(nameof(NavigateToResponse), () =>
             {
                 var route = OccasionResponseActivity.CreateRoute(Route.Faction, occasion);
-                this.StartActivity<OccasionResponseActivity, OccasionResponseActivity.RouteInfo>(route, false, true, Resource.Animation.slide_up, Resource.Animation.hold);
+                this.StartActivityForResult<OccasionResponseActivity, OccasionResponseActivity.RouteInfo>(route, REQUEST_RESPONSE, true, Resource.Animation.slide_up, Resource.Animation.hold);
+            });
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
+        {
+            ExecuteMethod(nameof(OnActivityResult), () =>
+            {
+                base.OnActivityResult(requestCode, resultCode, data);
+                if (requestCode == REQUEST_RESPONSE && resultCode == Result.Ok)
+                {
+                    ViewModel.ReloadOccasion();
+                }
             });
         }
 
