@@ -208,7 +208,7 @@ namespace Talrolio.SDK.Models {
     public enum StepResponseKind { None=0,Text=1,Numeric=2,Image=3,Video=4,Phone=5,Attestation=6,Cederom=7,VideoChat=8,ChooseOne=9,ChooseMany=10,Date=11,Location=12,Unit=13 }
     public enum SuzyAccountStatus { FillingProfile=0,Enabled=1,Disabled=2,Active=3,Discovery=4,ReterminedOut=5 }
     public enum SuzyFeedbackIntent { Unspecified=0,FactSelf=1,FactSomeone=2,FactSomething=3,OpinionSelf=4,OpinionSomeone=5,OpinionSomething=6,Custom=7 }
-    public enum SuzyFeedbackQuality { Acceptable=0,Offensive=1,Invasive=2,Inappropriate=3,Other=4,Unsupported=5 }
+    public enum SuzyFeedbackQuality { Acceptable=0,Offensive=1,Invasive=2,Inappropriate=3,Other=4,Unsupported=5,Unrelated=6 }
     public enum SuzyRedemptionStatus { Preparing=0,Processing=1,Success=2,Fail=3 }
     public enum TemplateKind { AdminEmail=0,MemberEmail=1 }
     public enum TermKind { Standard=0,Staging=1 }

@@ -24,7 +24,7 @@ namespace Plugin.Media
         }
 
         public Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options) => Wait();
-        public Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null) => Wait();
+        public Task<MediaFile> PickPhotoAsync(PickMediaOptions pickMediaOptions = null) => Wait();
         public Task<MediaFile> TakeVideoAsync(StoreVideoOptions options) => Wait();
         public Task<MediaFile> PickVideoAsync() => Wait();
 
@@ -45,7 +45,7 @@ namespace Plugin.Media.Abstractions
     {
         Task<bool> Initialize();
         Task<MediaFile> TakePhotoAsync(StoreCameraMediaOptions options);
-        Task<MediaFile> PickPhotoAsync(PickMediaOptions options = null);
+        Task<MediaFile> PickPhotoAsync(PickMediaOptions pickMediaOptions = null);
         Task<MediaFile> TakeVideoAsync(StoreVideoOptions options);
         Task<MediaFile> PickVideoAsync();
         /// <summary>True while a take or pick waits for the user's file.</summary>

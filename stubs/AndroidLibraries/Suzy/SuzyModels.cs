@@ -7,7 +7,9 @@ namespace Suzy.SDK.Models
     public enum MissionKind
     {
         Standard,
-        Tease
+        Tease,
+        Survey,
+        Custom
     }
 
     public enum ActionKind
@@ -25,7 +27,9 @@ namespace Suzy.SDK.Models
 
     public enum ActionStructurePrerollKind
     {
-        None
+        None,
+        Image,
+        WebLink
     }
 
     /// <summary>The format an open-ended answer must have; None asks for none.</summary>
@@ -38,11 +42,15 @@ namespace Suzy.SDK.Models
         Phone
     }
 
-    /// <summary>A survey mission as the missions list carries it: its first action, or the phases still pending.</summary>
+    /// <summary>A survey mission as the missions list carries it: its first action, or the phases still pending, and the credits it gives.</summary>
     public class MissionSlim
     {
         public Guid mission_id { get; set; }
         public MissionKind mission_kind { get; set; }
+        public int points { get; set; }
+        public int action_count { get; set; }
+        public string mission_caption { get; set; }
+        public string mission_description { get; set; }
         public bool has_monadic { get; set; }
         public ActionSlim first_action { get; set; }
         public List<PhaseSlim> pending_phases { get; set; }
@@ -68,7 +76,7 @@ namespace Suzy.SDK.Models
         public ActionStructureMultipleChoice multiple_choice { get; set; }
         public ActionStructureOpenEnded open_ended { get; set; }
         public ActionStructureGrid grid { get; set; }
-        public string preroll { get; set; }
+        public AssetData preroll { get; set; }
         public string preroll_body { get; set; }
         public ActionStructurePrerollKind preroll_kind { get; set; }
         public string preroll_title { get; set; }
@@ -80,7 +88,7 @@ namespace Suzy.SDK.Models
     {
         public Guid monadic_variant_id { get; set; }
         public string question { get; set; }
-        public string preroll { get; set; }
+        public AssetData preroll { get; set; }
         public string preroll_body { get; set; }
         public ActionStructurePrerollKind preroll_kind { get; set; }
         public string preroll_title { get; set; }
@@ -102,6 +110,7 @@ namespace Suzy.SDK.Models
     {
         public Guid answer_id { get; set; }
         public int priority { get; set; }
+        public string answer_text { get; set; }
         public bool is_none { get; set; }
         public bool is_other { get; set; }
     }
@@ -121,6 +130,7 @@ namespace Suzy.SDK.Models
     public class ActionStructureGrid
     {
         public ActionStructureGridKind grid_kind { get; set; }
+        public string question { get; set; }
         public bool randomize { get; set; }
         public List<ActionStructureGridItem> rows { get; set; }
         public List<ActionStructureGridItem> columns { get; set; }
@@ -143,6 +153,7 @@ namespace Suzy.SDK.Models
 
     public class AssetThumbData
     {
+        public string url { get; set; }
     }
 }
 

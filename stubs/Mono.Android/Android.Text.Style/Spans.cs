@@ -56,7 +56,9 @@ namespace Android.Text.Style
     public class TypefaceSpan : CharacterStyle
     {
         public TypefaceSpan(string family) { Family = family; }
+        public TypefaceSpan(Typeface typeface) { Typeface = typeface; }
         public string Family { get; }
+        public Typeface Typeface { get; }
     }
 
     public abstract class DynamicDrawableSpan : CharacterStyle

@@ -208,5 +208,7 @@ namespace Android.Widget
         public GridView(Context context) : base(context) { }
         public GridView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public int NumColumns { get; set; }
+        public int ColumnWidth { get; private set; }
+        public void SetColumnWidth(int columnWidth) => ColumnWidth = columnWidth;
     }
 }

@@ -101,6 +101,7 @@ namespace Talrolio.Native.Droid
                     cell = _cellCreate(position, convertView, parent);
                     cell.CreateView(Context, parent);
                 }
+                cell.OnViewCreatedOrConverted(this, position, cell.View);
                 cell.Owner = Owner;
                 cell.BindData(Owner, Context, Data[position]);
                 return cell.View;

@@ -49,6 +49,11 @@ namespace Talrolio.Native.Droid
         {
         }
 
+        /// <summary>Called on view creation or on view conversion (a cached view reused), before new data is bound.</summary>
+        public virtual void OnViewCreatedOrConverted(IArrayAdapter adapter, int position, View view)
+        {
+        }
+
         public abstract void BindData(object owner, Context context, T data);
 
         public TControl GetControl<TControl>(int id) where TControl : View => View?.FindViewById<TControl>(id);
@@ -56,6 +61,8 @@ namespace Talrolio.Native.Droid
         public void ExecuteMethod(Action action, [System.Runtime.CompilerServices.CallerMemberName] string methodName = "") => ExecuteMethod(methodName, action);
 
         public System.Threading.Tasks.Task ExecuteMethodAsync(Func<System.Threading.Tasks.Task> action, [System.Runtime.CompilerServices.CallerMemberName] string methodName = "") => ExecuteMethodAsync(methodName, action);
+
+        public TResult ExecuteFunction<TResult>(Func<TResult> function, [System.Runtime.CompilerServices.CallerMemberName] string methodName = "") => ExecuteFunction(methodName, function);
 
         public dynamic ExecuteFunction(string methodName, Func<dynamic> function) => CoreUtility.ExecuteFunction<object>(TrackPrefix + "." + methodName, () => function());
 

@@ -45,6 +45,8 @@ namespace Talrolio.Native.Droid
 
         public TControl GetControl<TControl>(int id) where TControl : View => View?.FindViewById<TControl>(id);
 
+        public void ExecuteMethod(Action action, [System.Runtime.CompilerServices.CallerMemberName] string method = "") => ExecuteMethod(method, action);
+
         public void ExecuteMethod(string method, Action action) => CoreUtility.ExecuteMethod(TrackPrefix + "." + method, action);
 
         public TResult ExecuteFunction<TResult>(string method, Func<TResult> function) => CoreUtility.ExecuteFunction(TrackPrefix + "." + method, function);

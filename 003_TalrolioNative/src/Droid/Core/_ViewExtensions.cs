@@ -62,7 +62,7 @@ namespace Talrolio.Native.Droid
         }
 
         /// <summary>Scales the bitmap to cover width×height and cuts the middle out.</summary>
-        public static Bitmap ResizeCenterCrop(Bitmap source, int width, int height, bool recycleSource)
+        public static Bitmap ResizeCenterCrop(this Bitmap source, int width, int height, bool recycleSource)
         {
             var scale = Math.Max((float)width / source.Width, (float)height / source.Height);
             var scaled = Bitmap.CreateScaledBitmap(source, (int)Math.Ceiling(source.Width * scale), (int)Math.Ceiling(source.Height * scale), true);
@@ -137,6 +137,8 @@ namespace Talrolio.Native.Droid
 
         public static int ToSp(this int value, Context context) => (int)Math.Round(TypedValue.ApplyDimension(ComplexUnitType.Sp, value, context.Resources.DisplayMetrics));
 
+        public static float ToSp(this float value, Context context) => TypedValue.ApplyDimension(ComplexUnitType.Sp, value, context.Resources.DisplayMetrics);
+
         public static int GetScreenWidth(this Context context) => context.Resources.DisplayMetrics.WidthPixels;
 
         public static int GetScreenHeight(this Context context) => context.Resources.DisplayMetrics.HeightPixels;
@@ -145,6 +147,22 @@ namespace Talrolio.Native.Droid
         /// Styles the first occurrence of part within fullText: typeface style, colour, font and,
         /// when given, text size.
         /// </summary>
+        /// <summary>Draws the range [start, end) in the font at the size (pixels).</summary>
+        public static void SetRangeFont(this SpannableString text, int start, int end, Typeface font, float size)
+        {
+            text.SetSpan(new TypefaceSpan(font), start, end, SpanTypes.ExclusiveExclusive);
+            text.SetSpan(new AbsoluteSizeSpan((int)size), start, end, SpanTypes.ExclusiveExclusive);
+        }
+
+        /// <summary>Underlines the range [start, end) when underline is set.</summary>
+        public static void SetRangeDecoration(this SpannableString text, int start, int end, bool underline)
+        {
+            if (underline)
+            {
+                text.SetSpan(new UnderlineSpan(), start, end, SpanTypes.ExclusiveExclusive);
+            }
+        }
+
         public static void SetStyleSpan(this ISpannable text, string fullText, string part, TypefaceStyle style, Color color, Typeface typeface, float textSize = 0f)
         {
             var start = string.IsNullOrEmpty(part) ? -1 : fullText.IndexOf(part, StringComparison.Ordinal);

@@ -17,6 +17,8 @@ namespace Talrolio.Native.ViewModel.Suzy {
 		/// mark its placeholder row.
 		/// </summary>
 		public string ui_token { get; set; }
+		/// <summary>The row's text as drawn (its markdown parsed once by the cell that shows it).</summary>
+		public Android.Text.SpannableString ui_text { get; set; }
 		public string ui_markdown { get; set; }
 		public string ui_left { get; set; }
 		public string ui_right { get; set; }

@@ -828,7 +828,7 @@ namespace Talrolio.Native.ViewModel.Suzy
         /// Sets the value of a grid scale value.
         /// </summary>
         /// <param name="item">The item.</param>
-        public void SetGridScaleValue(SuzyActionItem actionItem, SuzyActionColumn targetColumn, Action completion)
+        public void SetGridScaleValue(SuzyActionItem actionItem, SuzyActionColumn targetColumn, Action completion = null)
         {
             // Radio-style selection inside one row: exactly one column ends up selected and
             // user_value holds its answer_id as text.

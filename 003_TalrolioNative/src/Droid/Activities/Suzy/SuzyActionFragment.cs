@@ -271,7 +271,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 				txtInput.Text = String.Empty;
 				switch (ViewModel.FirstAction.action_kind)
 				{
-					case ActionKind.OpenEnded:
+					case ActionKind.Openended:
 					{
 						txtInput.Hint = ViewModel.FirstAction.open_ended.placeholder;
 						// Each question kind keeps its own adapter for the fragment's lifetime.
@@ -297,10 +297,10 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 						vwGridRank.SetGone(true);
 
 						// The per-kind preroll button is hidden when the action has no preroll.
-						btnOEPreroll.SetGone(ViewModel.FirstAction.preroll_kind == PreRollKind.None);
+						btnOEPreroll.SetGone(ViewModel.FirstAction.preroll_kind == ActionStructurePrerollKind.None);
 						break;
 					}
-					case ActionKind.MultipleChoice:
+					case ActionKind.Multiplechoice:
 					{
 						if (_multpleChoiceListAdapter == null)
 						{
@@ -322,14 +322,14 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 						vwMultipleChoice.SetGone(false);
 						vwGridRank.SetGone(true);
 
-						btnMCPreroll.SetGone(ViewModel.FirstAction.preroll_kind == PreRollKind.None);
+						btnMCPreroll.SetGone(ViewModel.FirstAction.preroll_kind == ActionStructurePrerollKind.None);
 						break;
 					}
 					case ActionKind.Grid:
 					{
 						switch (ViewModel.FirstAction.grid.grid_kind)
 						{
-							case ActionStructureGridKind.Ranking:
+							case ActionStructureGridKind.Rank:
 							{
 								lblGRStart.Text = ViewModel.GridRankStartText;
 								lblGREnd.Text = ViewModel.GridRankEndText;
@@ -353,10 +353,10 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 								vwGridScale.SetGone(true);
 								vwGridRank.SetGone(false);
 
-								btnGRPreroll.SetGone(ViewModel.FirstAction.preroll_kind == PreRollKind.None);
+								btnGRPreroll.SetGone(ViewModel.FirstAction.preroll_kind == ActionStructurePrerollKind.None);
 								break;
 							}
-							case ActionStructureGridKind.Rating:
+							case ActionStructureGridKind.Scale:
 							{
 								if (_gridScaleListAdapter == null)
 								{
@@ -378,7 +378,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 								vwGridScale.SetGone(false);
 								vwGridRank.SetGone(true);
 
-								btnGSPreroll.SetGone(ViewModel.FirstAction.preroll_kind == PreRollKind.None);
+								btnGSPreroll.SetGone(ViewModel.FirstAction.preroll_kind == ActionStructurePrerollKind.None);
 								break;
 							}
 							default:
@@ -404,7 +404,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 				// vwPreroll as it already was, which is gone after OnViewCreated.
 				switch (ViewModel.FirstAction.preroll_kind)
 				{
-					case PreRollKind.Image:
+					case ActionStructurePrerollKind.Image:
 					{
 						lblPrerollHeader.Text = ViewModel.Text_PrerollHeaderImage;
 						lblPrerollNotice.Text = ViewModel.Text_PrerollNote;
@@ -413,7 +413,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 						vwPreroll.SetGone(ViewModel.HasSeenPreroll);
 						break;
 					}
-					case PreRollKind.WebLink:
+					case ActionStructurePrerollKind.WebLink:
 					{
 						lblPrerollHeader.Text = ViewModel.Text_PrerollHeaderLink;
 						lblPrerollNotice.Text = ViewModel.Text_PrerollNote;
@@ -1050,7 +1050,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 				{
 					switch (ViewModel.FirstAction.preroll_kind)
 					{
-						case PreRollKind.Image:
+						case ActionStructurePrerollKind.Image:
 						{
 							string url = String.Empty;
 							var thumbData = _SuzyExtensions.GetThumbData(ViewModel.FirstAction.preroll);
@@ -1072,7 +1072,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 							this.StartActivityForResult<MediaDetailActivity, MediaDetailActivity.RouteInfo>(route, _assetCode, true, Resource.Animation.in_bottom, Resource.Animation.out_top);
 							break;
 						}
-						case PreRollKind.WebLink:
+						case ActionStructurePrerollKind.WebLink:
 						{
 							string url = ViewModel.FirstAction.preroll_body;
 							if (!String.IsNullOrWhiteSpace(url))

@@ -276,8 +276,8 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 								this.SurveyManager.RefreshMissions(force: true).ConfigureAwait(continueOnCapturedContext: false);
 	                            this.Offerwall.ShowMissions();
 	                            break;
-	                        case SuzyAccountStatus.Inactive:
-	                            // An inactive account must first answer profile questions, shown
+	                        case SuzyAccountStatus.FillingProfile:
+	                            // An account still filling its profile must first answer profile questions, shown
 	                            // as a mission; with none left, it goes straight to missions.
 	                            var missionResponse = await TalrolioApp.SurveysGetSelfProfileQuestions(this.SurveyManager.faction_id);
 	                            if (missionResponse.IsSuccess())

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using Talrolio.Native.Droid.Activities.Suzy;
 using Talrolio.Native.ViewModel.Suzy;
-using Suzy.SDK.Public;
 
 namespace Talrolio.Native.Droid.Cells.Suzy
 {

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Widget;
 using Talrolio.Native.Droid.Activities.Suzy;
 using Talrolio.Native.ViewModel.Suzy;
-using Suzy.SDK.Public;
 using System;
 
 namespace Talrolio.Native.Droid.Cells.Suzy

@@ -4,7 +4,6 @@ using Talrolio.Native.Droid.Activities.Suzy;
 using Talrolio.Native.ViewModel.Suzy;
 using Suzy.SDK.Models;
 using System;
-using Suzy.SDK.Public;
 using Android.Views;
 
 namespace Talrolio.Native.Droid.Cells.Suzy

@@ -122,11 +122,11 @@ namespace Talrolio.Native.Droid.Cells.Suzy
                     case MissionKind.Standard:
                         switch (data.first_action.action_kind)
                         {
-                            case ActionKind.MultipleChoice:
+                            case ActionKind.Multiplechoice:
                                 icnMissionKind.Text = MULTIPLE_CHOICE;
                                 lblQuestions.Text = string.Format("1 {0}", _fragment.ViewModel.Text_MultipleChoice);
                                 break;
-                            case ActionKind.OpenEnd:
+                            case ActionKind.Openended:
                                 icnMissionKind.Text = OPEN_ENDED;
                                 lblQuestions.Text = string.Format("1 {0}", _fragment.ViewModel.Text_OpenEnded);
                                 break;
@@ -136,11 +136,11 @@ namespace Talrolio.Native.Droid.Cells.Suzy
                                 // reads "4" and the questions text.
                                 switch (data.first_action.grid.grid_kind)
                                 {
-                                    case ActionStructureGridKind.Ranking:
+                                    case ActionStructureGridKind.Rank:
                                         icnMissionKind.Text = GRID_RANK;
                                         lblQuestions.Text = string.Format("1 {0}", _fragment.ViewModel.Text_Rank);
                                         break;
-                                    case ActionStructureGridKind.Rating:
+                                    case ActionStructureGridKind.Scale:
                                         icnMissionKind.Text = GRID_SCALE;
                                         lblQuestions.Text = string.Format("1 {0}", _fragment.ViewModel.Text_Scale);
                                         break;

@@ -199,7 +199,7 @@ namespace Talrolio.Native.Droid.Cells.Suzy
                         // rather than pointing at the old image.
                         Data.field_value = string.Empty;
 
-                        var getUrl = await Container.TalrolioApp.PresignedUrlGetUnsafeAsync(_fragment.ViewModel.SurveyManager.faction_id, AssetType.image, MediaTarget.profile, "native_profile.jpg", Container.TalrolioApp.CurrentAccount.account_id, null, "PUT", "application/octet-stream");
+                        var getUrl = await Container.TalrolioApp.PresignedUrlGetUnsafeAsync(_fragment.ViewModel.SurveyManager.faction_id, AssetType.Image, MediaTarget.account, "native_profile.jpg", Container.TalrolioApp.CurrentAccount.account_id, null, "PUT", "application/octet-stream");
                         var preSigned = getUrl;
 
                         // On failure the toast is shown, but the HUD shown above is not dismissed

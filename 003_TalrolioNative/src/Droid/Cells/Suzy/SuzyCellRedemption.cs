@@ -75,16 +75,16 @@ namespace Talrolio.Native.Droid.Cells.Suzy
                 // leaving the previous label.
                 switch (data.suzy_redemption_status)
                 {
-                    case SuzyRedemptionStatus.preparing:
+                    case SuzyRedemptionStatus.Preparing:
                         txtStatus.Text = fragment.ViewModel.Text_StatusPreparing;
                         break;
-                    case SuzyRedemptionStatus.processing:
+                    case SuzyRedemptionStatus.Processing:
                         txtStatus.Text = fragment.ViewModel.Text_StatusProcessing;
                         break;
-                    case SuzyRedemptionStatus.success:
+                    case SuzyRedemptionStatus.Success:
                         txtStatus.Text = fragment.ViewModel.Text_StatusSuccess;
                         break;
-                    case SuzyRedemptionStatus.fail:
+                    case SuzyRedemptionStatus.Fail:
                         txtStatus.Text = fragment.ViewModel.Text_StatusFail;
                         break;
                     default:
