@@ -1,5 +1,6 @@
-// Stand-in for Plugin.InAppBilling (Google Play billing): answers unpaid. There are no purchases and no products
-// unless a test's own call adds them (Products, Purchases); every purchase is refused as unavailable.
+// Stand-in for Plugin.InAppBilling (Google Play billing): answers unpaid. Every product the app asks for is listed, at
+// one price; a purchase is refused as not paid for, unless a test's own call put it in Purchases: then it goes to the
+// app's verifier as the store's receipt would, and counts only if the verifier accepts it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,10 +18,10 @@ namespace Plugin.InAppBilling
 
     public class InAppBillingImplementation : IInAppBilling
     {
-        /// <summary>What the store offers; empty unless a test sets it.</summary>
-        public static List<InAppBillingProduct> Products { get; } = new List<InAppBillingProduct>();
+        /// <summary>The price every listed product shows.</summary>
+        public const string Price = "$4.99";
 
-        /// <summary>What the user owns; empty unless a test sets it.</summary>
+        /// <summary>What the user has bought; empty unless a test sets it.</summary>
         public static List<InAppBillingPurchase> Purchases { get; } = new List<InAppBillingPurchase>();
 
         public static void HandleActivityResult(int requestCode, Result resultCode, Intent data) { }
@@ -30,13 +31,21 @@ namespace Plugin.InAppBilling
         public Task DisconnectAsync() => Task.CompletedTask;
 
         public Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds) =>
-            Task.FromResult(Products.Where(p => productIds.Contains(p.ProductId)).ToList().AsEnumerable());
+            Task.FromResult(productIds.Select(id => new InAppBillingProduct { ProductId = id, LocalizedPrice = Price }).ToList().AsEnumerable());
 
         public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType, IInAppBillingVerifyPurchase verifyPurchase = null) =>
             Task.FromResult(Purchases.ToList().AsEnumerable());
 
-        public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, string payload, IInAppBillingVerifyPurchase verifyPurchase = null) =>
-            throw new InAppBillingPurchaseException(PurchaseError.ItemUnavailable);
+        public async Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, string payload, IInAppBillingVerifyPurchase verifyPurchase = null)
+        {
+            var purchase = Purchases.FirstOrDefault(p => p.ProductId == productId)
+                ?? throw new InAppBillingPurchaseException(PurchaseError.PaymentNotAllowed);
+            if (verifyPurchase != null && !await verifyPurchase.VerifyPurchase(purchase.Id, null, productId, purchase.Id))
+            {
+                return null;
+            }
+            return purchase;
+        }
     }
 }
 
@@ -81,6 +90,7 @@ namespace Plugin.InAppBilling.Abstractions
 
     public class InAppBillingPurchase
     {
+        public string Id { get; set; }
         public string ProductId { get; set; }
         public DateTime TransactionDateUtc { get; set; }
         public bool AutoRenewing { get; set; }

@@ -44,6 +44,7 @@ namespace TalrolioServer
             app.MapPost("/api/factions/{id:guid}/notifications", async (HttpContext context, Guid id) => Notifications(store, Records.Caller(context), id, await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/factions/{id:guid}/iap/should_purchase", async (HttpContext context, Guid id) => ShouldPurchase(store, id, await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/factions/{id:guid}/iap/apply", () => Replies.Fail("The purchase could not be verified with the store."));
+            app.MapGet("/api/plans/for_iap/{id:guid}", (Guid id) => ForIap(store, id));
         }
 
         private static IResult ByCode(Store store, string code)
@@ -229,13 +230,22 @@ namespace TalrolioServer
             }
         }
 
-        /// <summary>A purchase may start when the plan it names exists for the faction.</summary>
+        /// <summary>The faction's visible plans that the app sells in the store (those with an iap_identifier).</summary>
+        private static IResult ForIap(Store store, Guid id)
+        {
+            lock (store.Sync)
+            {
+                return Replies.Page(Records.Where(store, "plans", p => Records.Refers(p, "faction_id", id) && (bool?)p["visible"] != false && !string.IsNullOrEmpty(p["iap_identifier"]?.ToString())), 0, int.MaxValue);
+            }
+        }
+
+        /// <summary>A purchase may start when a plan of the faction is sold as that store product.</summary>
         private static IResult ShouldPurchase(Store store, Guid id, JsonObject input)
         {
             string product = input?["product_id"]?.ToString();
             lock (store.Sync)
             {
-                bool known = store.Resource("plans").Values.Any(p => Records.Refers(p, "faction_id", id) && p.Any(f => f.Key.Contains("product") && f.Value?.ToString() == product));
+                bool known = store.Resource("plans").Values.Any(p => Records.Refers(p, "faction_id", id) && p["iap_identifier"]?.ToString() == product);
                 return known ? Replies.Done() : Replies.Fail($"No plan of this faction is sold as {product}.");
             }
         }
