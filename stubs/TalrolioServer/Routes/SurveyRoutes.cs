@@ -34,8 +34,15 @@ namespace TalrolioServer
             {
                 lock (store.Sync)
                 {
+                    // Each with the offer it redeemed, which the list shows.
                     var found = Records.Where(store, "suzyredemptions", r => Records.Refers(r, "faction_id", faction_id) && Records.Refers(r, "suzy_account_id", id))
-                        .OrderByDescending(r => r["redeemed_utc"]?.ToString(), StringComparer.Ordinal).ToList();
+                        .OrderByDescending(r => r["redeemed_utc"]?.ToString(), StringComparer.Ordinal)
+                        .Select(r =>
+                        {
+                            var shown = (JsonObject)r.DeepClone();
+                            shown["suzy_offer"] = Guid.TryParse(r["suzy_offer_id"]?.ToString(), out var offer) ? Records.Find(store, "suzyoffers", offer)?.DeepClone() : null;
+                            return shown;
+                        }).ToList();
                     return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
                 }
             });

@@ -350,6 +350,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 					// to the manager's list do not show until the next bind.
 					this._offersAdapter = new CoreRecyclerArrayAdapter<SuzyCellOffer, SuzyOffer>(this, this.Context, Resource.Layout.SuzyCellOffer, offersCount.ToArray());
 					this.lstOffers.SetAdapter(this._offersAdapter);
+					this.lstOffers.SetHidden(false);
 				}
 
 				// The container visibility is checked against the manager's list directly, so a
