@@ -108,7 +108,7 @@ namespace TalrolioServer
 
         /// <summary>
         /// The account as the app keeps it: who it is, the keys that sign its calls, and the factions
-        /// it is a member of (the stored faction records, with its member_id and handle there).
+        /// it is a member of (the stored faction records, with its member_id, handle, principal and earnings there).
         /// </summary>
         internal static JsonObject AccountInfo(Store store, User user)
         {
@@ -123,6 +123,10 @@ namespace TalrolioServer
                     var membership = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", id) && Records.Refers(m, "account_id", user.account_id));
                     copy["member_id"] = membership?["member_id"]?.DeepClone();
                     copy["handle"] = membership?["handle"]?.DeepClone();
+                    foreach (var field in new[] { "principal_id", "principal_earnings_available" })
+                    {
+                        if (membership?[field] != null) copy[field] = membership[field].DeepClone();
+                    }
                     member.Add(copy);
                 }
             }
