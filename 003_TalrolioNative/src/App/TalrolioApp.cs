@@ -220,6 +220,11 @@ namespace Talrolio.Native.App
             });
         }
 
+        /// <summary>
+        /// notifyViewPlatform tells the platform's analytics the account left (the side menu's sign
+        /// out); redirect opens the start screen whether told or not (a sign-up link's start picks up
+        /// EntryCode there).
+        /// </summary>
         public void LogOff(bool notifyViewPlatform, bool redirect)
         {
             ExecuteMethod(nameof(LogOff), () =>
@@ -243,11 +248,11 @@ namespace Talrolio.Native.App
                     return true;
                 });
                 RealTime.OnAppDeactivated();
-                ViewPlatform.Analytics?.OnLoggedOff();
                 if (notifyViewPlatform)
                 {
-                    ViewPlatform.OnLoggedOff(redirect);
+                    ViewPlatform.Analytics?.OnLoggedOff();
                 }
+                ViewPlatform.OnLoggedOff(redirect);
             });
         }
 

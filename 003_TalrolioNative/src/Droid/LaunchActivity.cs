@@ -28,7 +28,7 @@ namespace Talrolio.Native.Droid
             {
                 await ((TalrolioApp)TalrolioApp).Initialization;
 
-                var initValues = Intent.Extras != null ? new Bundle(Intent.Extras) : new Bundle();
+                var initValues = this.GetInitialBundle() ?? (Intent.Extras != null ? new Bundle(Intent.Extras) : new Bundle());
                 if (Intent.Data != null)
                 {
                     initValues.PutString(DEEP_LINK, Intent.DataString);

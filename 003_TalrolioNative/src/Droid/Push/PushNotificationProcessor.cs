@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using AndroidX.Core.App;
+using NotificationIntent = Talrolio.SDK.Models.NotificationIntent;
 
 namespace Talrolio.Native.Droid
 {
@@ -58,8 +59,10 @@ namespace Talrolio.Native.Droid
         }
 
         /// <summary>
-        /// Follows the deep link or the push in the start values: a push opens the faction it
-        /// belongs to, or the conversation its message is in.
+        /// Follows the deep link or the push in the start values. A push names its faction
+        /// (target_identifier), the item (type_argument) and the reply in it (extra_data): its type
+        /// (a NotificationIntent name) picks the item's screen; a push without an item, or of a kind
+        /// with no screen of its own (a new bulletin or form), opens the faction.
         /// </summary>
         public static void ProcessPushNotification(Activity activity, Bundle initValues)
         {
@@ -83,13 +86,57 @@ namespace Talrolio.Native.Droid
                     return;
                 }
                 initValues.Remove(KEY_TYPE);
-                if (push.Type == nameof(Talrolio.SDK.Models.NotificationIntent.InstantMessage) && !string.IsNullOrEmpty(push.TypeArgument))
+                Enum.TryParse(push.Type, out NotificationIntent intent);
+                var faction = push.TargetIdentifier;
+                var item = push.TypeArgument;
+                var child = push.ExtraData ?? string.Empty;
+                switch (string.IsNullOrEmpty(item) ? NotificationIntent.Generic : intent)
                 {
-                    navigate.NavigateToConversation(push.TargetIdentifier, push.TypeArgument);
-                }
-                else
-                {
-                    navigate.NavigateToFaction(push.TargetIdentifier);
+                    case NotificationIntent.InstantMessage:
+                    case NotificationIntent.NewConversation:
+                    case NotificationIntent.NewParticipant:
+                        navigate.NavigateToConversation(faction, item);
+                        break;
+                    case NotificationIntent.InstantRemark:
+                    case NotificationIntent.InstantRemarkAddedOwner:
+                    case NotificationIntent.InstantRemarkAddedParticipating:
+                        navigate.NavigateToRemarks(faction, item, child);
+                        break;
+                    case NotificationIntent.InstantComment:
+                    case NotificationIntent.InstantCommentAddedOwner:
+                    case NotificationIntent.InstantCommentAddedParticipating:
+                    case NotificationIntent.NewReply:
+                    case NotificationIntent.NewReaction:
+                        navigate.NavigateToComments(faction, item, child);
+                        break;
+                    case NotificationIntent.InstantProgramRemark:
+                    case NotificationIntent.InstantProgramRemarkAddedOwner:
+                    case NotificationIntent.InstantProgramRemarkAddedParticipating:
+                    case NotificationIntent.InstantProgramRemarkReply:
+                    case NotificationIntent.InstantProgramRemarkReplyAddedOwner:
+                    case NotificationIntent.NewProgramComment:
+                    case NotificationIntent.NewProgramReaction:
+                        navigate.NavigateToProgramRemarks(faction, item, child);
+                        break;
+                    case NotificationIntent.NewOccasion:
+                        navigate.NavigateToOccasion(faction, item);
+                        break;
+                    case NotificationIntent.InstantOccasionRemark:
+                    case NotificationIntent.InstantOccasionRemarkAddedOwner:
+                    case NotificationIntent.InstantOccasionRemarkAddedParticipating:
+                    case NotificationIntent.InstantOccasionRemarkReply:
+                    case NotificationIntent.InstantOccasionRemarkReplyAddedOwner:
+                    case NotificationIntent.NewOccasionComment:
+                        navigate.NavigateToOccasionRemarks(faction, item, child);
+                        break;
+                    case NotificationIntent.InstantThreadAddedFollowing:
+                    case NotificationIntent.InstantEntry:
+                    case NotificationIntent.InstantEntryAddedFollowing:
+                        navigate.NavigateToThread(faction, item, child);
+                        break;
+                    default:
+                        navigate.NavigateToFaction(faction);
+                        break;
                 }
             });
         }
