@@ -61,9 +61,13 @@ namespace Talrolio.Native.Droid
         {
         }
 
-        /// <summary>Push registration runs through Firebase, which hands the token to the app by itself.</summary>
+        /// <summary>
+        /// Android asks no permission first: Firebase makes the device's token once it may, and
+        /// hands it to TalrolioFirebaseMessagingService.OnNewToken, which registers it.
+        /// </summary>
         public void RegisterForPushNotificationsWithPrePromptIfNeeded(string displayName)
         {
+            Firebase.Messaging.FirebaseMessaging.Instance.AutoInitEnabled = true;
         }
 
         public object StartTimer(TimeSpan interval, Func<bool> callback)
