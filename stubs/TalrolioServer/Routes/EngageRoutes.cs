@@ -47,7 +47,7 @@ namespace TalrolioServer
         }
 
         /// <summary>
-        /// The faction's bulletins as the caller sees them: of the category asked for, of the stack
+        /// The faction's bulletins as the caller sees them (help pages aside): of the category asked for, of the stack
         /// tab asked for (stack_tab) or of none (stack -1), without the caller's archived ones
         /// unless include_archived; or, of those of no stack, the ones the caller saved (favorites)
         /// or has not viewed, answered or accepted (unread). Each carries the caller's own state.
@@ -62,7 +62,7 @@ namespace TalrolioServer
             bool archived = string.Equals(query["include_archived"], "true", StringComparison.OrdinalIgnoreCase);
             lock (store.Sync)
             {
-                var found = Records.Where(store, "bulletins", b => Records.Refers(b, "faction_id", faction_id)
+                var found = Records.Where(store, "bulletins", b => Records.Refers(b, "faction_id", faction_id) && b["help_tag"] == null
                         && ((int?)b["stack_tab"] ?? -1) == stack && (mine != null || !byCategory || Records.Refers(b, "bulletin_category_id", category))
                         && (mine == "favorites" ? Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Flag(b, "archived", me)))
                     .Select(b => SeenBy(store, b, me)).ToList();

@@ -9,7 +9,8 @@ namespace TalrolioServer
 {
     /// <summary>
     /// A principal's answer to an assignment is one "assignmentresponses" record (completion 0
-    /// pending, 1 completed, 2 skipped), carried on the assignment as its assignment_response.
+    /// pending, 1 completed, 2 skipped), carried on the assignment as its assignment_response; the
+    /// assignment's "pending" says which of the member's lists (pending=true or false) holds it.
     /// </summary>
     public static class ProgramRoutes
     {
@@ -45,7 +46,7 @@ namespace TalrolioServer
 
         /// <summary>
         /// mark_complete, mark_ignore or mark_resume set the completion; a move pushes the target
-        /// date by the days (from the assignment's own target, else today).
+        /// date by the days (from the assignment's own target, else today), and the assignment shows it.
         /// </summary>
         private static IResult Respond(Store store, User user, Guid id, Guid principal_id, JsonObject input, int days)
         {
@@ -80,6 +81,7 @@ namespace TalrolioServer
                         return Replies.Fail("Say whether the assignment is completed, skipped or resumed.");
                     }
                     response["completion"] = completion;
+                    assignment["pending"] = completion == 0;
                     response["submitted_utc"] = Records.Now();
                     response["performed_utc"] = completion == 1 ? (input["performed_utc"]?.DeepClone() ?? Records.Now()) : null;
                 }
@@ -90,7 +92,12 @@ namespace TalrolioServer
                     {
                         target = DateTime.UtcNow.Date;
                     }
-                    response["target_utc"] = target.AddDays(days).ToString("O");
+                    var moved = target.AddDays(days).ToString("O");
+                    foreach (var record in new[] { response, assignment })
+                    {
+                        record["target_utc"] = moved;
+                        record["target_relative"] = moved;
+                    }
                     response["day_offset"] = ((int?)response["day_offset"] ?? 0) + days;
                 }
                 assignment["assignment_response"] = response.DeepClone();

@@ -74,7 +74,7 @@ namespace TalrolioServer
                     {
                         body["account"] = Records.Person(Records.Caller(context));
                     }
-                    // A markdown record's text is its payload: the stand-in renders no markdown.
+                    // A markdown record's source (payload) is the text it shows: the stand-in renders no markdown.
                     if ((bool?)body["is_markdown"] == true && body["text"] == null)
                     {
                         body["text"] = body["payload"]?.DeepClone();
