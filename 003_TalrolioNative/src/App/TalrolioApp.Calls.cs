@@ -34,7 +34,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<SendDocumentResult>> SignDocumentUnsafeAsync(Guid faction_id, Guid seat_package_item_id, bool allow_remind, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Documents.SignAsync(seat_package_item_id, allow_remind));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Documents.SignAsync(seat_package_item_id, allow_remind)), () => DocumentDashboardInvalidateCache(faction_id));
         }
 
         public Task<bool> DocumentDashboardGetAsync(Guid faction_id, bool? allowStale, bool force, int page_size, FetchedDelegate<ItemResult<SeatPackageDashboard>> onFetched, Action<bool> onFetching = null)
@@ -79,17 +79,17 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Post>> PostTextCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateTextPostAsync(info)), () => FeedItemsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<Post>> PostPhotoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreatePhotoPostAsync(info)), () => FeedItemsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<Post>> PostVideoCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(info.faction_id).Posts.CreateVideoPostAsync(info)), () => FeedItemsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<Post>> PostUpdateContentAsync(Guid faction_id, PostCreateInput post, Action<bool> onFetching = null)
@@ -124,17 +124,17 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> FeedItemLikeUnSafeAsync(Guid faction_id, Guid feed_item_id, bool like, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetLike(feed_item_id, like));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetLike(feed_item_id, like)), () => FeedItemsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> FeedItemSpamUnSafeAsync(Guid faction_id, Guid feed_item_id, bool spam, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetSpam(feed_item_id, spam));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetSpam(feed_item_id, spam)), () => FeedItemsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> FeedItemFavoriteUnSafeAsync(Guid faction_id, Guid feed_item_id, bool favorite, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetFavorite(feed_item_id, favorite));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetFavorite(feed_item_id, favorite)), () => FeedItemsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> FeedItemDeleteAsync(Guid faction_id, Guid feed_item_id, string reason, Action<bool> onFetching = null)
@@ -234,22 +234,22 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> BulletinFavoriteUnSafeAsync(Guid faction_id, Guid bulletin_id, bool favorite, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetFavorite(bulletin_id, favorite));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetFavorite(bulletin_id, favorite)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinViewedUnSafeAsync(Guid faction_id, Guid bulletin_id, bool viewed, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetViewed(bulletin_id, viewed));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetViewed(bulletin_id, viewed)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinArchivedUnSafeAsync(Guid faction_id, Guid bulletin_id, bool archive, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetArchived(bulletin_id, archive));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetArchived(bulletin_id, archive)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinDismissedUnSafeAsync(Guid faction_id, Guid bulletin_id, bool dismissed, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetDismissed(bulletin_id, dismissed));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetDismissed(bulletin_id, dismissed)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinCTAUnSafeAsync(Guid faction_id, Guid bulletin_id, bool clicked, Action<bool> onFetching = null)
@@ -259,7 +259,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> BulletinReponseUnSafeAsync(Guid faction_id, Guid bulletin_id, BulletinResponseInput response, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetResponse(bulletin_id, response));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetResponse(bulletin_id, response)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Form>> BulletinEnsureFormUnSafeAsync(Guid faction_id, Guid bulletin_id, Action<bool> onFetching = null)
@@ -299,7 +299,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Form>> FormSendSelfAsync(Guid faction_id, Guid form_config_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Forms.SendSelfAsync(form_config_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Forms.SendSelfAsync(form_config_id)), () => FormsInvalidateCache(faction_id));
         }
 
         public Task<bool> FormConfigsGetAsync(RequestToken requestToken, Guid faction_id, int skip, int take, Action<RequestToken, ListResult<FormConfig>> onFetched, Action<bool> onFetching = null)
@@ -319,7 +319,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> FormSubmitAsync(FormResponse info, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(null).Forms.SubmitFormAsync(info));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(null).Forms.SubmitFormAsync(info)), () => FormsInvalidateCache(info.faction_id));
         }
 
         public Task<ItemResult<FactionAsset>> FormAddPhotoAsync(Guid faction_id, UploadedFile uploadedFile, Action<bool> onFetching = null)
