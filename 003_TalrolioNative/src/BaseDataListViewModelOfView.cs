@@ -59,7 +59,7 @@ namespace Talrolio.Native
             {
                 base.Start();
                 _started = true;
-                DoRefreshData(false, false, null);
+                DoRefreshData(false, false, done => _started = false);
             });
         }
 

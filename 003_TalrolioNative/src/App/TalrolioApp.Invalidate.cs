@@ -26,14 +26,6 @@ namespace Talrolio.Native.App
 
         public void FormsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(FormsFetchAsync), nameof(FormConfigsGetAsync));
 
-        /// <summary>Runs a call that changes what lists show (a join, a leave, a post, a thread, a reply); their cached pages are forgotten, so their next refresh fetches them.</summary>
-        async System.Threading.Tasks.Task<T> ChangeAsync<T>(Action forget, System.Threading.Tasks.Task<T> call)
-        {
-            var result = await call;
-            forget();
-            return result;
-        }
-
         public void GroupsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(GroupsAvailableFetchAsync), nameof(GroupsCurrentFetchAsync), nameof(GroupsActivityFetchAsync));
 
         public void ForumInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(ForumThreadsRecentFetchAsync), nameof(ForumTopicsFollowingFetchAsync), nameof(ForumTopicsAllFetchAsync), nameof(ForumThreadsFetchAsync));

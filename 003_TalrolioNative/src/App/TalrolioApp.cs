@@ -220,6 +220,11 @@ namespace Talrolio.Native.App
             });
         }
 
+        /// <summary>
+        /// notifyViewPlatform tells the platform's analytics the account left (the side menu's sign
+        /// out); redirect opens the start screen whether told or not (a sign-up link's start picks up
+        /// EntryCode there).
+        /// </summary>
         public void LogOff(bool notifyViewPlatform, bool redirect)
         {
             ExecuteMethod(nameof(LogOff), () =>
@@ -243,11 +248,11 @@ namespace Talrolio.Native.App
                     return true;
                 });
                 RealTime.OnAppDeactivated();
-                ViewPlatform.Analytics?.OnLoggedOff();
                 if (notifyViewPlatform)
                 {
-                    ViewPlatform.OnLoggedOff(redirect);
+                    ViewPlatform.Analytics?.OnLoggedOff();
                 }
+                ViewPlatform.OnLoggedOff(redirect);
             });
         }
 
@@ -467,6 +472,17 @@ namespace Talrolio.Native.App
             {
                 onFetching?.Invoke(false);
             }
+        }
+
+        /// <summary>A call that changes what a cached list shows: once it succeeds, that cache is dropped, so the list is fetched again.</summary>
+        async Task<T> Invalidating<T>(Task<T> call, Action invalidate) where T : ActionResult
+        {
+            var result = await call;
+            if (result != null && result.IsSuccess())
+            {
+                invalidate();
+            }
+            return result;
         }
 
         /// <summary>Runs a call whose failure the caller handles (the UnSafe members).</summary>
