@@ -67,7 +67,8 @@ namespace Talrolio.Native
         {
             ExecuteMethod(nameof(OnAppear), () =>
             {
-                var refresh = HasAppeared || !_started;
+                // A pager's page starts when shown and first appears on a later resume: that refreshes.
+                var refresh = HasAppeared || !_started || !IsRefreshing;
                 base.OnAppear();
                 if (refresh && !SupressRefreshDataOnAppear)
                 {

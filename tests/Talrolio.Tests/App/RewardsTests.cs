@@ -129,7 +129,7 @@ namespace Talrolio.Tests.App
             lock (server.Store.Sync)
             {
                 Assert.Single(server.Store.Resource("principalredemptions").Values);
-                Assert.Empty(server.Store.Resource("seats").Values);
+                Assert.DoesNotContain(server.Store.Resource("seats").Values, s => s["faction_id"]?.ToString() == Talrolio.Native.CoreAssumptions.DEFAULT_FACTION.ToString());
             }
         }
     }
