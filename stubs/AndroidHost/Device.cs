@@ -1,5 +1,5 @@
 // Stand-in for the Android device's launcher, touch screen, notification shade and push service: starts the app the
-// way Android does and runs the host commands (show, tap, type, back, menu, item, longpress, pick-date, pick-time,
+// way Android does and runs the host commands (show, tap, type, enter, back, menu, item, longpress, pick-date, pick-time,
 // pick-expiry, pick-file, push, notification, open-link, wait, quit) against its screens. Tests drive it in process
 // through Run(command), which returns what the command prints.
 using System;
@@ -53,6 +53,7 @@ namespace AndroidHost
                 ["tap"] = arg => OnView(arg, v => v.PerformClick() ? null : "nothing happens on tap of " + arg),
                 ["longpress"] = arg => OnView(arg, v => v.PerformLongClick() ? null : "nothing happens on long press of " + arg),
                 ["type"] = Type,
+                ["enter"] = arg => OnView(arg, v => (v as TextView)?.OnEditorAction(Android.Views.InputMethods.ImeAction.Done) == true ? null : "nothing happens on return in " + arg),
                 ["item"] = Item,
                 ["menu"] = Menu,
                 ["back"] = _ => Back(),
