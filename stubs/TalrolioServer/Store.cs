@@ -1,10 +1,12 @@
 // Stand-in for the Talrolio server's database: records kept in memory, by resource name, as the JSON the SDK sends.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 
 namespace TalrolioServer
 {
@@ -117,11 +119,13 @@ namespace TalrolioServer
 
         /// <summary>
         /// The seed is one JSON object: "users" holds the people who can sign in, every other
-        /// property is a resource name with its records.
+        /// property is a resource name with its records. A date written "today+N" (then its time, as in
+        /// "today+8T17:00:00Z") is the day N days after the day the seed is loaded.
         /// </summary>
         public void LoadSeed(string path)
         {
-            var root = JsonNode.Parse(File.ReadAllText(path)).AsObject();
+            string text = Regex.Replace(File.ReadAllText(path), @"""today([+-]\d+)", m => "\"" + DateTime.UtcNow.Date.AddDays(int.Parse(m.Groups[1].Value)).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            var root = JsonNode.Parse(text).AsObject();
             foreach (var entry in root)
             {
                 if (entry.Key == "users")

@@ -4,13 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using AndroidHost;
 using Org.Apache.Sanselan.Formats.Jpeg;
 using Org.Apache.Sanselan.Formats.Jpeg.ExifRewrite;
 using Org.Apache.Sanselan.Formats.Tiff.Constants;
 using Org.Apache.Sanselan.Formats.Tiff.Write;
 using Talrolio.Native.Droid;
-using TalrolioServer;
+using Talrolio.Tests.App;
 using Xunit;
 using Binding = Org.Apache.Sanselan.Sanselan;
 
@@ -27,17 +26,12 @@ namespace Talrolio.Tests.Sanselan
 
         public void Dispose() => Directory.Delete(dir, true);
 
-        [Theory]
-        [InlineData(6, 90)]
-        [InlineData(3, 180)]
-        public void RotationAngleFollowsTheExifOrientation(int orientation, int angle)
-        {
-            Assert.Equal(angle, Binding.GetRotationAngle(Write("photo.jpg", Jpeg(Exif(true, orientation)))));
-        }
-
+        // 270 from a big-endian EXIF block.
         [Fact]
-        public void RotationAngleReadsBigEndianExif()
+        public void RotationAngleFollowsTheExifOrientation()
         {
+            Assert.Equal(90, Binding.GetRotationAngle(Write("photo.jpg", Jpeg(Exif(true, 6)))));
+            Assert.Equal(180, Binding.GetRotationAngle(Write("photo.jpg", Jpeg(Exif(true, 3)))));
             Assert.Equal(270, Binding.GetRotationAngle(Write("photo.jpg", Jpeg(Exif(false, 8)))));
         }
 
@@ -127,9 +121,7 @@ namespace Talrolio.Tests.Sanselan
         // the Container.FileStore and Container.Track that SanselanExtensions.CopyExifData writes and logs through.
         static async Task<bool> CopyInTheApp(string source, string dest, params string[] exclude)
         {
-            await using var server = await ServerHost.StartAsync();
-            Environment.SetEnvironmentVariable("TALROLIO_API_URL", server.ApiUrl);
-            using var device = new Device(typeof(TalrolioApplication).Assembly);
+            await using var app = await TestApp.StartAsync();
             return SanselanExtensions.CopyExifData(source, dest, exclude.ToList());
         }
 

@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
-using AndroidHost;
 using Talrolio.Native;
 using Talrolio.SDK;
+using Talrolio.Tests.App;
 using Talrolio.SDK.Models;
 using Talrolio.SDK.Models.Requests;
-using TalrolioServer;
 using Xunit;
 
 namespace Talrolio.Tests.ViewModels
@@ -20,18 +19,15 @@ namespace Talrolio.Tests.ViewModels
     {
         public static readonly Guid Harbor = Guid.Parse("0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a01");
 
-        ServerHost _server;
-        Device _device;
+        TestApp _app;
 
         public ITalrolioApp App => Container.TalrolioApp;
         public FactionPublic Faction { get; private set; }
 
         public static async Task<SignedIn> StartAsync(params (string resource, JsonObject record)[] records)
         {
-            var signedIn = new SignedIn { _server = await ServerHost.StartAsync(seedFile: Talrolio.Tests.App.StartTests.Seed) };
+            var signedIn = new SignedIn { _app = await TestApp.StartAsync() };
             signedIn.Put(records);
-            Environment.SetEnvironmentVariable("TALROLIO_API_URL", signedIn._server.ApiUrl);
-            signedIn._device = new Device(typeof(Talrolio.Native.Droid.TalrolioApplication).Assembly);
             var login = await signedIn.App.LoginAsyncSafe(new AuthLoginInput { user = "sam@example.com", password = "talrolio-try" });
             Assert.True(login.IsSuccess(), login.message);
             signedIn.Faction = signedIn.App.GetAvailableFaction(Harbor);
@@ -41,25 +37,13 @@ namespace Talrolio.Tests.ViewModels
         /// <summary>Records the server holds from now on (as if others had posted them).</summary>
         public void Put(params (string resource, JsonObject record)[] records)
         {
-            lock (_server.Store.Sync)
-            {
-                foreach (var (resource, record) in records) _server.Store.Put(resource, record);
-            }
+            foreach (var (resource, record) in records) _app.Put(resource, record);
         }
 
         /// <summary>The server goes away: the app is offline from here on.</summary>
-        public async Task GoOfflineAsync()
-        {
-            var server = _server;
-            _server = null;
-            if (server != null) await server.DisposeAsync();
-        }
+        public Task GoOfflineAsync() => _app.GoOfflineAsync();
 
-        public async ValueTask DisposeAsync()
-        {
-            _device?.Dispose();
-            await GoOfflineAsync();
-        }
+        public ValueTask DisposeAsync() => _app.DisposeAsync();
     }
 
     /// <summary>What a list screen is handed: the rows bound (and whether they came live) and the rows added by paging.</summary>
