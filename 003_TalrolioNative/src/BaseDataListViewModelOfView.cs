@@ -50,16 +50,13 @@ namespace Talrolio.Native
 
         public virtual int ScrollThresholdSize => 20;
 
-        bool _started;
-
-        /// <summary>Issues the first refresh; an appearance while it is on its way leaves the data to it.</summary>
+        /// <summary>Issues the first refresh; an appearance while it is on its way leaves the data to it (DoRefreshData).</summary>
         public override void Start()
         {
             ExecuteMethod(nameof(Start), () =>
             {
                 base.Start();
-                _started = true;
-                DoRefreshData(false, false, done => _started = false);
+                DoRefreshData(false, false, null);
             });
         }
 
@@ -67,10 +64,8 @@ namespace Talrolio.Native
         {
             ExecuteMethod(nameof(OnAppear), () =>
             {
-                // A pager's page starts when shown and first appears on a later resume: that refreshes.
-                var refresh = HasAppeared || !_started || !IsRefreshing;
                 base.OnAppear();
-                if (refresh && !SupressRefreshDataOnAppear)
+                if (!SupressRefreshDataOnAppear)
                 {
                     DoRefreshData(false, false, null);
                 }
@@ -79,8 +74,8 @@ namespace Talrolio.Native
 
         /// <summary>
         /// Refreshes the first page. clearData empties the list first; onComplete is told when the
-        /// refresh has finished. While a refresh under the same filter is on its way (a filter set
-        /// as the screen starts), that one brings the data.
+        /// refresh has finished. While a refresh under the same filter is on its way (a screen
+        /// that starts and appears at once), that one brings the data.
         /// </summary>
         public Task DoRefreshData(bool force = false, bool clearData = false, Action<bool> onComplete = null)
         {
