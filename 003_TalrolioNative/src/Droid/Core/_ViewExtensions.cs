@@ -143,10 +143,6 @@ namespace Talrolio.Native.Droid
 
         public static int GetScreenHeight(this Context context) => context.Resources.DisplayMetrics.HeightPixels;
 
-        /// <summary>
-        /// Styles the first occurrence of part within fullText: typeface style, colour, font and,
-        /// when given, text size.
-        /// </summary>
         /// <summary>Draws the range [start, end) in the font at the size (pixels).</summary>
         public static void SetRangeFont(this SpannableString text, int start, int end, Typeface font, float size)
         {
@@ -154,7 +150,6 @@ namespace Talrolio.Native.Droid
             text.SetSpan(new AbsoluteSizeSpan((int)size), start, end, SpanTypes.ExclusiveExclusive);
         }
 
-        /// <summary>Underlines the range [start, end) when underline is set.</summary>
         public static void SetRangeDecoration(this SpannableString text, int start, int end, bool underline)
         {
             if (underline)
@@ -163,6 +158,10 @@ namespace Talrolio.Native.Droid
             }
         }
 
+        /// <summary>
+        /// Styles the first occurrence of part within fullText: typeface style, colour, font and,
+        /// when given, text size.
+        /// </summary>
         public static void SetStyleSpan(this ISpannable text, string fullText, string part, TypefaceStyle style, Color color, Typeface typeface, float textSize = 0f)
         {
             var start = string.IsNullOrEmpty(part) ? -1 : fullText.IndexOf(part, StringComparison.Ordinal);
