@@ -30,8 +30,6 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 
         public static FactionPublic CreateRoute(FactionPublic faction) => faction;
 
-        public FactionPublic Faction { get; private set; }
-
         public SurveyManager SurveyManager => Surveys.SurveyManager.Recent;
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -39,7 +37,6 @@ namespace Talrolio.Native.Droid.Activities.Suzy
             ExecuteMethod(nameof(OnCreate), () =>
             {
                 base.OnCreate(savedInstanceState);
-                Faction = this.GetRoute<FactionPublic>();
                 SetContentView(Resource.Layout.activity_offerwall);
 
                 // A member whose survey account is not active yet fills the shared profile first.
