@@ -154,14 +154,15 @@ namespace Talrolio.Native
         {
             return ExecuteFunction(nameof(PerformRefreshData), () =>
             {
-                // A refresh throws away the paging cursor and starts from the first page, as the
-                // groups screen's does; carrying on from the last page fetched would show only
-                // what lies after it.
-                MultiIndex = new GroupActivityInput()
+                // A refresh throws away the paging cursor and starts from the first page.
+                // Without this, the refresh would carry on from the last page fetched.
                 {
-                    specific_group_id = GroupID,
-                    take = TalrolioApp.AppConfig.Groups.PageSize,
-                };
+                    MultiIndex = new GroupActivityInput()
+                    {
+                        specific_group_id = GroupID,
+                        take = TalrolioApp.AppConfig.Groups.PageSize,
+                    };
+                }
                 return TalrolioApp.GroupsActivityFetchAsync(requestToken, Faction.faction_id, MultiIndex, true, force, new FetchedRequestDelegate<ListResult<SDK.Models.Responses.GroupActivityInfo, SDK.Models.Requests.GroupActivityInput>>(OnActivityDataRetrieved));
             });
         }
