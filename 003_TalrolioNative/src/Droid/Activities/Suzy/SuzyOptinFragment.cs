@@ -277,7 +277,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 	                            this.Offerwall.ShowMissions();
 	                            break;
 	                        case SuzyAccountStatus.FillingProfile:
-	                            // An account still filling its profile must first answer profile questions, shown
+	                            // An inactive account must first answer profile questions, shown
 	                            // as a mission; with none left, it goes straight to missions.
 	                            var missionResponse = await TalrolioApp.SurveysGetSelfProfileQuestions(this.SurveyManager.faction_id);
 	                            if (missionResponse.IsSuccess())
