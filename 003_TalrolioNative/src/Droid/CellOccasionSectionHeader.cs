@@ -65,8 +65,8 @@ namespace Talrolio.Native.Droid
 				
 				Data = data;
 
-				// A section row carries its title in Section; a header row of the detail view model
-				// carries it in text.
+				// Text must not be null; a null title throws inside ExecuteMethod and the label
+				// keeps its old text.
 				lblText.Text = (data.Section?.text ?? data.text).ToUpper ();
 			});
 		}
