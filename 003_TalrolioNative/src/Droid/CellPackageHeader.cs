@@ -9,7 +9,7 @@ namespace Talrolio.Native.Droid
 {
     /// <summary>
     /// Header cell for one section of the dashboard package list; the pending flag chosen at
-    /// construction fixes its colours and title for the cell's lifetime.
+    /// construction, and again by each item bound, sets its colours and title.
     /// </summary>
     public class CellPackageHeader : CoreCell<UIEngageListItem>
     {
