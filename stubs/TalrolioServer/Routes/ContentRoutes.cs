@@ -66,7 +66,7 @@ namespace TalrolioServer
             string me = Records.Caller(context).account_id.ToString();
             lock (store.Sync)
             {
-                var found = Records.Where(store, resource, r => Records.Refers(r, "faction_id", faction) && (bool?)r["set_favorite_by"]?[me] == true)
+                var found = Records.Where(store, resource, r => Records.Refers(r, "faction_id", faction) && Records.Flag(r, "favorite", me))
                     .OrderByDescending(r => r["stamp_utc"]?.ToString(), StringComparer.Ordinal)
                     .Select(r => { var copy = r.DeepClone().AsObject(); copy["saved"] = true; return copy; }).ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));

@@ -64,27 +64,24 @@ namespace TalrolioServer
             {
                 var found = Records.Where(store, "bulletins", b => Records.Refers(b, "faction_id", faction_id) && b["help_tag"] == null
                         && ((int?)b["stack_tab"] ?? -1) == stack && (mine != null || !byCategory || Records.Refers(b, "bulletin_category_id", category))
-                        && (mine == "favorites" ? Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Flag(b, "archived", me)))
+                        && (mine == "favorites" ? Records.Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Records.Flag(b, "archived", me)))
                     .Select(b => SeenBy(store, b, me)).ToList();
                 return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }
         }
-
-        /// <summary>The value the account last set for the record's flag (set_{flag}_by) is true.</summary>
-        private static bool Flag(JsonObject record, string flag, string account) => (bool?)record["set_" + flag + "_by"]?[account] == true;
 
         /// <summary>The bulletin with the account's state (saved, its response, what it still asks of them) and its count of remarks.</summary>
         private static JsonObject SeenBy(Store store, JsonObject bulletin, string account)
         {
             var copy = bulletin.DeepClone().AsObject();
             copy["remark_total"] = store.Resource("remarks").Values.Count(r => Records.Refers(r, "bulletin_id", Guid.Parse(bulletin["bulletin_id"].ToString())));
-            var answer = bulletin["set_response_by"]?[account];
+            var answer = Records.SetBy(bulletin, "response", account);
             bool responded = (bool?)answer?["did_responded"] == true;
             int engagement = (int?)bulletin["engagement"] ?? 0;
             string When(bool set) => set ? Records.Now() : null;
-            copy["saved"] = Flag(bulletin, "favorite", account);
+            copy["saved"] = Records.Flag(bulletin, "favorite", account);
             copy["requires_response"] = engagement == 2 && !responded;
-            copy["requires_dismiss"] = engagement == 1 && !Flag(bulletin, "dismissed", account);
+            copy["requires_dismiss"] = engagement == 1 && !Records.Flag(bulletin, "dismissed", account);
             copy["bulletin_response"] = new JsonObject
             {
                 ["bulletin_id"] = bulletin["bulletin_id"]?.DeepClone(),
@@ -92,10 +89,10 @@ namespace TalrolioServer
                 ["has_responded"] = responded,
                 ["response_rated"] = responded ? answer["response_rated"]?.DeepClone() : null,
                 ["response_open"] = answer?["response_open"]?.DeepClone(),
-                ["viewed_utc"] = When(Flag(bulletin, "viewed", account) || responded || Flag(bulletin, "dismissed", account)),
-                ["dismissed_utc"] = When(Flag(bulletin, "dismissed", account)),
-                ["archived_utc"] = When(Flag(bulletin, "archived", account)),
-                ["is_archived"] = Flag(bulletin, "archived", account),
+                ["viewed_utc"] = When(Records.Flag(bulletin, "viewed", account) || responded || Records.Flag(bulletin, "dismissed", account)),
+                ["dismissed_utc"] = When(Records.Flag(bulletin, "dismissed", account)),
+                ["archived_utc"] = When(Records.Flag(bulletin, "archived", account)),
+                ["is_archived"] = Records.Flag(bulletin, "archived", account),
             };
             return copy;
         }

@@ -35,17 +35,16 @@ namespace TalrolioServer
         {
             string me = Records.Caller(context).account_id.ToString();
             bool textOnly = string.Equals(context.Request.Query["text_only"], "true", StringComparison.OrdinalIgnoreCase);
-            bool Mine(JsonObject item, string flag) => (bool?)item["set_" + flag + "_by"]?[me] == true;
             lock (store.Sync)
             {
-                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Mine(f, "spam") && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
+                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Records.Flag(f, "spam", me) && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
                     .OrderByDescending(f => f["stamp_utc"]?.ToString(), StringComparer.Ordinal)
                     .Select(f =>
                     {
                         var copy = f.DeepClone().AsObject();
                         copy["post"] = Records.Find(store, "posts", Guid.Parse(f["post_id"]?.ToString() ?? Guid.Empty.ToString()))?.DeepClone() ?? copy["post"]?.DeepClone();
-                        copy["liked"] = Mine(f, "like");
-                        copy["saved"] = Mine(f, "favorite");
+                        copy["liked"] = Records.Flag(f, "like", me);
+                        copy["saved"] = Records.Flag(f, "favorite", me);
                         copy["likes"] = (f["set_like_by"] as JsonObject)?.Count(l => (bool?)l.Value == true) ?? (int?)f["likes"] ?? 0;
                         copy["comments"] = store.Resource("comments").Values.Count(c => Records.Refers(c, "feed_item_id", Guid.Parse(f["feed_item_id"].ToString())));
                         return copy;

@@ -61,6 +61,18 @@ namespace TalrolioServer
             return record.Any(f => (field == null ? f.Key.EndsWith("_id") : f.Key == field) && string.Equals(f.Value?.ToString(), id.ToString(), StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>The value the account last set for the record's flag (POST {res}/set_{flag}, kept as set_{flag}_by); null when it set none.</summary>
+        public static JsonNode SetBy(JsonObject record, string flag, string account)
+        {
+            return record["set_" + flag + "_by"]?[account];
+        }
+
+        /// <summary>True when the account's own value for the record's flag is true.</summary>
+        public static bool Flag(JsonObject record, string flag, string account)
+        {
+            return (bool?)SetBy(record, flag, account) == true;
+        }
+
         /// <summary>Copies the body's fields onto the record, all but its id field.</summary>
         public static JsonObject Merge(string resource, JsonObject record, JsonObject body)
         {
