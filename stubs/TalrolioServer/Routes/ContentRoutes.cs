@@ -12,8 +12,7 @@ namespace TalrolioServer
 {
     /// <summary>
     /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag as set_{flag} (one value,
-    /// several as a list, or the JSON body), and each caller's as set_{flag}_by. GET
-    /// {res}/by_faction/{id}/favorites: the faction's records the caller saved (as saved). POST
+    /// several as a list, or the JSON body), and each caller's as set_{flag}_by. POST
     /// {res}/{id}/update_{part}: the body's fields replace the record's. GET {res}/{word}/{id} and
     /// {res}/{id}/{word} with the record's own id: that record (for_edit, for_faction_account,
     /// help); other ids list as the resource routes do.
@@ -27,7 +26,6 @@ namespace TalrolioServer
         {
             app.MapPost("/api/{resource}/set_{flag}/{id:guid}/{**values}", async (HttpContext context, string resource, string flag, Guid id, string values) =>
                 SetFlag(store, Records.Caller(context), resource, flag, id, values, await ResourceRoutes.ReadBody(context)));
-            app.MapGet("/api/{resource}/by_faction/{faction:guid}/favorites", (HttpContext context, string resource, Guid faction) => Favorites(store, context, resource, faction));
             app.MapPost("/api/{resource}/{id:guid}/update_{part}", async (HttpContext context, string resource, Guid id) => Update(store, resource, id, await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/{resource}/{word}/{id:guid}", (HttpContext context, string resource, string word, Guid id) => ById(store, context, resource, word, id));
             app.MapGet("/api/{resource}/{id:guid}/{word}", (string resource, Guid id) =>
@@ -57,19 +55,6 @@ namespace TalrolioServer
                 by[user.account_id.ToString()] = record["set_" + flag].DeepClone();
                 record["set_" + flag + "_by"] = by;
                 return Replies.Done();
-            }
-        }
-
-        /// <summary>The faction's records the caller saved (set_favorite), newest first.</summary>
-        private static IResult Favorites(Store store, HttpContext context, string resource, Guid faction)
-        {
-            string me = Records.Caller(context).account_id.ToString();
-            lock (store.Sync)
-            {
-                var found = Records.Where(store, resource, r => Records.Refers(r, "faction_id", faction) && Records.Flag(r, "favorite", me))
-                    .OrderByDescending(r => r["stamp_utc"]?.ToString(), StringComparer.Ordinal)
-                    .Select(r => { var copy = r.DeepClone().AsObject(); copy["saved"] = true; return copy; }).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
             }
         }
 

@@ -17,7 +17,8 @@ namespace TalrolioServer
     {
         public static void Map(WebApplication app, Store store)
         {
-            app.MapGet("/api/feeditems/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id));
+            app.MapGet("/api/feeditems/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id, false));
+            app.MapGet("/api/feeditems/by_faction/{faction_id:guid}/favorites", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id, true));
             app.MapPost("/api/posts/{id:guid}/update_content", async (HttpContext context, Guid id) =>
             {
                 var body = await ResourceRoutes.ReadBody(context);
@@ -28,16 +29,16 @@ namespace TalrolioServer
 
         /// <summary>
         /// The faction's feed as the caller sees it, newest first: without the items the caller
-        /// reported, text posts alone with text_only, each with the caller's like and save and
-        /// its counts of likes and comments.
+        /// reported, text posts alone with text_only, only the ones the caller saved with saved,
+        /// each with the caller's like and save and its counts of likes and comments.
         /// </summary>
-        private static IResult Feed(Store store, HttpContext context, Guid faction_id)
+        private static IResult Feed(Store store, HttpContext context, Guid faction_id, bool saved)
         {
             string me = Records.Caller(context).account_id.ToString();
             bool textOnly = string.Equals(context.Request.Query["text_only"], "true", StringComparison.OrdinalIgnoreCase);
             lock (store.Sync)
             {
-                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Records.Flag(f, "spam", me) && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
+                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Records.Flag(f, "spam", me) && (!saved || Records.Flag(f, "favorite", me)) && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
                     .OrderByDescending(f => f["stamp_utc"]?.ToString(), StringComparer.Ordinal)
                     .Select(f =>
                     {
