@@ -13,7 +13,8 @@ namespace TalrolioServer
     /// <summary>
     /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag as set_{flag} (one value,
     /// several as a list, or the JSON body), and each caller's as set_{flag}_by. POST
-    /// {res}/{id}/update_{part}: the body's fields replace the record's. GET {res}/{word}/{id} and
+    /// {res}/{id}/update_{part}: the body's fields replace the record's (a markdown one's payload
+    /// is then what it shows). GET {res}/{word}/{id} and
     /// {res}/{id}/{word} with the record's own id: that record (for_edit, for_faction_account,
     /// help); other ids list as the resource routes do.
     /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's (help pages aside).
@@ -67,7 +68,7 @@ namespace TalrolioServer
                 {
                     return Records.Missing(resource, id);
                 }
-                return body == null ? Replies.Fail("A body is needed.", StatusCodes.Status400BadRequest) : Replies.Item(Records.Merge(resource, record, body));
+                return body == null ? Replies.Fail("A body is needed.", StatusCodes.Status400BadRequest) : Replies.Item(Records.Rendered(Records.Merge(resource, record, body)));
             }
         }
 

@@ -10,8 +10,8 @@ namespace TalrolioServer
     /// <summary>
     /// A post of a faction the caller belongs to is stored, with its author's name and handle, with a
     /// feed item carrying it (intent Post); a photo or video post needs its file uploaded first and
-    /// keeps it as its asset (its image or video). The feed lists them newest first; an edit of a
-    /// post's content shows there.
+    /// keeps it as its asset (its image or video). The feed lists them newest first, each with the
+    /// post as it is now (an edit of its content shows there).
     /// </summary>
     public static class FeedRoutes
     {
@@ -19,11 +19,6 @@ namespace TalrolioServer
         {
             app.MapGet("/api/feeditems/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id, false));
             app.MapGet("/api/feeditems/by_faction/{faction_id:guid}/favorites", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id, true));
-            app.MapPost("/api/posts/{id:guid}/update_content", async (HttpContext context, Guid id) =>
-            {
-                var body = await ResourceRoutes.ReadBody(context);
-                lock (store.Sync) return Records.Find(store, "posts", id) is JsonObject post ? Replies.Item(Rendered(Records.Merge("posts", post, body))) : Records.Missing("posts", id);
-            });
             app.MapPost("/api/posts/{kind}", async (HttpContext context, string kind) => Post(store, Records.Caller(context), kind, await ResourceRoutes.ReadBody(context)));
         }
 
@@ -54,16 +49,6 @@ namespace TalrolioServer
             }
         }
 
-        /// <summary>A markdown post's text (its payload) is its body: the stand-in renders no markdown.</summary>
-        private static JsonObject Rendered(JsonObject post)
-        {
-            if ((bool?)post["is_markdown"] == true && !string.IsNullOrEmpty(post["payload"]?.ToString()))
-            {
-                post["body"] = post["payload"].ToString();
-            }
-            return post;
-        }
-
         private static IResult Post(Store store, User user, string kind, JsonObject post)
         {
             int type = Array.IndexOf(new[] { "text", "photo", "video" }, kind);
@@ -85,7 +70,7 @@ namespace TalrolioServer
                 post["account_name"] = user.display_name;
                 post["account_handle"] = FactionRoutes.Membership(store, faction, user)["handle"]?.DeepClone();
                 post["stamp_utc"] ??= Records.Now();
-                Rendered(post);
+                Records.Rendered(post);
                 string id = store.Put("posts", post);
                 if (type > 0)
                 {

@@ -87,6 +87,19 @@ namespace TalrolioServer
             return record;
         }
 
+        /// <summary>
+        /// A markdown record's source (payload) is the text it shows: its body where its model has one (a post), else its
+        /// text. The stand-in renders no markdown.
+        /// </summary>
+        public static JsonObject Rendered(JsonObject record)
+        {
+            if ((bool?)record["is_markdown"] == true && !string.IsNullOrEmpty(record["payload"]?.ToString()))
+            {
+                record[record.ContainsKey("body") ? "body" : "text"] = record["payload"].ToString();
+            }
+            return record;
+        }
+
         /// <summary>The account as lists of people show it (AccountSimple).</summary>
         public static JsonObject Person(User user)
         {

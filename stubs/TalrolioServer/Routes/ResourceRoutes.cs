@@ -74,12 +74,7 @@ namespace TalrolioServer
                     {
                         body["account"] = Records.Person(Records.Caller(context));
                     }
-                    // A markdown record's source (payload) is the text it shows: the stand-in renders no markdown.
-                    if ((bool?)body["is_markdown"] == true && body["text"] == null)
-                    {
-                        body["text"] = body["payload"]?.DeepClone();
-                    }
-                    return Replies.Item(records[store.Put(resource, body)]);
+                    return Replies.Item(records[store.Put(resource, Records.Rendered(body))]);
                 }
                 // PUT and DELETE act on the first id in the path: entrys/change/{id}, feeditems/{id}/spam/{reason}.
                 string first = segments.FirstOrDefault(s => Guid.TryParse(s, out id));
