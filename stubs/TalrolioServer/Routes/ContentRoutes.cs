@@ -17,7 +17,7 @@ namespace TalrolioServer
     /// is then what it shows). GET {res}/{word}/{id} and
     /// {res}/{id}/{word} with the record's own id: that record (for_edit, for_faction_account,
     /// help); other ids list as the resource routes do.
-    /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's (help pages aside).
+    /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's.
     /// GET {res}/for_account/{id}: the records that refer to the id, the caller's own as the item.
     /// GET {res}/for_specific/{parent}/{id}: the parent's records, newest first, down to that one.
     /// </summary>
@@ -83,10 +83,9 @@ namespace TalrolioServer
                 }
                 if (word == "for_account_faction" || word == "for_faction_account")
                 {
-                    // The faction's records that are the caller's, or no one's in particular; a help page
-                    // (help_tag, such as the survey introduction) is reached by its own route, not listed.
+                    // The faction's records that are the caller's, or no one's in particular.
                     var user = Records.Caller(context);
-                    var mine = store.Resource(resource).Values.Where(r => (r["account_id"] == null || Records.Refers(r, "account_id", user.account_id)) && r["help_tag"] == null);
+                    var mine = store.Resource(resource).Values.Where(r => r["account_id"] == null || Records.Refers(r, "account_id", user.account_id));
                     return ResourceRoutes.List(context, mine, new List<string> { "faction" }, new List<string> { id.ToString() });
                 }
                 if (word == "for_account")
