@@ -292,7 +292,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var item = Records.Find(store, "seatpackageitems", id);
-                var package = item == null ? null : Records.Find(store, "seatpackages", Guid.Parse(item["seat_package_id"].ToString()));
+                var package = item == null ? null : Records.Named(store, item, "seat_package_id", "seatpackages", out _);
                 if (package == null)
                 {
                     return Records.Missing("seatpackageitems", id);
@@ -343,7 +343,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var signer = Records.Find(store, "documentsigners", id);
-                var item = Records.Find(store, "seatpackageitems", signer == null ? id : Guid.Parse(signer["seat_package_item_id"].ToString()));
+                var item = signer == null ? Records.Find(store, "seatpackageitems", id) : Records.Named(store, signer, "seat_package_item_id", "seatpackageitems", out _);
                 if (item == null)
                 {
                     return Results.NotFound();

@@ -182,7 +182,7 @@ namespace TalrolioServer
                     .Select(s =>
                     {
                         var seat = (JsonObject)s.DeepClone();
-                        var principal = Records.Find(store, "principals", Guid.Parse(s["principal_id"].ToString()));
+                        var principal = Records.Named(store, s, "principal_id", "principals", out _);
                         seat["principal_display_name"] = principal?["display_name"]?.DeepClone();
                         seat["principal_full_name"] = principal?["full_name"]?.DeepClone();
                         return seat;

@@ -38,7 +38,7 @@ namespace TalrolioServer
                     .Select(f =>
                     {
                         var copy = f.DeepClone().AsObject();
-                        copy["post"] = Records.Find(store, "posts", Guid.Parse(f["post_id"]?.ToString() ?? Guid.Empty.ToString()))?.DeepClone() ?? copy["post"]?.DeepClone();
+                        copy["post"] = Records.Named(store, f, "post_id", "posts", out _)?.DeepClone() ?? copy["post"]?.DeepClone();
                         copy["liked"] = Records.Flag(f, "like", me);
                         copy["saved"] = Records.Flag(f, "favorite", me);
                         copy["likes"] = (f["set_like_by"] as JsonObject)?.Count(l => (bool?)l.Value == true) ?? (int?)f["likes"] ?? 0;

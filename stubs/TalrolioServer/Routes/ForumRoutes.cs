@@ -96,14 +96,13 @@ namespace TalrolioServer
                     entry["stamp_utc"] = Records.Now();
                 }
                 var stored = store.Resource("entrys")[store.Put("entrys", entry)];
-                Guid orig;
-                if (Guid.TryParse(stored["replyto_entry_id"]?.ToString(), out orig) && Records.Find(store, "entrys", orig) is JsonObject original)
+                if (Records.Named(store, stored, "replyto_entry_id", "entrys", out _) is JsonObject original)
                 {
                     // A reply to an entry names the entry it answers, which lists its replies.
                     JsonObject Reply(JsonObject of) => new JsonObject
                     {
                         ["entry_reply_id"] = Guid.NewGuid().ToString(),
-                        ["entry_id_orig"] = orig.ToString(),
+                        ["entry_id_orig"] = original["entry_id"]?.DeepClone(),
                         ["entry_id_reply"] = stored["entry_id"]?.DeepClone(),
                         ["text"] = of["text"]?.DeepClone(),
                         ["account_name"] = of["account"]?["display_name"]?.DeepClone(),

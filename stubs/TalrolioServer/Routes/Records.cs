@@ -29,8 +29,8 @@ namespace TalrolioServer
         }
 
         /// <summary>
-        /// The record of the resource whose id the body holds in the field (call under Sync); when
-        /// there is none, failure is the answer to give.
+        /// The record of the resource whose id the body (or another record) holds in the field (call
+        /// under Sync); when there is none, failure is the answer to give.
         /// </summary>
         public static JsonObject Named(Store store, JsonObject body, string field, string resource, out IResult failure)
         {

@@ -40,7 +40,7 @@ namespace TalrolioServer
                         .Select(r =>
                         {
                             var shown = (JsonObject)r.DeepClone();
-                            shown["suzy_offer"] = Guid.TryParse(r["suzy_offer_id"]?.ToString(), out var offer) ? Records.Find(store, "suzyoffers", offer)?.DeepClone() : null;
+                            shown["suzy_offer"] = Records.Named(store, r, "suzy_offer_id", "suzyoffers", out _)?.DeepClone();
                             return shown;
                         }).ToList();
                     return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
