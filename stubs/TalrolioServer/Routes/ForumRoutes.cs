@@ -48,8 +48,7 @@ namespace TalrolioServer
                 }
                 thread.Remove("files_add");
                 thread["faction_id"] = topic["faction_id"]?.DeepClone();
-                thread["account_id"] = user.account_id.ToString();
-                thread["account"] = Records.Person(user);
+                Records.Author(thread, user);
                 thread["stamp_utc"] ??= Records.Now();
                 thread["latest_stamp_utc"] = thread["stamp_utc"].DeepClone();
                 thread["topic_name"] = topic["name"]?.DeepClone();
@@ -88,8 +87,7 @@ namespace TalrolioServer
                 entry["rank"] = Entries(store, thread_id).Select(e => (long?)e["rank"] ?? 0).DefaultIfEmpty(0).Max() + 1;
                 entry["faction_id"] = thread["faction_id"]?.DeepClone();
                 entry["topic_id"] = thread["topic_id"]?.DeepClone();
-                entry["account_id"] = user.account_id.ToString();
-                entry["account"] = Records.Person(user);
+                Records.Author(entry, user);
                 if ((Records.Time(entry["stamp_utc"]?.ToString()) ?? default) == default)
                 {
                     // None, or the default date the app sends with a thread's first post: the time it is added.

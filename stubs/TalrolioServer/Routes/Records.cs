@@ -112,6 +112,14 @@ namespace TalrolioServer
             };
         }
 
+        /// <summary>The user is the record's author: its account_id, and its account as lists of people show it.</summary>
+        public static JsonObject Author(JsonObject record, User user)
+        {
+            record["account_id"] = user.account_id.ToString();
+            record["account"] = Person(user);
+            return record;
+        }
+
         public static string Now()
         {
             return DateTime.UtcNow.ToString("O", CultureInfo.InvariantCulture);

@@ -72,7 +72,7 @@ namespace TalrolioServer
                     // A record whose model names its account (a comment, a remark) is the caller's.
                     if (body.ContainsKey("account"))
                     {
-                        body["account"] = Records.Person(Records.Caller(context));
+                        Records.Author(body, Records.Caller(context));
                     }
                     return Replies.Item(records[store.Put(resource, Records.Rendered(body))]);
                 }
