@@ -85,7 +85,7 @@ namespace TalrolioServer
                 {
                     // The faction's records that are the caller's, or no one's in particular.
                     var user = Records.Caller(context);
-                    var mine = store.Resource(resource).Values.Where(r => r["account_id"] == null || Records.Refers(r, "account_id", user.account_id));
+                    var mine = store.Resource(resource).Values.Where(r => Records.ForCaller(r, user));
                     return ResourceRoutes.List(context, mine, new List<string> { "faction" }, new List<string> { id.ToString() });
                 }
                 if (word == "for_account")

@@ -193,7 +193,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var found = Records.Where(store, "forms", f => Records.Refers(f, "faction_id", faction_id)
-                        && (f["account_id"] == null || Records.Refers(f, "account_id", user.account_id))
+                        && Records.ForCaller(f, user)
                         && (!pending || f["form_response"]?["submitted_utc"] == null)
                         && (!active || (bool?)f["enabled"] != false)
                         && (kinds.Count == 0 || kinds.Contains((int?)f["execution"] ?? 0)))

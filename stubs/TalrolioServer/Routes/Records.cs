@@ -112,6 +112,12 @@ namespace TalrolioServer
             };
         }
 
+        /// <summary>True when the record is the user's (its account_id) or no one's in particular.</summary>
+        public static bool ForCaller(JsonObject record, User user)
+        {
+            return record["account_id"] == null || Refers(record, "account_id", user.account_id);
+        }
+
         /// <summary>The user is the record's author: its account_id, and its account as lists of people show it.</summary>
         public static JsonObject Author(JsonObject record, User user)
         {
