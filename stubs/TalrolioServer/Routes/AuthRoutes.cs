@@ -121,12 +121,10 @@ namespace TalrolioServer
                 if (factions.TryGetValue(id.ToString(), out faction))
                 {
                     var copy = faction.DeepClone().AsObject();
-                    var membership = store.Resource("members").Values.FirstOrDefault(m => Records.Refers(m, "faction_id", id) && Records.Refers(m, "account_id", user.account_id));
-                    copy["member_id"] = membership?["member_id"]?.DeepClone();
-                    copy["handle"] = membership?["handle"]?.DeepClone();
-                    foreach (var field in new[] { "principal_id", "principal_earnings_available" })
+                    var membership = FactionRoutes.Membership(store, id, user);
+                    foreach (var field in new[] { "member_id", "handle", "principal_id", "principal_earnings_available" })
                     {
-                        if (membership?[field] != null) copy[field] = membership[field].DeepClone();
+                        if (membership[field] != null) copy[field] = membership[field].DeepClone();
                     }
                     member.Add(copy);
                 }
