@@ -87,11 +87,7 @@ namespace TalrolioServer
                 }
                 else
                 {
-                    DateTime target;
-                    if (!DateTime.TryParse((response["target_utc"] ?? assignment["target_utc"])?.ToString(), null, System.Globalization.DateTimeStyles.RoundtripKind, out target))
-                    {
-                        target = DateTime.UtcNow.Date;
-                    }
+                    var target = Records.Time((response["target_utc"] ?? assignment["target_utc"])?.ToString()) ?? DateTime.UtcNow.Date;
                     var moved = target.AddDays(days).ToString("O");
                     foreach (var record in new[] { response, assignment })
                     {
