@@ -367,11 +367,9 @@ namespace TalrolioServer
                 // The item's stored signers ("documentsigners"); as many must sign as the item says, else those stored.
                 var signers = Records.Where(store, "documentsigners", s => Records.Refers(s, "seat_package_item_id", id));
                 int required = (int?)item["signers_required"] ?? signers.Count;
-                var shown = item.DeepClone();
-                shown["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray());
                 return Replies.Item(new JsonObject
                 {
-                    ["seat_package_item"] = shown,
+                    ["seat_package_item"] = item.DeepClone(),
                     ["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray()),
                     ["signers_required"] = required,
                     ["missing_signer"] = signers.Count < required,
