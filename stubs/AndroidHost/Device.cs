@@ -22,18 +22,15 @@ namespace AndroidHost
         readonly Type[] _types;
         readonly Dictionary<string, Func<string, string>> _commands;
 
-        /// <summary>The action with which the device's push service hands a message to the app's messaging service.</summary>
-        const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
-
         /// <summary>Installs and starts the app in appAssembly: its Application, then its launcher activity.</summary>
         public Device(Assembly appAssembly)
         {
             NetworkIdling.Start();
             _thread = new ActivityThread(appAssembly);
             _thread.Invoke(() => AppWork.Value = this);
-            var types = _types = appAssembly.GetTypes();
-            _thread.BindApplication(types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null));
-            var launcher = types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
+            _types = appAssembly.GetTypes();
+            _thread.BindApplication(_types.FirstOrDefault(t => t.GetCustomAttribute<ApplicationAttribute>() != null));
+            var launcher = _types.FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 ?? throw new InvalidOperationException("The app has no activity with MainLauncher = true.");
             var intent = new Intent(_thread.Application, launcher).SetAction(Intent.ActionMain);
             _thread.Invoke(() => { _thread.StartActivity(_thread.Application, intent); return 0; });
@@ -219,19 +216,15 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// A push message with the JSON object's keys as its data, as the device's push service hands it over: it starts the
-        /// service that the app declares for messaging events, with the data as the intent's extras.
+        /// A push message with the JSON object's keys as its data, as the device's push service hands it over: a messaging
+        /// event, with the data as its extras, for the service that the app declares for them.
         /// </summary>
         string Push(string json)
         {
-            var service = _types.FirstOrDefault(t => t.GetCustomAttribute<ServiceAttribute>() != null
-                && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(MessagingEvent)))
-                ?? throw new InvalidOperationException("the app declares no service for push messages");
-            var intent = new Intent(_thread.Application, service).SetAction(MessagingEvent);
-            foreach (var p in JsonDocument.Parse(json).RootElement.EnumerateObject())
-                intent.PutExtra(p.Name, p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText());
-            _thread.Application.StartService(intent);
-            return null;
+            var data = JsonDocument.Parse(json).RootElement.EnumerateObject()
+                .ToDictionary(p => p.Name, p => p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText());
+            return Firebase.Messaging.FirebaseMessagingService.Start(_thread.Application, Firebase.Messaging.FirebaseMessagingService.MessagingEvent, data)
+                ? null : "the app declares no service for push messages";
         }
 
         /// <summary>Opens notification N of the shade (as `show` numbers them): its content intent starts.</summary>

@@ -25,23 +25,42 @@ namespace Firebase.Messaging
 {
     public abstract class FirebaseMessagingService : Service
     {
+        /// <summary>The action with which a push message reaches the app's messaging service.</summary>
+        public const string MessagingEvent = "com.google.firebase.MESSAGING_EVENT";
+        internal const string NewTokenEvent = "com.google.firebase.messaging.NEW_TOKEN";
+
         public virtual void OnMessageReceived(RemoteMessage message) { }
         public virtual void OnNewToken(string token) { }
         public override Android.OS.IBinder OnBind(Intent intent) => null;
 
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
-            if (intent?.Action == "com.google.firebase.MESSAGING_EVENT")
+            if (intent?.Action == MessagingEvent)
             {
                 var data = intent.Extras?.KeySet().ToDictionary(k => k, k => intent.Extras.GetString(k)) ?? new Dictionary<string, string>();
                 Task.Run(() => OnMessageReceived(new RemoteMessage(data)));
             }
-            else if (intent?.Action == FirebaseMessaging.NewTokenEvent)
+            else if (intent?.Action == NewTokenEvent)
             {
                 var token = intent.GetStringExtra("token");
                 Task.Run(() => OnNewToken(token));
             }
             return StartCommandResult.NotSticky;
+        }
+
+        /// <summary>
+        /// Starts the app's messaging service (the one whose intent filter takes messaging events) with the action and the
+        /// extras: a push from the device's push service, or a new token; false when the app declares no such service.
+        /// </summary>
+        public static bool Start(Context context, string action, IDictionary<string, string> extras)
+        {
+            var service = context.GetType().Assembly.GetTypes().FirstOrDefault(t => typeof(FirebaseMessagingService).IsAssignableFrom(t)
+                && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(MessagingEvent)));
+            if (service == null) return false;
+            var intent = new Intent(context, service).SetAction(action);
+            foreach (var extra in extras) intent.PutExtra(extra.Key, extra.Value);
+            context.StartService(intent);
+            return true;
         }
     }
 
@@ -53,7 +72,6 @@ namespace Firebase.Messaging
 
     public class FirebaseMessaging : Java.Lang.Object
     {
-        internal const string NewTokenEvent = "com.google.firebase.messaging.NEW_TOKEN";
         static readonly ConditionalWeakTable<Context, FirebaseMessaging> Instances = new ConditionalWeakTable<Context, FirebaseMessaging>();
         string _token;
 
@@ -68,10 +86,7 @@ namespace Firebase.Messaging
             {
                 if (!value || _token != null) return;
                 _token = Guid.NewGuid().ToString("N");
-                var context = Application.Context;
-                var service = context.GetType().Assembly.GetTypes().FirstOrDefault(t => typeof(FirebaseMessagingService).IsAssignableFrom(t)
-                    && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains("com.google.firebase.MESSAGING_EVENT")));
-                if (service != null) context.StartService(new Intent(context, service).SetAction(NewTokenEvent).PutExtra("token", _token));
+                FirebaseMessagingService.Start(Application.Context, FirebaseMessagingService.NewTokenEvent, new Dictionary<string, string> { ["token"] = _token });
             }
         }
     }
