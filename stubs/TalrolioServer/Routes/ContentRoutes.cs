@@ -92,7 +92,7 @@ namespace TalrolioServer
                 {
                     var user = Records.Caller(context);
                     var found = Records.Where(store, resource, r => Records.Refers(r, null, id));
-                    var reply = Replies.PageBody(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                    var reply = Records.PageBody(context, found);
                     reply["item"] = found.FirstOrDefault(r => Records.Refers(r, "account_id", user.account_id))?.DeepClone();
                     return Replies.Json(reply);
                 }

@@ -47,7 +47,7 @@ namespace TalrolioServer
             {
                 var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || (bool?)c["set_archived"] != true))
                     .OrderByDescending(c => Stamp(c, "latest_stamp_utc")).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 
@@ -181,7 +181,7 @@ namespace TalrolioServer
                 var found = Records.Where(store, "messages", m => Records.Refers(m, "conversation_id", id)
                         && (before == null || Stamp(m) < before.Value.AddSeconds(1)) && (after == null || Stamp(m) >= after))
                     .OrderByDescending(m => Stamp(m)).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
     }

@@ -66,7 +66,7 @@ namespace TalrolioServer
                         && ((int?)b["stack_tab"] ?? -1) == stack && (mine != null || !byCategory || Records.Refers(b, "bulletin_category_id", category))
                         && (mine == "favorites" ? Records.Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Records.Flag(b, "archived", me)))
                     .Select(b => SeenBy(store, b, me)).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 
@@ -198,7 +198,7 @@ namespace TalrolioServer
                         && (!active || (bool?)f["enabled"] != false)
                         && (kinds.Count == 0 || kinds.Contains((int?)f["execution"] ?? 0)))
                     .OrderByDescending(f => f["stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 
@@ -231,7 +231,7 @@ namespace TalrolioServer
             {
                 var found = Records.Where(store, "forms", f => Records.Refers(f, "faction_id", faction_id) && Records.Refers(f, "account_id", account_id) && f["form_response"]?["submitted_utc"] != null)
                     .OrderByDescending(f => f["form_response"]["submitted_utc"].ToString(), StringComparer.Ordinal).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 

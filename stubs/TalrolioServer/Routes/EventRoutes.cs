@@ -99,7 +99,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var free = Items(store, id).Where(i => i["claimed_by_account_id"] == null || Records.Refers(i, "claimed_by_account_id", user.account_id)).ToList();
-                return Replies.Page(free, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, free);
             }
         }
 
@@ -113,7 +113,7 @@ namespace TalrolioServer
                 var found = store.Users.Where(u => attending.Contains(u.account_id.ToString())).Select(Records.Person)
                     .Where(p => Records.Mentions(p, keyword))
                     .ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 

@@ -167,7 +167,7 @@ namespace TalrolioServer
                     }
                     found.Add(person);
                 }
-                return Replies.Page(found.OrderBy(p => p["display_name"]?.ToString()).ToList(), Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found.OrderBy(p => p["display_name"]?.ToString()).ToList());
             }
         }
 
@@ -188,7 +188,7 @@ namespace TalrolioServer
                         return seat;
                     })
                     .Where(s => Records.Mentions(s, context.Request.Query["keyword"])).OrderBy(s => s["principal_display_name"]?.ToString()).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 

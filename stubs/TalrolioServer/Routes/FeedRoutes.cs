@@ -45,7 +45,7 @@ namespace TalrolioServer
                         copy["comments"] = store.Resource("comments").Values.Count(c => Records.Refers(c, "feed_item_id", Guid.Parse(f["feed_item_id"].ToString())));
                         return copy;
                     }).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 

@@ -20,7 +20,7 @@ namespace TalrolioServer
             app.MapPost("/api/threads/start", async Task<IResult> (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/entrys/add", async Task<IResult> (HttpContext context) => Reply(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/threads/recent/{faction_id:guid}", (HttpContext context, Guid faction_id) => Recent(store, context, faction_id));
-            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Replies.Page(Entries(store, thread_id), Records.Number(context, "skip", 0), Records.Number(context, "take", 10)));
+            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Records.Page(context, Entries(store, thread_id)));
             app.MapGet("/api/entrys/visible_rank/{thread_id:guid}/{rank:long}", (Guid thread_id, long rank) =>
                 Replies.Item(JsonValue.Create(Entries(store, thread_id).Count(e => (long?)e["rank"] <= rank))));
         }
@@ -132,7 +132,7 @@ namespace TalrolioServer
                         && !excluding.Contains(t["topic_id"]?.ToString(), StringComparer.OrdinalIgnoreCase)
                         && (!byTag || (t["tag_list"] as JsonArray ?? new JsonArray()).Any(x => string.Equals(x?.ToString(), tag.ToString(), StringComparison.OrdinalIgnoreCase))))
                     .OrderByDescending(t => t["latest_stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
     }

@@ -47,7 +47,7 @@ namespace TalrolioServer
                     group["is_member"] = Membership(store, user, Guid.Parse(g["group_id"].ToString())) != null;
                     return group;
                 }).ToList();
-                return Replies.Page(groups, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, groups);
             }
         }
 

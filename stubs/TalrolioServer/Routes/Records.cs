@@ -151,6 +151,17 @@ namespace TalrolioServer
             return int.TryParse(context.Request.Query[name], out value) ? value : fallback;
         }
 
+        /// <summary>One page of the records, as the query's skip and take ask (10 by default).</summary>
+        public static IResult Page(HttpContext context, IList<JsonObject> all)
+        {
+            return Replies.Json(PageBody(context, all));
+        }
+
+        public static JsonObject PageBody(HttpContext context, IList<JsonObject> all)
+        {
+            return Replies.PageBody(all, Number(context, "skip", 0), Number(context, "take", 10));
+        }
+
         public static List<JsonObject> Where(Store store, string resource, Func<JsonObject, bool> keep)
         {
             return store.Resource(resource).Values.Where(keep).ToList();

@@ -128,10 +128,7 @@ namespace TalrolioServer
                     ? found.OrderByDescending(r => r[orderBy]?.ToString(), StringComparer.Ordinal)
                     : found.OrderBy(r => r[orderBy]?.ToString(), StringComparer.Ordinal);
             }
-            int skip, take;
-            int.TryParse(query["skip"], out skip);
-            if (!int.TryParse(query["take"], out take)) take = 10;
-            return Replies.Page(found.ToList(), skip, take);
+            return Records.Page(context, found.ToList());
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace TalrolioServer
                             shown["suzy_offer"] = Records.Named(store, r, "suzy_offer_id", "suzyoffers", out _)?.DeepClone();
                             return shown;
                         }).ToList();
-                    return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                    return Records.Page(context, found);
                 }
             });
         }
@@ -106,7 +106,7 @@ namespace TalrolioServer
                     return Replies.Fail("The member has no survey account yet.");
                 }
                 var found = Records.Where(store, "missions", m => Records.Refers(m, "faction_id", faction_id) && ((bool?)m["profile"] == true) == profile && !Completed(store, user, m["mission_id"]?.ToString()));
-                var reply = Replies.PageBody(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                var reply = Records.PageBody(context, found);
                 reply["meta"] = Credits(store, user, faction_id).DeepClone();
                 return Replies.Json(reply);
             }
