@@ -12,12 +12,12 @@ namespace TalrolioServer
 {
     /// <summary>
     /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag as set_{flag} (one value,
-    /// several as a list, or the JSON body), and each caller's as set_{flag}_by. GET
-    /// {res}/by_faction/{id}/favorites: the faction's records the caller saved (as saved). POST
-    /// {res}/{id}/update_{part}: the body's fields replace the record's. GET {res}/{word}/{id} and
+    /// several as a list, or the JSON body), and each caller's as set_{flag}_by. POST
+    /// {res}/{id}/update_{part}: the body's fields replace the record's (a markdown one's payload
+    /// is then what it shows). GET {res}/{word}/{id} and
     /// {res}/{id}/{word} with the record's own id: that record (for_edit, for_faction_account,
     /// help); other ids list as the resource routes do.
-    /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's (help pages aside).
+    /// GET {res}/for_account_faction/{id}: the faction's records that are the caller's or no one's.
     /// GET {res}/for_account/{id}: the records that refer to the id, the caller's own as the item.
     /// GET {res}/for_specific/{parent}/{id}: the parent's records, newest first, down to that one.
     /// </summary>
@@ -27,7 +27,6 @@ namespace TalrolioServer
         {
             app.MapPost("/api/{resource}/set_{flag}/{id:guid}/{**values}", async (HttpContext context, string resource, string flag, Guid id, string values) =>
                 SetFlag(store, Records.Caller(context), resource, flag, id, values, await ResourceRoutes.ReadBody(context)));
-            app.MapGet("/api/{resource}/by_faction/{faction:guid}/favorites", (HttpContext context, string resource, Guid faction) => Favorites(store, context, resource, faction));
             app.MapPost("/api/{resource}/{id:guid}/update_{part}", async (HttpContext context, string resource, Guid id) => Update(store, resource, id, await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/{resource}/{word}/{id:guid}", (HttpContext context, string resource, string word, Guid id) => ById(store, context, resource, word, id));
             app.MapGet("/api/{resource}/{id:guid}/{word}", (string resource, Guid id) =>
@@ -60,19 +59,6 @@ namespace TalrolioServer
             }
         }
 
-        /// <summary>The faction's records the caller saved (set_favorite), newest first.</summary>
-        private static IResult Favorites(Store store, HttpContext context, string resource, Guid faction)
-        {
-            string me = Records.Caller(context).account_id.ToString();
-            lock (store.Sync)
-            {
-                var found = Records.Where(store, resource, r => Records.Refers(r, "faction_id", faction) && (bool?)r["set_favorite_by"]?[me] == true)
-                    .OrderByDescending(r => r["stamp_utc"]?.ToString(), StringComparer.Ordinal)
-                    .Select(r => { var copy = r.DeepClone().AsObject(); copy["saved"] = true; return copy; }).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
-            }
-        }
-
         private static IResult Update(Store store, string resource, Guid id, JsonObject body)
         {
             lock (store.Sync)
@@ -82,7 +68,7 @@ namespace TalrolioServer
                 {
                     return Records.Missing(resource, id);
                 }
-                return body == null ? Replies.Fail("A body is needed.", StatusCodes.Status400BadRequest) : Replies.Item(Records.Merge(resource, record, body));
+                return body == null ? Replies.Fail("A body is needed.", StatusCodes.Status400BadRequest) : Replies.Item(Records.Rendered(Records.Merge(resource, record, body)));
             }
         }
 
@@ -97,17 +83,16 @@ namespace TalrolioServer
                 }
                 if (word == "for_account_faction" || word == "for_faction_account")
                 {
-                    // The faction's records that are the caller's, or no one's in particular; a help page
-                    // (help_tag, such as the survey introduction) is reached by its own route, not listed.
+                    // The faction's records that are the caller's, or no one's in particular.
                     var user = Records.Caller(context);
-                    var mine = store.Resource(resource).Values.Where(r => (r["account_id"] == null || Records.Refers(r, "account_id", user.account_id)) && r["help_tag"] == null);
+                    var mine = store.Resource(resource).Values.Where(r => Records.ForCaller(r, user));
                     return ResourceRoutes.List(context, mine, new List<string> { "faction" }, new List<string> { id.ToString() });
                 }
                 if (word == "for_account")
                 {
                     var user = Records.Caller(context);
                     var found = Records.Where(store, resource, r => Records.Refers(r, null, id));
-                    var reply = Replies.PageBody(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                    var reply = Records.PageBody(context, found);
                     reply["item"] = found.FirstOrDefault(r => Records.Refers(r, "account_id", user.account_id))?.DeepClone();
                     return Replies.Json(reply);
                 }

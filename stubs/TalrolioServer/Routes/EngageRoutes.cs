@@ -64,27 +64,24 @@ namespace TalrolioServer
             {
                 var found = Records.Where(store, "bulletins", b => Records.Refers(b, "faction_id", faction_id) && b["help_tag"] == null
                         && ((int?)b["stack_tab"] ?? -1) == stack && (mine != null || !byCategory || Records.Refers(b, "bulletin_category_id", category))
-                        && (mine == "favorites" ? Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Flag(b, "archived", me)))
+                        && (mine == "favorites" ? Records.Flag(b, "favorite", me) : mine == "unread" ? SeenBy(store, b, me)["bulletin_response"]["viewed_utc"] == null : archived || !Records.Flag(b, "archived", me)))
                     .Select(b => SeenBy(store, b, me)).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
-
-        /// <summary>The value the account last set for the record's flag (set_{flag}_by) is true.</summary>
-        private static bool Flag(JsonObject record, string flag, string account) => (bool?)record["set_" + flag + "_by"]?[account] == true;
 
         /// <summary>The bulletin with the account's state (saved, its response, what it still asks of them) and its count of remarks.</summary>
         private static JsonObject SeenBy(Store store, JsonObject bulletin, string account)
         {
             var copy = bulletin.DeepClone().AsObject();
             copy["remark_total"] = store.Resource("remarks").Values.Count(r => Records.Refers(r, "bulletin_id", Guid.Parse(bulletin["bulletin_id"].ToString())));
-            var answer = bulletin["set_response_by"]?[account];
+            var answer = Records.SetBy(bulletin, "response", account);
             bool responded = (bool?)answer?["did_responded"] == true;
             int engagement = (int?)bulletin["engagement"] ?? 0;
             string When(bool set) => set ? Records.Now() : null;
-            copy["saved"] = Flag(bulletin, "favorite", account);
+            copy["saved"] = Records.Flag(bulletin, "favorite", account);
             copy["requires_response"] = engagement == 2 && !responded;
-            copy["requires_dismiss"] = engagement == 1 && !Flag(bulletin, "dismissed", account);
+            copy["requires_dismiss"] = engagement == 1 && !Records.Flag(bulletin, "dismissed", account);
             copy["bulletin_response"] = new JsonObject
             {
                 ["bulletin_id"] = bulletin["bulletin_id"]?.DeepClone(),
@@ -92,10 +89,10 @@ namespace TalrolioServer
                 ["has_responded"] = responded,
                 ["response_rated"] = responded ? answer["response_rated"]?.DeepClone() : null,
                 ["response_open"] = answer?["response_open"]?.DeepClone(),
-                ["viewed_utc"] = When(Flag(bulletin, "viewed", account) || responded || Flag(bulletin, "dismissed", account)),
-                ["dismissed_utc"] = When(Flag(bulletin, "dismissed", account)),
-                ["archived_utc"] = When(Flag(bulletin, "archived", account)),
-                ["is_archived"] = Flag(bulletin, "archived", account),
+                ["viewed_utc"] = When(Records.Flag(bulletin, "viewed", account) || responded || Records.Flag(bulletin, "dismissed", account)),
+                ["dismissed_utc"] = When(Records.Flag(bulletin, "dismissed", account)),
+                ["archived_utc"] = When(Records.Flag(bulletin, "archived", account)),
+                ["is_archived"] = Records.Flag(bulletin, "archived", account),
             };
             return copy;
         }
@@ -196,12 +193,12 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var found = Records.Where(store, "forms", f => Records.Refers(f, "faction_id", faction_id)
-                        && (f["account_id"] == null || Records.Refers(f, "account_id", user.account_id))
+                        && Records.ForCaller(f, user)
                         && (!pending || f["form_response"]?["submitted_utc"] == null)
                         && (!active || (bool?)f["enabled"] != false)
                         && (kinds.Count == 0 || kinds.Contains((int?)f["execution"] ?? 0)))
                     .OrderByDescending(f => f["stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 
@@ -234,7 +231,7 @@ namespace TalrolioServer
             {
                 var found = Records.Where(store, "forms", f => Records.Refers(f, "faction_id", faction_id) && Records.Refers(f, "account_id", account_id) && f["form_response"]?["submitted_utc"] != null)
                     .OrderByDescending(f => f["form_response"]["submitted_utc"].ToString(), StringComparer.Ordinal).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 
@@ -295,7 +292,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var item = Records.Find(store, "seatpackageitems", id);
-                var package = item == null ? null : Records.Find(store, "seatpackages", Guid.Parse(item["seat_package_id"].ToString()));
+                var package = item == null ? null : Records.Named(store, item, "seat_package_id", "seatpackages", out _);
                 if (package == null)
                 {
                     return Records.Missing("seatpackageitems", id);
@@ -346,7 +343,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var signer = Records.Find(store, "documentsigners", id);
-                var item = Records.Find(store, "seatpackageitems", signer == null ? id : Guid.Parse(signer["seat_package_item_id"].ToString()));
+                var item = signer == null ? Records.Find(store, "seatpackageitems", id) : Records.Named(store, signer, "seat_package_item_id", "seatpackageitems", out _);
                 if (item == null)
                 {
                     return Results.NotFound();
@@ -370,11 +367,9 @@ namespace TalrolioServer
                 // The item's stored signers ("documentsigners"); as many must sign as the item says, else those stored.
                 var signers = Records.Where(store, "documentsigners", s => Records.Refers(s, "seat_package_item_id", id));
                 int required = (int?)item["signers_required"] ?? signers.Count;
-                var shown = item.DeepClone();
-                shown["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray());
                 return Replies.Item(new JsonObject
                 {
-                    ["seat_package_item"] = shown,
+                    ["seat_package_item"] = item.DeepClone(),
                     ["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray()),
                     ["signers_required"] = required,
                     ["missing_signer"] = signers.Count < required,

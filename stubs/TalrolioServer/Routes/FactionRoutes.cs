@@ -167,7 +167,7 @@ namespace TalrolioServer
                     }
                     found.Add(person);
                 }
-                return Replies.Page(found.OrderBy(p => p["display_name"]?.ToString()).ToList(), Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found.OrderBy(p => p["display_name"]?.ToString()).ToList());
             }
         }
 
@@ -182,13 +182,13 @@ namespace TalrolioServer
                     .Select(s =>
                     {
                         var seat = (JsonObject)s.DeepClone();
-                        var principal = Records.Find(store, "principals", Guid.Parse(s["principal_id"].ToString()));
+                        var principal = Records.Named(store, s, "principal_id", "principals", out _);
                         seat["principal_display_name"] = principal?["display_name"]?.DeepClone();
                         seat["principal_full_name"] = principal?["full_name"]?.DeepClone();
                         return seat;
                     })
                     .Where(s => Records.Mentions(s, context.Request.Query["keyword"])).OrderBy(s => s["principal_display_name"]?.ToString()).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
 

@@ -10,58 +10,43 @@ namespace TalrolioServer
     /// <summary>
     /// A post of a faction the caller belongs to is stored, with its author's name and handle, with a
     /// feed item carrying it (intent Post); a photo or video post needs its file uploaded first and
-    /// keeps it as its asset (its image or video). The feed lists them newest first; an edit of a
-    /// post's content shows there.
+    /// keeps it as its asset (its image or video). The feed lists them newest first, each with the
+    /// post as it is now (an edit of its content shows there).
     /// </summary>
     public static class FeedRoutes
     {
         public static void Map(WebApplication app, Store store)
         {
-            app.MapGet("/api/feeditems/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id));
-            app.MapPost("/api/posts/{id:guid}/update_content", async (HttpContext context, Guid id) =>
-            {
-                var body = await ResourceRoutes.ReadBody(context);
-                lock (store.Sync) return Records.Find(store, "posts", id) is JsonObject post ? Replies.Item(Rendered(Records.Merge("posts", post, body))) : Records.Missing("posts", id);
-            });
+            app.MapGet("/api/feeditems/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id, false));
+            app.MapGet("/api/feeditems/by_faction/{faction_id:guid}/favorites", (HttpContext context, Guid faction_id) => Feed(store, context, faction_id, true));
             app.MapPost("/api/posts/{kind}", async (HttpContext context, string kind) => Post(store, Records.Caller(context), kind, await ResourceRoutes.ReadBody(context)));
         }
 
         /// <summary>
         /// The faction's feed as the caller sees it, newest first: without the items the caller
-        /// reported, text posts alone with text_only, each with the caller's like and save and
-        /// its counts of likes and comments.
+        /// reported, text posts alone with text_only, only the ones the caller saved with saved,
+        /// each with the caller's like and save and its counts of likes and comments.
         /// </summary>
-        private static IResult Feed(Store store, HttpContext context, Guid faction_id)
+        private static IResult Feed(Store store, HttpContext context, Guid faction_id, bool saved)
         {
             string me = Records.Caller(context).account_id.ToString();
             bool textOnly = string.Equals(context.Request.Query["text_only"], "true", StringComparison.OrdinalIgnoreCase);
-            bool Mine(JsonObject item, string flag) => (bool?)item["set_" + flag + "_by"]?[me] == true;
             lock (store.Sync)
             {
-                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Mine(f, "spam") && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
+                var found = Records.Where(store, "feeditems", f => Records.Refers(f, "faction_id", faction_id) && !Records.Flag(f, "spam", me) && (!saved || Records.Flag(f, "favorite", me)) && (!textOnly || ((int?)f["post"]?["type"] ?? 0) == 0))
                     .OrderByDescending(f => f["stamp_utc"]?.ToString(), StringComparer.Ordinal)
                     .Select(f =>
                     {
                         var copy = f.DeepClone().AsObject();
-                        copy["post"] = Records.Find(store, "posts", Guid.Parse(f["post_id"]?.ToString() ?? Guid.Empty.ToString()))?.DeepClone() ?? copy["post"]?.DeepClone();
-                        copy["liked"] = Mine(f, "like");
-                        copy["saved"] = Mine(f, "favorite");
+                        copy["post"] = Records.Named(store, f, "post_id", "posts", out _)?.DeepClone() ?? copy["post"]?.DeepClone();
+                        copy["liked"] = Records.Flag(f, "like", me);
+                        copy["saved"] = Records.Flag(f, "favorite", me);
                         copy["likes"] = (f["set_like_by"] as JsonObject)?.Count(l => (bool?)l.Value == true) ?? (int?)f["likes"] ?? 0;
                         copy["comments"] = store.Resource("comments").Values.Count(c => Records.Refers(c, "feed_item_id", Guid.Parse(f["feed_item_id"].ToString())));
                         return copy;
                     }).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
-        }
-
-        /// <summary>A markdown post's text (its payload) is its body: the stand-in renders no markdown.</summary>
-        private static JsonObject Rendered(JsonObject post)
-        {
-            if ((bool?)post["is_markdown"] == true && !string.IsNullOrEmpty(post["payload"]?.ToString()))
-            {
-                post["body"] = post["payload"].ToString();
-            }
-            return post;
         }
 
         private static IResult Post(Store store, User user, string kind, JsonObject post)
@@ -85,7 +70,7 @@ namespace TalrolioServer
                 post["account_name"] = user.display_name;
                 post["account_handle"] = FactionRoutes.Membership(store, faction, user)["handle"]?.DeepClone();
                 post["stamp_utc"] ??= Records.Now();
-                Rendered(post);
+                Records.Rendered(post);
                 string id = store.Put("posts", post);
                 if (type > 0)
                 {

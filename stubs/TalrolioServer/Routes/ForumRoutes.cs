@@ -20,7 +20,7 @@ namespace TalrolioServer
             app.MapPost("/api/threads/start", async Task<IResult> (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/entrys/add", async Task<IResult> (HttpContext context) => Reply(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/threads/recent/{faction_id:guid}", (HttpContext context, Guid faction_id) => Recent(store, context, faction_id));
-            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Replies.Page(Entries(store, thread_id), Records.Number(context, "skip", 0), Records.Number(context, "take", 10)));
+            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Records.Page(context, Entries(store, thread_id)));
             app.MapGet("/api/entrys/visible_rank/{thread_id:guid}/{rank:long}", (Guid thread_id, long rank) =>
                 Replies.Item(JsonValue.Create(Entries(store, thread_id).Count(e => (long?)e["rank"] <= rank))));
         }
@@ -48,8 +48,7 @@ namespace TalrolioServer
                 }
                 thread.Remove("files_add");
                 thread["faction_id"] = topic["faction_id"]?.DeepClone();
-                thread["account_id"] = user.account_id.ToString();
-                thread["account"] = Records.Person(user);
+                Records.Author(thread, user);
                 thread["stamp_utc"] ??= Records.Now();
                 thread["latest_stamp_utc"] = thread["stamp_utc"].DeepClone();
                 thread["topic_name"] = topic["name"]?.DeepClone();
@@ -88,22 +87,20 @@ namespace TalrolioServer
                 entry["rank"] = Entries(store, thread_id).Select(e => (long?)e["rank"] ?? 0).DefaultIfEmpty(0).Max() + 1;
                 entry["faction_id"] = thread["faction_id"]?.DeepClone();
                 entry["topic_id"] = thread["topic_id"]?.DeepClone();
-                entry["account_id"] = user.account_id.ToString();
-                entry["account"] = Records.Person(user);
+                Records.Author(entry, user);
                 if ((Records.Time(entry["stamp_utc"]?.ToString()) ?? default) == default)
                 {
                     // None, or the default date the app sends with a thread's first post: the time it is added.
                     entry["stamp_utc"] = Records.Now();
                 }
                 var stored = store.Resource("entrys")[store.Put("entrys", entry)];
-                Guid orig;
-                if (Guid.TryParse(stored["replyto_entry_id"]?.ToString(), out orig) && Records.Find(store, "entrys", orig) is JsonObject original)
+                if (Records.Named(store, stored, "replyto_entry_id", "entrys", out _) is JsonObject original)
                 {
                     // A reply to an entry names the entry it answers, which lists its replies.
                     JsonObject Reply(JsonObject of) => new JsonObject
                     {
                         ["entry_reply_id"] = Guid.NewGuid().ToString(),
-                        ["entry_id_orig"] = orig.ToString(),
+                        ["entry_id_orig"] = original["entry_id"]?.DeepClone(),
                         ["entry_id_reply"] = stored["entry_id"]?.DeepClone(),
                         ["text"] = of["text"]?.DeepClone(),
                         ["account_name"] = of["account"]?["display_name"]?.DeepClone(),
@@ -135,7 +132,7 @@ namespace TalrolioServer
                         && !excluding.Contains(t["topic_id"]?.ToString(), StringComparer.OrdinalIgnoreCase)
                         && (!byTag || (t["tag_list"] as JsonArray ?? new JsonArray()).Any(x => string.Equals(x?.ToString(), tag.ToString(), StringComparison.OrdinalIgnoreCase))))
                     .OrderByDescending(t => t["latest_stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
-                return Replies.Page(found, Records.Number(context, "skip", 0), Records.Number(context, "take", 10));
+                return Records.Page(context, found);
             }
         }
     }

@@ -29,8 +29,8 @@ namespace TalrolioServer
         }
 
         /// <summary>
-        /// The record of the resource whose id the body holds in the field (call under Sync); when
-        /// there is none, failure is the answer to give.
+        /// The record of the resource whose id the body (or another record) holds in the field (call
+        /// under Sync); when there is none, failure is the answer to give.
         /// </summary>
         public static JsonObject Named(Store store, JsonObject body, string field, string resource, out IResult failure)
         {
@@ -61,6 +61,18 @@ namespace TalrolioServer
             return record.Any(f => (field == null ? f.Key.EndsWith("_id") : f.Key == field) && string.Equals(f.Value?.ToString(), id.ToString(), StringComparison.OrdinalIgnoreCase));
         }
 
+        /// <summary>The value the account last set for the record's flag (POST {res}/set_{flag}, kept as set_{flag}_by); null when it set none.</summary>
+        public static JsonNode SetBy(JsonObject record, string flag, string account)
+        {
+            return record["set_" + flag + "_by"]?[account];
+        }
+
+        /// <summary>True when the account's own value for the record's flag is true.</summary>
+        public static bool Flag(JsonObject record, string flag, string account)
+        {
+            return (bool?)SetBy(record, flag, account) == true;
+        }
+
         /// <summary>Copies the body's fields onto the record, all but its id field.</summary>
         public static JsonObject Merge(string resource, JsonObject record, JsonObject body)
         {
@@ -75,6 +87,19 @@ namespace TalrolioServer
             return record;
         }
 
+        /// <summary>
+        /// A markdown record's source (payload) is the text it shows: its body where its model has one (a post), else its
+        /// text. The stand-in renders no markdown.
+        /// </summary>
+        public static JsonObject Rendered(JsonObject record)
+        {
+            if ((bool?)record["is_markdown"] == true && !string.IsNullOrEmpty(record["payload"]?.ToString()))
+            {
+                record[record.ContainsKey("body") ? "body" : "text"] = record["payload"].ToString();
+            }
+            return record;
+        }
+
         /// <summary>The account as lists of people show it (AccountSimple).</summary>
         public static JsonObject Person(User user)
         {
@@ -85,6 +110,20 @@ namespace TalrolioServer
                 ["last_name"] = user.last_name,
                 ["display_name"] = user.display_name,
             };
+        }
+
+        /// <summary>True when the record is the user's (its account_id) or no one's in particular.</summary>
+        public static bool ForCaller(JsonObject record, User user)
+        {
+            return record["account_id"] == null || Refers(record, "account_id", user.account_id);
+        }
+
+        /// <summary>The user is the record's author: its account_id, and its account as lists of people show it.</summary>
+        public static JsonObject Author(JsonObject record, User user)
+        {
+            record["account_id"] = user.account_id.ToString();
+            record["account"] = Person(user);
+            return record;
         }
 
         public static string Now()
@@ -110,6 +149,17 @@ namespace TalrolioServer
         {
             int value;
             return int.TryParse(context.Request.Query[name], out value) ? value : fallback;
+        }
+
+        /// <summary>One page of the records, as the query's skip and take ask (10 by default).</summary>
+        public static IResult Page(HttpContext context, IList<JsonObject> all)
+        {
+            return Replies.Json(PageBody(context, all));
+        }
+
+        public static JsonObject PageBody(HttpContext context, IList<JsonObject> all)
+        {
+            return Replies.PageBody(all, Number(context, "skip", 0), Number(context, "take", 10));
         }
 
         public static List<JsonObject> Where(Store store, string resource, Func<JsonObject, bool> keep)

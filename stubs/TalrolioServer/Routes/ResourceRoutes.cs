@@ -72,14 +72,9 @@ namespace TalrolioServer
                     // A record whose model names its account (a comment, a remark) is the caller's.
                     if (body.ContainsKey("account"))
                     {
-                        body["account"] = Records.Person(Records.Caller(context));
+                        Records.Author(body, Records.Caller(context));
                     }
-                    // A markdown record's source (payload) is the text it shows: the stand-in renders no markdown.
-                    if ((bool?)body["is_markdown"] == true && body["text"] == null)
-                    {
-                        body["text"] = body["payload"]?.DeepClone();
-                    }
-                    return Replies.Item(records[store.Put(resource, body)]);
+                    return Replies.Item(records[store.Put(resource, Records.Rendered(body))]);
                 }
                 // PUT and DELETE act on the first id in the path: entrys/change/{id}, feeditems/{id}/spam/{reason}.
                 string first = segments.FirstOrDefault(s => Guid.TryParse(s, out id));
@@ -133,10 +128,7 @@ namespace TalrolioServer
                     ? found.OrderByDescending(r => r[orderBy]?.ToString(), StringComparer.Ordinal)
                     : found.OrderBy(r => r[orderBy]?.ToString(), StringComparer.Ordinal);
             }
-            int skip, take;
-            int.TryParse(query["skip"], out skip);
-            if (!int.TryParse(query["take"], out take)) take = 10;
-            return Replies.Page(found.ToList(), skip, take);
+            return Records.Page(context, found.ToList());
         }
 
         /// <summary>
