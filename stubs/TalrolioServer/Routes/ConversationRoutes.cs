@@ -45,7 +45,7 @@ namespace TalrolioServer
             bool archived = string.Equals(context.Request.Query["archived"], "true", StringComparison.OrdinalIgnoreCase);
             lock (store.Sync)
             {
-                var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || (bool?)c["set_archived"] != true))
+                var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || !Records.Flag(c, "archived", user.account_id.ToString())))
                     .OrderByDescending(c => Stamp(c, "latest_stamp_utc")).ToList();
                 return Records.Page(context, found);
             }
