@@ -287,7 +287,7 @@ namespace Talrolio.Native
 
                 // A refresh always starts at skip 0. The two flags after the tag differ from the
                 // ones used when loading more.
-                return TalrolioApp.ForumThreadsFetchAsync(requestToken, Topic.faction_id, Topic.topic_id, SearchString, order_by, descending, OnlyFollowing, filterTagID, true, false, 0, this.PageSize, OnDataRetrieved);
+                return await TalrolioApp.ForumThreadsFetchAsync(requestToken, Topic.faction_id, Topic.topic_id, SearchString, order_by, descending, OnlyFollowing, filterTagID, true, false, 0, this.PageSize, OnDataRetrieved);
             });
         }
 

@@ -29,7 +29,7 @@ namespace Talrolio.Tests.App
             app.Run("tap \"Forum\"");
             Assert.Contains("lbl_header TextView \"River news\"", app.ShowUntil("River news"));
             app.Run("item lv_data 0");
-            app.ShowUntil("High water warning");
+            Assert.Contains("lblThreadTitle TextView \"High water warning\"", app.ShowUntil("High water warning"));
             app.Run("tap btnAdd");
             app.Run("type txtBody Is the boathouse open Sunday?");
             app.Run("tap btnPost");
