@@ -1010,14 +1010,14 @@ namespace Talrolio.Native.Droid
 
                         if (!SurveyManager.HasMissions)
                         {
-                            if (!string.IsNullOrWhiteSpace(faction.config.donations))
+                            if (!string.IsNullOrWhiteSpace(faction?.config.donations))
                                 label = TalrolioApp.GetLocalizedText(faction.config.donations, faction.config.donations);
                             else
                                 label = TalrolioApp.GetLocalizedText(I18NToken.Donations, "Donations");
                         }
                         else
                         {
-                            if (!string.IsNullOrWhiteSpace(faction.config.donations_available))
+                            if (!string.IsNullOrWhiteSpace(faction?.config.donations_available))
                                 label = TalrolioApp.GetLocalizedText(faction.config.donations_available, faction.config.donations_available);
                             else
                                 label = TalrolioApp.GetLocalizedText(I18NToken.DonationsAvailable, "Donations Available");

@@ -43,6 +43,8 @@ namespace Talrolio.Tests.App
             Assert.Contains("Provide Your Identity", app.ShowUntil("OnboardIdentityActivity"));
             app.SignUp();
             Assert.Contains("lblTitle TextView \"Harbor Rowing Club\"", app.ShowUntil("Harbor Rowing Club"));
+            // The new account is in no faction but Harbor: the rewards button takes its default label.
+            Assert.Contains("lblFabText TextView \"Donations\"", app.ShowUntil("lblFabText TextView \"Donations\""));
             lock (app.Server.Store.Sync) Assert.Contains(Guid.Parse("0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a01"), app.Server.Store.Users.Find(u => u.email == "robin@example.com").factions);
         }
     }
