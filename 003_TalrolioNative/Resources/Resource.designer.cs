@@ -94,21 +94,22 @@ namespace Talrolio.Native.Droid
             public const int BgThreadRowTopic = 2130903043;
             public const int CurveTabBackgroung = 2130903044;
             public const int CurveTabBackgrouundWithNoText = 2130903045;
-            public const int borderround_active_left = 2130903046;
-            public const int borderround_dark_left = 2130903047;
-            public const int btn_background = 2130903048;
-            public const int btn_superlight = 2130903049;
-            public const int ic_havenicon = 2130903050;
-            public const int pill_green = 2130903051;
-            public const int pill_grey = 2130903052;
-            public const int round_purple = 2130903053;
-            public const int round_white = 2130903054;
-            public const int round_white_with_border = 2130903055;
-            public const int rounded_box_16_clear_border_full_grey = 2130903056;
-            public const int rounded_box_16_clear_border_full_teal = 2130903057;
-            public const int shape_rounded_rect_surface = 2130903058;
-            public const int shape_rounded_rect_white = 2130903059;
-            public const int vegas_big_image = 2130903060;
+            public const int agreement_status_background = 2130903046;
+            public const int borderround_active_left = 2130903047;
+            public const int borderround_dark_left = 2130903048;
+            public const int btn_background = 2130903049;
+            public const int btn_superlight = 2130903050;
+            public const int ic_havenicon = 2130903051;
+            public const int pill_green = 2130903052;
+            public const int pill_grey = 2130903053;
+            public const int round_purple = 2130903054;
+            public const int round_white = 2130903055;
+            public const int round_white_with_border = 2130903056;
+            public const int rounded_box_16_clear_border_full_grey = 2130903057;
+            public const int rounded_box_16_clear_border_full_teal = 2130903058;
+            public const int shape_rounded_rect_surface = 2130903059;
+            public const int shape_rounded_rect_white = 2130903060;
+            public const int vegas_big_image = 2130903061;
         }
 
         public partial class Id

@@ -1,5 +1,5 @@
 // Stand-in for Android's Resources: the app's resources by id, read from its Resource class (Resource.designer.cs,
-// made by aapt) and from its layout and values XML, which the app assembly carries as embedded resources.
+// made by aapt) and from its layout, drawable and values XML, which the app assembly carries as embedded resources.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -128,7 +128,9 @@ namespace Android.Content.Res
 
         public ColorStateList GetColorStateList(int id) => ColorStateList.ValueOf(GetColor(id));
 
-        public Drawable GetDrawable(int id) => new ColorDrawable(Color.Transparent);
+        /// <summary>A drawable file that is a shape gives a GradientDrawable; other drawables are blank placeholders.</summary>
+        public Drawable GetDrawable(int id) => _names.TryGetValue(id, out var n) && n.kind == "drawable" && _assembly.GetManifestResourceInfo("drawable/" + n.name + ".xml") != null
+            && Load("drawable/" + n.name + ".xml").Name.LocalName == "shape" ? new GradientDrawable() : new ColorDrawable(Color.Transparent);
 
         public Drawable GetDrawable(int id, Theme theme) => GetDrawable(id);
 

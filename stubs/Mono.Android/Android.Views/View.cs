@@ -22,6 +22,8 @@ namespace Android.Views
                 case "invisible": Visibility = ViewStates.Invisible; break;
             }
             if (attrs.GetAttributeValue(AttributeSet.AndroidNs, "enabled") == "false") Enabled = false;
+            var background = attrs.GetAttributeValue(AttributeSet.AndroidNs, "background");
+            if (background != null) Background = Context.Resources.GetDrawable(Context.Resources.ResolveReference(background));
         }
 
         public View(Context context, IAttributeSet attrs, int defStyleAttr) : this(context, attrs) { }
