@@ -47,8 +47,9 @@ namespace TalrolioServer
         }
 
         /// <summary>
-        /// The faction's occasions overlapping start..end (the list: from start on, the first take),
-        /// by start time; only those the caller answered when asked, of a category, matching a keyword.
+        /// The faction's occasions overlapping start..end (the list: from start on, the first take by
+        /// start time), latest first, as the app's list turns them round to read from the earliest on;
+        /// only those the caller answered when asked, of a category, matching a keyword.
         /// </summary>
         private static IResult Occasions(Store store, HttpContext context, Guid faction_id, bool list)
         {
@@ -68,7 +69,9 @@ namespace TalrolioServer
                         && (!onlyMine || Answer(store, user, Guid.Parse(o["occasion_id"].ToString())) != null))
                     .OrderBy(o => Records.Time(o["start_utc"]?.ToString()) ?? DateTime.MinValue)
                     .Select(o => WithAnswer(store, user, o)).ToList();
-                return Replies.Page(found, 0, list ? Records.Number(context, "take", 10) : Math.Max(found.Count, 1));
+                var reply = Replies.PageBody(found, 0, list ? Records.Number(context, "take", 10) : Math.Max(found.Count, 1));
+                reply["items"] = new JsonArray(reply["items"].AsArray().Reverse().Select(o => o.DeepClone()).ToArray());
+                return Replies.Json(reply);
             }
         }
 

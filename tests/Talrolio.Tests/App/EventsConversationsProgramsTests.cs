@@ -26,7 +26,7 @@ namespace Talrolio.Tests.App
             await using var app = await SignedInToHarborAsync();
             app.Run("tap \"Events\"");
             app.ShowUntil("Winter Regatta");
-            app.Run("item lvData1 2");
+            app.Run("item lvData1 1");
             var detail = app.ShowUntil("First aid kit");
             Assert.Contains("lblText TextView \"LOCATION\"\n    [2]\n      - TextView \"Harbor boathouse\"", detail);
             Assert.Contains("- TextView \"Winter Regatta for all crews.\"", detail);
