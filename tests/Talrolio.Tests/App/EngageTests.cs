@@ -43,14 +43,10 @@ namespace Talrolio.Tests.App
             var file = app.Server.Store.Files.Single(f => f.id.ToString() == fileId);
             Assert.Equal(new byte[] { 0, 0, 5, 0, 0, 0, 3, 192 }, file.bytes.Skip(16).Take(8).ToArray());
 
-            // The feed shows it first once refreshed (Show Recent) after the app has the post back.
-            string feed = null;
-            for (int i = 0; i < 20 && feed?.Contains("Oars out at six") != true; i++)
-            {
-                app.Run("tap lblMore");
-                app.Run("menu 1");
-                feed = app.Run("show");
-            }
+            // The feed shows it first once refreshed (Show Recent).
+            app.Run("tap lblMore");
+            app.Run("menu 1");
+            var feed = app.Run("show");
             Assert.Contains("Oars out at six", feed);
             Assert.True(feed.IndexOf("Oars out at six") < feed.IndexOf("First crew out at dawn"));
         }
