@@ -50,13 +50,16 @@ namespace Talrolio.Native
 
         public virtual int ScrollThresholdSize => 20;
 
-        /// <summary>Issues the first refresh; an appearance while it is on its way leaves the data to it (DoRefreshData).</summary>
+        /// <summary>Issues the first refresh, unless refreshes are suppressed; an appearance while it is on its way leaves the data to it (DoRefreshData).</summary>
         public override void Start()
         {
             ExecuteMethod(nameof(Start), () =>
             {
                 base.Start();
-                DoRefreshData(false, false, null);
+                if (!SupressRefreshDataOnAppear)
+                {
+                    DoRefreshData(false, false, null);
+                }
             });
         }
 

@@ -55,6 +55,7 @@ namespace Talrolio.Native
         {
             ExecuteMethod(nameof(Start), () =>
             {
+                SupressRefreshDataOnAppear = Conversation.is_new_conversation;
                 base.Start();
                 if (Conversation.is_new_conversation)
                 {

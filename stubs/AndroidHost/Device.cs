@@ -107,9 +107,9 @@ namespace AndroidHost
         }
 
         /// <summary>
-        /// The main thread has nothing due, no HTTP request of the app is in flight, and no work of the app runs or waits
-        /// in the thread pool: its Task.Run work and the continuations of what it awaits (the SDK sends each request from
-        /// the pool and reads its answer there).
+        /// The main thread has nothing due, no HTTP request of the app is in flight, no work of the app runs in the thread
+        /// pool (its Task.Run work and the continuations of what it awaits: the SDK sends each request from the pool and
+        /// reads its answer there) and nothing waits there.
         /// </summary>
         bool Quiet => _thread.IsIdle && NetworkIdling.InFlight == 0 && Volatile.Read(ref _appWorkRunning) == 0 && ThreadPool.PendingWorkItemCount == 0;
 

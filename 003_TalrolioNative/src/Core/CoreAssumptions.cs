@@ -34,7 +34,7 @@ namespace Talrolio.Native
         public const bool SHOW_BILLING = true;
         public const bool PREVENT_ACCESSCODE = false;
 
-        /// <summary>The app's own faction: registration joins it, and every account holds it.</summary>
+        /// <summary>The app's own faction: registration from the intro joins it.</summary>
         public static readonly Guid DEFAULT_FACTION = new Guid("0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a00");
         public static readonly Guid EMPTY_FACTION_ID = Guid.Empty;
 

@@ -8,8 +8,8 @@ using System;
 namespace Talrolio.Native.Droid
 {
     /// <summary>
-    /// Header cell for one section of the dashboard package list; the pending flag chosen at
-    /// construction, and again by each item bound, sets its colours and title.
+    /// Header cell for one section of the dashboard package list; the pending flag of each item
+    /// bound sets its colours and title.
     /// </summary>
     public class CellPackageHeader : CoreCell<UIEngageListItem>
     {
@@ -67,6 +67,7 @@ namespace Talrolio.Native.Droid
 
                 else
                 {
+                    vwBackground.SetBackgroundColor(Color.Transparent);
                     lblText.SetTextColor(CoreAssumptions.COLOR_DarkRed.ConvertHexToColor());
                     lblIcon.SetTextColor(CoreAssumptions.COLOR_DarkRed.ConvertHexToColor());
                 }

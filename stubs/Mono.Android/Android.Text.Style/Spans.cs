@@ -55,10 +55,7 @@ namespace Android.Text.Style
 
     public class TypefaceSpan : CharacterStyle
     {
-        public TypefaceSpan(string family) { Family = family; }
-        public TypefaceSpan(Typeface typeface) { Typeface = typeface; }
-        public string Family { get; }
-        public Typeface Typeface { get; }
+        public TypefaceSpan(Typeface typeface) { }
     }
 
     public abstract class DynamicDrawableSpan : CharacterStyle

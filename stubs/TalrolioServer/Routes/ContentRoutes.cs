@@ -11,8 +11,8 @@ using Microsoft.AspNetCore.Http;
 namespace TalrolioServer
 {
     /// <summary>
-    /// POST {res}/set_{flag}/{id}/{values}: the record keeps the flag as set_{flag} (one value,
-    /// several as a list, or the JSON body), and each caller's as set_{flag}_by. POST
+    /// POST {res}/set_{flag}/{id}/{values}: the record keeps each caller's flag as set_{flag}_by
+    /// (one value, several as a list, or the JSON body). POST
     /// {res}/{id}/update_{part}: the body's fields replace the record's (a markdown one's payload
     /// is then what it shows). GET {res}/{word}/{id} and
     /// {res}/{id}/{word} with the record's own id: that record (for_edit, for_faction_account,
@@ -46,15 +46,12 @@ namespace TalrolioServer
                 {
                     return Records.Missing(resource, id);
                 }
-                // Kept as set_{flag}, apart from the model's own fields (a feed item's status is its enum).
-                record["set_" + flag] = body != null ? body.DeepClone()
+                // Each caller's own value, as set_{flag}_by: {account: value}, apart from the model's own fields (a feed
+                // item's status is its enum).
+                (record["set_" + flag + "_by"] ??= new JsonObject())[user.account_id.ToString()] = body != null ? body.DeepClone()
                     : parts.Length == 1 ? Records.Value(parts[0])
                     : parts.Length == 0 ? JsonValue.Create(true)
                     : new JsonArray(parts.Select(Records.Value).ToArray());
-                // Each caller's own value too, as set_{flag}_by: {account: value}.
-                var by = record["set_" + flag + "_by"] as JsonObject ?? new JsonObject();
-                by[user.account_id.ToString()] = record["set_" + flag].DeepClone();
-                record["set_" + flag + "_by"] = by;
                 return Replies.Done();
             }
         }
