@@ -46,7 +46,7 @@ namespace Talrolio.Tests.App
             Assert.Equal("Hot tea", answer["claimed_items"]?[0]?["name"]?.ToString());
 
             app.Run("back");
-            app.Run("item lvData1 2 lblComments");
+            app.Run("item lvData1 1 lblComments");
             app.ShowUntil("Bring warm gloves!");
             app.Run("type txtComment See you at the dock at 8.");
             app.Run("tap btnSend");

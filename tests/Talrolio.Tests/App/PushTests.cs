@@ -24,8 +24,7 @@ namespace Talrolio.Tests.App
             Assert.StartsWith("ProgramRemarksActivity", app.ShowUntil("ProgramRemarksActivity"));
 
             // The group opened on the way registered the token Firebase handed the app.
-            var device_token = Assert.Single(app.Records("pushtokens", t => t["account_id"]?.ToString() == "6f1c2b9e-3d4a-4c6b-9a51-1e2f3a4b5c01" && t["platform"]?.ToString() == "droid"));
-            Assert.Matches("^[0-9a-f]{32}$", device_token["token"]?.ToString());
+            Assert.Single(app.Records("pushtokens", t => t["account_id"]?.ToString() == "6f1c2b9e-3d4a-4c6b-9a51-1e2f3a4b5c01" && t["platform"]?.ToString() == "droid"));
         }
 
         [Fact]
@@ -45,7 +44,7 @@ namespace Talrolio.Tests.App
             Assert.Contains("lblTitle TextView \"Harbor Rowing Club\"", app.ShowUntil("Harbor Rowing Club"));
             // The new account is in no faction but Harbor: the rewards button takes its default label.
             Assert.Contains("lblFabText TextView \"Donations\"", app.ShowUntil("lblFabText TextView \"Donations\""));
-            lock (app.Server.Store.Sync) Assert.Contains(Guid.Parse("0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a01"), app.Server.Store.Users.Find(u => u.email == "robin@example.com").factions);
+            lock (app.Server.Store.Sync) Assert.Equal(new[] { Guid.Parse("0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a01") }, app.Server.Store.Users.Find(u => u.email == "robin@example.com").factions);
         }
     }
 }

@@ -73,11 +73,6 @@ namespace Talrolio.Tests.App
             app.Run("tap btnMore");
             app.Run("tap \"Groups\"");
             Assert.Contains("lblTitle TextView \"Groups - Rehearsals on Thursdays\"", app.Run("show"));
-
-            app.Run("tap btnBurger");
-            app.Run("item lvData 16");
-            Assert.StartsWith("OnboardIntroActivity", app.ShowUntil("OnboardIntroActivity"));
-            lock (app.Server.Store.Sync) Assert.Null(app.Server.Store.Users.Single(u => u.email == "sam@example.com").api_secret);
         }
 
         [Fact]

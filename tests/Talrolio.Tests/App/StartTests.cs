@@ -28,7 +28,6 @@ namespace Talrolio.Tests.App
             var empty = app.ShowUntil("You must provide your email");
             Assert.StartsWith("LoginActivity", empty);
             Assert.Contains("You must provide your email", empty);
-            app.Run("menu 0");
 
             app.Run("type txtUser sam@example.com");
             app.Run("type txtPassword talrolio-try");
@@ -43,6 +42,7 @@ namespace Talrolio.Tests.App
             Assert.Contains("[16]\n      lblText TextView \"Sign Out\"", app.Run("show"));
             app.Run("item lvData 16");
             Assert.StartsWith("OnboardIntroActivity", app.ShowUntil("OnboardIntroActivity"));
+            lock (app.Server.Store.Sync) Assert.Null(app.Server.Store.Users.Find(u => u.email == "sam@example.com").api_secret);
         }
     }
 }

@@ -83,7 +83,7 @@ namespace Talrolio.Tests.App
 
         public string Run(string command) => Device.Run(command);
 
-        /// <summary>Shows the screen until it contains the text (the app works on other threads).</summary>
+        /// <summary>Shows the screen until it contains the text (the app works on other threads); fails when it never does.</summary>
         public string ShowUntil(string text)
         {
             string screen = null;
@@ -92,21 +92,17 @@ namespace Talrolio.Tests.App
                 if (screen != null) Thread.Sleep(100);
                 screen = Run("show");
             }
+            Xunit.Assert.Contains(text, screen);
             return screen;
         }
 
-        /// <summary>Copies of the server's records of the resource that match, once there are any (none after 10 s).</summary>
+        /// <summary>Copies of the server's records of the resource that match.</summary>
         public JsonObject[] Records(string resource, Func<JsonObject, bool> match = null)
         {
-            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+            lock (Server.Store.Sync)
             {
-                lock (Server.Store.Sync)
-                {
-                    var found = Server.Store.Resource(resource).Values.Where(match ?? (r => true)).Select(r => (JsonObject)r.DeepClone()).ToArray();
-                    if (found.Length > 0) return found;
-                }
+                return Server.Store.Resource(resource).Values.Where(match ?? (r => true)).Select(r => (JsonObject)r.DeepClone()).ToArray();
             }
-            return new JsonObject[0];
         }
 
         /// <summary>A record the server holds from now on (as if another member had sent it).</summary>
