@@ -75,7 +75,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> FeedItemApproveAsync(Guid faction_id, Guid feed_item_id, bool approved, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetModeration(feed_item_id, approved));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.SetModeration(feed_item_id, approved)), () => { FeedItemsInvalidateCache(faction_id); GroupsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<Post>> PostTextCreateAsync(PostCreateInput info, Action<bool> onFetching = null)
@@ -95,7 +95,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Post>> PostUpdateContentAsync(Guid faction_id, PostCreateInput post, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Posts.UpdatePostContentAsync(post.post_id, post));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Posts.UpdatePostContentAsync(post.post_id, post)), () => { FeedItemsInvalidateCache(faction_id); GroupsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<Post>> PostGetForEditAsync(Guid faction_id, Guid post_id, Action<bool> onFetching = null)
@@ -140,17 +140,17 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> FeedItemDeleteAsync(Guid faction_id, Guid feed_item_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.DeleteFeedItemForSpamAsync(feed_item_id, reason));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).FeedItems.DeleteFeedItemForSpamAsync(feed_item_id, reason)), () => { FeedItemsInvalidateCache(faction_id); GroupsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<Comment>> CommentUpdateContentAsync(Guid faction_id, Comment comment, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Comments.UpdateCommentContentAsync(comment.comment_id, comment));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Comments.UpdateCommentContentAsync(comment.comment_id, comment)), () => { FeedItemsInvalidateCache(faction_id); GroupsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<Comment>> CommentCreateAsync(Guid faction_id, Comment comment, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Comment.CreateCommentAsync(comment));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Comment.CreateCommentAsync(comment)), () => { FeedItemsInvalidateCache(faction_id); GroupsInvalidateCache(faction_id); });
         }
 
         public Task<bool> CommentsGetAsync(RequestToken requestToken, Guid faction_id, Guid feed_item_id, int skip, int take, Action<RequestToken, ListResult<Comment>> onFetched, Action<bool> onFetching = null)
@@ -165,17 +165,17 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> CommentDeleteAsync(Guid faction_id, Guid comment_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Comment.DeleteCommentAsync(comment_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Comment.DeleteCommentAsync(comment_id)), () => { FeedItemsInvalidateCache(faction_id); GroupsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<Entry>> EntryUpdateTextAsync(Guid faction_id, Guid entry_id, string text, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.ChangeEntryAsync(entry_id, new EntryInput { entry = new Entry { entry_id = entry_id, text = text } }));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.ChangeEntryAsync(entry_id, new EntryInput { entry = new Entry { entry_id = entry_id, text = text } })), () => ForumInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> EntryDeleteAsync(Guid faction_id, Guid entry_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.RemoveEntryAsync(entry_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.RemoveEntryAsync(entry_id)), () => ForumInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Bulletin>> GetBulletinForSurveyIntroAsync(Guid faction_id, Action<bool> onFetching = null)
@@ -255,7 +255,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> BulletinCTAUnSafeAsync(Guid faction_id, Guid bulletin_id, bool clicked, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetCallToAction(bulletin_id, clicked));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.SetCallToAction(bulletin_id, clicked)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinReponseUnSafeAsync(Guid faction_id, Guid bulletin_id, BulletinResponseInput response, Action<bool> onFetching = null)
@@ -265,22 +265,22 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Form>> BulletinEnsureFormUnSafeAsync(Guid faction_id, Guid bulletin_id, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.EnsureForm(bulletin_id));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.EnsureForm(bulletin_id)), () => FormsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> BulletinEnsurePackageUnSafeAsync(Guid faction_id, Guid bulletin_id, Guid principal_id, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.EnsurePackage(bulletin_id, principal_id));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.EnsurePackage(bulletin_id, principal_id)), () => DocumentDashboardInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Remark>> RemarkUpdateTextAsync(Guid faction_id, Guid remark_id, string text, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.UpdateRemarkTextAsync(remark_id, new Remark { remark_id = remark_id, text = text }));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Bulletins.UpdateRemarkTextAsync(remark_id, new Remark { remark_id = remark_id, text = text })), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Remark>> RemarkCreateAsync(Guid faction_id, Remark remark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Remark.CreateRemarkAsync(remark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Remark.CreateRemarkAsync(remark)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<bool> RemarksGetAsync(RequestToken requestToken, Guid faction_id, Guid bulletin_id, int skip, int take, Action<RequestToken, ListResult<Remark>> onFetched, Action<bool> onFetching = null)
@@ -295,7 +295,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> RemarkDeleteAsync(Guid faction_id, Guid remark_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Remark.DeleteRemarkAsync(remark_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Remark.DeleteRemarkAsync(remark_id)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Form>> FormSendSelfAsync(Guid faction_id, Guid form_config_id, Action<bool> onFetching = null)
@@ -452,12 +452,12 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> ForumTopicFollowUnSafeAsync(Guid faction_id, Guid topic_id, bool favorite, bool subscribe, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Topics.SetFollow(topic_id, favorite, subscribe));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Topics.SetFollow(topic_id, favorite, subscribe)), () => ForumInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> ForumThreadFollowUnSafeAsync(Guid faction_id, Guid thread_id, bool favorite, bool subscribe, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Threads.SetFollow(thread_id, favorite, subscribe));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Threads.SetFollow(thread_id, favorite, subscribe)), () => ForumInvalidateCache(faction_id));
         }
 
         public Task<bool> ForumThreadsFetchAsync(RequestToken requestToken, Guid faction_id, Guid topic_id, string keyword, string order_by, bool descending, bool only_following, Guid? topic_tag_id, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Thread>> onFetched, Action<bool> onFetching = null)
@@ -474,7 +474,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> ForumEntryLikeUnSafeAsync(Guid faction_id, Guid entry_id, bool like, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.SetLike(entry_id, like));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Entries.SetLike(entry_id, like)), () => ForumInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Entry>> EntryCreateAsync(Guid faction_id, EntryInput entry, Action<bool> onFetching = null)
@@ -484,7 +484,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Thread>> ChangeThreadAsync(Guid faction_id, Thread thread, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Threads.ChangeThreadAsync(thread.thread_id, thread));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Threads.ChangeThreadAsync(thread.thread_id, thread)), () => ForumInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Thread>> StartThreadAsync(Guid faction_id, ThreadStartInput thread, Action<bool> onFetching = null)
@@ -514,34 +514,34 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> PinMoveAsync(Guid faction_id, Pin pin, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Pins.MovePinAsync(pin));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Pins.MovePinAsync(pin)), () => PinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> PinBulletinEnsureAsync(Guid faction_id, Guid pin_category_id, Guid bulletin_id, bool pinned, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => {
+            return Invalidating(CallAsync(onFetching, () => {
                 var pin = new Pin { faction_id = faction_id, pin_category_id = pin_category_id, bulletin_id = bulletin_id };
                 var pins = GetSDKAuthenticated(faction_id).Pins;
                 return pinned ? pins.EnsurePinAsync(pin) : pins.RemovePinAsync(pin);
-            });
+            }), () => PinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> PinFeedItemEnsureAsync(Guid faction_id, Guid pin_category_id, Guid feed_item_id, bool pinned, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => {
+            return Invalidating(CallAsync(onFetching, () => {
                 var pin = new Pin { faction_id = faction_id, pin_category_id = pin_category_id, feed_item_id = feed_item_id };
                 var pins = GetSDKAuthenticated(faction_id).Pins;
                 return pinned ? pins.EnsurePinAsync(pin) : pins.RemovePinAsync(pin);
-            });
+            }), () => PinsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> PinFormEnsureAsync(Guid faction_id, Guid pin_category_id, Guid form_id, bool pinned, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => {
+            return Invalidating(CallAsync(onFetching, () => {
                 var pin = new Pin { faction_id = faction_id, pin_category_id = pin_category_id, form_id = form_id };
                 var pins = GetSDKAuthenticated(faction_id).Pins;
                 return pinned ? pins.EnsurePinAsync(pin) : pins.RemovePinAsync(pin);
-            });
+            }), () => PinsInvalidateCache(faction_id));
         }
 
         public Task<bool> PinCategoryGetForFactionAsync(RequestToken requestToken, Guid faction_id, bool? allowStale, bool force, FetchedRequestDelegate<ListResult<PinCategory>> onFetched, Action<bool> onFetching = null)
@@ -566,27 +566,27 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<FactionAsset>> MessageAddPhotoAsync(Guid faction_id, Guid message_id, UploadedFile uploadedFile, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.AddPhotoForMessageAsync(faction_id, uploadedFile, message_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.AddPhotoForMessageAsync(faction_id, uploadedFile, message_id)), () => { ConversationsInvalidateCache(faction_id); InvalidateMethods(faction_id, "", nameof(MessagesFetchAsync)); });
         }
 
         public Task<ItemResult<FactionAsset>> MessageAddVideoAsync(Guid faction_id, Guid message_id, UploadedFile uploadedFile, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.AddVideoForMessageAsync(faction_id, uploadedFile, message_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.AddVideoForMessageAsync(faction_id, uploadedFile, message_id)), () => { ConversationsInvalidateCache(faction_id); InvalidateMethods(faction_id, "", nameof(MessagesFetchAsync)); });
         }
 
         public Task<ActionResult> ConversationViewedUnSafeAsync(Guid faction_id, Guid conversation_id, Guid latest_message_id, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.SetViewed(conversation_id, latest_message_id));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.SetViewed(conversation_id, latest_message_id)), () => ConversationsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> ConversationArchivedUnSafeAsync(Guid faction_id, Guid conversation_id, bool archive, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.SetArchived(conversation_id, archive));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.SetArchived(conversation_id, archive)), () => ConversationsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> ConversationFlagUnSafeAsync(Guid faction_id, Guid conversation_id, string flag, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.SetFlagged(conversation_id, new FlagInput { flag_color = flag }));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.SetFlagged(conversation_id, new FlagInput { flag_color = flag })), () => ConversationsInvalidateCache(faction_id));
         }
 
         public Task<ListResult<AccountSimple>> TargetFindUnsafeAsync(Guid faction_id, string keyword, int take, Action<bool> onFetching = null)
@@ -628,7 +628,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> MessageViewedUnSafeAsync(Guid faction_id, Guid conversation_id, Guid message_id, bool viewed, Action<bool> onFetching = null)
         {
-            return CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Messages.SetViewed(message_id, viewed));
+            return Invalidating(CallUnsafeAsync(onFetching, () => GetSDKAuthenticated(faction_id).Messages.SetViewed(message_id, viewed)), () => { ConversationsInvalidateCache(faction_id); MessagesInvalidateCache(faction_id, conversation_id); });
         }
 
         public Task<bool> ConversationsFetchAsync(RequestToken requestToken, Guid faction_id, bool include_archived, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Conversation>> onFetched, Action<bool> onFetching = null)
@@ -638,7 +638,7 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> MessageDeleteAsync(Guid faction_id, Guid conversation_id, Guid message_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Message.DeleteMessageAsync(message_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Message.DeleteMessageAsync(message_id)), () => { ConversationsInvalidateCache(faction_id); MessagesInvalidateCache(faction_id, conversation_id); });
         }
 
         public Task<ItemResult<Message>> MessagePreflightAsync(Guid faction_id, Message message, Action<bool> onFetching = null)
@@ -648,12 +648,12 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Message>> MessageCreateAsync(Guid faction_id, Message message, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.CreateMessageAsync(message));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.CreateMessageAsync(message)), () => { ConversationsInvalidateCache(faction_id); MessagesInvalidateCache(faction_id, message.conversation_id); });
         }
 
         public Task<ItemResult<Conversation>> ConversationCreateAsync(Guid faction_id, Conversation conversation, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.StartConversationAsync(conversation));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.StartConversationAsync(conversation)), () => ConversationsInvalidateCache(faction_id));
         }
 
         public Task<bool> MessagesFetchAsync(RequestToken requestToken, Guid faction_id, Guid conversation_id, DateTime? paging_started_utc, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Message>> onFetched, Action<bool> onFetching = null)
@@ -668,7 +668,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Conversation>> ConversationAddAccountAsync(Guid faction_id, Guid conversation_id, Guid account_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.AddAccountAsync(conversation_id, account_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Conversations.AddAccountAsync(conversation_id, account_id)), () => ConversationsInvalidateCache(faction_id));
         }
 
         public Task<ListResult<Message>> MessagesPeekAsync(Guid faction_id, Guid conversation_id, Action<bool> onFetching = null)
@@ -733,17 +733,17 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<OccasionResponse>> OccasionSubmitResponseAsync(Guid faction_id, OccasionResponse response, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.SubmitResponseAsync(response));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.SubmitResponseAsync(response)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> OccasionMarkDownloadedAsync(Guid faction_id, Guid occasion_response_id, string calendar_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.MarkDownloadedAsync(occasion_response_id, calendar_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.MarkDownloadedAsync(occasion_response_id, calendar_id)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> OccasionMarkSynchronizedAsync(Guid faction_id, Guid occasion_id, string calendar_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.MarkSynchronizedAsync(occasion_id, calendar_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.MarkSynchronizedAsync(occasion_id, calendar_id)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<bool> ProgramsFetchAsync(RequestToken requestToken, Guid faction_id, bool? allowStale, bool force, int skip, int take, FetchedRequestDelegate<ListResult<Program>> onFetched, Action<bool> onFetching = null)
@@ -778,17 +778,17 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<ProgramRemark>> ProgramRemarkCreateAsync(Guid faction_id, ProgramRemark remark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemark.CreateProgramRemarkAsync(remark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemark.CreateProgramRemarkAsync(remark)), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<ActionResult> ProgramRemarkDeleteAsync(Guid faction_id, Guid program_remark_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemark.DeleteProgramRemarkAsync(program_remark_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemark.DeleteProgramRemarkAsync(program_remark_id)), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<ProgramRemark>> ProgramRemarkUpdateTextAsync(Guid faction_id, Guid program_remark_id, string text, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Programs.UpdateProgramRemarkTextAsync(program_remark_id, new ProgramRemark { program_remark_id = program_remark_id, text = text }));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Programs.UpdateProgramRemarkTextAsync(program_remark_id, new ProgramRemark { program_remark_id = program_remark_id, text = text })), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<bool> AssignmentsGetByProgramAsync(RequestToken requestToken, Guid faction_id, Guid program_id, int skip, int take, Action<RequestToken, ListResult<Assignment>> onFetched, Action<bool> onFetching = null)
@@ -798,47 +798,47 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> AcceptProgramAsync(Guid faction_id, Guid program_id, Guid principal_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Programs.AcceptProgramAsync(program_id, principal_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Programs.AcceptProgramAsync(program_id, principal_id)), () => { ProgramsInvalidateCache(faction_id); AssignmentsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<AssignmentResponse>> AssignmentChangeResponse(Guid faction_id, Guid assignment_id, Guid principal_id, AssignmentResponseInput input, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Assignments.AssignmentRespondAsync(assignment_id, principal_id, input));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Assignments.AssignmentRespondAsync(assignment_id, principal_id, input)), () => AssignmentsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<AssignmentResponseData>> AssignmentResponseDataCreateAsync(Guid faction_id, AssignmentResponseData data, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).AssignmentResponseData.CreateAssignmentResponseDataAsync(data));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).AssignmentResponseData.CreateAssignmentResponseDataAsync(data)), () => AssignmentsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<AssignmentResponseData>> AssignmentResponseDataUpdateAsync(Guid faction_id, AssignmentResponseData data, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).AssignmentResponseData.UpdateAssignmentResponseDataAsync(data.assignment_data_id, data));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).AssignmentResponseData.UpdateAssignmentResponseDataAsync(data.assignment_data_id, data)), () => AssignmentsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<AssignmentResponse>> AssignmentMoveAsync(Guid faction_id, Guid assignment_id, Guid principal_id, int days, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Assignments.AssignmentMoveAsync(assignment_id, principal_id, days));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Assignments.AssignmentMoveAsync(assignment_id, principal_id, days)), () => AssignmentsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> AssignmentMarkDownloadedAsync(Guid faction_id, Guid assignment_response_id, string calendar_id, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Assignments.MarkDownloadedAsync(assignment_response_id, calendar_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Assignments.MarkDownloadedAsync(assignment_response_id, calendar_id)), () => AssignmentsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<ProgramRemarkReply>> ProgramRemarkReplyCreateAsync(Guid faction_id, ProgramRemarkReply remark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarkReply.CreateProgramRemarkReplyAsync(remark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarkReply.CreateProgramRemarkReplyAsync(remark)), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<ProgramRemarkReply>> ProgramRemarkReplyUpdateTextAsync(Guid faction_id, Guid program_remark_reply_id, string text, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Programs.UpdateProgramRemarkReplyTextAsync(program_remark_reply_id, new ProgramRemarkReply { program_remark_reply_id = program_remark_reply_id, text = text }));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Programs.UpdateProgramRemarkReplyTextAsync(program_remark_reply_id, new ProgramRemarkReply { program_remark_reply_id = program_remark_reply_id, text = text })), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<ActionResult> ProgramRemarkReplyDeleteAsync(Guid faction_id, Guid program_remark_reply_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarkReply.DeleteProgramRemarkReplyAsync(program_remark_reply_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarkReply.DeleteProgramRemarkReplyAsync(program_remark_reply_id)), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<byte[]> ProgramDownloadExcelAsync(Guid faction_id, Guid program_id, Action<bool> onFetching = null)
@@ -853,22 +853,22 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<OccasionRemark>> OccasionRemarkUpdateTextAsync(Guid faction_id, Guid occasion_remark_id, string text, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.UpdateOccasionRemarkTextAsync(occasion_remark_id, new OccasionRemark { occasion_remark_id = occasion_remark_id, text = text }));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.UpdateOccasionRemarkTextAsync(occasion_remark_id, new OccasionRemark { occasion_remark_id = occasion_remark_id, text = text })), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ActionResult> OccasionRemarkDeleteAsync(Guid faction_id, Guid occasion_remark_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemark.DeleteOccasionRemarkAsync(occasion_remark_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemark.DeleteOccasionRemarkAsync(occasion_remark_id)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<OccasionRemark>> OccasionRemarkCreateAsync(Guid faction_id, OccasionRemark remark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemark.CreateOccasionRemarkAsync(remark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemark.CreateOccasionRemarkAsync(remark)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<OccasionRemarkReply>> OccasionRemarkReplyCreateAsync(Guid faction_id, OccasionRemarkReply remark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarkReply.CreateOccasionRemarkReplyAsync(remark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarkReply.CreateOccasionRemarkReplyAsync(remark)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<bool> OccasionRemarksGetUntilFoundAsync(RequestToken requestToken, Guid faction_id, Guid occasion_id, Guid occasion_remark_id, int take, Action<RequestToken, ListResult<OccasionRemark>> onFetched, Action<bool> onFetching = null)
@@ -883,12 +883,12 @@ namespace Talrolio.Native.App
 
         public Task<ActionResult> OccasionRemarkReplyDeleteAsync(Guid faction_id, Guid occasion_remark_reply_id, string reason, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarkReply.DeleteOccasionRemarkReplyAsync(occasion_remark_reply_id));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarkReply.DeleteOccasionRemarkReplyAsync(occasion_remark_reply_id)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<OccasionRemarkReply>> OccasionRemarkReplyUpdateTextAsync(Guid faction_id, Guid occasion_remark_reply_id, string text, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.UpdateOccasionRemarkReplyTextAsync(occasion_remark_reply_id, new OccasionRemarkReply { occasion_remark_reply_id = occasion_remark_reply_id, text = text }));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Occasions.UpdateOccasionRemarkReplyTextAsync(occasion_remark_reply_id, new OccasionRemarkReply { occasion_remark_reply_id = occasion_remark_reply_id, text = text })), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Occasion>> OccasionGetAsync(Guid faction_id, Guid occasion_id, Action<bool> onFetching = null)
@@ -998,7 +998,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<OccasionRemark>> OccasionRemarkUpdateContentAsync(Guid faction_id, OccasionRemark occasionRemark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarks.UpdateContentAsync(occasionRemark.occasion_remark_id, occasionRemark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarks.UpdateContentAsync(occasionRemark.occasion_remark_id, occasionRemark)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<OccasionRemark>> OccasionRemarkGetForEditAsync(Guid faction_id, Guid occasion_remark_id, Action<bool> onFetching = null)
@@ -1013,7 +1013,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<Remark>> RemarkUpdateContentAsync(Guid faction_id, Remark remark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Remarks.UpdateContentAsync(remark.remark_id, remark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).Remarks.UpdateContentAsync(remark.remark_id, remark)), () => BulletinsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<Comment>> CommentGetForEditAsync(Guid faction_id, Guid comment_id, Action<bool> onFetching = null)
@@ -1028,7 +1028,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<ProgramRemark>> ProgramRemarkUpdateContentAsync(Guid faction_id, ProgramRemark programRemark, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarks.UpdateContentAsync(programRemark.program_remark_id, programRemark));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarks.UpdateContentAsync(programRemark.program_remark_id, programRemark)), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<ItemResult<OccasionRemarkReply>> OccasionRemarkReplyGetForEditAsync(Guid faction_id, Guid occasion_remark_reply_id, Action<bool> onFetching = null)
@@ -1038,7 +1038,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<OccasionRemarkReply>> OccasionRemarkReplyUpdateContentAsync(Guid faction_id, OccasionRemarkReply occasionRemarkReply, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarkReplys.UpdateContentAsync(occasionRemarkReply.occasion_remark_reply_id, occasionRemarkReply));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).OccasionRemarkReplys.UpdateContentAsync(occasionRemarkReply.occasion_remark_reply_id, occasionRemarkReply)), () => OccasionsInvalidateCache(faction_id));
         }
 
         public Task<ItemResult<ProgramRemarkReply>> ProgramRemarkReplyGetForEditAsync(Guid faction_id, Guid program_remark_reply_id, Action<bool> onFetching = null)
@@ -1048,7 +1048,7 @@ namespace Talrolio.Native.App
 
         public Task<ItemResult<ProgramRemarkReply>> ProgramRemarkReplyUpdateContentAsync(Guid faction_id, ProgramRemarkReply programRemarkReply, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarkReplys.UpdateContentAsync(programRemarkReply.program_remark_reply_id, programRemarkReply));
+            return Invalidating(CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).ProgramRemarkReplys.UpdateContentAsync(programRemarkReply.program_remark_reply_id, programRemarkReply)), () => { ProgramsInvalidateCache(faction_id); DiscussionsInvalidateCache(faction_id); });
         }
 
         public Task<ActionResult> StrandsShareTest(Guid faction_id, TestShareInput input, Action<bool> onFetching = null)

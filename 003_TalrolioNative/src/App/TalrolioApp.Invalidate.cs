@@ -28,7 +28,7 @@ namespace Talrolio.Native.App
 
         public void GroupsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(GroupsAvailableFetchAsync), nameof(GroupsCurrentFetchAsync), nameof(GroupsActivityFetchAsync));
 
-        public void ForumInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(ForumThreadsRecentFetchAsync), nameof(ForumTopicsFollowingFetchAsync), nameof(ForumTopicsAllFetchAsync), nameof(ForumThreadsFetchAsync));
+        public void ForumInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(ForumThreadsRecentFetchAsync), nameof(ForumTopicsFollowingFetchAsync), nameof(ForumTopicsAllFetchAsync), nameof(ForumThreadsFetchAsync), nameof(ForumTopicFetchAsync), nameof(ForumThreadEntriesFetchAsync));
 
         public void ConversationsInvalidateCache(Guid faction_id) => InvalidateMethods(faction_id, "", nameof(ConversationsFetchAsync));
 
@@ -45,5 +45,7 @@ namespace Talrolio.Native.App
         public void AssignmentsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(AssignmentsFetchAsync));
 
         public void DiscussionsInvalidateCache(Guid faction_id, string suffix = "") => InvalidateMethods(faction_id, suffix, nameof(DiscussionsFetchAsync));
+
+        void PinsInvalidateCache(Guid faction_id) => InvalidateMethods(faction_id, "", nameof(PinCategoryGetForFactionAsync), nameof(PinsGetForCategoryAsync));
     }
 }

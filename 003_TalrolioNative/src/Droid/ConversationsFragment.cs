@@ -204,7 +204,6 @@ namespace Talrolio.Native.Droid
                 var result = await TalrolioApp.ConversationArchivedUnSafeAsync(RouteData.faction_id, conversation.conversation_id, archive);
                 if (result.IsSuccess())
                 {
-                    TalrolioApp.ConversationsInvalidateCache(RouteData.faction_id);
                     await ViewModel.DoRefreshData(true, false);
                 }
                 else
@@ -222,7 +221,6 @@ namespace Talrolio.Native.Droid
                 var result = await TalrolioApp.ConversationFlagUnSafeAsync(RouteData.faction_id, conversation.conversation_id, flagged ? string.Empty : CoreAssumptions.COLOR_FlagRed);
                 if (result.IsSuccess())
                 {
-                    TalrolioApp.ConversationsInvalidateCache(RouteData.faction_id);
                     await ViewModel.DoRefreshData(true, false);
                 }
                 else

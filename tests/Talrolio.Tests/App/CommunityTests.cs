@@ -50,6 +50,8 @@ namespace Talrolio.Tests.App
             Assert.True(DateTime.UtcNow - DateTime.Parse(entries[0]["stamp_utc"].ToString()).ToUniversalTime() < TimeSpan.FromMinutes(5));
             app.Run("back");
             Assert.Contains("lblThreadTitle TextView \"Sunday opening\"", app.ShowUntil("Sunday opening"));
+            app.Run("item lvData 1");
+            Assert.Contains("lblText TextView \"Yes, from nine.\"", app.ShowUntil("ThreadDetailActivity"));
         }
 
         [Fact]

@@ -49,6 +49,13 @@ namespace Talrolio.Tests.App
             var feed = app.Run("show");
             Assert.Contains("Oars out at six", feed);
             Assert.True(feed.IndexOf("Oars out at six") < feed.IndexOf("First crew out at dawn"));
+
+            // An edit of the caption shows on the feed the editor goes back to.
+            app.Run("item lvData 0 lblEllipse");
+            app.Run("menu 0");
+            app.Run("type txtCaption Oars out at seven");
+            app.Run("tap btnUpdate");
+            Assert.Contains("- TextView \"Oars out at seven\"", app.Run("show"));
         }
 
         [Fact]
@@ -67,6 +74,15 @@ namespace Talrolio.Tests.App
             app.Run("tap vw_filter_saved");
             var saved = app.ShowUntil("Boathouse closed Monday");
             Assert.DoesNotContain("Regatta on Sunday?", saved);
+
+            // A remark counts on the bulletin's row (read already) once back from its remarks.
+            app.Run("item lv_data 0 lblComments");
+            app.Run("back");
+            app.Run("item lv_data 0 lblComments");
+            app.Run("type txtComment Doors open at ten");
+            app.Run("tap btnSend");
+            app.Run("back");
+            Assert.Contains("lblComments TextView \"1 \"", app.Run("show"));
         }
 
         [Fact]

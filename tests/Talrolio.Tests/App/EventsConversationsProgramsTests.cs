@@ -66,6 +66,9 @@ namespace Talrolio.Tests.App
             app.Run("tap btnSend");
             app.ShowUntil("Sure, 7am at the dock.");
             Assert.NotEmpty(app.Records("messages", m => m["text"]?.ToString() == "Sure, 7am at the dock." && m["account_name"]?.ToString() == "Sam Rivers"));
+            app.Run("back");
+            Assert.Contains("Sam Rivers: Sure, 7am at the dock.", app.Run("show"));
+            app.Run("item lvData 0");
 
             var conversation = app.Records("conversations").Single();
             app.Put("messages", new JsonObject
@@ -99,6 +102,9 @@ namespace Talrolio.Tests.App
             var assignments = app.Records("assignments");
             Assert.Equal(1, (int)assignments.Single(a => a["procedure_name"]?.ToString() == "Erg 5k")["assignment_response"]["completion"]);
             Assert.StartsWith(moved.ToString("yyyy-MM-dd") + "T08:00", assignments.Single(a => a["procedure_name"]?.ToString() == "Long row")["target_utc"]?.ToString());
+            app.Run("tap vwDiscuss");
+            app.Run("tap vwCurrent");
+            Assert.Contains($"lblStamp TextView \"{stamp}\"", app.ShowUntil("Long row"));
 
             app.Run("tap vwPrograms");
             app.ShowUntil("Four weeks of erg and core work.");
