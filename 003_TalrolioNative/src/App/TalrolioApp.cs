@@ -174,9 +174,10 @@ namespace Talrolio.Native.App
         {
             ExecuteMethod(nameof(ReplaceUser), () =>
             {
+                AccountInfo previous;
                 lock (_accountLock)
                 {
-                    var previous = CurrentAccount;
+                    previous = CurrentAccount;
                     if (accountInfo != null && previous != null && previous.account_id == accountInfo.account_id && string.IsNullOrEmpty(accountInfo.api_key))
                     {
                         accountInfo.api_key = previous.api_key;
@@ -192,6 +193,11 @@ namespace Talrolio.Native.App
                 if (accountInfo != null)
                 {
                     ViewPlatform.Analytics?.OnLoggedOn();
+                    // Firebase makes one token per install: an account that signs in gets the stored one.
+                    if (previous?.account_id != accountInfo.account_id && CacheHost.Get<string>(KEY_PUSH_TOKEN) is string token)
+                    {
+                        PersistPushNotificationToken(token);
+                    }
                 }
             });
         }
@@ -335,7 +341,8 @@ namespace Talrolio.Native.App
             return FetchAsync(onFetching, async () =>
             {
                 var found = await GetSDKAuthenticated(null).Factions.GetByCode(term);
-                var list = new ListResult<FactionSimple> { success = found.success, message = found.message };
+                // A refusal ("no faction has the code") is a search that found none.
+                var list = new ListResult<FactionSimple> { success = true };
                 if (found.IsSuccess() && found.item != null)
                 {
                     list.items.Add(found.item);
@@ -399,7 +406,7 @@ namespace Talrolio.Native.App
         /// </summary>
         public TalrolioSDK GetSDKAuthenticated(Guid? faction_id)
         {
-            var url = GetSDKUrl(faction_id);
+            var url = GetSDKUrl(faction_id).TrimEnd('/');
             var account = CurrentAccount;
             return _sdks.GetOrAdd(url + "|" + account?.api_key, _ => new TalrolioSDK(account?.api_key, account?.api_secret, url));
         }

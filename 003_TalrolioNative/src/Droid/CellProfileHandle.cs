@@ -5,7 +5,7 @@ using Talrolio.SDK.Models;
 
 namespace Talrolio.Native.Droid
 {
-    /// <summary>A faction's name and the account's alias there, edited in place (Data.handle).</summary>
+    /// <summary>A faction's name and the account's alias there, edited in place (Data.handle) on AccountAliasActivity.</summary>
     public class CellProfileHandle : CoreCell<Member>
     {
         public CellProfileHandle() : base(nameof(CellProfileHandle))
@@ -36,6 +36,7 @@ namespace Talrolio.Native.Droid
                 Data = data;
                 lblName.Text = data.faction?.display_name;
                 txtHandle.Text = data.handle;
+                txtHandle.Enabled = !(owner is ProfileActivity);
                 _binding = false;
             });
         }

@@ -38,11 +38,12 @@ namespace Talrolio.Native.Droid
             {
                 base.OnViewCreated(view, savedInstanceState);
                 ViewModel = new RegisterViewModel(this, RouteData);
+                ViewModel.GenerateEmptyFactionSearchResult = true;
                 lblTitle.Text = ViewModel.Text_FindTalrolioTitle;
                 txtSearch.Hint = ViewModel.Text_TalrolioWatermark;
                 btnPrimary.Text = ViewModel.Text_JoinButtonText;
                 btnPrimary.Click += (sender, e) => DoSearch();
-                lvData.ItemClick += (sender, e) => Join(_found[e.Position]);
+                lvData.ItemClick += (sender, e) => { if (_found[e.Position].faction_id != Guid.Empty) Join(_found[e.Position]); };
                 ViewModel.Start();
                 if (!string.IsNullOrEmpty(RouteData))
                 {
@@ -94,7 +95,7 @@ namespace Talrolio.Native.Droid
             ExecuteMethodAsync(nameof(ProcessAppCode), async () =>
             {
                 var faction = await ViewModel.GetFactionByCode(code);
-                _found = faction == null ? new List<FactionSimple>() : new List<FactionSimple> { faction };
+                _found = new List<FactionSimple> { faction ?? ViewModel.EmptyFaction(code) };
                 Activity.RunOnUiThread(() => lvData.Adapter = new ArrayAdapter<string>(Activity, Android.Resource.Layout.SimpleListItem1, _found.Select(ViewModel.FactionName).ToList()));
             });
             return true;

@@ -86,6 +86,9 @@ namespace Talrolio.Tests.App
             Assert.Contains("txtDescription TextView \"Signed\"", signed);
             var item = Assert.Single(app.Records("seatpackageitems", i => (int?)i["status"] == 3));
             Assert.Equal("Waiver", item["package_item"]["name"].ToString());
+            app.Run("tap btnView");
+            var page = app.ShowUntil("url=" + app.Server.ApiUrl + "/").Split("url=")[1].Split('\n')[0];
+            using (var http = new System.Net.Http.HttpClient()) Assert.Equal(System.Net.HttpStatusCode.OK, (await http.GetAsync(page)).StatusCode);
         }
 
         [Fact]

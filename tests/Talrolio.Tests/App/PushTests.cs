@@ -25,6 +25,13 @@ namespace Talrolio.Tests.App
 
             // The group opened on the way registered the token Firebase handed the app.
             Assert.Single(app.Records("pushtokens", t => t["account_id"]?.ToString() == "6f1c2b9e-3d4a-4c6b-9a51-1e2f3a4b5c01" && t["platform"]?.ToString() == "droid"));
+
+            // Sam signs out and alex signs in on the same device: the one token Firebase made is registered for alex.
+            app.Run("back");
+            app.Run("tap btnBurger");
+            app.Run("item lvData 16");
+            app.SignIn("alex@example.com");
+            Assert.Single(app.Records("pushtokens", t => t["account_id"]?.ToString() == "6f1c2b9e-3d4a-4c6b-9a51-1e2f3a4b5c02"));
         }
 
         [Fact]

@@ -37,6 +37,9 @@ namespace Talrolio.Tests.App
             app.Run("tap btnBurger");
             Assert.Contains("[7]\n      lblText TextView \"Join Talrolio..\"", app.Run("show"));
             app.Run("item lvData 7");
+            app.Run("type txtSearch NOSUCHCLUB");
+            app.Run("tap btnPrimary");
+            app.ShowUntil("text1 TextView \"No results for NOSUCHCLUB\"");
             app.Run("type txtSearch HARBOR");
             app.Run("tap btnPrimary");
             app.ShowUntil("text1 TextView \"Harbor Rowing Club\"");
