@@ -58,6 +58,10 @@ namespace TalrolioServer
 
         private static IResult Update(Store store, string resource, Guid id, JsonObject body)
         {
+            if (ResourceRoutes.Bought(resource) is IResult refused)
+            {
+                return refused;
+            }
             lock (store.Sync)
             {
                 var record = Records.Find(store, resource, id);
@@ -76,7 +80,7 @@ namespace TalrolioServer
                 var record = Records.Find(store, resource, id);
                 if (record != null)
                 {
-                    return Replies.Item(record);
+                    return Replies.Item(ForumRoutes.Seen(resource, record, Records.Caller(context)));
                 }
                 if (word == "for_account_faction" || word == "for_faction_account")
                 {

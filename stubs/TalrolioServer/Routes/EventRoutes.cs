@@ -43,6 +43,7 @@ namespace TalrolioServer
         {
             var copy = (JsonObject)occasion.DeepClone();
             copy["occasion_response"] = Answer(store, user, Guid.Parse(occasion["occasion_id"].ToString()))?.DeepClone();
+            copy["remark_total"] = store.Resource("occasionremarks").Values.Count(r => Records.Refers(r, "occasion_id", Guid.Parse(occasion["occasion_id"].ToString())));
             return copy;
         }
 
@@ -167,9 +168,9 @@ namespace TalrolioServer
                     }
                 }
                 var answers = store.Resource("occasionresponses").Values.Where(r => Records.Refers(r, "occasion_id", occasion_id)).ToList();
-                occasion["attending_count"] = answers.Count(r => (int?)r["response"] == 0);
-                occasion["tentative_count"] = answers.Count(r => (int?)r["response"] == 1);
-                occasion["declined_count"] = answers.Count(r => (int?)r["response"] == 2);
+                occasion["attending"] = answers.Count(r => (int?)r["response"] == 0);
+                occasion["tentative"] = answers.Count(r => (int?)r["response"] == 1);
+                occasion["declined"] = answers.Count(r => (int?)r["response"] == 2);
                 return Replies.Item(store.Resource("occasionresponses")[id]);
             }
         }

@@ -20,9 +20,31 @@ namespace TalrolioServer
             app.MapPost("/api/threads/start", async Task<IResult> (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/entrys/add", async Task<IResult> (HttpContext context) => Reply(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapGet("/api/threads/recent/{faction_id:guid}", (HttpContext context, Guid faction_id) => Recent(store, context, faction_id));
-            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) => Records.Page(context, Entries(store, thread_id)));
+            app.MapGet("/api/entrys/paged_by_thread/{thread_id:guid}", (HttpContext context, Guid thread_id) =>
+            {
+                lock (store.Sync) return Records.Page(context, Entries(store, thread_id).Select(e => Seen("entrys", e, Records.Caller(context))).ToList());
+            });
             app.MapGet("/api/entrys/visible_rank/{thread_id:guid}/{rank:long}", (Guid thread_id, long rank) =>
                 Replies.Item(JsonValue.Create(Entries(store, thread_id).Count(e => (long?)e["rank"] <= rank))));
+        }
+
+        /// <summary>
+        /// A topic or thread as the account sees it, with its follow (favorite, subscribe) as its topic_response or
+        /// thread_response; an entry with its like as its entry_response; any other record as it is.
+        /// </summary>
+        internal static JsonObject Seen(string resource, JsonObject record, User user)
+        {
+            string kind = resource switch { "topics" => "topic", "threads" => "thread", "entrys" => "entry", _ => null };
+            if (kind == null || user == null)
+            {
+                return record;
+            }
+            string me = user.account_id.ToString();
+            var follow = Records.SetBy(record, "follow", me) as JsonArray;
+            var copy = record.DeepClone().AsObject();
+            copy[kind + "_response"] = kind == "entry" ? new JsonObject { ["liked"] = Records.Flag(record, "like", me) }
+                : new JsonObject { ["is_favorite"] = (bool?)follow?[0] == true, ["is_subscribed"] = (bool?)follow?[1] == true };
+            return copy;
         }
 
         private static System.Collections.Generic.List<JsonObject> Entries(Store store, Guid thread_id)
@@ -131,7 +153,7 @@ namespace TalrolioServer
                         && (including.Length == 0 || including.Contains(t["topic_id"]?.ToString(), StringComparer.OrdinalIgnoreCase))
                         && !excluding.Contains(t["topic_id"]?.ToString(), StringComparer.OrdinalIgnoreCase)
                         && (!byTag || (t["tag_list"] as JsonArray ?? new JsonArray()).Any(x => string.Equals(x?.ToString(), tag.ToString(), StringComparison.OrdinalIgnoreCase))))
-                    .OrderByDescending(t => t["latest_stamp_utc"]?.ToString(), StringComparer.Ordinal).ToList();
+                    .OrderByDescending(t => t["latest_stamp_utc"]?.ToString(), StringComparer.Ordinal).Select(t => Seen("threads", t, Records.Caller(context))).ToList();
                 return Records.Page(context, found);
             }
         }

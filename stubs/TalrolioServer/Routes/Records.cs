@@ -138,10 +138,20 @@ namespace TalrolioServer
             return DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal, out value) ? value : null;
         }
 
-        /// <summary>True when the keyword is empty or one of the record's text fields holds it (any case).</summary>
+        /// <summary>
+        /// True when the keyword is empty or one of the record's text fields holds it (any case), its nested records'
+        /// too (a feed item's post), but not what each caller set on it (set_{flag}_by).
+        /// </summary>
         public static bool Mentions(JsonObject record, string keyword)
         {
-            return string.IsNullOrWhiteSpace(keyword) || record.Any(f => f.Value is JsonValue v && v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase));
+            return string.IsNullOrWhiteSpace(keyword) || record.Any(f => f.Value is JsonValue v ? v.TryGetValue(out string s) && s.Contains(keyword.Trim(), StringComparison.OrdinalIgnoreCase)
+                : f.Value is JsonObject nested && !f.Key.StartsWith("set_") && Mentions(nested, keyword));
+        }
+
+        /// <summary>The value at a path of fields (latest_entry.stamp_utc); null when a field on the way is missing.</summary>
+        public static JsonNode At(JsonObject record, string path)
+        {
+            return path.Split('.').Aggregate((JsonNode)record, (node, field) => (node as JsonObject)?[field]);
         }
 
         /// <summary>The query value as a number, or the fallback.</summary>

@@ -29,6 +29,10 @@ namespace TalrolioServer
         {
             var segments = (rest ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
             string method = context.Request.Method;
+            if (method != "GET" && Bought(resource) is IResult refused)
+            {
+                return refused;
+            }
             JsonObject body = null;
             if (method == "POST" || method == "PUT")
             {
@@ -40,7 +44,7 @@ namespace TalrolioServer
                 Guid id;
                 if (method == "GET" && segments.Length == 0)
                 {
-                    return List(context, records.Values, null, null);
+                    return List(context, records.Values.Select(r => ForumRoutes.Seen(resource, r, Records.Caller(context))), null, null);
                 }
                 if (method == "GET" && segments.Length == 1 && Guid.TryParse(segments[0], out id))
                 {
@@ -61,7 +65,7 @@ namespace TalrolioServer
                     {
                         return Replies.Fail("No such route.", StatusCodes.Status404NotFound);
                     }
-                    return List(context, records.Values, words, ids);
+                    return List(context, records.Values.Select(r => ForumRoutes.Seen(resource, r, Records.Caller(context))), words, ids);
                 }
                 if (method == "POST" && segments.Length == 0)
                 {
@@ -95,6 +99,12 @@ namespace TalrolioServer
             }
         }
 
+        /// <summary>A seat is bought (iap/apply, which no store here can verify): no request makes or changes one.</summary>
+        internal static IResult Bought(string resource)
+        {
+            return string.Equals(resource, "seats", StringComparison.OrdinalIgnoreCase) ? Replies.Fail("A seat comes only with a verified purchase.") : null;
+        }
+
         internal static async Task<JsonObject> ReadBody(HttpContext context)
         {
             string text = await new StreamReader(context.Request.Body).ReadToEndAsync();
@@ -116,7 +126,9 @@ namespace TalrolioServer
             }
             foreach (var pair in query.Where(q => !PagingKeys.Contains(q.Key) && !string.IsNullOrEmpty(q.Value)))
             {
-                found = found.Where(r => !r.ContainsKey(pair.Key) || Same(r[pair.Key], pair.Value));
+                // A flag asked true that the record lacks is the caller's own, from its response (favorite=True: what the caller follows).
+                found = found.Where(r => r.ContainsKey(pair.Key) ? Same(r[pair.Key], pair.Value)
+                    : !Same(JsonValue.Create(true), pair.Value) || r.Any(f => f.Key.EndsWith("_response") && Same((f.Value as JsonObject)?["is_" + pair.Key], "true")));
             }
             string keyword = query["keyword"];
             found = found.Where(r => Records.Mentions(r, keyword));
@@ -125,8 +137,8 @@ namespace TalrolioServer
             {
                 bool descending = string.Equals(query["descending"], "true", StringComparison.OrdinalIgnoreCase);
                 found = descending
-                    ? found.OrderByDescending(r => r[orderBy]?.ToString(), StringComparer.Ordinal)
-                    : found.OrderBy(r => r[orderBy]?.ToString(), StringComparer.Ordinal);
+                    ? found.OrderByDescending(r => Records.At(r, orderBy)?.ToString(), StringComparer.Ordinal)
+                    : found.OrderBy(r => Records.At(r, orderBy)?.ToString(), StringComparer.Ordinal);
             }
             return Records.Page(context, found.ToList());
         }

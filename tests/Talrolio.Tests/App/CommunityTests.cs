@@ -42,6 +42,8 @@ namespace Talrolio.Tests.App
             app.Run("tap btnSend");
             Assert.Contains("lblText TextView \"Yes, from nine.\"", app.ShowUntil("Yes, from nine."));
             Assert.Contains("lblReplyingTo TextView \"Reply to post by Morgan Lake\"", app.Run("show"));
+            app.Run("tap lblFollowing");
+            app.Run("item lvData 0 lblFavorite");
 
             var thread = Assert.Single(app.Records("threads", t => t["text"]?.ToString() == "Sunday opening"));
             var entries = app.Records("entrys", e => e["thread_id"]?.ToString() == thread["thread_id"]?.ToString()).OrderBy(e => (long)e["rank"]).ToArray();
@@ -50,6 +52,14 @@ namespace Talrolio.Tests.App
             Assert.True(DateTime.UtcNow - DateTime.Parse(entries[0]["stamp_utc"].ToString()).ToUniversalTime() < TimeSpan.FromMinutes(5));
             app.Run("back");
             Assert.Contains("lblThreadTitle TextView \"Sunday opening\"", app.ShowUntil("Sunday opening"));
+
+            // Signed in again (the app's cache dropped), the thread's link shows the follow and the like from the server.
+            app.Run("tap btnClose");
+            app.Run("tap btnBurger");
+            app.Run("item lvData 15");
+            app.SignIn("morgan@example.com");
+            app.Run("open-link zenvirio://app.community-host.example/view/m/0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a14/forum/14000000-0000-4000-8000-000000000011/" + thread["thread_id"]);
+            Assert.Matches("\"Is the boathouse open Sunday\\?\"\n      lblFavorite TextView \"\uf004\"[\\s\\S]*lblFollowing TextView \"Following\"", app.ShowUntil("Yes, from nine."));
         }
 
         [Fact]

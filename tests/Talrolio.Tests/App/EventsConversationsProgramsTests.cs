@@ -46,6 +46,7 @@ namespace Talrolio.Tests.App
             Assert.Equal("Hot tea", answer["claimed_items"]?[0]?["name"]?.ToString());
 
             app.Run("back");
+            Assert.Contains("lblAttendees TextView \"1 \"", app.ShowUntil("Winter Regatta"));
             app.Run("item lvData1 1 lblComments");
             app.ShowUntil("Bring warm gloves!");
             app.Run("type txtComment See you at the dock at 8.");
