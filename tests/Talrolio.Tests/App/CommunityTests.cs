@@ -42,6 +42,8 @@ namespace Talrolio.Tests.App
             app.Run("tap btnSend");
             Assert.Contains("lblText TextView \"Yes, from nine.\"", app.ShowUntil("Yes, from nine."));
             Assert.Contains("lblReplyingTo TextView \"Reply to post by Morgan Lake\"", app.Run("show"));
+            app.Run("tap lblFollowing");
+            app.Run("item lvData 0 lblFavorite");
 
             var thread = Assert.Single(app.Records("threads", t => t["text"]?.ToString() == "Sunday opening"));
             var entries = app.Records("entrys", e => e["thread_id"]?.ToString() == thread["thread_id"]?.ToString()).OrderBy(e => (long)e["rank"]).ToArray();
@@ -51,7 +53,7 @@ namespace Talrolio.Tests.App
             app.Run("back");
             Assert.Contains("lblThreadTitle TextView \"Sunday opening\"", app.ShowUntil("Sunday opening"));
             app.Run("item lvData 1");
-            Assert.Contains("lblText TextView \"Yes, from nine.\"", app.ShowUntil("ThreadDetailActivity"));
+            Assert.Matches("\"Is the boathouse open Sunday\\?\"\n      lblFavorite TextView \"\uf004\"[\\s\\S]*lblFollowing TextView \"Following\"", app.ShowUntil("Yes, from nine."));
         }
 
         [Fact]
