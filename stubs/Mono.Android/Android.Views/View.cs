@@ -101,9 +101,10 @@ namespace Android.Views
         public virtual bool PerformClick()
         {
             if (!Enabled) return false;
+            var handled = HasClickHandlers;
             _clickListener?.OnClick(this);
             Click?.Invoke(this, EventArgs.Empty);
-            return _clickListener != null || Click != null;
+            return handled;
         }
 
         public virtual bool PerformLongClick()

@@ -164,37 +164,28 @@ namespace Android.Widget
 
 namespace Android.Widget
 {
-    /// <summary>A view shown over the screen; AndroidHost shows it like a dialog while it is showing.</summary>
+    /// <summary>A view shown over the screen: while it is showing, its content view is a dialog of the parent's activity.</summary>
     public class PopupWindow : Java.Lang.Object
     {
         public PopupWindow(Android.Views.View contentView, int width, int height) { ContentView = contentView; Width = width; Height = height; }
         public Android.Views.View ContentView { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
-        public bool IsShowing { get; private set; }
+        public bool IsShowing => _window?.IsShowing == true;
         public bool Focusable { get; set; }
         public bool OutsideTouchable { get; set; }
         public event EventHandler DismissEvent;
+        Android.App.Dialog _window;
 
         public void ShowAtLocation(Android.Views.View parent, Android.Views.GravityFlags gravity, int x, int y)
         {
-            IsShowing = true;
-            Android.App.ActivityThread.Current?.Toasts.Add(string.Join(" ", Texts(ContentView)));
+            _window = new Android.App.Dialog(parent.Context);
+            _window.SetTitle("popup");
+            _window.SetContentView(ContentView);
+            _window.DismissEvent += (s, e) => DismissEvent?.Invoke(this, e);
+            _window.Show();
         }
 
-        static System.Collections.Generic.IEnumerable<string> Texts(Android.Views.View view)
-        {
-            if (view is TextView text && !string.IsNullOrEmpty(text.Text)) yield return text.Text;
-            if (view is Android.Views.ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    foreach (var t in Texts(group.GetChildAt(i))) yield return t;
-        }
-
-        public void Dismiss()
-        {
-            if (!IsShowing) return;
-            IsShowing = false;
-            DismissEvent?.Invoke(this, EventArgs.Empty);
-        }
+        public void Dismiss() => _window?.Dismiss();
     }
 }

@@ -3,6 +3,8 @@ using System.Globalization;
 using System.Linq;
 using System.Text.Json.Nodes;
 using System.Threading.Tasks;
+using Talrolio.SDK.Models;
+using Talrolio.SDK.Models.Requests;
 using Xunit;
 
 namespace Talrolio.Tests.App
@@ -78,6 +80,19 @@ namespace Talrolio.Tests.App
                 ["text"] = "Boat 3 is ours.",
             });
             Assert.Contains("lblName TextView \"Alex Shore\"\n      lblDate TextView \"now\"\n      lblText TextView \"Boat 3 is ours.\"", app.ShowUntil("Boat 3 is ours."));
+
+            // Back on the conversations list, alex's next message shows as the banner, whose tap opens the conversation.
+            app.Run("back");
+            var alex = (await new Talrolio.SDK.TalrolioSDK(app.Server.ApiUrl).Auth.LoginAsync(new AuthLoginInput { user = "alex@example.com", password = "talrolio-try" })).item;
+            await new Talrolio.SDK.TalrolioSDK(alex.api_key, alex.api_secret, app.Server.ApiUrl).Conversations.CreateMessageAsync(new Message
+            {
+                conversation_id = Guid.Parse(conversation["conversation_id"]?.ToString()),
+                stamp_utc = DateTime.UtcNow,
+                text = "Is the trailer free?",
+            });
+            Assert.Contains("dialog: popup\n    vwRoot LinearLayout (tappable)\n    lblMessage TextView \"Is the trailer free?\"", app.ShowUntil("dialog: popup"));
+            app.Run("tap vwRoot");
+            Assert.StartsWith("ConversationActivity", app.ShowUntil("lblText TextView \"Is the trailer free?\""));
         }
 
         [Fact]
