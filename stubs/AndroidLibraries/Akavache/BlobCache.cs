@@ -70,7 +70,8 @@ namespace Akavache
             return Observable.Return(Unit.Default);
         }
 
-        public IObservable<byte[]> Get(string key)
+        /// <summary>As Akavache, answers later, on the task pool scheduler, not on the caller's thread.</summary>
+        public IObservable<byte[]> Get(string key) => Observable.Start(() =>
         {
             lock (_gate)
             {
@@ -78,12 +79,12 @@ namespace Akavache
                 if (File.Exists(path))
                 {
                     var bytes = File.ReadAllBytes(path);
-                    if (BitConverter.ToInt64(bytes, 0) >= DateTimeOffset.UtcNow.UtcTicks) return Observable.Return(bytes.Skip(8).ToArray());
+                    if (BitConverter.ToInt64(bytes, 0) >= DateTimeOffset.UtcNow.UtcTicks) return bytes.Skip(8).ToArray();
                     File.Delete(path);
                 }
             }
-            return Observable.Throw<byte[]>(new KeyNotFoundException("The given key '" + key + "' was not present in the cache."));
-        }
+            throw new KeyNotFoundException("The given key '" + key + "' was not present in the cache.");
+        }, System.Reactive.Concurrency.TaskPoolScheduler.Default);
 
         public IObservable<IEnumerable<string>> GetAllKeys()
         {

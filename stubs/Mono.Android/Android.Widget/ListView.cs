@@ -1,5 +1,6 @@
 // Stand-in for Android's list views: AdapterView, AbsListView and ListView keep one row view per adapter position
-// (rebuilt when the adapter says its data changed); AndroidHost's `item ID N` clicks row N.
+// (built in the next layout pass, a post to the main thread, after an adapter is set or says its data changed);
+// AndroidHost's `item ID N` clicks row N.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -90,7 +91,7 @@ namespace Android.Widget
                 _adapter?.UnregisterDataSetObserver(_observer);
                 _adapter = value;
                 _adapter?.RegisterDataSetObserver(_observer);
-                Rebuild();
+                RequestRowLayout();
             }
         }
 
@@ -119,15 +120,25 @@ namespace Android.Widget
         public bool RequestFocusFromTouch() => RequestFocus();
         public TranscriptMode TranscriptMode { get; set; }
 
-        public void AddHeaderView(View v) { _headers.Add(v); Rebuild(); }
-        public void AddFooterView(View v) { _footers.Add(v); Rebuild(); }
-        public bool RemoveHeaderView(View v) { var r = _headers.Remove(v); Rebuild(); return r; }
-        public bool RemoveFooterView(View v) { var r = _footers.Remove(v); Rebuild(); return r; }
+        public void AddHeaderView(View v) { _headers.Add(v); RequestRowLayout(); }
+        public void AddFooterView(View v) { _footers.Add(v); RequestRowLayout(); }
+        public bool RemoveHeaderView(View v) { var r = _headers.Remove(v); RequestRowLayout(); return r; }
+        public bool RemoveFooterView(View v) { var r = _footers.Remove(v); RequestRowLayout(); return r; }
         public int HeaderViewsCount => _headers.Count;
         public int FooterViewsCount => _footers.Count;
 
         /// <summary>The row views, position by position, as the adapter renders them.</summary>
         public List<View> Rows { get; } = new List<View>();
+
+        bool _layoutRequested;
+
+        /// <summary>As on Android, the rows are built in the next layout pass, once the code that asked has run.</summary>
+        void RequestRowLayout()
+        {
+            if (_layoutRequested) return;
+            _layoutRequested = true;
+            Android.App.ActivityThread.Current.Post(() => { _layoutRequested = false; Rebuild(); });
+        }
 
         void Rebuild()
         {
@@ -159,8 +170,8 @@ namespace Android.Widget
         {
             readonly AbsListView _list;
             public Observer(AbsListView list) { _list = list; }
-            public override void OnChanged() => _list.Rebuild();
-            public override void OnInvalidated() => _list.Rebuild();
+            public override void OnChanged() => _list.RequestRowLayout();
+            public override void OnInvalidated() => _list.RequestRowLayout();
         }
 
         public class ScrollEventArgs : EventArgs
