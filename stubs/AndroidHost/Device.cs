@@ -1,6 +1,6 @@
 // Stand-in for the Android device's launcher, touch screen, notification shade and push service: starts the app the
-// way Android does and runs the host commands (show, tap, type, enter, back, menu, item, longpress, pick-date, pick-time,
-// pick-expiry, pick-file, push, notification, open-link, wait, quit) against its screens. Tests drive it in process
+// way Android does and runs the host commands (show, tap, type, enter, back, menu, item, longpress, pull, pick-date,
+// pick-time, pick-expiry, pick-file, push, notification, open-link, wait, quit) against its screens. Tests drive it in process
 // through Run(command), which returns what the command prints.
 using System;
 using System.Collections.Generic;
@@ -49,6 +49,7 @@ namespace AndroidHost
                 ["show"] = _ => Show(),
                 ["tap"] = arg => OnView(arg, v => v.PerformClick() ? null : "nothing happens on tap of " + arg),
                 ["longpress"] = arg => OnView(arg, v => v.PerformLongClick() ? null : "nothing happens on long press of " + arg),
+                ["pull"] = Pull,
                 ["type"] = Type,
                 ["enter"] = arg => OnView(arg, v => (v as TextView)?.OnEditorAction(Android.Views.InputMethods.ImeAction.Done) == true ? null : "nothing happens on return in " + arg),
                 ["item"] = Item,
@@ -191,6 +192,14 @@ namespace AndroidHost
             if (n < 0 || n >= list.Rows.Count) return "row " + parts[1] + " of " + parts[0] + " is not there";
             var view = Search(list.Rows[n], parts[2]) ?? throw new InvalidOperationException("no view " + parts[2] + " in row " + n);
             return view.PerformClick() ? null : "nothing happens on tap of " + parts[2];
+        }
+
+        /// <summary>`pull ID` pulls the pull-to-refresh layout with that id down: its Refresh, as the gesture.</summary>
+        string Pull(string id)
+        {
+            if (!(Find(id) is AndroidX.SwipeRefreshLayout.Widget.SwipeRefreshLayout layout)) return id + " does not refresh when pulled";
+            layout.PullToRefresh();
+            return null;
         }
 
         /// <summary>A date picked in the open picker: Android's date picker (months from 0), else a BetterPickers one.</summary>
