@@ -92,6 +92,14 @@ namespace Talrolio.Native
             }
         }
 
+        public string Text_AddToCalendar
+        {
+            get
+            {
+                return TalrolioApp.GetLocalizedText ( I18NToken.OccasionAddToCalendar, "Add to Calendar" );
+            }
+        }
+
         public FactionPublic Faction { get; set; }
 
         public Occasion Occasion { get; set; }

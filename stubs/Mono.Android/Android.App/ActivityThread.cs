@@ -1,5 +1,6 @@
 // Stand-in for Android's ActivityThread: the main (UI) thread with its message queue, the activity stack and the
-// hand-off of activity starts, dialogs, toasts, notifications and broadcasts to the device host (AndroidHost).
+// hand-off of activity starts (an insert or edit on the calendar's events to the calendar app), dialogs, toasts,
+// notifications and broadcasts to the device host (AndroidHost).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -156,7 +157,8 @@ namespace Android.App
             var type = intent.ComponentType;
             if (type == null || !typeof(Activity).IsAssignableFrom(type))
             {
-                ExternalIntents.Add(intent);
+                if (Android.Provider.Calendar.Takes(intent)) Post(() => Android.Provider.Calendar.Edit(from as Activity, intent, requestCode));
+                else ExternalIntents.Add(intent);
                 return;
             }
             Post(() => Launch(from as Activity, intent, requestCode));

@@ -1,12 +1,14 @@
-// Stand-in for Android's ContentResolver: the device's content providers (none on this device).
+// Stand-in for Android's ContentResolver: the device's content providers (its calendar's events; no others).
 namespace Android.Content
 {
     public class ContentResolver : Java.Lang.Object
     {
-        /// <summary>No provider on this device holds rows: every query is empty.</summary>
-        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder) => new Android.Database.MatrixCursor(projection);
+        /// <summary>The calendar's events answer from what the calendar holds; no other provider holds rows.</summary>
+        public Android.Database.ICursor Query(Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder) =>
+            Android.Provider.Calendar.Holds(uri) ? Android.Provider.Calendar.Query(projection, selection, selectionArgs, sortOrder) : new Android.Database.MatrixCursor(projection);
         public Android.Net.Uri Insert(Android.Net.Uri url, ContentValues values) => null;
-        public int Update(Android.Net.Uri uri, ContentValues values, string where, string[] selectionArgs) => 0;
+        public int Update(Android.Net.Uri uri, ContentValues values, string where, string[] selectionArgs) =>
+            Android.Provider.Calendar.Holds(uri) ? Android.Provider.Calendar.Update(values.Values, where, selectionArgs) : 0;
         public int Delete(Android.Net.Uri url, string where, string[] selectionArgs) => 0;
         public System.IO.Stream OpenInputStream(Android.Net.Uri uri) => System.IO.File.OpenRead(uri.Path);
         public System.IO.Stream OpenOutputStream(Android.Net.Uri uri) => System.IO.File.OpenWrite(uri.Path);
@@ -15,6 +17,7 @@ namespace Android.Content
     public class ContentValues : Java.Lang.Object
     {
         readonly System.Collections.Generic.Dictionary<string, object> _values = new System.Collections.Generic.Dictionary<string, object>();
+        internal System.Collections.Generic.IDictionary<string, object> Values => _values;
         public void Put(string key, string value) => _values[key] = value;
         public void Put(string key, int value) => _values[key] = value;
         public void Put(string key, long value) => _values[key] = value;

@@ -19,7 +19,7 @@ namespace Android.OS
         public void PutAll(Bundle other) { foreach (var kv in other._map) _map[kv.Key] = kv.Value; }
 
         internal void Put(string key, object value) => _map[key] = value;
-        T Get<T>(string key, T defaultValue) => _map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
+        internal T Get<T>(string key, T defaultValue) => _map.TryGetValue(key, out var v) && v is T t ? t : defaultValue;
 
         public Java.Lang.Object Get(string key) => Get<Java.Lang.Object>(key, null);
 

@@ -1,5 +1,5 @@
-// Stand-in for Android's content providers the app reaches (the calendar, the media store); this device has none,
-// so queries find no rows and inserts keep nothing.
+// Stand-in for Android's content providers the app reaches (the calendar, the media store): their contracts' names; the
+// calendar's events are kept by Calendar.cs, the media store keeps nothing.
 using Android.Content;
 
 namespace Android.Provider

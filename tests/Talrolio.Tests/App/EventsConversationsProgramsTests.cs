@@ -41,7 +41,9 @@ namespace Talrolio.Tests.App
             Assert.Contains("dialog: Tentative responses cannot claim Item.", app.ShowUntil("cannot claim"));
             app.Run("tap btnAttend");
             Assert.StartsWith("OccasionActivity", app.ShowUntil("You are attending."));
+            app.Run("tap \"Add to Calendar\"");
             var answer = Assert.Single(app.Records("occasionresponses"));
+            Assert.Equal("1", answer["calendar_id"]?.ToString());
             Assert.Equal(0, (int)answer["response"]);
             Assert.Equal("Hot tea", answer["claimed_items"]?[0]?["name"]?.ToString());
 
@@ -96,6 +98,8 @@ namespace Talrolio.Tests.App
             app.Run($"pick-date {moved.Year} {moved.Month} {moved.Day}");
             var stamp = moved.ToString("MMM d, yyyy", CultureInfo.InvariantCulture);
             Assert.Contains($"lblStamp TextView \"{stamp}\"", app.ShowUntil(stamp));
+            app.Run("item lvData 2 lblDownload");
+            Assert.Equal("1", app.Records("assignmentresponses").Single(r => r["assignment_id"]?.ToString() == "c2000000-0000-4000-8000-000000000003")["calendar_id"]?.ToString());
             var assignments = app.Records("assignments");
             Assert.Equal(1, (int)assignments.Single(a => a["procedure_name"]?.ToString() == "Erg 5k")["assignment_response"]["completion"]);
             Assert.StartsWith(moved.ToString("yyyy-MM-dd") + "T08:00", assignments.Single(a => a["procedure_name"]?.ToString() == "Long row")["target_utc"]?.ToString());
