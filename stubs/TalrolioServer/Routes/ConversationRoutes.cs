@@ -18,6 +18,7 @@ namespace TalrolioServer
         public static void Map(WebApplication app, Store store)
         {
             app.MapGet("/api/conversations/for_account/{faction_id:guid}", (HttpContext context, Guid faction_id) => Mine(store, context, faction_id));
+            app.MapGet("/api/conversations/{id:guid}", (Guid id) => One(store, id));
             app.MapPost("/api/conversations/start", async Task<IResult> (HttpContext context) => Start(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/conversations/add", async Task<IResult> (HttpContext context) => Add(store, Records.Caller(context), await ResourceRoutes.ReadBody(context)));
             app.MapPost("/api/conversations/{id:guid}/add_account/{account_id:guid}", (HttpContext context, Guid id, Guid account_id) => AddAccount(store, Records.Caller(context), id, account_id));
@@ -46,7 +47,7 @@ namespace TalrolioServer
             lock (store.Sync)
             {
                 var found = Records.Where(store, "conversations", c => Records.Refers(c, "faction_id", faction_id) && Includes(c, user) && (archived || !Records.Flag(c, "archived", user.account_id.ToString())))
-                    .OrderByDescending(c => Stamp(c, "latest_stamp_utc")).ToList();
+                    .OrderByDescending(c => Stamp(c, "latest_stamp_utc")).Select(c => Named(store, c)).ToList();
                 return Records.Page(context, found);
             }
         }
@@ -70,12 +71,21 @@ namespace TalrolioServer
                 conversation["creator_account_id"] = user.account_id.ToString();
                 conversation["latest_stamp_utc"] = Records.Now();
                 conversation["is_new_conversation"] = false;
-                conversation["account_names"] = Names(store, conversation);
-                return Replies.Item(store.Resource("conversations")[store.Put("conversations", conversation)]);
+                return Replies.Item(store.Resource("conversations")[store.Put("conversations", Named(store, conversation))]);
             }
         }
 
-        private static JsonArray Names(Store store, JsonObject conversation)
+        private static IResult One(Store store, Guid id)
+        {
+            lock (store.Sync)
+            {
+                var conversation = Records.Find(store, "conversations", id);
+                return conversation == null ? Records.Missing("conversations", id) : Replies.Item(Named(store, conversation));
+            }
+        }
+
+        /// <summary>The conversation with its people's names as account_names and, joined, as its ui_text (the header it shows).</summary>
+        private static JsonObject Named(Store store, JsonObject conversation)
         {
             var names = new JsonArray();
             foreach (var id in (conversation["account_list"] as JsonArray ?? new JsonArray()).Select(a => a?.ToString()))
@@ -83,7 +93,9 @@ namespace TalrolioServer
                 var user = store.Users.FirstOrDefault(u => u.account_id.ToString() == id);
                 names.Add(new JsonObject { ["id"] = id, ["name"] = user?.display_name });
             }
-            return names;
+            conversation["account_names"] = names;
+            conversation["ui_text"] = string.Join(", ", names.Select(n => n["name"]?.ToString()));
+            return conversation;
         }
 
         /// <summary>A message from one of the conversation's people; the conversation shows it as its latest.</summary>
@@ -133,8 +145,7 @@ namespace TalrolioServer
                     people.Add(account_id.ToString());
                 }
                 conversation["account_list"] = people;
-                conversation["account_names"] = Names(store, conversation);
-                return Replies.Item(conversation);
+                return Replies.Item(Named(store, conversation));
             }
         }
 

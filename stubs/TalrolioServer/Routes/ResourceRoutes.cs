@@ -1,6 +1,7 @@
 // Stand-in for the Talrolio server's resource routes: create, read, find, update and delete any resource, served by name.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -17,6 +18,11 @@ namespace TalrolioServer
     /// </summary>
     public static class ResourceRoutes
     {
+        /// <summary>Two numbers compare as numbers (10 after 9); text and dates as ordinal text.</summary>
+        private static readonly Comparer<string> NumbersAsNumbers = Comparer<string>.Create((a, b) =>
+            double.TryParse(a, NumberStyles.Float, CultureInfo.InvariantCulture, out var x) && double.TryParse(b, NumberStyles.Float, CultureInfo.InvariantCulture, out var y)
+                ? x.CompareTo(y) : string.CompareOrdinal(a, b));
+
         private static readonly HashSet<string> PagingKeys = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "skip", "take", "keyword", "order_by", "descending" };
 
         public static void Map(WebApplication app, Store store)
@@ -137,8 +143,8 @@ namespace TalrolioServer
             {
                 bool descending = string.Equals(query["descending"], "true", StringComparison.OrdinalIgnoreCase);
                 found = descending
-                    ? found.OrderByDescending(r => Records.At(r, orderBy)?.ToString(), StringComparer.Ordinal)
-                    : found.OrderBy(r => Records.At(r, orderBy)?.ToString(), StringComparer.Ordinal);
+                    ? found.OrderByDescending(r => Records.At(r, orderBy)?.ToString(), NumbersAsNumbers)
+                    : found.OrderBy(r => Records.At(r, orderBy)?.ToString(), NumbersAsNumbers);
             }
             return Records.Page(context, found.ToList());
         }

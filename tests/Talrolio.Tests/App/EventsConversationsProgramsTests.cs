@@ -98,7 +98,9 @@ namespace Talrolio.Tests.App
             });
             Assert.Contains("dialog: popup\n    vwRoot LinearLayout (tappable)\n    lblMessage TextView \"Is the trailer free?\"", app.ShowUntil("dialog: popup"));
             app.Run("tap vwRoot");
-            Assert.StartsWith("ConversationActivity", app.ShowUntil("lblText TextView \"Is the trailer free?\""));
+            var opened = app.ShowUntil("lblText TextView \"Is the trailer free?\"");
+            Assert.StartsWith("ConversationActivity", opened);
+            Assert.Contains("lblHeader TextView \"Alex Shore, Sam Rivers\"", opened);
         }
 
         [Fact]
