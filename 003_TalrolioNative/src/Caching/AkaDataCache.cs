@@ -59,13 +59,16 @@ namespace Talrolio.Native.Caching
                     {
                         // Keys written through AddToCache use their typed invalidation; other keys
                         // are invalidated by name.
-                        if (InvalidateMethodCache.TryGetValueSafe(key, out var invalidateMethod))
+                        lock (InvalidateMethodCache)
                         {
-                            invalidateMethod(key);
-                        }
-                        else
-                        {
-                            BlobCache.LocalMachine.Invalidate(key);
+                            if (InvalidateMethodCache.TryGetValueSafe(key, out var invalidateMethod))
+                            {
+                                invalidateMethod(key);
+                            }
+                            else
+                            {
+                                BlobCache.LocalMachine.Invalidate(key);
+                            }
                         }
                     }
                 }
@@ -87,7 +90,7 @@ namespace Talrolio.Native.Caching
             {
                 try
                 {
-                    BlobCache.LocalMachine.Get(key);
+                    BlobCache.LocalMachine.Get(key).Wait();
                     return true;
                 }
                 catch
@@ -107,10 +110,13 @@ namespace Talrolio.Native.Caching
                      // The stored delegate keeps T, so ClearWithPrefix can call
                      // InvalidateObject<T> with only the key string. The first T registered for a
                      // key is kept.
-                     if (!InvalidateMethodCache.ContainsKey(key))
+                     lock (InvalidateMethodCache)
                      {
-                         //Poor man's GenericType. Allows us to execure a T Static method with just a string
-                         InvalidateMethodCache[key] = (s) => BlobCache.LocalMachine.InvalidateObject<T>(s);
+                         if (!InvalidateMethodCache.ContainsKey(key))
+                         {
+                             //Poor man's GenericType. Allows us to execure a T Static method with just a string
+                             InvalidateMethodCache[key] = (s) => BlobCache.LocalMachine.InvalidateObject<T>(s);
+                         }
                      }
                      BlobCache.LocalMachine.InsertObject<T>(key, data);
                      DelayPersist();
