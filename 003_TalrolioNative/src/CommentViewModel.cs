@@ -227,9 +227,9 @@ namespace Talrolio.Native
                 var result = await TalrolioApp.CommentCreateAsync(FeedItem.faction_id, comment, null);
                 if (result.IsSuccess())
                 {
-                    // Copies the current account into an author by a JSON round trip, but it is
-                    // set on the local comment, not on the returned item added to the list.
-                    comment.account = Newtonsoft.Json.JsonConvert.DeserializeObject<AccountAuthor>(Newtonsoft.Json.JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
+                    // Copies the current account into an author by a JSON round trip, and sets
+                    // it on the returned item added to the list.
+                    result.item.account = Newtonsoft.Json.JsonConvert.DeserializeObject<AccountAuthor>(Newtonsoft.Json.JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
                     // Keeps the detail and load-previous rows and drops only the empty-state row,
                     // as the list is no longer empty.
                     CleanData(Data, true, true);
