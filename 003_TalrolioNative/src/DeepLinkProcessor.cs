@@ -217,9 +217,9 @@ namespace Talrolio.Native
         {
             return CoreUtility.ExecuteFunction(nameof(ProcessForBulletins), () =>
             {
-                // Only slash-terminated list names match here, so a final "recent" segment with no
-                // slash falls through to Guid parsing and throws.
-                if (uri.Segments[5] == "recent/" || uri.Segments[5] == "important/" || uri.Segments[5] == "saved/")
+                // List names match with or without a trailing slash; any other segment must parse
+                // as a Guid.
+                if (uri.Segments[5].Trim('/') == "recent" || uri.Segments[5].Trim('/') == "important" || uri.Segments[5].Trim('/') == "saved")
                 {
 
                 }
@@ -279,9 +279,8 @@ namespace Talrolio.Native
                     // project_id
                     var project_id = new Guid(uri.Segments[5].Trim('/'));
 
-                    // This is always true here, because the caller only routes links with more
-                    // than five segments, so a link with no topic segment throws on Segments[6].
-                    if (uri.Segments.Length > 5)
+                    // The topic segment may be missing; without it the link is not handled here.
+                    if (uri.Segments.Length > 6)
                     {
                         // topic_id
                         var topic_id = new Guid(uri.Segments[6].Trim('/'));
@@ -311,9 +310,8 @@ namespace Talrolio.Native
                             Container.ViewPlatform.NavigateUI.NavigateToThread(faction_id.ToString(), topic_id.ToString(), string.Empty, null);
                         }
 
+                        return true;
                     }
-
-                    return true;
                 }
                 return false;
             });
