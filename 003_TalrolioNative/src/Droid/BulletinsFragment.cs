@@ -96,9 +96,10 @@ namespace Talrolio.Native.Droid
 
 				this.RenderFilter(true);
 
-				// Only the fragment at pager position 0 starts at once; the others wait for
-				// OnMadeVisibleInPager so hidden tabs do not load data early.
-				if (this.ContainerPosition == 0)
+				// Only the fragment at pager position 0, or one whose view was recreated after it
+				// had started, starts at once; the others wait for OnMadeVisibleInPager so hidden
+				// tabs do not load data early.
+				if (this.ContainerPosition == 0 || this._hasStarted == true)
 				{
 					this.ViewModel.Start();
 
@@ -156,6 +157,11 @@ namespace Talrolio.Native.Droid
 				{
 					this.ListAdapter.ReplaceData(data);
 					this.ListAdapter.NotifyDataSetChanged();
+
+					if (this.lvData.Adapter == null)
+					{
+						this.lvData.Adapter = this.ListAdapter;
+					}
 				}
 			});
 		}
