@@ -46,6 +46,7 @@ namespace Talrolio.Native.Droid
                 if (!item.is_image && !item.is_video)
                 {
                     imgFile.SetHidden(true);
+                    icnFile.SetHidden(false);
                     icnFile.Text = "\uF0F6";
                 }
                 else
