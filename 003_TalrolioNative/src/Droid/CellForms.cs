@@ -268,7 +268,7 @@ namespace Talrolio.Native.Droid
 						txtInput.InputType = InputTypes.ClassText | InputTypes.TextVariationLongMessage | InputTypes.TextFlagAutoCorrect | InputTypes.TextFlagMultiLine;
 						break;
 					case FormOptionKind.Text:
-						txtInput.InputType = InputTypes.TextVariationEmailAddress;
+						txtInput.InputType = InputTypes.ClassText;
 						break;
 					case FormOptionKind.Number:
 						txtInput.InputType = InputTypes.ClassNumber | InputTypes.NumberFlagDecimal;
