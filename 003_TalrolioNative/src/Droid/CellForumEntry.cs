@@ -215,10 +215,8 @@ namespace Talrolio.Native.Droid
 
 				if (!item.TagExists("imageHeight"))
 				{
-					// This needs _activity to be set, so the size calculation assumes the cell is
-					// bound from ThreadDetailActivity.
-					int maxWidth = this._activity.GetScreenWidth();
-					int maxHeight = this._activity.GetScreenHeight() - 150;
+					int maxWidth = Context.GetScreenWidth();
+					int maxHeight = Context.GetScreenHeight() - 150;
 
 					Size sizeImage = Size.Empty;
 

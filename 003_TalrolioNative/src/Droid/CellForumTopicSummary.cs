@@ -48,8 +48,7 @@ namespace Talrolio.Native.Droid
     }
 
     /// <summary>
-    /// Owner must be a TopicDetailActivity, or _activity stays null and BindCover fails when it
-    /// measures the screen.
+    /// Owner is a TopicDetailActivity, or a TopicFragment, for which _activity stays null.
     /// </summary>
     public override void BindData(object owner, Android.Content.Context context, SDK.Models.Thread item)
     {
@@ -105,8 +104,8 @@ namespace Talrolio.Native.Droid
         // computed value is kept even if the screen size later changes.
         if (!item.TagExists("imageHeight"))
         {
-          int displayWidth = (int)_activity.GetScreenWidth();
-          int displayMaxHeight = (int)_activity.GetScreenHeight() - 150;
+          int displayWidth = (int)Context.GetScreenWidth();
+          int displayMaxHeight = (int)Context.GetScreenHeight() - 150;
 
           System.Drawing.Size wh = System.Drawing.Size.Empty;
           var sizeText = "";
