@@ -87,7 +87,7 @@ namespace Talrolio.Native.Droid
 
 				Group group = data.group;
 				lblName.Text = group.name.Trim();
-				lblSummary.Text = group.description.Trim();
+				lblSummary.Text = group.description?.Trim() ?? String.Empty;
 
 				// Three states with member first: a member sees leave, otherwise invite-only sees
 				// request access, otherwise join. The default icon and green color cover both

@@ -69,7 +69,7 @@ namespace Talrolio.Native.Droid
 				_groupsFragment = owner as GroupsFragment;
 
 				lblName.Text = data.group_member.group_name.Trim();
-				lblSummary.Text = data.group_member.group_description.Trim();
+				lblSummary.Text = data.group_member.group_description?.Trim() ?? String.Empty;
 			});
 		}
 
