@@ -82,9 +82,9 @@ namespace Talrolio.Native.Droid
 				EnsureInitialized();		
 				_owner = owner as CellOccasionRemarkText;
 				_data = data;
-				// The owner is the parent remark cell, so this cast yields null under the current
-				// adapter. Search mode is detected through _owner._searchActivity when navigating.
-				_searchActivity = owner as SearchActivity;
+				// The owner is normally the parent remark cell, so the search screen is taken from
+				// the parent cell when the owner is not itself a search screen.
+				_searchActivity = (owner as SearchActivity) ?? _owner?._searchActivity;
 				var canDelete = (_owner.RemarksActivity == null) ? false : _owner.RemarksActivity.ViewModel.CanDelete (data);
 				if(canDelete)
 				{
@@ -129,7 +129,7 @@ namespace Talrolio.Native.Droid
 		{
 			ExecuteMethod(nameof(NavigateToPublicProfile), delegate
 			{
-				var route = PublicProfileActivity.CreateRoute(this.Data.faction_id, this.Data.account);
+				var route = PublicProfileActivity.CreateRoute(_data.faction_id, _data.account);
 
 				if(_searchActivity != null)
 				{
