@@ -55,9 +55,9 @@ namespace Talrolio.Native.Droid
                 //--- Setup ---//
 
                 vwRoot.Click += vwRoot_Click;
-                // The highlight starts hidden; BindData changes only its colour, not its
+                // The highlight starts visible; BindData changes only its colour, not its
                 // visibility.
-                vwHighlight.SetGone(true);
+                vwHighlight.SetGone(false);
             });
 
         private void NavigateToDetail()
