@@ -244,7 +244,7 @@ namespace Talrolio.Native.Droid
 			ExecuteMethod("NavigateToPublicProfile", () =>
 				{
 
-					var route = PublicProfileActivity.CreateRoute(Data.faction_id, Data.account);
+					var route = PublicProfileActivity.CreateRoute(_data.faction_id, _data.account);
 
 					if (_searchActivity != null)
 					{
