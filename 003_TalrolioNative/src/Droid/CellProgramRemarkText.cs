@@ -242,7 +242,7 @@ namespace Talrolio.Native.Droid {
 
                 PopupMenu dialog = new PopupMenu(Context, lblComment);
                 dialog.Inflate(Resource.Menu.popup_remark);
-                dialog.Menu.FindItem(Resource.Id.delete).SetTitle(_searchActivity.ViewModel.Text_General_Delete);
+                dialog.Menu.FindItem(Resource.Id.delete).SetTitle(_remarksActivity.ViewModel.Text_General_Delete);
 
                 dialog.MenuItemClick += OnDeleteReasonSelected;
                 dialog.Show();
