@@ -199,7 +199,7 @@ namespace Talrolio.Native.Droid
             {
                 // Both owner types launch the same route; only the activity used to start it
                 // differs.
-                var route = PublicProfileActivity.CreateRoute(Data.faction_id, Data.account.ToAccountSimple());
+                var route = PublicProfileActivity.CreateRoute(_data.faction_id, _data.account.ToAccountSimple());
                 if (_searchActivity != null)
                 {
                     ((Android.App.Activity)_searchActivity).StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.slide_in_up, Resource.Animation.slide_out_none);
