@@ -202,11 +202,14 @@ namespace Talrolio.Native.Droid.Cells.Suzy
                         var getUrl = await Container.TalrolioApp.PresignedUrlGetUnsafeAsync(_fragment.ViewModel.SurveyManager.faction_id, AssetType.Image, MediaTarget.account, "native_profile.jpg", Container.TalrolioApp.CurrentAccount.account_id, null, "PUT", "application/octet-stream");
                         var preSigned = getUrl;
 
-                        // On failure the toast is shown, but the HUD shown above is not dismissed
-                        // on this path.
+                        // On failure the HUD shown above is dismissed and the toast is shown.
                         if (!preSigned.IsSuccess())
                         {
-                            HUD.ShowToast(Context, _fragment.ViewModel.Text_UploadFailed);
+                            ExecuteMethodOnMainThread(nameof(DoUploadAvatar), () =>
+                            {
+                                HUD.Dismiss();
+                                HUD.ShowToast(Context, _fragment.ViewModel.Text_UploadFailed);
+                            });
                             return;
                         }
 
