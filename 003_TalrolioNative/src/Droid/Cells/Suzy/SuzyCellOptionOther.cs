@@ -99,11 +99,12 @@ namespace Talrolio.Native.Droid.Cells.Suzy
 
                 Data = data;
 
-                // The flag is reset right away, so it does not cover the assignments below.
+                // The flag covers only the text box assignment; it is reset before the assignments below.
                 try
                 {
 
                     _binding = true;
+                    txtInput.Text = data.user_value;
 
                 }
                 finally
