@@ -156,6 +156,7 @@ namespace Talrolio.Native.Droid
                             }
 
                             // ETA Deleted
+                            bool commentDeleted = false;
                             var deletedComment = data.GetExtraJsonObject<Comment>("eta_deleted");
                             if (deletedComment != null)
                             {
@@ -163,6 +164,7 @@ namespace Talrolio.Native.Droid
                                 if (t != null)
                                 {
                                     ViewModel.Data.Remove(t);
+                                    commentDeleted = true;
                                 }
                                 ListAdapter.ReplaceData(ViewModel.Data);
                                 ListAdapter.NotifyDataSetChanged();
@@ -183,7 +185,7 @@ namespace Talrolio.Native.Droid
                             // Post Deleted
                             var deletedPost = data.GetExtraJsonObject<FeedItem>("eta_deleted");
                             // A deleted post leaves nothing to comment on, so the screen closes.
-                            if (deletedPost != null)
+                            if (deletedPost != null && !commentDeleted)
                             {
                                 this.FinishWithAnimation();
                             }
