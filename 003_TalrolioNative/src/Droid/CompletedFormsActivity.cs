@@ -183,14 +183,14 @@ namespace Talrolio.Native.Droid
 		}
 
 		/// <summary>
-		/// Picks the cell type from ui_tag, while CellCreate picks the cell from ui_token.
+		/// Picks the cell type from ui_token, as CellCreate picks the cell from ui_token.
 		/// </summary>
 		private Type CellGetType( int position )
 		{
 			return ExecuteFunction( nameof( CellGetType ), () =>
 			{
 				var item = this.ViewModel.Data[position];
-				switch ( item.ui_tag )
+				switch ( item.ui_token )
 				{
 					case "form":
 						return typeof( CellCompletedFormsQuestion );
