@@ -77,6 +77,7 @@ namespace Talrolio.Native.Droid
             lblSettings.Click -= lblSettings_Click;
             lblAvatar.Click -= lblAvatar_Click;
             lblName.Click -= lblName_Click;
+            ListAdapter = null;
             base.OnDestroyView();
         }
 
