@@ -80,9 +80,9 @@ namespace Talrolio.Native.Droid
                 OnReturnDismiss(txtFormSearch);
                 srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 
-                // Only the first pager page starts at creation; the others wait for
-                // OnMadeVisibleInPager.
-                if (ContainerPosition == 0)
+                // The first pager page, or one whose view is recreated after it started, starts
+                // at creation; the others wait for OnMadeVisibleInPager.
+                if (ContainerPosition == 0 || _hasStarted)
                 {
                     this.ViewModel.Start();
                     _hasStarted = true;
@@ -107,6 +107,7 @@ namespace Talrolio.Native.Droid
 
         public override void OnDestroyView()
         {
+            ListAdapter = null;
             base.OnDestroyView();
         }
 
