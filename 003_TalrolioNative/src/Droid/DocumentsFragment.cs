@@ -80,9 +80,11 @@ namespace Talrolio.Native.Droid
             {
                 base.OnViewCreated(view, savedInstanceState);
                 ViewModel = new DocumentsViewModel(this, RouteData);
+                ListAdapter = null;
                 srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
-                // The first pager page starts at once because it is visible when the pager opens.
-                if (ContainerPosition == 0)
+                // The first pager page starts at once because it is visible when the pager opens;
+                // so does a page whose view is recreated after it started.
+                if (ContainerPosition == 0 || _hasStarted)
                 {
                     ViewModel.Start();
                     _hasStarted = true;
