@@ -120,6 +120,7 @@ namespace Talrolio.Native.Droid
                 base.OnViewCreated(view, savedInstanceState);
 
                 // Create View Model
+                ListAdapter = null;
                 this.ViewModel = new EntityViewModel(this, RouteData, ContentType);
 
                 // Setup list
@@ -129,7 +130,7 @@ namespace Talrolio.Native.Droid
                 srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 
                 // Request Data
-                if (ContainerPosition == 0)
+                if (ContainerPosition == 0 || _hasStarted)
                 {
                     ViewModel.Start();
                     _hasStarted = true;
