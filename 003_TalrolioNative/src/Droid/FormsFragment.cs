@@ -124,6 +124,7 @@ namespace Talrolio.Native.Droid
             vwCurrent.Click -= vwCurrent_Click;
             vwPending.Click -= vwPending_Click;
             lblMore.Click -= lblMore_Click;
+            ListAdapter = null;
             base.OnDestroyView();
 
         }
