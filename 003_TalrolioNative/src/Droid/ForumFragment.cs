@@ -199,7 +199,7 @@ namespace Talrolio.Native.Droid
 				RenderFilter(true);
 
 				// Start
-				if (this.ContainerPosition == 0)
+				if (this.ContainerPosition == 0 || this._hasStarted)
 				{
 					this.ViewModel.Start();
 					this._hasStarted = true;
@@ -235,6 +235,7 @@ namespace Talrolio.Native.Droid
 			// reachable. They are attached again in OnViewCreated if the view is recreated.
 			vwAll.Click -= vwAll_Click;
 			vwFollowing.Click -= vwFollowing_Click;
+			this.ListAdapter = null;
 
 			// Base
 			base.OnDestroyView();
