@@ -104,9 +104,10 @@ namespace Talrolio.Native.Droid
 
 				RenderFilter (true);
 
-				// Only the fragment at pager position 0 starts loading here. The others wait for
-				// OnMadeVisibleInPager. _hasStarted keeps Start from running twice.
-				if (this.ContainerPosition == 0)
+				// The fragment at pager position 0, or one whose view is recreated after it has
+				// started, starts loading here. The others wait for OnMadeVisibleInPager.
+				// _hasStarted keeps Start from running twice.
+				if (this.ContainerPosition == 0 || this._hasStarted)
 				{
 					this.ViewModel.Start ();
 					this._hasStarted = true;
@@ -216,6 +217,7 @@ namespace Talrolio.Native.Droid
 			this.vwText.Click -= this.vwText_Click;
 			this.vwPhoto.Click -= this.vwPhoto_Click;
 			this.vwVideo.Click -= this.vwVideo_Click;
+			this.ListAdapter = null;
 
 			base.OnDestroyView ();
 		}
