@@ -713,16 +713,18 @@ namespace Talrolio.Native.Droid
                 if (animate)
                 {
                     {
-                        // Only the top bar fades back in. The bottom bar's alpha is left as it
-                        // was.
+                        // Both bars fade back in.
                         var topAnimator = new DroidAnimator(this.vwTopBar).Begin().SetDefaultDuration(0.25).SetDefaultInterpolation(AnimationInterpolation.Linear).FadeTo(null, 1).Commit();
+                        var bottomAnimator = new DroidAnimator(this.vwBottomBar).Begin().SetDefaultDuration(0.25).SetDefaultInterpolation(AnimationInterpolation.Linear).FadeTo(null, 1).Commit();
 
                         topAnimator.Start();
+                        bottomAnimator.Start();
                     }
                 }
                 else
                 {
                     this.vwTopBar.Alpha = 1;
+                    this.vwBottomBar.Alpha = 1;
                 }
             });
         }
@@ -779,10 +781,11 @@ namespace Talrolio.Native.Droid
 
                 // fix up our aspect ratio.
                 var params1 = vwVideoView.LayoutParameters as RelativeLayout.LayoutParams;
-                // The layout is replaced only on an orientation change or a width difference over
-                // 100 px. RequestLayout triggers OnLayoutChange, which calls back into this
-                // method, and without this check every pass would relayout again.
-                if (this._recentOrientation != this.Resources.Configuration.Orientation || Math.Abs(params1.Width - videoWindowWidth) > 100)
+                // The layout is replaced only on an orientation change or when the window switches
+                // between landscape and portrait shape. RequestLayout triggers OnLayoutChange,
+                // which calls back into this method, and without this check every pass would
+                // relayout again.
+                if (this._recentOrientation != this.Resources.Configuration.Orientation || (params1.Width == ViewGroup.LayoutParams.MatchParent) != (videoWindowWidth > videoWindowHeight))
                 {
                     this._recentOrientation = this.Resources.Configuration.Orientation;
                     var newLayoutParams = new RelativeLayout.LayoutParams(params1);
