@@ -129,6 +129,12 @@ namespace Talrolio.Native.Droid
                 // all read from it.
                 ViewModel = new OccasionsViewModel(this, RouteData, true);
 
+                // Adapters kept from an earlier view are attached to the lists of this view.
+                if (DataAdapterList != null)
+                    lvDataList.Adapter = DataAdapterList;
+                if (DataAdapterSchedule != null)
+                    lvDataSchedule.Adapter = DataAdapterSchedule;
+
                 srlRefreshList.OnRefreshRequested = RefreshLayout_RefreshRequested;
                 srlRefreshSchedule.OnRefreshRequested = RefreshLayout_RefreshRequested;
 
@@ -161,7 +167,7 @@ namespace Talrolio.Native.Droid
                 lblDateRange.Text = ViewModel.CurrentDateRange;
 
                 // Kick-off
-                if (ContainerPosition == 0)
+                if (ContainerPosition == 0 || _hasStarted)
                 {
                     ViewModel.Start();
                     _hasStarted = true;
@@ -197,8 +203,8 @@ namespace Talrolio.Native.Droid
             ExecuteMethod(nameof(OnMadeVisibleInPager), () => {
                 base.OnMadeVisibleInPager();
 
-                // The flag makes Start run at most once per fragment, whether it comes from here
-                // or from OnViewCreated.
+                // The flag makes Start run here at most once per fragment; OnViewCreated also starts
+                // each new view model once the fragment has started.
                 if (!_hasStarted)
                 {
                     ViewModel.Start();
