@@ -334,9 +334,9 @@ namespace Talrolio.Native.Droid
 				{
 					DocumentSigner signer = null;
 
-					// The null check is on Data.signers, but the search runs over
+					// The null check and the search both run over
 					// seat_package_item.signers.
-					if (this.ViewModel.Data.signers != null)
+					if (this.ViewModel.Data.seat_package_item.signers != null)
 					{
 						// Matches only on the faction's member id.
 						signer = this.ViewModel.Data.seat_package_item.signers.FirstOrDefault(x => x.member_id == this.ViewModel.Faction.member_id);
