@@ -118,11 +118,10 @@ namespace Talrolio.Native.Droid
             {
                 if (requestCode == _permissionRequestStorage)
                 {
-                    // Only the first grant result is checked, so the action runs when the first
-                    // permission in the request is granted, whatever the others return; if the
-                    // user denies, the callback stays pending until the next call replaces or
-                    // clears it.
-                    if (grantResults[0] == Permission.Granted)
+                    // The action runs when both storage permissions are granted, whatever the
+                    // camera result; if the user denies, the callback stays pending until the
+                    // next call replaces or clears it.
+                    if (this.CheckCallingOrSelfPermission(Manifest.Permission.WriteExternalStorage) == Permission.Granted && this.CheckCallingOrSelfPermission(Manifest.Permission.ReadExternalStorage) == Permission.Granted)
                     {
                         ExecuteMethodOnMainThread("OnRequestPermissionsResult", delegate
                         {
