@@ -252,6 +252,7 @@ namespace Talrolio.Native.Droid
             vwDiscuss.Click -= vwDiscuss_Click;
             vwPrograms.Click -= vwPrograms_Click;
             lblMore.Click -= lblMore_Click;
+            ListAdapter = null;
 
             base.OnDestroyView();
         }
