@@ -99,9 +99,9 @@ namespace Talrolio.Native.Droid
                 txtComment.Hint = ViewModel.Text_WriteAComment;
                 OnReturnExecute(txtComment, () => { DoAddComment(); });
 
-                // AlwaysScroll keeps the newest comment in view whenever rows are added at the
-                // end.
-                lvData.TranscriptMode = TranscriptMode.AlwaysScroll;
+                // Normal keeps the newest comment in view when rows are added at the end while
+                // the last row is visible.
+                lvData.TranscriptMode = TranscriptMode.Normal;
 
                 srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 

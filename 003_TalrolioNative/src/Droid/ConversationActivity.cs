@@ -105,8 +105,9 @@ namespace Talrolio.Native.Droid
                     DoAddMessage();
                 });
 
-                // AlwaysScroll keeps the list pinned to the bottom whenever data is added.
-                lvData.TranscriptMode = TranscriptMode.AlwaysScroll;
+                // Normal keeps the list pinned to the bottom when data is added while the last row
+                // is visible.
+                lvData.TranscriptMode = TranscriptMode.Normal;
 
                 btnCancelSearch.Click += btnCancelSearch_Click;
                 txtSearch.TextChanged += txtSearch_TextChanged;

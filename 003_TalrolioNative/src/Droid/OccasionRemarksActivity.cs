@@ -74,9 +74,9 @@ namespace Talrolio.Native.Droid
 				btnSend.Text = ViewModel.Text_Send;
 				txtComment.Hint = ViewModel.Text_WriteAComment;
 				OnReturnExecute(txtComment, DoAddComment);
-				// AlwaysScroll keeps the list pinned to the bottom as rows are added, so a newly
-				// posted comment is in view.
-				lvData.TranscriptMode = Android.Widget.TranscriptMode.AlwaysScroll;
+				// Normal keeps the list pinned to the bottom as rows are added while the last row
+				// is visible, so a newly posted comment is in view.
+				lvData.TranscriptMode = Android.Widget.TranscriptMode.Normal;
 				srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 				vwMention.SetGone(true);
 				lblMention.Text = ViewModel.Text_General_TagSomeone;

@@ -123,7 +123,7 @@ namespace Talrolio.Native.Droid
                 OnReturnExecute(txtComment, DoAddComment);
 
                 // setup list view
-                lvData.TranscriptMode = TranscriptMode.AlwaysScroll;
+                lvData.TranscriptMode = TranscriptMode.Normal;
 
                 // hook refresh event
                 srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;

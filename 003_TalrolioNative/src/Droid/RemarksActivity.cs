@@ -120,9 +120,9 @@ namespace Talrolio.Native.Droid
 
 				OnReturnExecute(txtComment, DoAddComment);
 
-				// AlwaysScroll keeps the list pinned to the bottom as new remarks arrive, so the
-				// newest comment stays visible.
-				lvData.TranscriptMode = Android.Widget.TranscriptMode.AlwaysScroll;
+				// Normal keeps the list pinned to the bottom as new remarks arrive while the last
+				// row is visible, so the newest comment stays visible.
+				lvData.TranscriptMode = Android.Widget.TranscriptMode.Normal;
 
 				srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 
