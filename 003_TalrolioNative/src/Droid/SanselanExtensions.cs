@@ -40,11 +40,13 @@ namespace Talrolio.Native.Droid
                 for (int i = 0; i < sourceExifDir.Count; i++)
                 {
                     var sourceDirectory = ((TiffOutputDirectory)sourceExifDir[i]);
-                    var newExifDir = new TiffOutputDirectory(sourceDirectory.Type);
+                    var destDirectory = destExifSet.Directories.Cast<TiffOutputDirectory>().FirstOrDefault(d => d.Type == sourceDirectory.Type);
+                    var newExifDir = destDirectory ?? new TiffOutputDirectory(sourceDirectory.Type);
 
                     if (newExifDir != null)
                     {
-                        destExifSet.AddDirectory(newExifDir);
+                        if (destDirectory == null)
+                            destExifSet.AddDirectory(newExifDir);
                         var fields = sourceDirectory.Fields;
                         for (int x = 0; x < fields.Count; x++)
                         {
@@ -72,7 +74,12 @@ namespace Talrolio.Native.Droid
                 // destination is left unchanged and the finally block removes the temp file.
                 if (destExif.Delete())
                 {
-                    tempFileForRewriting.RenameTo(destExif);
+                    if (!tempFileForRewriting.RenameTo(destExif))
+                    {
+                        // The rewritten image is kept at the temporary path so that it is not lost.
+                        tempFileForRewriting = null;
+                        return false;
+                    }
                 }
 
                 return true;
