@@ -270,8 +270,12 @@ namespace Talrolio.Native
 							// insert help info
 							if (data.items[i].group_help != null)
 							{
-								// The group's first item itself is retagged as the help row.
-								data.items[i].ui_tag = EntityDetailViewModel.TOKEN_HELP_INFO;
+								// The group's help is added as its own row before the first item.
+								makeData.items.Add(new EntityDetail
+								{
+									ui_tag = EntityDetailViewModel.TOKEN_HELP_INFO,
+									group_help = data.items[i].group_help,
+								});
 							}
 						}
 
@@ -292,8 +296,7 @@ namespace Talrolio.Native
 		}
 
         /// <summary>
-        /// Same reshaping as OnDataRetrieved for later pages, but the header carries no rating and
-        /// the tag is set on group_help rather than on the item.
+        /// Same reshaping as OnDataRetrieved for later pages, but the header carries no rating.
         /// </summary>
         protected void OnMoreDataRetrieved(RequestToken requestToken, bool isLiveData, ListResult<EntityDetail> data, bool includeHelp)
         {
@@ -328,7 +331,11 @@ namespace Talrolio.Native
 							// insert help info
 							if (data.items[i].group_help != null)
 							{
-								data.items[i].group_help.ui_tag = EntityDetailViewModel.TOKEN_HELP_INFO;
+								makeData.items.Add(new EntityDetail
+								{
+									ui_tag = EntityDetailViewModel.TOKEN_HELP_INFO,
+									group_help = data.items[i].group_help,
+								});
 							}
 						}
 

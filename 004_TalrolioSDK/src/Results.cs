@@ -127,8 +127,6 @@ namespace Talrolio.SDK
         public string id { get; set; }
         public string name { get; set; }
         public string desc { get; set; }
-        /// <summary>Set by the app on the client to mark a row's use; not sent by the server.</summary>
-        public string ui_tag { get; set; }
         public Talrolio.SDK.Models.AssetInfo avatar { get; set; }
 
         public override string ToString()
