@@ -206,6 +206,8 @@ namespace Talrolio.Native
                         if (section.question.answer == null && section.question.config != null && section.question.config.prefill && section.question.config.prefill_response != null)
                         {
                             section.question.answer = section.question.config.prefill_response;
+                            section.question.answer.form_question_id = section.question.form_question_id;
+                            this.Form.form_response.response_data.Add(section.question.answer);
                         }
 
                         if (section.question.answer != null)
