@@ -88,7 +88,7 @@ namespace Talrolio.Native
                 return String.Format(str, Faction.naming.term);
             }
         }
-        public string Text_Title { get { return GroupName.ToUpper(); } }
+        public string Text_Title { get { return (GroupName ?? String.Empty).ToUpper(); } }
 
         public string Text_NoActivity
         {

@@ -68,7 +68,7 @@ namespace Talrolio.Native.Droid
 				// Bound on every call because the owner is needed later when the row is tapped.
 				_groupsFragment = owner as GroupsFragment;
 
-				lblName.Text = data.group_member.group_name.Trim();
+				lblName.Text = data.group_member.group_name?.Trim() ?? String.Empty;
 				lblSummary.Text = data.group_member.group_description?.Trim() ?? String.Empty;
 			});
 		}
