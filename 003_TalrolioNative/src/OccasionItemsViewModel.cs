@@ -102,10 +102,9 @@ namespace Talrolio.Native
                             // id.
                             if (Response.removed_claims != null)
                             {
-                                // Matching is by claim response id, so an item whose
-                                // claim_occasion_response_id is null matches any removed claim
-                                // whose id is also null.
-                                match = Response.removed_claims.FirstOrDefault(x => x.claim_occasion_response_id == item.claim_occasion_response_id);
+                                // Matching is by item id, so only the item whose claim was
+                                // removed loses its claim time and response id.
+                                match = Response.removed_claims.FirstOrDefault(x => x.occasion_item_id == item.occasion_item_id);
 
                                 if (match != null)
                                 {
