@@ -118,9 +118,10 @@ namespace Talrolio.Native
             ExecuteMethod("PrepareData", () =>
             {
                 var partialCount = 0;
-                // PartialSigned is counted from Data, the item given at construction, not from the
-                // freshly fetched result.
-                foreach (DocumentSigner signer in Data.seat_package_item.signers)
+                // PartialSigned is counted from the given result, falling back to Data, the item
+                // given at construction, when the result has no item.
+                var signingSource = data.item ?? Data;
+                foreach (DocumentSigner signer in signingSource.seat_package_item.signers)
                 {
                     if (signer.status == SignStatus.Signed)
                     {
@@ -130,7 +131,7 @@ namespace Talrolio.Native
 
                 // Partial means at least one signer done but not all; e.g. 1 of 3 is partial, 0 of
                 // 3 and 3 of 3 are not.
-                PartialSigned = partialCount > 0 && partialCount != Data.seat_package_item.signers.Count;
+                PartialSigned = partialCount > 0 && partialCount != signingSource.seat_package_item.signers.Count;
 
                 var listsList = new List<UIPackageListItem>();
 
