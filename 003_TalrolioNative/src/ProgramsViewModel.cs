@@ -507,10 +507,11 @@ namespace Talrolio.Native {
                                             if (wasAdmin) {
                                                 // A meta that produced an admin row is deep-copied
                                                 // through JSON, so the "user" token and flags below
-                                                // do not overwrite the admin entry. The copy carries
-                                                // its own response_data.
+                                                // do not overwrite the admin entry. The copy shares
+                                                // the original's response_data.
                                                 var json = JsonConvert.SerializeObject(meta_copy);
                                                 meta_copy = JsonConvert.DeserializeObject<StepMeta>(json);
+                                                meta_copy.response_data = meta.response_data;
                                             }
 
                                             meta_copy.ui_editable = editable;
