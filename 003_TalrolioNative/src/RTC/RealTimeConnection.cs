@@ -281,7 +281,9 @@ namespace Talrolio.Native.RTC {
                         }
                     }
                 }
-                _subscribers[eventName].Add(signalReceiver);
+                lock (HubConnectionInfo._SubscriberRoot) {
+                    _subscribers[eventName].Add(signalReceiver);
+                }
             });
         }
 
