@@ -283,7 +283,7 @@ namespace Talrolio.Native
                         {
                             // Copies the current account into the author type through a JSON round
                             // trip, because the two types cannot be cast.
-                            create_item.account = JsonConvert.DeserializeObject<AccountSimple>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
+                            reply_result.item.account = JsonConvert.DeserializeObject<AccountSimple>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
 
                             // keepLoadMore is true here, so only the "no data" row goes and the
                             // user can still load older remarks.
@@ -293,8 +293,6 @@ namespace Talrolio.Native
                             {
                                 occasion_remark.replies = new ListResult<OccasionRemarkReply>();
                             }
-                            // Adds the server's returned reply, not create_item, so the author
-                            // filled in just above is not what the list shows.
                             occasion_remark.replies.items.Add(reply_result.item);
 
                             RecentPreviousIndex = 0;
@@ -318,7 +316,7 @@ namespace Talrolio.Native
 
                         if (remark_result.IsSuccess())
                         {
-                            create_item.account = JsonConvert.DeserializeObject<AccountAuthor>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
+                            remark_result.item.account = JsonConvert.DeserializeObject<AccountAuthor>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
 
                             CleanData(Data, true);
                             // Appended at the end without sorting; a new remark has the latest

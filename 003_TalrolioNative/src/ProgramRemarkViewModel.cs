@@ -324,7 +324,7 @@ namespace Talrolio.Native
 					{
 						// The JSON round trip copies the current account into the AccountSimple
 						// shape the reply expects.
-						newReply.account = JsonConvert.DeserializeObject<AccountSimple>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
+						result.item.account = JsonConvert.DeserializeObject<AccountSimple>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
 
 						// Drops the no_data placeholder so it does not sit beside the new entry.
 						// The load-previous row is kept.
@@ -362,7 +362,7 @@ namespace Talrolio.Native
 					{
 						// The JSON round trip converts the current account into the AccountAuthor
 						// type.
-						newRemark.account = JsonConvert.DeserializeObject<AccountAuthor>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
+						result.item.account = JsonConvert.DeserializeObject<AccountAuthor>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
 
 						// Drops the no_data placeholder before the new remark is added. The
 						// load-previous row is kept.

@@ -296,7 +296,7 @@ namespace Talrolio.Native
                     {
                         // A JSON round trip copies the current account into an author object that
                         // has the same field names.
-                        remark.account = JsonConvert.DeserializeObject<AccountAuthor>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
+                        result.item.account = JsonConvert.DeserializeObject<AccountAuthor>(JsonConvert.SerializeObject(TalrolioApp.CurrentAccount));
                         // The detail and load-previous rows are kept and only the no-data row is
                         // removed, so the first remark replaces the empty-state row.
                         CleanData(Data, true, true);
