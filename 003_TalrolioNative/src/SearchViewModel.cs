@@ -129,8 +129,11 @@ namespace Talrolio.Native
             }
 
             // select the first one.
-            SearchCategories[0].selected = true;
-            Mode = SearchCategories[0].mode;
+            if (SearchCategories.Count > 0)
+            {
+                SearchCategories[0].selected = true;
+                Mode = SearchCategories[0].mode;
+            }
         }
 
         #endregion
