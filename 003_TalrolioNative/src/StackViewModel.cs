@@ -26,6 +26,11 @@ namespace Talrolio.Native
         /// </summary>
         public int CurrentIndex { get; set; } = -1;
 
+        /// <summary>
+        /// True when Bulletins.items came from a fetch made with SkipRequest zero.
+        /// </summary>
+        private bool _bufferHeld;
+
         public StackViewModel(IDataListViewModelView<BulletinSection> view, FactionPublic faction, UIContentType contentType)
             :
             base(view, "StackViewModel")
@@ -102,6 +107,7 @@ namespace Talrolio.Native
                 {
                     Bulletins = bulletinData;
                     Paging = bulletinData.paging;
+                    _bufferHeld = SkipRequest == 0;
 
                     // A page size above one means the buffered first fetch came back. Paging is
                     // rewritten so each bulletin counts as one page, e.g. 12 items gives 12 pages
@@ -274,9 +280,8 @@ namespace Talrolio.Native
                     SkipRequest = (oneBasedPage - 1) * PageSize;
 
                     // Bulletins.items holds the buffer only while SkipRequest was zero at the last
-                    // fetch. After a single-item fetch, the Count check sends pages above 1 back
-                    // to the server.
-                    if (oneBasedPage <= INITIAL_BUFFER && Bulletins != null && Bulletins.items.Count >= oneBasedPage)
+                    // fetch. After a single-item fetch, every page is fetched from the server.
+                    if (_bufferHeld && oneBasedPage <= INITIAL_BUFFER && Bulletins != null && Bulletins.items.Count >= oneBasedPage)
                     {
                         Paging.current_page = oneBasedPage;
                         LoadBulletin(oneBasedPage - 1);
