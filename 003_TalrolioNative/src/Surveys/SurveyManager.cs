@@ -259,13 +259,18 @@ namespace Talrolio.Native.Surveys {
                 this.faction_id = faction_id;
                 this.Missions = new List<MissionSlim>();
                 MissionsLoaded = false;
+                this.Offers = null;
+                _lastRetrievedOffers = null;
+                this.SuzyAccountFaction = null;
                 if (TalrolioApp.CurrentAccount != null && this.faction_id != Guid.Empty) {
 
                     // The account lookup and mission load run on a background task and are not
-                    // awaited. Initialize returns immediately, and polling starts only after the
-                    // first load attempt.
+                    // awaited. Initialize returns immediately, and polling starts before the
+                    // first load attempt so its results reach listeners.
                     Task.Run(() => {
                         base.ExecuteMethodAsync("Initialize", async () => {
+
+                            StartTimer();
 
                             //No need to refresh the account as this task's primary function is updating missions
                             await EnsureSuzyAccount();
@@ -273,8 +278,6 @@ namespace Talrolio.Native.Surveys {
                             if (SuzyAccount != null) {
                                 await RefreshMissions(true);
                             }
-
-                            StartTimer();
                         });
                     }).ConfigureAwait(false);
                 }
