@@ -228,7 +228,7 @@ namespace Talrolio.Native
             tra.Translations["ValidationInvalidNumber"] = "La respuesta debe ser un número válido";
             tra.Translations["NameHelp"] = "Las personas podrán ver tu Nombre de Usuario";
             tra.Translations["Profile_HandleUsed"] = "El alias '{0}' ya está en uso";
-            tra.Translations["JoinButtonText"] = "Unirse a {0)";
+            tra.Translations["JoinButtonText"] = "Unirse a {0}";
             tra.Translations["General_PasswordWatermark"] = "Contraseña";
             tra.Translations["SearchOrganizer"] = "profesor o personal administrativo";
             tra.Translations["AgreementSigning_Status"] = "Estado";
@@ -512,7 +512,7 @@ namespace Talrolio.Native
             tra.Translations["GroupLeaveSuccess"] = "¡Has abandonado {0}!";
             // Needs two numbers. With 2 and 5 it gives "2 de 5 Completado(s)".
             tra.Translations["OfCompleted"] = "{0} de {1} Completado(s)";
-            tra.Translations["UpdateSeat"] = "Actualizar {{0}}";
+            tra.Translations["UpdateSeat"] = "Actualizar {0}";
             tra.Translations["naming_Occasion"] = "Ocasión";
             tra.Translations["Date_Second"] = "seg";
             tra.Translations["NoDirectory"] = "Parece que no hay elementos para este filtro.";
@@ -637,7 +637,7 @@ namespace Talrolio.Native
             tra.Translations["Doc_Signed"] = "Firmado Digitalmente por {0}";
             tra.Translations["ProgramInstructions"] = "Instrucciones";
             tra.Translations["Comment_WriteComment"] = "Escribir un Comentario..";
-            tra.Translations["ALERT_SINGLE"] = "El/La {0} '{1}' fue agregado(a) en {1}";
+            tra.Translations["ALERT_SINGLE"] = "El/La {0} '{1}' fue agregado(a) en {2}";
             tra.Translations["Terms"] = "Términos";
             tra.Translations["ProgramStartedMessage"] = "Has comenzado este {0}";
             tra.Translations["LatestVersionIOS"] = "Por favor descarga la última versión en el App Store (Tienda de IPhone)";
