@@ -170,9 +170,9 @@ namespace Talrolio.Native.ViewModel
 					new_data.items.Add(new ForumItem() { ui_token = ForumViewModel.TOKEN_THREAD, thread = thread });
 				}
 
-				// The base implementation is called directly, which skips this class's empty-list
-				// override.
-				base.OnDataRetrieved(requestToken, live_data, new_data);
+				// This class's override is called, so an empty result gets the no-items text
+				// row.
+				OnDataRetrieved(requestToken, live_data, new_data);
 			});
 		}
 
@@ -210,9 +210,9 @@ namespace Talrolio.Native.ViewModel
 					new_data.items.Add(new ForumItem() { ui_token = ForumViewModel.TOKEN_TOPIC, topic = topic });
 				}
 
-				// The base implementation is called directly, which skips this class's empty-list
-				// override.
-				base.OnDataRetrieved(requestToken, live_data, new_data);
+				// This class's override is called, so an empty result gets the no-items text
+				// row.
+				OnDataRetrieved(requestToken, live_data, new_data);
 			});
 		}
 
