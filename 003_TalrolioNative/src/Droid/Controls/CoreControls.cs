@@ -203,7 +203,7 @@ namespace Talrolio.Native.Droid
 
         void ShowPicker()
         {
-            var current = DateTime.TryParse(_input.Text, out var date) ? date : DateTime.Today;
+            var current = DateTime.TryParseExact(_input.Text, "MM/dd/yyyy", System.Globalization.CultureInfo.CurrentCulture, System.Globalization.DateTimeStyles.None, out var date) || DateTime.TryParse(_input.Text, out date) ? date : DateTime.Today;
             new Android.App.DatePickerDialog(_activity, (sender, e) =>
             {
                 LastPicked = e.Date;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using Talrolio.SDK;
 using Talrolio.Native.Surveys;
@@ -226,10 +227,11 @@ namespace Talrolio.Native.ViewModel.Suzy
                             if (!string.IsNullOrWhiteSpace(datum.field_value))
                             {
                                 DateTime age = DateTime.UtcNow;
-                                // TryParse uses the current culture, while the refresh writes
-                                // month first (MM/dd/yyyy). On failure it resets age to default,
-                                // so the UtcNow start value is never used.
-                                if (DateTime.TryParse(datum.field_value, out age))
+                                // The month-first pattern the refresh writes (MM/dd/yyyy) is tried
+                                // first, then the current culture. On failure age is reset to
+                                // default, so the UtcNow start value is never used.
+                                if (DateTime.TryParseExact(datum.field_value, "MM/dd/yyyy", CultureInfo.CurrentCulture, DateTimeStyles.None, out age)
+                                    || DateTime.TryParse(datum.field_value, out age))
                                 {
                                     suzyAccount.profile_data.birthdate = age;
                                 }
