@@ -42,11 +42,11 @@ namespace Talrolio.Native.ViewModel.Suzy {
 		public void SetSuzyOffer (  SuzyOffer suzyOffer ) {
 			ExecuteMethod( "SetSuzyOffer", ( ) => {
 				SuzyOffer = suzyOffer;
-				// The account id comes from account_id here, while the redemptions list queries by
-				// suzy_account_id.
+				// The account id comes from suzy_account_id here, matching the redemptions list,
+				// which queries by suzy_account_id.
 				Redemption = new SuzyRedemption { 
 					suzy_redemption_id = Guid.NewGuid(), 
-					suzy_account_id = SurveyManager.SuzyAccount.account_id,
+					suzy_account_id = SurveyManager.SuzyAccount.suzy_account_id,
 					faction_id = SurveyManager.faction_id,
 					suzy_offer_id = suzyOffer.suzy_offer_id,
 					redeemed_utc = DateTime.UtcNow,
