@@ -22,7 +22,7 @@ namespace Talrolio.SDK.Endpoints
             var request = new RestRequestEx(Method.GET);
             // Optional filters are sent as query parameters even when they keep their default
             // values.
-            request.Resource = @"occasions/by_faction_self/{faction_id}/{term_id}";
+            request.Resource = @"occasions/by_faction_self/{faction_id}";
             request.AddUrlSegment("faction_id", faction_id.ToString());
             request.AddParameter("skip", skip);
             request.AddParameter("take", take);
