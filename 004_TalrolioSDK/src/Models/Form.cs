@@ -241,12 +241,12 @@ namespace Talrolio.SDK.Models
 						var answer = choice.GetValue().Replace(",", "");
 						var text = choice.name.Replace(",", "");
 						// Free text for "other" is stored as "_other:" plus the typed value, e.g.
-						// "_other:blue". Its commas are kept, so a typed comma splits into an
-						// extra entry when read back.
+						// "_other:blue". Its commas are removed the same way.
 						if (choice.ui_other)
 						{
-							text = choice.value;
-							answer = string.Format("{0}{1}", FormOptionConfig.OTHER_PREFIX, choice.value);
+							var typed = (choice.value ?? string.Empty).Replace(",", "");
+							text = typed;
+							answer = string.Format("{0}{1}", FormOptionConfig.OTHER_PREFIX, typed);
 						}
 						answers.Add(answer);
 						texts.Add(text);
