@@ -71,6 +71,7 @@ namespace Talrolio.Native.Droid
 				base.OnViewCreated(view, savedInstanceState);
 
 				this.ViewModel = new BulletinsViewModel(this, this.RouteData);
+				this._categoryAdapter = null;
 
 				this.InitializeInfiniteScroll(this.ViewModel, this.srlRefresh, this.lvData);
 

@@ -56,14 +56,16 @@ namespace Talrolio.Native.Droid
                 base.OnViewCreated(view, savedInstanceState);
 
                 ViewModel = new ConversationsViewModel(this, RouteData);
+                ListAdapter = null;
 
                 InitializeInfiniteScroll(ViewModel, srlRefresh, lvData);
                 srlRefresh.OnRefreshRequested = () => ViewModel.DoRefreshData(true, false);
                 txtSearch.Hint = ViewModel.Text_SearchPlaceholder;
                 txtSearch.TextChanged += (sender, e) => DoSearch(txtSearch.Text);
 
-                // Only the first page of the pager starts at once; the others start when shown.
-                if (ContainerPosition == 0)
+                // Only the first page of the pager, or one whose view is recreated after it
+                // started, starts at once; the others start when shown.
+                if (ContainerPosition == 0 || _hasStarted)
                 {
                     ViewModel.Start();
                     _hasStarted = true;

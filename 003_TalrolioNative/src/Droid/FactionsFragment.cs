@@ -48,6 +48,7 @@ namespace Talrolio.Native.Droid
             {
                 base.OnViewCreated(view, savedInstanceState);
                 ViewModel = new FactionsViewModel(this);
+                ListAdapter = null;
 
                 lblHeader.Text = ViewModel.Text_Header;
                 // Pulling down on the list asks the view model for fresh data.

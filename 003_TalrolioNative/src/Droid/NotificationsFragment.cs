@@ -69,15 +69,16 @@ namespace Talrolio.Native.Droid
 				base.OnViewCreated(view, savedInstanceState);
 
 				ViewModel = new NotificationsViewModel(this, RouteData);
+				ListAdapter = null;
 
 				InitializeInfiniteScroll(ViewModel, srlRefresh, lvData);
 
 				srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 
-				// Only the first page loads on creation. Other pages wait for
-				// OnMadeVisibleInPager, which avoids fetching data for tabs the user has not
-				// opened yet.
-				if (ContainerPosition == 0)
+				// Only the first page, or one whose view is recreated after it started, loads on
+				// creation. Other pages wait for OnMadeVisibleInPager, which avoids fetching data
+				// for tabs the user has not opened yet.
+				if (ContainerPosition == 0 || _hasStarted)
 				{
 					ViewModel.Start();
 					_hasStarted = true;

@@ -128,6 +128,8 @@ namespace Talrolio.Native.Droid
                 // The view model must exist before the labels and RenderFilter below, because they
                 // all read from it.
                 ViewModel = new OccasionsViewModel(this, RouteData, true);
+                _categoryEventAdapter = null;
+                _categoryScheduleAdapter = null;
 
                 // Adapters kept from an earlier view are attached to the lists of this view.
                 if (DataAdapterList != null)

@@ -98,6 +98,7 @@ namespace Talrolio.Native.Droid
 				RenderBrowseFilter(false);
 
 				// Load the Data
+				ListAdapter = null;
 				ViewModel.ReBindData();
 			});
 		}

@@ -72,11 +72,12 @@ namespace Talrolio.Native.Droid
             {
                 base.OnViewCreated(view, savedInstanceState);
                 this.ViewModel = new StackViewModel(this, this.RouteData, this.ContentType);
+                this.ListAdapter = null;
                 this.InitializeInfiniteScroll(this.ViewModel, this.srlRefresh, this.lvData);
                 this.srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 
-                //Only start immediately if we are the first fragment...otherwise wait for it to be recognized
-                if (this.ContainerPosition == 0)
+                //Only start immediately if we are the first fragment, or were started before the view was recreated...otherwise wait for it to be recognized
+                if (this.ContainerPosition == 0 || this._hasStarted)
                 {
                     this.ViewModel.Start();
                     this._hasStarted = true;

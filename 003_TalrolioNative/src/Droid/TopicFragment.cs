@@ -83,6 +83,7 @@ namespace Talrolio.Native.Droid
 				// Bind data
 				var topicConfig = RouteData.config.topics[RouteTopicIndex];
 				ViewModel = new TopicDetailViewModel(this, RouteData, topicConfig.topic_id);
+				ListAdapter = null;
 
 				// Setup infinite scroll
 				InitializeInfiniteScroll(ViewModel, srlRefresh, lvData);
@@ -115,7 +116,7 @@ namespace Talrolio.Native.Droid
 				ApplySearchMode();
 
 				// Start
-				if (ContainerPosition == 0)
+				if (ContainerPosition == 0 || _hasStarted)
 				{
 					ViewModel.Start();
 					_hasStarted = true;

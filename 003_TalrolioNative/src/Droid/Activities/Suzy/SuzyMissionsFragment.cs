@@ -91,6 +91,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
                 // The view model must exist before the labels below read its texts and before any
                 // Bind call, since BindData reads its no-missions texts.
                 ViewModel = new SuzyMissionsViewModel(this, SurveyManager);
+                ListAdapter = null;
 
                 lblCreditsName.Text = ViewModel.Text_CreditsAvailable;
                 lblRedeemed.Text = ViewModel.Text_Redemptions;

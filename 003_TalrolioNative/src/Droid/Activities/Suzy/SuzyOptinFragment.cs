@@ -77,6 +77,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
                 base.OnViewCreated(view, savedInstanceState);
                      
                 ViewModel = new SuzyOptinViewModel(this, SurveyManager);
+                ListAdapter = null;
 
                 lblHeader.Text = ViewModel.Text_SharedProfile;
 

@@ -99,6 +99,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 				// The view model is created here, not in the constructor, because it reads layout
 				// controls only available after inflation.
 				ViewModel = new SuzyRedemptionsViewModel(this, SurveyManager);
+				ListAdapter = null;
 				srlRefresh.OnRefreshRequested = RefreshLayout_RefreshRequested;
 				btnClose.Text = ViewModel.Text_Close;
 				lblHeader.Text = ViewModel.Text_Header;
