@@ -70,6 +70,10 @@ namespace Talrolio.Tests.Sanselan
             Assert.Equal(new[] { 0, -2 }, directories.Select(d => d.Type));
             Assert.Equal(0x829A, ((TiffOutputField) Assert.Single(directories[1].Fields)).Tag);
             Assert.Equal(ImageData(Jpeg(null)), ImageData(File.ReadAllBytes(dst)));
+
+            // A destination with EXIF of its own takes the source's orientation into its root directory.
+            Assert.True(await CopyInTheApp(Write("src.jpg", Jpeg(Exif(false, 8))), dst));
+            Assert.Equal(270, Binding.GetRotationAngle(dst));
         }
 
         [Fact]
