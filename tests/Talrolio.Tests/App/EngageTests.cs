@@ -75,12 +75,15 @@ namespace Talrolio.Tests.App
             var saved = app.ShowUntil("Boathouse closed Monday");
             Assert.DoesNotContain("Regatta on Sunday?", saved);
 
-            // A remark counts on the bulletin's row (read already) once back from its remarks.
+            // A remark counts on the bulletin's row (read already) once back from its remarks; its icon opens the profile.
             app.Run("item lv_data 0 lblComments");
             app.Run("back");
             app.Run("item lv_data 0 lblComments");
             app.Run("type txtComment Doors open at ten");
             app.Run("tap btnSend");
+            app.Run("item lvData 0 lblIcon");
+            app.ShowUntil("PublicProfileActivity");
+            app.Run("back");
             app.Run("back");
             Assert.Contains("lblComments TextView \"1 \"", app.Run("show"));
         }
