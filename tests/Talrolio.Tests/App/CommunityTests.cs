@@ -28,6 +28,10 @@ namespace Talrolio.Tests.App
             Assert.Contains("lblThreadTitle TextView \"Launch times\"", app.ShowUntil("Launch times"));
             app.Run("tap \"Forum\"");
             Assert.Contains("lbl_header TextView \"River news\"", app.ShowUntil("River news"));
+            app.Run("tap vw_following");
+            app.ShowUntil("[0]\n      lblText TextView \"No items found for this filter.\"");
+            app.Run("tap vw_all");
+            app.ShowUntil("River news");
             app.Run("item lv_data 0");
             Assert.Contains("lblThreadTitle TextView \"High water warning\"", app.ShowUntil("High water warning"));
             app.Run("tap btnAdd");
