@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Plugin.InAppBilling;
 using Plugin.InAppBilling.Abstractions;
@@ -63,6 +64,17 @@ namespace Talrolio.Tests.App
             Assert.Equal(5, (int)app.Records("suzyaccountfactions").Single()["total_unredeemed_points"]);
             Assert.Equal(20, (int)app.Records("suzyredemptions").Single()["redeemed_points"]);
             Assert.Equal(3, (int)app.Records("suzyaccounts").Single()["suzy_account_status"]);
+        }
+
+        [Fact]
+        public async Task AnActiveSurveyAccountsMissionsShowOnTheFabOnceTheGroupOpens()
+        {
+            await using var app = await TestApp.SignInAsync();
+            const string sam = "6f1c2b9e-3d4a-4c6b-9a51-1e2f3a4b5c01";
+            app.Put("suzyaccounts", new JsonObject { ["suzy_account_id"] = sam, ["account_id"] = sam, ["suzy_account_status"] = 3,
+                ["profile_data"] = new JsonObject { ["first_name"] = "Sam", ["handle"] = "sam" } });
+            app.Run("item lvData 0");
+            app.ShowUntil("lblFabText TextView \"Donations Available\"");
         }
 
         [Fact]
