@@ -44,6 +44,23 @@ namespace Talrolio.Tests.ViewModels
         }
 
         [Fact]
+        public async Task AStackGoesBackToItsFirstBulletinFromAPageBeyondTheBuffer()
+        {
+            var bulletins = Enumerable.Range(1, 7).Select(i => { var b = Record("bulletin_id", "Stack " + i, i); b["stack_tab"] = 0; b["sections"] = new JsonArray(); return ("bulletins", b); }).ToArray();
+            await using var app = await SignedIn.StartAsync(bulletins);
+            var view = new ListView<BulletinSection>();
+            var viewModel = new StackViewModel(view, app.Faction, UIContentType.Stack_1);
+            await viewModel.DoRefreshData(true);
+
+            viewModel.SetPage(7, true);
+            for (int i = 0; i < 100 && viewModel.CurrentBulletin?.title != "Stack 7"; i++) await Task.Delay(50);
+            viewModel.SetPage(1, true);
+            for (int i = 0; i < 100 && view.Bound.Count == 0; i++) await Task.Delay(50);
+
+            Assert.Equal("Stack 1", view.Bound[0].text);
+        }
+
+        [Fact]
         public async Task AScreenThatStartsAndAppearsAtOnceShowsItsBulletins()
         {
             await using var app = await SignedIn.StartAsync(("bulletins", Record("bulletin_id", "Regatta entries open", 1)));
