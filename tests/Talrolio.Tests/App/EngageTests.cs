@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -114,6 +115,11 @@ namespace Talrolio.Tests.App
         public async Task A8_ARequiredAnswerLeftEmptyIsRefusedThenTheFormIsSubmitted()
         {
             await using var app = await InGroupAsync(0);
+            // "Anything else?" comes prefilled.
+            var survey = app.Records("forms", f => f["title"]?.ToString() == "Crew survey").Single();
+            survey["sections"][1]["question"]["config"]["prefill"] = true;
+            survey["sections"][1]["question"]["config"]["prefill_response"] = new JsonObject { ["response_raw"] = "Sam" };
+            app.Put("forms", survey);
             app.Run("tap \"Forms\"");
             app.ShowUntil("Crew survey");
             app.Run("item lvData 0");
@@ -126,6 +132,7 @@ namespace Talrolio.Tests.App
 
             var form = Assert.Single(app.Records("forms", f => f["form_response"]?["response_data"]?.AsArray().Any(a => a?["response_raw"]?.ToString() == "Bow seat") == true));
             Assert.Equal("Crew survey", form["title"].ToString());
+            Assert.Equal("Sam", Assert.Single(form["form_response"]["response_data"].AsArray(), a => a["form_question_id"].ToString() == "f1ed0000-0000-4000-8000-000000000052")["response_raw"].ToString());
             Assert.DoesNotContain("Crew survey", app.ShowUntil("no items for this filter"));
         }
     }
