@@ -110,8 +110,14 @@ namespace Talrolio.Tests.App
             var longRow = DateTime.UtcNow.Date.AddDays(11);
             var moved = longRow.AddDays(3);
             await using var app = await SignedInToHarborAsync();
+            // Erg 5k's step asks for a time (an admin text and a text answer).
+            var erg = app.Records("assignments", a => a["procedure_name"]?.ToString() == "Erg 5k").Single();
+            erg["steps"] = new JsonArray(new JsonObject { ["step_id"] = Guid.NewGuid().ToString(), ["name"] = "Row", ["step_metas"] = new JsonArray(new JsonObject
+                { ["step_meta_id"] = Guid.NewGuid().ToString(), ["request_kind"] = 1, ["response_kind"] = 1, ["request_prompt"] = "Row hard", ["response_prompt"] = "Your time" }) });
+            app.Put("assignments", erg);
             app.Run("tap \"Programs\"");
             app.ShowUntil("Long row");
+            app.Run("type txtInput 19:45");
             app.Run("item lvData 0 btnComplete");
             app.ShowUntil("Erg 5k - [COMPLETED]");
             app.Run("item lvData 2 lblChangeDate");
@@ -121,6 +127,7 @@ namespace Talrolio.Tests.App
             Assert.Contains($"lblStamp TextView \"{stamp}\"", app.ShowUntil(stamp));
             app.Run("item lvData 2 lblDownload");
             Assert.Equal("1", app.Records("assignmentresponses").Single(r => r["assignment_id"]?.ToString() == "c2000000-0000-4000-8000-000000000003")["calendar_id"]?.ToString());
+            Assert.Single(app.Records("assignmentresponsedatas", d => d["response_raw"]?.ToString() == "19:45"));
             var assignments = app.Records("assignments");
             Assert.Equal(1, (int)assignments.Single(a => a["procedure_name"]?.ToString() == "Erg 5k")["assignment_response"]["completion"]);
             Assert.StartsWith(moved.ToString("yyyy-MM-dd") + "T08:00", assignments.Single(a => a["procedure_name"]?.ToString() == "Long row")["target_utc"]?.ToString());
