@@ -83,6 +83,12 @@ namespace TalrolioServer
                     if (body.ContainsKey("account"))
                     {
                         Records.Author(body, Records.Caller(context));
+                        // It is in the faction of the record it is made under (a remark, its bulletin's).
+                        var parentFaction = body.Select(p => p.Key != "account_id" && p.Key.EndsWith("_id") && Guid.TryParse(p.Value?.ToString(), out var parentId) ? Records.Find(store, p.Key[..^3].Replace("_", "") + "s", parentId)?["faction_id"] : null).FirstOrDefault(f => f != null);
+                        if (parentFaction != null)
+                        {
+                            body["faction_id"] = parentFaction.DeepClone();
+                        }
                     }
                     return Replies.Item(records[store.Put(resource, Records.Rendered(body))]);
                 }

@@ -83,7 +83,7 @@ namespace Talrolio.Tests.App
             app.Run("type txtComment Doors open at ten");
             app.Run("tap btnSend");
             app.Run("item lvData 0 lblIcon");
-            app.ShowUntil("PublicProfileActivity");
+            app.ShowUntil("Find Content");
             app.Run("back");
             app.Run("back");
             Assert.Contains("lblComments TextView \"1 \"", app.Run("show"));
