@@ -28,27 +28,27 @@ namespace Talrolio.Native
             Schedule,
         }
 
-        public string Text_All { get { return TalrolioApp.GetLocalizedText((I18NToken)205, "All Tags"); } }
-        public string Text_Actions { get { return TalrolioApp.GetLocalizedText((I18NToken)206, "Actions.."); } }
-        public string Text_Sync { get { return TalrolioApp.GetLocalizedText((I18NToken)204, "Sync"); } }
-        public string Text_NoEvents { get { return TalrolioApp.GetLocalizedText((I18NToken)207, "No Events"); } }
-        public string Text_NoCategories { get { return TalrolioApp.GetLocalizedText((I18NToken)208, "No Categories found to filter by."); } }
-        public string Text_Mine { get { return TalrolioApp.GetLocalizedText((I18NToken)209, "my rsvps"); } }
-        public string Text_List { get { return TalrolioApp.GetLocalizedText((I18NToken)210, "list"); } }
-        public string Text_Schedule { get { return TalrolioApp.GetLocalizedText((I18NToken)212, "schedule"); } }
+        public string Text_All { get { return TalrolioApp.GetLocalizedText(I18NToken.OccasionAllTags, "All Tags"); } }
+        public string Text_Actions { get { return TalrolioApp.GetLocalizedText(I18NToken.OccasionActions, "Actions.."); } }
+        public string Text_Sync { get { return TalrolioApp.GetLocalizedText(I18NToken.OccasionSync, "Sync"); } }
+        public string Text_NoEvents { get { return TalrolioApp.GetLocalizedText(I18NToken.OccasionNoEvents, "No Events"); } }
+        public string Text_NoCategories { get { return TalrolioApp.GetLocalizedText(I18NToken.OccasionCategoryEmpty, "No Categories found to filter by."); } }
+        public string Text_Mine { get { return TalrolioApp.GetLocalizedText(I18NToken.FilterOccasionMine, "my rsvps"); } }
+        public string Text_List { get { return TalrolioApp.GetLocalizedText(I18NToken.FilterOccasionList, "list"); } }
+        public string Text_Schedule { get { return TalrolioApp.GetLocalizedText(I18NToken.FilterOccasionSchedule, "schedule"); } }
 
         public string Text_Title { get { return Faction.naming.occasions.ToUpper(); } }
         public string Text_NoOccasions
         {
             get
             {
-                var template = TalrolioApp.GetLocalizedText((I18NToken)414, "It looks like there are no items for this filter.");
+                var template = TalrolioApp.GetLocalizedText(I18NToken.NoForms, "It looks like there are no items for this filter.");
 
                 return String.Format(template, Faction.naming.forms);
             }
         }
 
-        public string Text_SearchPlaceholder { get { return TalrolioApp.GetLocalizedText((I18NToken)751, "filter items"); } }
+        public string Text_SearchPlaceholder { get { return TalrolioApp.GetLocalizedText(I18NToken.FilterEntity, "filter items"); } }
 
         public IDPair FilterTag { get; protected set; }
         public List<IDPair> TermTags { get; set; }
@@ -187,7 +187,7 @@ namespace Talrolio.Native
                         this.Categories.RemoveAll(x => x.occasion_category_id == Guid.Empty);
                         this.Categories.Insert(0, new OccasionCategory
                         {
-                            name = TalrolioApp.GetLocalizedText((I18NToken)599, "All"),
+                            name = TalrolioApp.GetLocalizedText(I18NToken.AllCategories, "All"),
                             occasion_category_id = Guid.Empty,
                             kind = OccasionKind.Event
                         });
@@ -376,7 +376,7 @@ namespace Talrolio.Native
                     item_id = 0,
                     ui_loadprevious = true,
                     ui_loadnext = false,
-                    ui_text = TalrolioApp.GetLocalizedText((I18NToken)349, "Load Previous"),
+                    ui_text = TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load Previous"),
                     ui_children = new List<Occasion>()
                 };
 
@@ -391,7 +391,7 @@ namespace Talrolio.Native
                     item_id = 0,
                     ui_loadprevious = false,
                     ui_loadnext = true,
-                    ui_text = TalrolioApp.GetLocalizedText((I18NToken)274, "Load More"),
+                    ui_text = TalrolioApp.GetLocalizedText(I18NToken.LoadMore, "Load More"),
                     ui_children = new List<Occasion>()
                 };
 
@@ -507,12 +507,12 @@ namespace Talrolio.Native
                     if (itemId == 1)
                     {
                         header.ui_loadprevious = true;
-                        header.ui_text = TalrolioApp.GetLocalizedText((I18NToken)349, "Load Previous");
+                        header.ui_text = TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load Previous");
                     }
                     else if (itemId == dictCount)
                     {
                         header.ui_loadnext = true;
-                        header.ui_text = TalrolioApp.GetLocalizedText((I18NToken)274, "Load More");
+                        header.ui_text = TalrolioApp.GetLocalizedText(I18NToken.LoadMore, "Load More");
                     }
 
                     if (FlattenData == false)

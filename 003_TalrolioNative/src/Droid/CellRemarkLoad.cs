@@ -47,7 +47,7 @@ namespace Talrolio.Native.Droid
 
 				_initialized = true;
 
-				lblText.Text = Container.TalrolioApp.GetLocalizedText((I18NToken)349, "Load Previous");
+				lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load Previous");
 
 				vwRoot.Click += vwRoot_Click;
 			});
@@ -75,11 +75,11 @@ namespace Talrolio.Native.Droid
 			{
 				if (gettingMore)
 				{
-					lblText.Text = Container.TalrolioApp.GetLocalizedText((I18NToken)277, "Loading..");
+					lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.LoadingMore, "Loading..");
 				}
 				else
 				{
-					lblText.Text = Container.TalrolioApp.GetLocalizedText((I18NToken)349, "Load Previous");
+					lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.LoadPrevious, "Load Previous");
 				}
 			});
 		}

@@ -42,7 +42,7 @@ namespace Talrolio.Native.Droid
 
 				_initialized = true;
 
-				lblText.Text = Container.TalrolioApp.GetLocalizedText((I18NToken)350, "No Comments Found, why not be the first?");
+				lblText.Text = Container.TalrolioApp.GetLocalizedText(I18NToken.NoComments, "No Comments Found, why not be the first?");
 			});
 		}
 

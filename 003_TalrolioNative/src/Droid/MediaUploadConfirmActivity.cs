@@ -70,14 +70,14 @@ namespace Talrolio.Native.Droid
                 txtCaption.OnReturnDismiss();
                 if (Route.IsText)
                 {
-                    btnUpload.Text = ((Container.TalrolioApp.GetLocalizedText((I18NToken)249, "Send"))).ToUpper();
+                    btnUpload.Text = ((Container.TalrolioApp.GetLocalizedText(I18NToken.General_Send, "Send"))).ToUpper();
                 }
                 else
                 {
-                    btnUpload.Text = ((Container.TalrolioApp.GetLocalizedText((I18NToken)241, "Upload"))).ToUpper();
+                    btnUpload.Text = ((Container.TalrolioApp.GetLocalizedText(I18NToken.General_Upload, "Upload"))).ToUpper();
                 }
-                btnCancel.Text = ((Container.TalrolioApp.GetLocalizedText((I18NToken)231, "Cancel"))).ToUpper();
-                txtCaption.Hint = (Container.TalrolioApp.GetLocalizedText((I18NToken)247, "Write a caption.."));
+                btnCancel.Text = ((Container.TalrolioApp.GetLocalizedText(I18NToken.General_Cancel, "Cancel"))).ToUpper();
+                txtCaption.Hint = (Container.TalrolioApp.GetLocalizedText(I18NToken.General_WriteCaption, "Write a caption.."));
                 if (Route.IsText)
                 {
                     imgImage.SetGone(true);
@@ -120,7 +120,7 @@ namespace Talrolio.Native.Droid
         /// The faction's own word for a term is placed into the localized message, for example "You
         /// must select a Topic" when naming.term is "Topic".
         /// </summary>
-        public string Text_MustSelectTerm => $"{string.Format(TalrolioApp.GetLocalizedText((I18NToken)425, "You must select a {0}"), _faction.naming.term)}";
+        public string Text_MustSelectTerm => $"{string.Format(TalrolioApp.GetLocalizedText(I18NToken.Post_MustSelectTerm, "You must select a {0}"), _faction.naming.term)}";
 
         /// <summary>
         /// Builds the topic list, in order of preference: terms passed on the route, otherwise the
@@ -187,7 +187,7 @@ namespace Talrolio.Native.Droid
                 }
                 else
                 {
-                    var selectText = ((string.Format(Container.TalrolioApp.GetLocalizedText((I18NToken)439, "Select {0}"), _faction.naming.term)));
+                    var selectText = ((string.Format(Container.TalrolioApp.GetLocalizedText(I18NToken.Post_SelectTerm, "Select {0}"), _faction.naming.term)));
                     if (!string.IsNullOrEmpty(Route.SelectTermText))
                     {
                         selectText = Route.SelectTermText;

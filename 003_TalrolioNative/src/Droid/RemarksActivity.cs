@@ -440,7 +440,7 @@ namespace Talrolio.Native.Droid
 			{
 				try
 				{
-					HUD.Show(this, Container.TalrolioApp.GetLocalizedText((I18NToken)238, "Deleting.."));
+					HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.General_Deleting, "Deleting.."));
 
 					var result = await Container.TalrolioApp.RemarkDeleteAsync(item.faction_id, item.remark_id);
 					if (result.IsSuccess())
@@ -456,7 +456,7 @@ namespace Talrolio.Native.Droid
 							ListAdapter.ReplaceData(ViewModel.Data);
 							ListAdapter.NotifyDataSetChanged();
 
-							HUD.ShowSuccessWithStatus(this, Container.TalrolioApp.GetLocalizedText((I18NToken)341, "Item Queued for deletion. It will disappear in a few moments."), 2200);
+							HUD.ShowSuccessWithStatus(this, Container.TalrolioApp.GetLocalizedText(I18NToken.MediaDeleted, "Item Queued for deletion. It will disappear in a few moments."), 2200);
 						});
 					}
 					else
@@ -477,7 +477,7 @@ namespace Talrolio.Native.Droid
 			{
 				try
 				{
-					HUD.Show(this, Container.TalrolioApp.GetLocalizedText((I18NToken)229, "Loading.."));
+					HUD.Show(this, Container.TalrolioApp.GetLocalizedText(I18NToken.General_Loading, "Loading.."));
 
 					var result = await Container.TalrolioApp.RemarkGetForEditAsync(item.faction_id, item.remark_id);
 

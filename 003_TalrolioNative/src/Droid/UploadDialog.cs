@@ -202,7 +202,7 @@ namespace Talrolio.Native.Droid
         {
             public UploadData()
             {
-                Title = Container.TalrolioApp.GetLocalizedText((I18NToken)395, "UPLOAD STATUS");
+                Title = Container.TalrolioApp.GetLocalizedText(I18NToken.UploadStatus, "UPLOAD STATUS");
             }
             public string Title { get; set; }
             public Func<List<Services.MediaUploader.UploadRequest>> GetActiveUploadRequestsMethod
