@@ -19,9 +19,9 @@ namespace Talrolio.Native.Droid
         }    
 
         private BulletinsFragment _ownerFragment;
-        protected TextView lblText { get { return GetControl<TextView>(2131296902); } }
-        protected LinearLayout vwContainer { get { return GetControl<LinearLayout>(2131296450); } }
-        protected LinearLayout vwRoot { get { return GetControl<LinearLayout>(2131296642); } }
+        protected TextView lblText { get { return GetControl<TextView>(Resource.Id.lblFilterText); } }
+        protected LinearLayout vwContainer { get { return GetControl<LinearLayout>(Resource.Id.vwContainer); } }
+        protected LinearLayout vwRoot { get { return GetControl<LinearLayout>(Resource.Id.vwRoot); } }
 
         private bool _initialized;
 

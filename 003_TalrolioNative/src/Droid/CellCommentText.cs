@@ -19,47 +19,47 @@ namespace Talrolio.Native.Droid {
         }
 
         override public int ResourceID {
-            get { return 2131492945; }
+            get { return Resource.Layout.cell_comment_text; }
         }
 
 
         protected Talrolio.Droid.MarkdownLinearLayout lblComment {
-            get { return GetControl<Talrolio.Droid.MarkdownLinearLayout>(2131296650); }
+            get { return GetControl<Talrolio.Droid.MarkdownLinearLayout>(Resource.Id.lblText); }
         }
 
 
         protected TextView lblTimeAgo {
-            get { return GetControl<TextView>(2131296652); }
+            get { return GetControl<TextView>(Resource.Id.lblTimeAgo); }
         }
 
 
         protected ImageView imgImage {
-            get { return GetControl<ImageView>(2131296607); }
+            get { return GetControl<ImageView>(Resource.Id.imgImage); }
         }
 
 
         protected TextView lblIcon {
-            get { return GetControl<TextView>(2131296606); }
+            get { return GetControl<TextView>(Resource.Id.lblIcon); }
         }
 
 
         protected TextView lblDelete {
-            get { return GetControl<TextView>(2131296592); }
+            get { return GetControl<TextView>(Resource.Id.lblDelete); }
         }
 
 
         protected TextView lblEdit {
-            get { return GetControl<TextView>(2131296597); }
+            get { return GetControl<TextView>(Resource.Id.lblEdit); }
         }
 
 
         protected SwipeRevealLayout vwReveal {
-            get { return GetControl<SwipeRevealLayout>(2131296640); }
+            get { return GetControl<SwipeRevealLayout>(Resource.Id.vwReveal); }
         }
 
 
         protected LinearLayout vwRoot {
-            get { return GetControl<LinearLayout>(2131297311); }
+            get { return GetControl<LinearLayout>(Resource.Id.vwCommentRoot); }
         }
         
 
@@ -195,8 +195,8 @@ namespace Talrolio.Native.Droid {
                 // last bind.
                 if (_activity.ViewModel.CanDelete(_data)) {
                     var popup = new PopupMenu(this.Context, this.lblComment);
-                    popup.Inflate(2131558408);
-                    popup.Menu.FindItem(2131296962).SetTitle(_activity.ViewModel.Text_General_Delete);
+                    popup.Inflate(Resource.Menu.popup_comment);
+                    popup.Menu.FindItem(Resource.Id.menu_delete).SetTitle(_activity.ViewModel.Text_General_Delete);
                     popup.MenuItemClick += OnDeleteReasonSelected;
                     popup.Show();
                 }
@@ -208,7 +208,7 @@ namespace Talrolio.Native.Droid {
             ExecuteMethod(nameof(OnDeleteReasonSelected), () => {
                 // Only the delete item triggers deletion; other menu items close the popup without
                 // action.
-                if (args.Item.ItemId == 2131296962) {
+                if (args.Item.ItemId == Resource.Id.menu_delete) {
                     _activity.DeleteComment(_data);
                 }
             });
@@ -221,9 +221,9 @@ namespace Talrolio.Native.Droid {
                 // The profile is opened from whichever activity hosts the cell, using the same
                 // flags and animation resources either way.
                 if (_searchActivity != null) {
-                    _searchActivity.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, 2130772010, 2130772013);
+                    _searchActivity.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
                 } else {
-                    _activity.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, 2130772010, 2130772013);
+                    _activity.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
                 }
             });
         }

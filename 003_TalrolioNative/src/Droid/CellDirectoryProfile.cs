@@ -45,7 +45,7 @@ namespace Talrolio.Native.Droid
         {
             get
             {
-                return GetControl<TextView>(2131296605);
+                return GetControl<TextView>(Resource.Id.lblName);
             }
         }
 
@@ -53,7 +53,7 @@ namespace Talrolio.Native.Droid
         {
             get
             {
-                return GetControl<TextView>(2131296650);
+                return GetControl<TextView>(Resource.Id.lblText);
             }
         }
 
@@ -69,7 +69,7 @@ namespace Talrolio.Native.Droid
         {
             get
             {
-                return GetControl<TextView>(2131296606);
+                return GetControl<TextView>(Resource.Id.lblIcon);
             }
         }
         #endregion

@@ -45,7 +45,7 @@ namespace Talrolio.Native.Droid
         {
             get
             {
-                return GetControl<TextView>(2131296811);
+                return GetControl<TextView>(Resource.Id.lblTermIcon);
             }
         }
 

@@ -35,7 +35,7 @@ namespace Talrolio.Native.Droid
         /// The view is looked up by a raw resource number rather than a Resource.Id name, so it
         /// must match the id in cell_feed_text.
         /// </summary>
-        protected TextView lblText { get { return GetControl<TextView>(2131296650); } }
+        protected TextView lblText { get { return GetControl<TextView>(Resource.Id.lblText); } }
 
         #endregion
 

@@ -39,17 +39,17 @@ namespace Talrolio.Native.Droid
         private UploadToast _boundToast;
         private UploadRequest _latestRequest;
 
-        protected global::Android.Widget.TextView lblQuestion { get { return GetControl<global::Android.Widget.TextView>(2131296650); } }
-        protected global::Android.Widget.ImageView imgImage { get { return GetControl<global::Android.Widget.ImageView>(2131296607); } }
-        protected global::Android.Widget.RelativeLayout vwImageContainer { get { return GetControl<global::Android.Widget.RelativeLayout>(2131296722); } }
-        protected global::Android.Widget.ProgressBar pvUpload { get { return GetControl<global::Android.Widget.ProgressBar>(2131297108); } }
-        protected global::Android.Widget.LinearLayout vwUpload { get { return GetControl<global::Android.Widget.LinearLayout>(2131297321); } }
-        protected global::Android.Widget.Button btnUpload { get { return GetControl<global::Android.Widget.Button>(2131296414); } }
-        protected global::Android.Widget.TextView lblPercentage { get { return GetControl<global::Android.Widget.TextView>(2131296846); } }
-        protected global::Android.Widget.RelativeLayout vw_upload_spinner { get { return GetControl<global::Android.Widget.RelativeLayout>(2131297322); } }
+        protected global::Android.Widget.TextView lblQuestion { get { return GetControl<global::Android.Widget.TextView>(Resource.Id.lblText); } }
+        protected global::Android.Widget.ImageView imgImage { get { return GetControl<global::Android.Widget.ImageView>(Resource.Id.imgImage); } }
+        protected global::Android.Widget.RelativeLayout vwImageContainer { get { return GetControl<global::Android.Widget.RelativeLayout>(Resource.Id.vwImageContainer); } }
+        protected global::Android.Widget.ProgressBar pvUpload { get { return GetControl<global::Android.Widget.ProgressBar>(Resource.Id.pvUpload); } }
+        protected global::Android.Widget.LinearLayout vwUpload { get { return GetControl<global::Android.Widget.LinearLayout>(Resource.Id.vwUpload); } }
+        protected global::Android.Widget.Button btnUpload { get { return GetControl<global::Android.Widget.Button>(Resource.Id.btnUpload); } }
+        protected global::Android.Widget.TextView lblPercentage { get { return GetControl<global::Android.Widget.TextView>(Resource.Id.lblPercentage); } }
+        protected global::Android.Widget.RelativeLayout vw_upload_spinner { get { return GetControl<global::Android.Widget.RelativeLayout>(Resource.Id.vw_upload_spinner); } }
 
-        protected global::Android.Widget.TextView icnUpload { get { return GetControl<global::Android.Widget.TextView>(2131296712); } }
-        protected global::Android.Widget.TextView icnRotate { get { return GetControl<global::Android.Widget.TextView>(2131296705); } }
+        protected global::Android.Widget.TextView icnUpload { get { return GetControl<global::Android.Widget.TextView>(Resource.Id.icnUpload); } }
+        protected global::Android.Widget.TextView icnRotate { get { return GetControl<global::Android.Widget.TextView>(Resource.Id.icnRotate); } }
 
         private void EnsureInitialized(object owner)
         {

@@ -34,27 +34,27 @@ namespace Talrolio.Native.Droid
 
         protected Button btnButton
         {
-            get { return GetControl<Button>(2131296581); }
+            get { return GetControl<Button>(Resource.Id.btnPrimary); }
         }
 
         protected LinearLayout btnExcel
         {
-            get { return GetControl<LinearLayout>(2131296379); }
+            get { return GetControl<LinearLayout>(Resource.Id.btnExcel); }
         }
 
         protected LinearLayout btnPdf
         {
-            get { return GetControl<LinearLayout>(2131296391); }
+            get { return GetControl<LinearLayout>(Resource.Id.btnPdf); }
         }
 
         protected TextView lblExcel
         {
-            get { return GetControl<TextView>(2131296797); }
+            get { return GetControl<TextView>(Resource.Id.lblExcel); }
         }
 
         protected TextView lblPdf
         {
-            get { return GetControl<TextView>(2131296843); }
+            get { return GetControl<TextView>(Resource.Id.lblPdf); }
         }
 
         private void EnsureInitialized()

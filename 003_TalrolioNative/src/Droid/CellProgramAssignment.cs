@@ -19,7 +19,7 @@ namespace Talrolio.Native.Droid
         public override int ResourceID { get { return Resource.Layout.cell_program_assignment; } }
 
         private bool _initialized = false;
-        protected TextView lblTitle { get { return GetControl<TextView>(2131296910); } }
+        protected TextView lblTitle { get { return GetControl<TextView>(Resource.Id.lblTitle); } }
         /// <summary>
         /// Public so that other code can reach the owning activity; it is null when the owner is
         /// some other type.

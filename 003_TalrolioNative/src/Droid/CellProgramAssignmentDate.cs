@@ -19,8 +19,8 @@ namespace Talrolio.Native.Droid
         public override int ResourceID { get { return Resource.Layout.cell_program_assignment_date; } }
 
         private bool _initialized = false;
-        protected TextView lblDate { get { return GetControl<TextView>(2131296650); } }
-        protected TextView lblDayOfweek { get { return GetControl<TextView>(2131296491); } }
+        protected TextView lblDate { get { return GetControl<TextView>(Resource.Id.lblText); } }
+        protected TextView lblDayOfweek { get { return GetControl<TextView>(Resource.Id.lblDayOfweek); } }
 
         private void EnsureInitialized()
         {

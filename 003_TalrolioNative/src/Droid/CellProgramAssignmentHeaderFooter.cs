@@ -19,8 +19,8 @@ namespace Talrolio.Native.Droid
         private bool _initialized = false;
         private OccasionsFragment _fragment;
 
-        protected TextView lblLoadMore { get { return GetControl<TextView>(2131296931); } }
-        protected View vwSpacer { get { return GetControl<View>(2131296646); } }
+        protected TextView lblLoadMore { get { return GetControl<TextView>(Resource.Id.lblLoadMore); } }
+        protected View vwSpacer { get { return GetControl<View>(Resource.Id.vwSpacer); } }
 
         private void EnsureInitialized()
         {

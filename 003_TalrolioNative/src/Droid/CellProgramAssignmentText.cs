@@ -17,7 +17,7 @@ namespace Talrolio.Native.Droid
         public override int ResourceID { get { return Resource.Layout.cell_program_assignment_text; } }
 
         private bool _initialized = false;
-        protected TextView lblText { get { return GetControl<TextView>(2131296650); } }
+        protected TextView lblText { get { return GetControl<TextView>(Resource.Id.lblText); } }
 
         private void EnsureInitialized()
         {

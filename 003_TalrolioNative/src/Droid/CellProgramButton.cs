@@ -20,7 +20,7 @@ namespace Talrolio.Native.Droid
 
         private BaseActivity _activity;
         private bool _initialized = false;
-        protected Button btnButton { get { return GetControl<Button>(2131296581); } }
+        protected Button btnButton { get { return GetControl<Button>(Resource.Id.btnPrimary); } }
 
         private void EnsureInitialized()
         {

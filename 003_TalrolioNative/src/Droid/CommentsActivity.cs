@@ -493,7 +493,7 @@ namespace Talrolio.Native.Droid
 
                         var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Comment, false, text, item);
                         // Request code 172 sends the editor's result back to OnActivityResult.
-                        StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, transitionAnimationEnter: 2130772010, transitionAnimationExit: 2130772013);
+                        StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, transitionAnimationEnter: Resource.Animation.pull_from_right, transitionAnimationExit: Resource.Animation.fade_out);
                     }
                     else
                     {

@@ -69,7 +69,7 @@ namespace Talrolio.Native.Droid
         {
             get
             {
-                return GetControl<TextView>(2131296601);
+                return GetControl<TextView>(Resource.Id.lblHeader);
             }
         }
 
@@ -236,7 +236,7 @@ namespace Talrolio.Native.Droid
         public override void OnBackPressed()
         {
             base.OnBackPressed();
-            this.OverridePendingTransitionDefault(2130772009, 2130772014);
+            this.OverridePendingTransitionDefault(Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
         }
 
         public void BindMode()
@@ -441,12 +441,12 @@ namespace Talrolio.Native.Droid
                 if (account.ui_token == "term")
                 {
                     var route = DirectoryActivity.CreateRoute(Faction, account.ui_data as Term, null);
-                    this.StartActivity<DirectoryActivity, RouteInfo>(route, false, true, 2130772010, 2130772013);
+                    this.StartActivity<DirectoryActivity, RouteInfo>(route, false, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
                 }
                 else
                 {
                     var route = PublicProfileActivity.CreateRoute(Route.Faction.faction_id, account);
-                    this.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, 2130772010, 2130772013);
+                    this.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
                 }
             });
         }
@@ -475,7 +475,7 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(btnClose_Click), () =>
             {
-                this.FinishWithAnimation(2130772009, 2130772014);
+                this.FinishWithAnimation(Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
             });
         }
 
@@ -520,7 +520,7 @@ namespace Talrolio.Native.Droid
 
                 var route = CommandsActivity.CreateRoute(ViewModel.Faction, commands, executeInput);
 
-                this.StartActivity<CommandsActivity, CommandsActivity.RouteInfo>(route, false, true, 2130772010, 2130772013);
+                this.StartActivity<CommandsActivity, CommandsActivity.RouteInfo>(route, false, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
             });
         }
         #endregion

@@ -17,8 +17,8 @@ namespace Talrolio.Native.Droid
         /// <summary>
         /// Resource ids passed as the enter and exit animations when a package opens.
         /// </summary>
-        private const int PackageEnterAnimation = 2130772010;
-        private const int PackageExitAnimation = 2130772013;
+        private const int PackageEnterAnimation = Resource.Animation.pull_from_right;
+        private const int PackageExitAnimation = Resource.Animation.fade_out;
 
         /// <summary>
         /// Only the page at position 0 starts when its view is made; other pages start the first

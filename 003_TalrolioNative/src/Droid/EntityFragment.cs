@@ -268,7 +268,7 @@ namespace Talrolio.Native.Droid
                 {
                     var form = ViewModel.GenerateShareForm(entity);
                     var route = FormDetailActivity.CreateRoute(faction_id: ViewModel.Faction.faction_id, form: form, autofillCurrentAccount: false, entity: entity);
-                    this.StartActivity<FormDetailActivity, FormDetailActivity.RouteInfo>(route, true, 2130772010, 2130772013);
+                    this.StartActivity<FormDetailActivity, FormDetailActivity.RouteInfo>(route, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
                 }
                 catch (Exception ex)
                 {

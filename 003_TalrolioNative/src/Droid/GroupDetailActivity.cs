@@ -595,7 +595,7 @@ namespace Talrolio.Native.Droid
 			ExecuteMethod("PromptAddPost", delegate
 			{
 				MediaUploadConfirmActivity.RouteInfo route = MediaUploadConfirmActivity.CreateRoute(new MediaUploadConfirmActivity.RouteInfo() { faction_id = this.ViewModel.Faction.faction_id, IsText = true, group_id = this.ViewModel.GroupID });
-				this.StartActivityForResult<MediaUploadConfirmActivity, MediaUploadConfirmActivity.RouteInfo>(route, _mediaPickerConfirmRequestCode, true, 2130771971, 0);
+				this.StartActivityForResult<MediaUploadConfirmActivity, MediaUploadConfirmActivity.RouteInfo>(route, _mediaPickerConfirmRequestCode, true, Resource.Animation.in_bottom, 0);
 
 			});
 		}
@@ -706,7 +706,7 @@ namespace Talrolio.Native.Droid
 
                     ExecuteMethodOnMainThread("OnPhotoPicked", () =>
                     {
-						this.StartActivityForResult<MediaUploadConfirmActivity, MediaUploadConfirmActivity.RouteInfo>(route, _mediaPickerConfirmRequestCode, true, 2130771971, 0);
+						this.StartActivityForResult<MediaUploadConfirmActivity, MediaUploadConfirmActivity.RouteInfo>(route, _mediaPickerConfirmRequestCode, true, Resource.Animation.in_bottom, 0);
 					});
 				}
 			});
@@ -768,7 +768,7 @@ namespace Talrolio.Native.Droid
 				{
 					MediaUploadConfirmActivity.RouteInfo route = MediaUploadConfirmActivity.CreateRoute(new MediaUploadConfirmActivity.RouteInfo() { faction_id = this.ViewModel.Faction.faction_id, IsVideo = true, group_id = this.ViewModel.GroupID});
 					route.VideoPath = task.Result.Path;
-					this.StartActivityForResult<MediaUploadConfirmActivity, MediaUploadConfirmActivity.RouteInfo>(route, _mediaPickerConfirmRequestCode, true, 2130771971, 0);
+					this.StartActivityForResult<MediaUploadConfirmActivity, MediaUploadConfirmActivity.RouteInfo>(route, _mediaPickerConfirmRequestCode, true, Resource.Animation.in_bottom, 0);
 				}
 			});
 		}

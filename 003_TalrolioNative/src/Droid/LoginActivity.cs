@@ -14,37 +14,37 @@ namespace Talrolio.Native.Droid
     [Activity(Label = "Social Talrolio", Theme = "@style/Theme.Talrolio", ScreenOrientation = ScreenOrientation.Portrait)]
     public class LoginActivity : BaseActivity, IViewModelView, Android.Views.ViewTreeObserver.IOnGlobalLayoutListener
     {
-        protected RelativeLayout vwRoot => GetControl<RelativeLayout>(2131296642);
-        protected LinearLayout vwFooter => GetControl<LinearLayout>(2131296600);
+        protected RelativeLayout vwRoot => GetControl<RelativeLayout>(Resource.Id.vwRoot);
+        protected LinearLayout vwFooter => GetControl<LinearLayout>(Resource.Id.vwFooter);
 
-        protected EditText txtUser => GetControl<EditText>(2131296656);
-        protected EditText txtPassword => GetControl<EditText>(2131296630);
-        protected TextView lblRegister => GetControl<TextView>(2131296866);
-        protected TextView lblRecover => GetControl<TextView>(2131296864);
+        protected EditText txtUser => GetControl<EditText>(Resource.Id.txtUser);
+        protected EditText txtPassword => GetControl<EditText>(Resource.Id.txtPassword);
+        protected TextView lblRegister => GetControl<TextView>(Resource.Id.lblRegister);
+        protected TextView lblRecover => GetControl<TextView>(Resource.Id.lblRecover);
 
-        protected TextView lblHeader => GetControl<TextView>(2131296601);
-        protected TextView lblSubHeader => GetControl<TextView>(2131296602);
+        protected TextView lblHeader => GetControl<TextView>(Resource.Id.lblHeader);
+        protected TextView lblSubHeader => GetControl<TextView>(Resource.Id.lblSubHeader);
 
-        protected TextView btnPrivacy => GetControl<TextView>(2131296633);
-        protected TextView btnTerms => GetControl<TextView>(2131296649);
+        protected TextView btnPrivacy => GetControl<TextView>(Resource.Id.btnPrivacy);
+        protected TextView btnTerms => GetControl<TextView>(Resource.Id.btnTerms);
 
-        protected Android.Widget.Button btnLogin => GetControl<Android.Widget.Button>(2131296581);
+        protected Android.Widget.Button btnLogin => GetControl<Android.Widget.Button>(Resource.Id.btnPrimary);
 
         /// <summary>
         /// Same resource ids as lblRecover and lblRegister, so both names refer to one control
         /// each; captions are set through the lbl names and clicks through the btn names.
         /// </summary>
-        protected TextView btnRecover => GetControl<TextView>(2131296864);
-        protected TextView btnRegister => GetControl<TextView>(2131296866);
-        protected TextView lblCopyright => GetControl<TextView>(2131296590);
+        protected TextView btnRecover => GetControl<TextView>(Resource.Id.lblRecover);
+        protected TextView btnRegister => GetControl<TextView>(Resource.Id.lblRegister);
+        protected TextView lblCopyright => GetControl<TextView>(Resource.Id.lblCopyright);
         /// <summary>
         /// Same control as btnLogin; its caption is set through this name.
         /// </summary>
-        protected Android.Widget.Button btnPrimary => GetControl<Android.Widget.Button>(2131296581);
-        protected Android.Widget.ImageView imgVegas => GetControl<Android.Widget.ImageView>(2131296724);
-        protected Android.Widget.ImageView imgCustomHeader => GetControl<Android.Widget.ImageView>(2131296477);
-        protected Android.Widget.ImageView imgMainLogo => GetControl<Android.Widget.ImageView>(2131296933);
-        protected Android.Widget.ImageView imgMainText => GetControl<Android.Widget.ImageView>(2131296934);
+        protected Android.Widget.Button btnPrimary => GetControl<Android.Widget.Button>(Resource.Id.btnPrimary);
+        protected Android.Widget.ImageView imgVegas => GetControl<Android.Widget.ImageView>(Resource.Id.imgVegas);
+        protected Android.Widget.ImageView imgCustomHeader => GetControl<Android.Widget.ImageView>(Resource.Id.imgCustomHeader);
+        protected Android.Widget.ImageView imgMainLogo => GetControl<Android.Widget.ImageView>(Resource.Id.imgMainLogo);
+        protected Android.Widget.ImageView imgMainText => GetControl<Android.Widget.ImageView>(Resource.Id.imgMainText);
 
         public LoginViewModel ViewModel { get; set; }
 
@@ -68,7 +68,7 @@ namespace Talrolio.Native.Droid
                 _initialBundle = this.GetInitialBundle();
 
                 //init view
-                SetContentView(2131493131);
+                SetContentView(Resource.Layout.LoginActivity);
 
                 //setup vegas image
                 imgVegas.SetImageResource(TalrolioApplication.VEGAS_IMAGE);
@@ -135,7 +135,7 @@ namespace Talrolio.Native.Droid
             base.OnBackPressed();
             // The transition override runs after the base call, which starts finishing this
             // activity.
-            this.OverridePendingTransitionDefault(2130772009, 2130772014);
+            this.OverridePendingTransitionDefault(Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
         }
 
         protected void DoLogin()
@@ -168,7 +168,7 @@ namespace Talrolio.Native.Droid
                     HUD.Dismiss();
 
                     //go to dashboard
-                    this.StartActivity<DashboardActivity>(true, _initialBundle, true, 2130772010, 2130772013);
+                    this.StartActivity<DashboardActivity>(true, _initialBundle, true, Resource.Animation.pull_from_right, Resource.Animation.fade_out);
                 }
                 else
                 {
@@ -183,7 +183,7 @@ namespace Talrolio.Native.Droid
             base.ExecuteMethod($"{nameof(DoRegister)}", () =>
             {
                 //show register page
-                this.FinishWithAnimation(2130772009, 2130772014);
+                this.FinishWithAnimation(Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
             });
         }
 
@@ -216,7 +216,7 @@ namespace Talrolio.Native.Droid
                 var route = WebActivity.CreateRoute(CoreAssumptions.LOST_PASSWORD_URL, ViewModel.Text_RecoverPassword);
 
                 //go to virtual page
-                this.StartActivity<WebActivity, IDPair>(route, false, true, 2130771974, 2130771977);
+                this.StartActivity<WebActivity, IDPair>(route, false, true, Resource.Animation.pull_up_sheet, Resource.Animation.hold);
             });
         }
 
@@ -253,7 +253,7 @@ namespace Talrolio.Native.Droid
                 var route = WebActivity.CreateRoute(TalrolioApp.AppConfig.PrivacyUrl, ViewModel.Text_PrivacyPolicy);
 
                 //go to virtual page
-                this.StartActivity<WebActivity, IDPair>(route, false, true, 2130771974, 2130771977);
+                this.StartActivity<WebActivity, IDPair>(route, false, true, Resource.Animation.pull_up_sheet, Resource.Animation.hold);
             });
         }
 
@@ -265,7 +265,7 @@ namespace Talrolio.Native.Droid
                 var route = WebActivity.CreateRoute(TalrolioApp.AppConfig.TermsUrl, ViewModel.Text_TermsAndConditions);
 
                 //go to virtual page
-                this.StartActivity<WebActivity, IDPair>(route, false, true, 2130771974, 2130771977);
+                this.StartActivity<WebActivity, IDPair>(route, false, true, Resource.Animation.pull_up_sheet, Resource.Animation.hold);
             });
         }
 

@@ -203,7 +203,7 @@ namespace Talrolio.Native.Droid
 			// afterwards.
 			base.OnBackPressed ();
 			this.HideKeyboard ();
-			this.OverridePendingTransitionDefault(2130772009, 2130772014);
+			this.OverridePendingTransitionDefault(Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
 		}
 		public void OnMentionSelected (IDPair pair)
 		{
@@ -542,7 +542,7 @@ namespace Talrolio.Native.Droid
 		{
 			ExecuteMethod ("btnClose_Click", delegate {
 				this.HideKeyboard ();
-				this.FinishWithAnimation (2130772009, 2130772014);
+				this.FinishWithAnimation (Resource.Animation.slide_in_left, Resource.Animation.slide_out_right);
 			});
 		}
 		private void btnComment_Click (object sender, EventArgs e)

@@ -408,7 +408,7 @@ namespace Talrolio.Native.Droid
 						}
 
 						var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Post, canDelete, payload, item);
-						((BaseFragment)this).StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, overridePendingTransition: true, enterAnimation: 2130772010, exitAnimation: Resource.Animation.no_change);
+						((BaseFragment)this).StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, overridePendingTransition: true, enterAnimation: Resource.Animation.pull_from_right, exitAnimation: Resource.Animation.no_change);
 					}
 					else
 					{

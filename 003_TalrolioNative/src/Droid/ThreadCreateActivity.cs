@@ -150,7 +150,7 @@ namespace Talrolio.Native.Droid
     {
       SetResult(Result.Canceled);
       base.OnBackPressed();
-      this.OverridePendingTransitionDefault(0, 2130771972);
+      this.OverridePendingTransitionDefault(0, Resource.Animation.slide_down);
     }
 
     #endregion
@@ -191,7 +191,7 @@ namespace Talrolio.Native.Droid
           {
             HUD.Dismiss();
             this.SetContentChangedResultJson(result.item);
-            this.FinishWithAnimation(0, 2130771972);            
+            this.FinishWithAnimation(0, Resource.Animation.slide_down);            
           }
           else
           {
@@ -322,7 +322,7 @@ namespace Talrolio.Native.Droid
       {
         HideKeyboard();
         SetResult(Result.Canceled);
-        this.FinishWithAnimation(0, 2130771972);
+        this.FinishWithAnimation(0, Resource.Animation.slide_down);
       });
     }
 

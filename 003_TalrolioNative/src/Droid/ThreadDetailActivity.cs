@@ -682,7 +682,7 @@ namespace Talrolio.Native.Droid
                     });
                     // Opened with _editRequestCode so that OnActivityResult can pick up the edited
                     // thread.
-                    this.StartActivityForResult<ThreadCreateActivity, ThreadCreateActivity.RouteInfo>(route, _editRequestCode, true, 2130771971, 0);
+                    this.StartActivityForResult<ThreadCreateActivity, ThreadCreateActivity.RouteInfo>(route, _editRequestCode, true, Resource.Animation.in_bottom, 0);
                 }
                 catch (Exception ex)
                 {

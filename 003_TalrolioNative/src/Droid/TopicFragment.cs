@@ -572,7 +572,7 @@ namespace Talrolio.Native.Droid
 					});
 					// The create request code routes the result back to OnActivityResult, which
 					// opens the new thread.
-					this.StartActivityForResult<ThreadCreateActivity, ThreadCreateActivity.RouteInfo>(route, _createRequestCode, true, 2130771971, 0);
+					this.StartActivityForResult<ThreadCreateActivity, ThreadCreateActivity.RouteInfo>(route, _createRequestCode, true, Resource.Animation.in_bottom, 0);
 				}
 				catch (Exception)
 				{

@@ -1098,7 +1098,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 							
 							IDPair route = WebActivity.CreateRoute(url, ViewModel.FirstAction.preroll_instruction);
 
-							this.StartActivityForResult<WebActivity, IDPair>(route, _assetCode, true, 2130771974, Resource.Animation.out_top);
+							this.StartActivityForResult<WebActivity, IDPair>(route, _assetCode, true, Resource.Animation.pull_up_sheet, Resource.Animation.out_top);
 							break;
 						}
 					}
