@@ -136,8 +136,8 @@ namespace Talrolio.Native.Droid
                     if (!string.IsNullOrEmpty(this.Data.public_url))
                     {
                         //We have to use this new permission stuff now..yay...
-                        if ((int)this._ownerCell._activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != 0
-                            || (int)this._ownerCell._activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.ReadExternalStorage) != 0)
+                        if (this._ownerCell._activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != Android.Content.PM.Permission.Granted
+                            || this._ownerCell._activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.ReadExternalStorage) != Android.Content.PM.Permission.Granted)
                         {
                             AndroidX.Core.App.ActivityCompat.RequestPermissions(
                                 _ownerCell._activity, new string[] { Android.Manifest.Permission.ReadExternalStorage, Android.Manifest.Permission.WriteExternalStorage }, ThreadDetailActivity.PERMISSION_REQUEST);

@@ -204,9 +204,9 @@ namespace Talrolio.Native.Droid
 					return;
 				}
 				var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.OccasionRemarkReply, false, item.text, item);
-				// 172 is the request code that the hosting activity's result handler must match to
+				// EditTextActivity.EDIT_REQUEST is the request code that the hosting activity's result handler must match to
 				// receive the edited text.
-				_activity.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172);
+				_activity.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST);
 			});
 		}
 

@@ -198,8 +198,8 @@ namespace Talrolio.Native.Droid
             {
                 var route =
                     ProgramAssignmentsActivity.CreateRoute(_activity.ViewModel.Faction, _activity.ViewModel.Program);
-                // Request code 181 identifies the result that comes back from the schedule screen.
-                _activity.StartActivityForResult<ProgramAssignmentsActivity, ProgramAssignmentsActivity.RouteInfo>(route, 181, true, Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
+                // Request code ProgramDetailActivity.REQUEST_ASSIGNMENTS identifies the result that comes back from the schedule screen.
+                _activity.StartActivityForResult<ProgramAssignmentsActivity, ProgramAssignmentsActivity.RouteInfo>(route, ProgramDetailActivity.REQUEST_ASSIGNMENTS, true, Resource.Animation.slide_in_right, Resource.Animation.slide_out_left);
             });
         }
 

@@ -166,7 +166,7 @@ namespace Talrolio.Native.Droid {
                 }
 
                 var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.ProgramRemarkReply, false, item.text, item);
-                _activity.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172);
+                _activity.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST);
             });
         }
 

@@ -130,9 +130,9 @@ namespace Talrolio.Native.Droid
             {
                 base.OnActivityResult(requestCode, resultCode, data);
 
-                // Request code 172 is the one EditComment uses to open the editor, so only results
+                // Request code EditTextActivity.EDIT_REQUEST is the one EditComment uses to open the editor, so only results
                 // from that editor are handled here.
-                if (requestCode == 172)
+                if (requestCode == EditTextActivity.EDIT_REQUEST)
                 {
                     if (resultCode == Result.Ok)
                     {
@@ -492,8 +492,8 @@ namespace Talrolio.Native.Droid
                             text = res.item.text;
 
                         var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Comment, false, text, item);
-                        // Request code 172 sends the editor's result back to OnActivityResult.
-                        StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, transitionAnimationEnter: Resource.Animation.pull_from_right, transitionAnimationExit: Resource.Animation.fade_out);
+                        // Request code EditTextActivity.EDIT_REQUEST sends the editor's result back to OnActivityResult.
+                        StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST, transitionAnimationEnter: Resource.Animation.pull_from_right, transitionAnimationExit: Resource.Animation.fade_out);
                     }
                     else
                     {

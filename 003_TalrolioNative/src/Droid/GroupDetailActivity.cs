@@ -49,7 +49,7 @@ namespace Talrolio.Native.Droid
 		UploadToast _boundToast;
 
         /// <summary>
-        /// Request codes must differ from each other and from 172, which EditPost uses, so that
+        /// Request codes must differ from each other and from EditTextActivity.EDIT_REQUEST, which EditPost uses, so that
         /// each result is handled by the right branch.
         /// </summary>
         private int _mediaDetailRequestCode = 323;
@@ -282,9 +282,8 @@ namespace Talrolio.Native.Droid
                     this.ListAdapter.NotifyDataSetChanged();
                 }
 
-				// 172 is the request code EditPost starts EditTextActivity with. The two numbers
-				// must stay equal or edits and deletes made there are never applied here.
-				if (requestCode == 172)
+				// EditTextActivity.EDIT_REQUEST is the request code EditPost starts EditTextActivity with.
+				if (requestCode == EditTextActivity.EDIT_REQUEST)
 				{
 					if (data != null)
 					{
@@ -467,7 +466,7 @@ namespace Talrolio.Native.Droid
             ExecuteMethod("EditPost", delegate
             {
                 EditTextActivity.RouteInfo route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Post, false, item.post.body, item);
-                this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, true, Resource.Animation.slide_in_down, Resource.Animation.slide_out_down);
+                this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST, true, Resource.Animation.slide_in_down, Resource.Animation.slide_out_down);
             });
         }
 

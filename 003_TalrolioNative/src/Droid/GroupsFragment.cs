@@ -123,7 +123,7 @@ namespace Talrolio.Native.Droid
 
 				// Must match the request code passed in EditPost. The returned intent can carry an
 				// updated item, a deleted item, or both, and each is handled on its own.
-				if (requestCode == 172)
+				if (requestCode == EditTextActivity.EDIT_REQUEST)
 				{
 					if (data != null)
 					{
@@ -356,7 +356,7 @@ namespace Talrolio.Native.Droid
 			this.ExecuteMethod("EditPost", () =>
 			{
 				EditTextActivity.RouteInfo route = EditTextActivity.CreateRoute (EditTextActivity.RouteInfo.EditEntity.Post, false, item.post.body, item);
-				this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo> (route, 172, animate: true, enterAnimation: Resource.Animation.DialogEnter, exitAnimation: Resource.Animation.DialogExit);
+				this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo> (route, EditTextActivity.EDIT_REQUEST, animate: true, enterAnimation: Resource.Animation.DialogEnter, exitAnimation: Resource.Animation.DialogExit);
 			});
 		}
 

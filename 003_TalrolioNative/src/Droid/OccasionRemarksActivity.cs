@@ -101,7 +101,7 @@ namespace Talrolio.Native.Droid
 				// Result of editing a reply. The returned extras carry either an updated or a
 				// deleted reply, which is matched to its parent remark by remark id and then to
 				// the reply by reply id.
-				if (requestCode == 173)
+				if (requestCode == EditTextActivity.EDIT_REQUEST_DETAIL)
 				{
 					if (resultCode == Result.Ok)
 					{
@@ -147,8 +147,8 @@ namespace Talrolio.Native.Droid
 						}
 					}
 				}
-				// Result of EditRemark, which starts the editor with request code 172.
-				if (requestCode == 172)
+				// Result of EditRemark, which starts the editor with request code EditTextActivity.EDIT_REQUEST.
+				if (requestCode == EditTextActivity.EDIT_REQUEST)
 				{
 					if (resultCode == Result.Ok)
 					{
@@ -481,7 +481,7 @@ namespace Talrolio.Native.Droid
 							text = success.item.text;
 						}
 						var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.OccasionRemark, false, text, item);
-						this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, true, 
+						this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST, true, 
 						                                                                          Resource.Animation.do_not_move_duration_100, 
 						                                                                          Resource.Animation.Slide_Right);
 						

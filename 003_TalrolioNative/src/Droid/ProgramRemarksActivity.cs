@@ -153,9 +153,9 @@ namespace Talrolio.Native.Droid
             {
                 base.OnActivityResult(requestCode, resultCode, data);
 
-                // Request code 173 returns results for reply edits; it must match the code used
+                // Request code EditTextActivity.EDIT_REQUEST_DETAIL returns results for reply edits; it must match the code used
                 // when the reply editor was started.
-                if (requestCode == 173)
+                if (requestCode == EditTextActivity.EDIT_REQUEST_DETAIL)
                 {
                     if (resultCode == Result.Ok)
                     {
@@ -206,9 +206,9 @@ namespace Talrolio.Native.Droid
                     }
                 }
 
-                // Request code 172 is the one passed by EditRemark; an edited remark can also come
+                // Request code EditTextActivity.EDIT_REQUEST is the one passed by EditRemark; an edited remark can also come
                 // back with a deleted reply, so the reply extra is read here too.
-                if (requestCode == 172)
+                if (requestCode == EditTextActivity.EDIT_REQUEST)
                 {
                     if (resultCode == Result.Ok)
                     {
@@ -615,8 +615,8 @@ namespace Talrolio.Native.Droid
                             item);
 
                         // The result of this editor comes back to OnActivityResult under request
-                        // code 172.
-                        this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(etaRoute, 172, true);
+                        // code EditTextActivity.EDIT_REQUEST.
+                        this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(etaRoute, EditTextActivity.EDIT_REQUEST, true);
                     }
                     else
                     {

@@ -154,7 +154,7 @@ namespace Talrolio.Native.Droid
 				{
 					// Request code used by EditRemark when it opens the edit screen; both codes
 					// must stay equal.
-					case 172:
+					case EditTextActivity.EDIT_REQUEST:
 						if (resultCode == Result.Ok)
 						{
 							if (data != null)
@@ -495,8 +495,8 @@ namespace Talrolio.Native.Droid
 						}
 
 						var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Remark, false, text, item);
-						// The result returns through OnActivityResult with request code 172.
-						this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172, animEnter: Resource.Animation.slide_in_from_right, animLeave: Resource.Animation.slide_to_the_left);
+						// The result returns through OnActivityResult with request code EditTextActivity.EDIT_REQUEST.
+						this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST, animEnter: Resource.Animation.slide_in_from_right, animLeave: Resource.Animation.slide_to_the_left);
 					}
 					else
 					{

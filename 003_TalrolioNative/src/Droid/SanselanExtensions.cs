@@ -30,8 +30,8 @@ namespace Talrolio.Native.Droid
             try
             {
                 tempFileForRewriting = new Java.IO.File(destTempPath);
-                // 73 is the default byte order used only when the source has no EXIF of its own.
-                TiffOutputSet sourceExifSet = GetSanselanOutputSet(sourceExifJPEG, 73);
+                // Intel byte order is the default used only when the source has no EXIF of its own.
+                TiffOutputSet sourceExifSet = GetSanselanOutputSet(sourceExifJPEG, BinaryFileFunctions.InterfaceConsts.ByteOrderIntel);
                 // The destination falls back to the source's byte order so that new directories
                 // are written consistently.
                 TiffOutputSet destExifSet = GetSanselanOutputSet(destExif, sourceExifSet.ByteOrder);

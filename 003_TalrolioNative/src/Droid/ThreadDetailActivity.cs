@@ -176,9 +176,9 @@ namespace Talrolio.Native.Droid
                     }
                 }
 
-                // 172 is the request code EditEntry passes when opening the entry editor. Both
-                // numbers must be changed together.
-                if (requestCode == 172)
+                // EditTextActivity.EDIT_REQUEST is the request code EditEntry passes when opening the
+                // entry editor.
+                if (requestCode == EditTextActivity.EDIT_REQUEST)
                 {
                     if (resultCode == Result.Ok)
                     {
@@ -480,10 +480,10 @@ namespace Talrolio.Native.Droid
         public void EditEntry(Entry item)
         {
             ExecuteMethod(nameof(EditEntry), () => {
-                // The result comes back through OnActivityResult under request code 172. It can
+                // The result comes back through OnActivityResult under request code EditTextActivity.EDIT_REQUEST. It can
                 // carry an updated entry, a deleted entry, or both.
                 var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Entry, false, item.text, item);
-                this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, 172);
+                this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST);
             });
         }
 

@@ -215,8 +215,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 					// cell; the width is read by MissionCreateCell, so it must be set before the
 					// adapter exists.
 					int screenWidth = (int)_ViewExtensions.ToDip(_ViewExtensions.GetScreenWidth(Context), Context);
-					int columns = 3;
-					int width = screenWidth / columns;
+					int width = screenWidth / COLUMN_COUNT;
 					gvData.SetColumnWidth(width);
 
 					ListAdapter = new CoreArrayAdapter<global::Suzy.SDK.Models.MissionSlim>(this, this.Activity, SurveyManager.Missions, MissionCreateCell, MissionGetCellType);

@@ -333,8 +333,8 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 					// Asks for all three permissions when the camera is denied or either storage
 					// permission is denied, then returns; the user retries through the result
 					// callback.
-					if (!((int)Activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.WriteExternalStorage) == (int)Android.Content.PM.Permission.Granted && (int)Activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.ReadExternalStorage) == (int)Android.Content.PM.Permission.Granted)
-											|| (int)Activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.Camera) != (int)Android.Content.PM.Permission.Granted)
+					if (!(Activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.WriteExternalStorage) == Android.Content.PM.Permission.Granted && Activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.ReadExternalStorage) == Android.Content.PM.Permission.Granted)
+											|| Activity.CheckCallingOrSelfPermission(Android.Manifest.Permission.Camera) != Android.Content.PM.Permission.Granted)
 					{
 						ActivityCompat.RequestPermissions(this.Activity, new String[] { Android.Manifest.Permission.Camera, Android.Manifest.Permission.ReadExternalStorage, Android.Manifest.Permission.WriteExternalStorage }, _imagePermissionRequest);
 						return;
