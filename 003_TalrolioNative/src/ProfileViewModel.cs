@@ -83,7 +83,7 @@ namespace Talrolio.Native
 					{
                         // A null member_id becomes Guid.Empty rather than failing.
                         var member = new Member { handle = host.handle, member_id = host.member_id ?? default(Guid), faction_id = host.faction_id, };
-                        ((MemberBase)member).faction = host;
+                        member.faction = host;
                         members[host.faction_id] = member;
 					}
 					if(string.IsNullOrEmpty(members[host.faction_id].handle))
@@ -97,7 +97,7 @@ namespace Talrolio.Native
                     if (!members.ContainsKey(host.faction_id))
                     {
                         var member = new Member { handle = host.handle, member_id = host.member_id ?? default(Guid), faction_id = host.faction_id, };
-                        ((MemberBase)member).faction = host;
+                        member.faction = host;
                         members[host.faction_id] = member;
                     }
                     if (string.IsNullOrEmpty(members[host.faction_id].handle))
@@ -154,7 +154,7 @@ namespace Talrolio.Native
 						{
                             // Text_HandleInUse takes the handle as {0} and the faction's display
                             // name as {1}.
-                            return string.Format(Text_HandleInUse, member.handle, ((MemberBase)member).faction.display_name);
+                            return string.Format(Text_HandleInUse, member.handle, member.faction.display_name);
                         }
 					}
                 }

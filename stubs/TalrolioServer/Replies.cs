@@ -44,7 +44,7 @@ namespace TalrolioServer
         {
             if (skip < 0) skip = 0;
             if (take <= 0) take = 10;
-            var items = new JsonArray(all.Skip(skip).Take(take).Select(x => (JsonNode)x.DeepClone()).ToArray());
+            var items = new JsonArray(all.Skip(skip).Take(take).Select(x => x.DeepClone()).ToArray());
             int total = all.Count;
             return new JsonObject
             {

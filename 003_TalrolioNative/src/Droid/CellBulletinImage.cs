@@ -71,8 +71,8 @@ namespace Talrolio.Native.Droid
                 {
                     // calculate the height we should use.
 
-                    var screenWidth = (int) _activity.GetScreenWidth();
-                    var maxHeight = (int) _activity.GetScreenHeight() - 30;
+                    var screenWidth = _activity.GetScreenWidth();
+                    var maxHeight = _activity.GetScreenHeight() - 30;
 
                     var size = Size.Empty;
 

@@ -155,7 +155,7 @@ namespace Talrolio.Native.Droid
 						// If the dimensions fail to parse, 0 is cached and the image container
 						// collapses to zero height.
 						if (!Data.TagExists ("imageHeight")) {
-							int width = (int)Context.GetScreenWidth ();
+							int width = Context.GetScreenWidth ();
 							int maxHeight = (int)(Context.GetScreenHeight () * 0.6f);
 
 							var mtSize = System.Drawing.Size.Empty;

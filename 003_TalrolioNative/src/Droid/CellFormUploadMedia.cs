@@ -95,8 +95,8 @@ namespace Talrolio.Native.Droid
                     // section reuses it instead of measuring again.
                     if (!Data.TagExists("imageHeight"))
                     {
-                        int desiredWidth = (int)_activity.GetScreenWidth();
-                        int maxHeight = (int)_activity.GetScreenHeight() - 30;
+                        int desiredWidth = _activity.GetScreenWidth();
+                        int maxHeight = _activity.GetScreenHeight() - 30;
 
                         Size dimensions = Size.Empty;
                         string dimensionString = "";

@@ -148,8 +148,8 @@ namespace Talrolio.Native.Droid
 				// recycled cell skips the dimension parsing and keeps the same height.
 				if(!Data.TagExists("imageHeight")) {
 					// Calculate
-					var screenWidth = (int)_activity.GetScreenWidth() - 30;
-					var screenHeight = (int)_activity.GetScreenHeight() - 30;
+					var screenWidth = _activity.GetScreenWidth() - 30;
+					var screenHeight = _activity.GetScreenHeight() - 30;
 					var size = Size.Empty;
 
 					var dimensions = "";

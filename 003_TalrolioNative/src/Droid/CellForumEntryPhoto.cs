@@ -78,10 +78,10 @@ namespace Talrolio.Native.Droid
 					// Figure out what height to use
 					if (!item.TagExists("imageHeight"))
 					{
-						int activityWidth = (int)_activity.GetScreenWidth();
+						int activityWidth = _activity.GetScreenWidth();
 						// The 150 subtracted from the screen height caps a tall thumbnail below a
 						// full screen.
-						int activityHeight = (int)_activity.GetScreenHeight() - 150;
+						int activityHeight = _activity.GetScreenHeight() - 150;
 						var size = Size.Empty;
 						var dimensions = "";
 						if (item.image != null)

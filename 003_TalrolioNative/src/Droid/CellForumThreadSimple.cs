@@ -167,14 +167,14 @@ namespace Talrolio.Native.Droid
 
                     if (_ownerFragment != null)
                     {
-                        screenWidth = (int)this._ownerFragment.Activity.GetScreenWidth();
-                        screenHeight = (int)this._ownerFragment.Activity.GetScreenHeight() - 150;
+                        screenWidth = this._ownerFragment.Activity.GetScreenWidth();
+                        screenHeight = this._ownerFragment.Activity.GetScreenHeight() - 150;
                     }
 
                     if (_ownerActivity != null)
                     {
-                        screenWidth = (int)this._ownerActivity.GetScreenWidth();
-                        screenHeight = (int)this._ownerActivity.GetScreenHeight() - 150;
+                        screenWidth = this._ownerActivity.GetScreenWidth();
+                        screenHeight = this._ownerActivity.GetScreenHeight() - 150;
                     }
 
                     //this is one of those rare cases where being very forgiving

@@ -240,8 +240,8 @@ namespace Talrolio.Native.Droid
 				// without measuring the screen again.
 				if (!item.TagExists("imageHeight"))
 				{
-					int screenWidth = (int)this._fragment.Activity.GetScreenWidth();
-					int screenHeight = (int)this._fragment.Activity.GetScreenHeight() - 150;
+					int screenWidth = this._fragment.Activity.GetScreenWidth();
+					int screenHeight = this._fragment.Activity.GetScreenHeight() - 150;
 					System.Drawing.Size size = System.Drawing.Size.Empty;
 					string dimensions = "";
 					if (item.topic.image != null)

@@ -104,8 +104,8 @@ namespace Talrolio.Native.Droid
         // computed value is kept even if the screen size later changes.
         if (!item.TagExists("imageHeight"))
         {
-          int displayWidth = (int)Context.GetScreenWidth();
-          int displayMaxHeight = (int)Context.GetScreenHeight() - 150;
+          int displayWidth = Context.GetScreenWidth();
+          int displayMaxHeight = Context.GetScreenHeight() - 150;
 
           System.Drawing.Size wh = System.Drawing.Size.Empty;
           var sizeText = "";

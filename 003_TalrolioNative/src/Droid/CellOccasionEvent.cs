@@ -248,7 +248,7 @@ namespace Talrolio.Native.Droid
                 if (!Data.TagExists("imageHeight"))
                 {
 
-                    var width = (int)Context.GetScreenWidth();
+                    var width = Context.GetScreenWidth();
                     var maxHeight = (int)(Context.GetScreenHeight() * .6f);
 
                     var size = System.Drawing.Size.Empty;

@@ -170,7 +170,7 @@ namespace Talrolio.Native.Droid
 					}
 					// A ListView nested in a list row does not size itself, so it is stretched to
 					// fit all reply rows using the screen width in dp.
-					_adapter.ExpandToWrapContent(tblReplies, data, (int)_activity.GetScreenWidth().ToDip(this.Context), null);
+					_adapter.ExpandToWrapContent(tblReplies, data, _activity.GetScreenWidth().ToDip(this.Context), null);
 					tblReplies.Parent.RequestLayout();
 				}
 

@@ -94,8 +94,8 @@ namespace Talrolio.Native.Droid
 				// it scrolls back into view.
 				if (!Data.TagExists ("imageHeight")) {
 
-					int width = (int)_activity.GetScreenWidth (); // preferred size
-					int max = (int)_activity.GetScreenHeight () - 30; // device size
+					int width = _activity.GetScreenWidth (); // preferred size
+					int max = _activity.GetScreenHeight () - 30; // device size
 
 					Size size = Size.Empty;
 					string value = "";

@@ -142,7 +142,7 @@ namespace Talrolio.Native.Droid {
                     }
 
                     // Post
-                    _adapter.ExpandToWrapContent(tblReplies, data, (int)_activity.GetScreenWidth().ToDip(Context));
+                    _adapter.ExpandToWrapContent(tblReplies, data, _activity.GetScreenWidth().ToDip(Context));
                     tblReplies.Parent.RequestLayout();
                 }
             });

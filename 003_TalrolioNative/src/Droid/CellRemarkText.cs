@@ -202,11 +202,11 @@ namespace Talrolio.Native.Droid
                 var route = PublicProfileActivity.CreateRoute(_data.faction_id, _data.account.ToAccountSimple());
                 if (_searchActivity != null)
                 {
-                    ((Android.App.Activity)_searchActivity).StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.slide_in_up, Resource.Animation.slide_out_none);
+                    _searchActivity.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.slide_in_up, Resource.Animation.slide_out_none);
                 }
                 else
                 {
-                    ((Android.App.Activity)_activity).StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.slide_in_up, Resource.Animation.slide_out_none);
+                    _activity.StartActivity<PublicProfileActivity, PublicProfileActivity.RouteInfo>(route, false, true, Resource.Animation.slide_in_up, Resource.Animation.slide_out_none);
                 }
             });
         }

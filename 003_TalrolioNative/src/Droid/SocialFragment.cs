@@ -408,7 +408,7 @@ namespace Talrolio.Native.Droid
 						}
 
 						var route = EditTextActivity.CreateRoute(EditTextActivity.RouteInfo.EditEntity.Post, canDelete, payload, item);
-						((BaseFragment)this).StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST, overridePendingTransition: true, enterAnimation: Resource.Animation.pull_from_right, exitAnimation: Resource.Animation.no_change);
+						this.StartActivityForResult<EditTextActivity, EditTextActivity.RouteInfo>(route, EditTextActivity.EDIT_REQUEST, overridePendingTransition: true, enterAnimation: Resource.Animation.pull_from_right, exitAnimation: Resource.Animation.no_change);
 					}
 					else
 					{

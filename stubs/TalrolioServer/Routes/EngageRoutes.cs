@@ -325,7 +325,7 @@ namespace TalrolioServer
                 item["status"] = signed ? 3 : Math.Max((int?)item["status"] ?? 0, 1);
                 item["status_name"] = signed ? "Signed" : item["status_name"]?.DeepClone() ?? "Sent";
                 item["completed_utc"] = signed ? Records.Now() : null;
-                item["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray());
+                item["signers"] = new JsonArray(signers.Select(s => s.DeepClone()).ToArray());
                 // The package holds its items as the app shows them.
                 var copies = package["items"] as JsonArray ?? new JsonArray();
                 int at = copies.ToList().FindIndex(i => Records.Refers(i.AsObject(), "seat_package_item_id", id));
@@ -370,7 +370,7 @@ namespace TalrolioServer
                 return Replies.Item(new JsonObject
                 {
                     ["seat_package_item"] = item.DeepClone(),
-                    ["signers"] = new JsonArray(signers.Select(s => (JsonNode)s.DeepClone()).ToArray()),
+                    ["signers"] = new JsonArray(signers.Select(s => s.DeepClone()).ToArray()),
                     ["signers_required"] = required,
                     ["missing_signer"] = signers.Count < required,
                 });
@@ -388,7 +388,7 @@ namespace TalrolioServer
                 var history = Records.Where(store, "documenthistorys", h => Records.Refers(h, "faction_id", faction_id));
                 return Replies.Item(new JsonObject
                 {
-                    ["pending"] = new JsonArray(packages.Where(p => !Done(p)).Select(p => (JsonNode)p.DeepClone()).ToArray()),
+                    ["pending"] = new JsonArray(packages.Where(p => !Done(p)).Select(p => p.DeepClone()).ToArray()),
                     ["complete"] = Replies.PageBody(complete, 0, 10),
                     ["history"] = Replies.PageBody(history, 0, history_size),
                     ["complete_total"] = complete.Count,

@@ -91,7 +91,7 @@ namespace TalrolioServer
                     return Records.Missing("occasions", id);
                 }
                 var copy = WithAnswer(store, user, occasion);
-                copy["items"] = new JsonArray(Items(store, id).Select(i => (JsonNode)i.DeepClone()).ToArray());
+                copy["items"] = new JsonArray(Items(store, id).Select(i => i.DeepClone()).ToArray());
                 return Replies.Item(copy);
             }
         }

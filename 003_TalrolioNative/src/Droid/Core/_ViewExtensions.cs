@@ -75,7 +75,7 @@ namespace Talrolio.Native.Droid
         }
 
         /// <summary>Size in dp (MatchParent and WrapContent pass through); null leaves that side as it is.</summary>
-        static int Size(Context context, int value) => value < 0 ? value : (int)value.ToDip(context);
+        static int Size(Context context, int value) => value < 0 ? value : value.ToDip(context);
 
         public static void SetLinearLayoutSize(this View view, Context context, int? width = null, int? height = null, int? size_mod = null)
         {

@@ -514,7 +514,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 				// Stored for GridRankChooseCreateCell, which sizes every value cell with this
 				// height and the grid's column width.
 				_gridRankCellHeight = _ViewExtensions.ToDip(60, Context);
-				int screenWidth = (int)(_ViewExtensions.ToDip(_ViewExtensions.GetScreenWidth(Context), Context));
+				int screenWidth = _ViewExtensions.ToDip(_ViewExtensions.GetScreenWidth(Context), Context);
 				// Column width is the screen width less 20 dip of padding, split evenly by integer
 				// division. For example, 400 - 20 = 380 across 4 columns gives 95 each.
 				int columnWidth = (screenWidth - _ViewExtensions.ToDip(20, Context)) / ViewModel.GridRankColumns.Count;

@@ -214,7 +214,7 @@ namespace Talrolio.Native.Droid.Activities.Suzy
 					// Screen width in dp split into three columns, e.g. 360 dp gives 120 dp per
 					// cell; the width is read by MissionCreateCell, so it must be set before the
 					// adapter exists.
-					int screenWidth = (int)_ViewExtensions.ToDip(_ViewExtensions.GetScreenWidth(Context), Context);
+					int screenWidth = _ViewExtensions.ToDip(_ViewExtensions.GetScreenWidth(Context), Context);
 					int width = screenWidth / COLUMN_COUNT;
 					gvData.SetColumnWidth(width);
 

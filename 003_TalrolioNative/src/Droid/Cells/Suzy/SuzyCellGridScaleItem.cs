@@ -85,7 +85,7 @@ namespace Talrolio.Native.Droid.Cells.Suzy
             {
                 // Screen width is converted with ToDip and 30 dp is subtracted before dividing by
                 // the column count; with 5 columns each column gets one fifth of the remainder.
-                var screenWidth = (int)Context.GetScreenWidth().ToDip(Context);
+                var screenWidth = Context.GetScreenWidth().ToDip(Context);
                 // Zero columns would divide by zero here; ExecuteMethod handles the exception and
                 // the grid stays unbound.
                 var desiredWidth = (screenWidth - 30.ToDip(Context)) / Data.columns.Count;

@@ -58,8 +58,8 @@ namespace Talrolio.Native.Droid.Controls.Markdown
                 // Context must be an Activity; otherwise act is null and the next line throws.
                 var act = Context as Activity;
                 int finalHeight = 0;
-                int width = (int)act.GetScreenWidth();
-                int height = (int)act.GetScreenHeight() - 150;
+                int width = act.GetScreenWidth();
+                int height = act.GetScreenHeight() - 150;
                 if (height > MAX_IMAGE_HEIGHT)
                     height = MAX_IMAGE_HEIGHT;
 
