@@ -158,13 +158,13 @@ namespace Talrolio.SDK
         public ParticipantEndpoint Participant; // Instance endpoint for managing Participant
         public ManagerEndpoint Manager; // Instance endpoint for managing Manager
         public FactionAccountEndpoint FactionAccount; // Instance endpoint for managing FactionAccount
-        public SuzyAccountEndpoint NorrotecAccount; // Instance endpoint for managing NorrotecAccount
-        public SuzyAccountFactionEndpoint NorrotecAccountFaction; // Instance endpoint for managing NorrotecAccountFaction
-        public SuzyMissionResponseEndpoint NorrotecMissionResponse; // Instance endpoint for managing NorrotecMissionResponse
-        public SuzyActionResponseEndpoint NorrotecActionResponse; // Instance endpoint for managing NorrotecActionResponse
-        public SuzyOfferEndpoint NorrotecOffer; // Instance endpoint for managing NorrotecOffer
-        public SuzyRedemptionEndpoint NorrotecRedemption; // Instance endpoint for managing NorrotecRedemption
-        public SuzyRedemptionLineEndpoint NorrotecRedemptionLine; // Instance endpoint for managing NorrotecRedemptionLine
+        public SuzyAccountEndpoint SuzyAccount; // Instance endpoint for managing SuzyAccount
+        public SuzyAccountFactionEndpoint SuzyAccountFaction; // Instance endpoint for managing SuzyAccountFaction
+        public SuzyMissionResponseEndpoint SuzyMissionResponse; // Instance endpoint for managing SuzyMissionResponse
+        public SuzyActionResponseEndpoint SuzyActionResponse; // Instance endpoint for managing SuzyActionResponse
+        public SuzyOfferEndpoint SuzyOffer; // Instance endpoint for managing SuzyOffer
+        public SuzyRedemptionEndpoint SuzyRedemption; // Instance endpoint for managing SuzyRedemption
+        public SuzyRedemptionLineEndpoint SuzyRedemptionLine; // Instance endpoint for managing SuzyRedemptionLine
         public ProfileEndpoint Profile; // Instance endpoint for managing Profile
         public ProfileFieldEndpoint ProfileField; // Instance endpoint for managing ProfileField
         public ProfileFieldDataEndpoint ProfileFieldData; // Instance endpoint for managing ProfileFieldData
@@ -225,7 +225,7 @@ namespace Talrolio.SDK
         public ScraperEndpoint Scraper; // Instance endpoint for managing the scraper
         public AccountsEndpoint Accounts; // Instance endpoint for accessing list of accounts
         public PrincipalsEndpoint Principals; // Instance endpoint for accessing list of principals
-        public SuzyAccountFactionsEndpoint NorrotecAccountFactions; // Instance endpoint for accessing list of norrotec account factions
+        public SuzyAccountFactionsEndpoint SuzyAccountFactions; // Instance endpoint for accessing list of suzy account factions
         public StrandsEndpoint Strands; // Instance endpoint for accessing list of strands
         public FactionsEndpoint Factions; // Instance endpoint for accessing list of factions
         public SeatPackageItemsEndpoint SeatPackageItems; // Instance endpoint for accessing list of seat package items
@@ -262,8 +262,8 @@ namespace Talrolio.SDK
         public ManagersEndpoint Managers; // Instance endpoint for accessing list of managers
         public GroupTargetsEndpoint GroupTargets; // Instance endpoint for accessing list of group targets
         public OccasionsEndpoint Occasions; // Instance endpoint for accessing list of occasions
-        public SuzyOffersEndpoint NorrotecOffers; // Instance endpoint for accessing list of norrotec offers
-        public SuzyRedemptionsEndpoint NorrotecRedemptions; // Instance endpoint for accessing list of norrotec redemptions
+        public SuzyOffersEndpoint SuzyOffers; // Instance endpoint for accessing list of suzy offers
+        public SuzyRedemptionsEndpoint SuzyRedemptions; // Instance endpoint for accessing list of suzy redemptions
         public ProfilesEndpoint Profiles; // Instance endpoint for accessing list of profiles
         public ProgramsEndpoint Programs; // Instance endpoint for accessing list of programs
         public ProgramRemarksEndpoint ProgramRemarks; // Instance endpoint for accessing list of program remarks
@@ -525,13 +525,13 @@ namespace Talrolio.SDK
             this.Participant = new ParticipantEndpoint(this);
             this.Manager = new ManagerEndpoint(this);
             this.FactionAccount = new FactionAccountEndpoint(this);
-            this.NorrotecAccount = new SuzyAccountEndpoint(this);
-            this.NorrotecAccountFaction = new SuzyAccountFactionEndpoint(this);
-            this.NorrotecMissionResponse = new SuzyMissionResponseEndpoint(this);
-            this.NorrotecActionResponse = new SuzyActionResponseEndpoint(this);
-            this.NorrotecOffer = new SuzyOfferEndpoint(this);
-            this.NorrotecRedemption = new SuzyRedemptionEndpoint(this);
-            this.NorrotecRedemptionLine = new SuzyRedemptionLineEndpoint(this);
+            this.SuzyAccount = new SuzyAccountEndpoint(this);
+            this.SuzyAccountFaction = new SuzyAccountFactionEndpoint(this);
+            this.SuzyMissionResponse = new SuzyMissionResponseEndpoint(this);
+            this.SuzyActionResponse = new SuzyActionResponseEndpoint(this);
+            this.SuzyOffer = new SuzyOfferEndpoint(this);
+            this.SuzyRedemption = new SuzyRedemptionEndpoint(this);
+            this.SuzyRedemptionLine = new SuzyRedemptionLineEndpoint(this);
             this.Profile = new ProfileEndpoint(this);
             this.ProfileField = new ProfileFieldEndpoint(this);
             this.ProfileFieldData = new ProfileFieldDataEndpoint(this);
@@ -590,7 +590,7 @@ namespace Talrolio.SDK
             this.Scraper = new ScraperEndpoint(this);
             this.Accounts = new AccountsEndpoint(this);
             this.Principals = new PrincipalsEndpoint(this);
-            this.NorrotecAccountFactions = new SuzyAccountFactionsEndpoint(this);
+            this.SuzyAccountFactions = new SuzyAccountFactionsEndpoint(this);
             this.Factions = new FactionsEndpoint(this);
             this.SeatPackageItems = new SeatPackageItemsEndpoint(this);
             this.Documents = new DocumentsEndpoint(this);
@@ -629,8 +629,8 @@ namespace Talrolio.SDK
             this.Managers = new ManagersEndpoint(this);
             this.GroupTargets = new GroupTargetsEndpoint(this);
             this.Occasions = new OccasionsEndpoint(this);
-            this.NorrotecOffers = new SuzyOffersEndpoint(this);
-            this.NorrotecRedemptions = new SuzyRedemptionsEndpoint(this);
+            this.SuzyOffers = new SuzyOffersEndpoint(this);
+            this.SuzyRedemptions = new SuzyRedemptionsEndpoint(this);
             this.Profiles = new ProfilesEndpoint(this);
             this.Programs = new ProgramsEndpoint(this);
             this.ProgramRemarks = new ProgramRemarksEndpoint(this);

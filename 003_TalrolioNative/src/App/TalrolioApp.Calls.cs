@@ -968,17 +968,17 @@ namespace Talrolio.Native.App
 
         public Task<ListResult<SuzyOffer>> SuzyOffersGet(Guid faction_id, int skip, int take, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).NorrotecOffer.GetSuzyOfferByFactionAsync(faction_id, skip, take));
+            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).SuzyOffer.GetSuzyOfferByFactionAsync(faction_id, skip, take));
         }
 
         public Task<bool> SuzyRedemptionGetAsync(RequestToken requestToken, Guid faction_id, Guid suzy_account_id, int skip, int take, Action<RequestToken, ListResult<SuzyRedemption>> onFetched, Action<bool> onFetching = null)
         {
-            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).NorrotecRedemptions.GetForSuzyAccountAsync(faction_id, suzy_account_id, skip, take)));
+            return FetchAsync(onFetching, async () => onFetched(requestToken, await GetSDKAuthenticated(faction_id).SuzyRedemptions.GetForSuzyAccountAsync(faction_id, suzy_account_id, skip, take)));
         }
 
         public Task<ItemResult<SuzyAccountFaction>> SuzyRedeemOffer(Guid faction_id, SuzyRedemption input, Action<bool> onFetching = null)
         {
-            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).NorrotecRedemptions.RedeemAsync(faction_id, input));
+            return CallAsync(onFetching, () => GetSDKAuthenticated(faction_id).SuzyRedemptions.RedeemAsync(faction_id, input));
         }
 
         public Task<bool> CommandsGetAvailable(RequestToken requestToken, Guid faction_id, bool force, FetchedRequestDelegate<ListResult<Command>> onFetched, Action<bool> onFetching = null)
