@@ -74,7 +74,7 @@ namespace Talrolio.Native.Droid
 				// it instead of measuring the screen again.
 				if(!Data.TagExists("imageHeight")) {
 
-					var screwWidth = (int)_activity.GetScreenWidth();
+					var screenWidth = (int)_activity.GetScreenWidth();
 					var screenHeight = (int)_activity.GetScreenHeight() - 30;
 
 					Size size = Size.Empty;
@@ -86,7 +86,7 @@ namespace Talrolio.Native.Droid
 						// Width minus 30 times the thumbnail's aspect ratio, clamped to between
 						// 100 and the screen height minus 30. Example: screen width 1080 and a
 						// 1600x900 thumbnail give 1050 * 0.5625 = 590.
-						height = (int)((screwWidth - 30) * ratio);
+						height = (int)((screenWidth - 30) * ratio);
 						if(height < 100) { height = 100; }
 						if(height > screenHeight) { height = screenHeight; }
 					}

@@ -57,8 +57,8 @@ namespace Talrolio.Native.Droid
                 _faction = TalrolioApp.CurrentAccount.GetFaction(Route.faction_id);
                 // Any manager record for this faction marks the member as a manager, which
                 // suppresses the moderation toast after posting.
-                var founds = TalrolioApp.CurrentAccount.GetFactionManager(Route.faction_id);
-                if (founds != null)
+                var manager = TalrolioApp.CurrentAccount.GetFactionManager(Route.faction_id);
+                if (manager != null)
                 {
                     this._isManager = true;
                 }
