@@ -95,10 +95,10 @@ namespace Talrolio.Native.Droid
       {
         base.OnViewCreated(view, savedInstanceState);
         this.ViewModel = new TalrolioViewModel((ITalrolioView) this, this.RouteData.Faction, true);
-        string empty = string.Empty;
+        string logoUrl = string.Empty;
         if (this.ViewModel.Faction.config.enable_tab_logo)
-          empty = this.ViewModel.Faction.logo.GetImageSmall();
-        this.DashboardActivity.SetHeaderTitle(new Guid?(this.ViewModel.Faction.faction_id), this.ViewModel.Faction.display_name, empty);
+          logoUrl = this.ViewModel.Faction.logo.GetImageSmall();
+        this.DashboardActivity.SetHeaderTitle(new Guid?(this.ViewModel.Faction.faction_id), this.ViewModel.Faction.display_name, logoUrl);
         this._exploreFragment = new SocialFragment(this);
         this._engageContainerFragment = new TabContainerFragment(this, true);
         this._staffContainerFragment = new TabContainerFragment(this, false);
@@ -108,7 +108,7 @@ namespace Talrolio.Native.Droid
           (BaseFragment) this._engageContainerFragment,
           (BaseFragment) this._staffContainerFragment
         };
-        List<string> stringList = new List<string>()
+        List<string> titles = new List<string>()
         {
           this.ViewModel.Text_Browse,
           this.ViewModel.Text_Engage,
@@ -119,9 +119,9 @@ namespace Talrolio.Native.Droid
           // Browse is dropped from both the fragment list and the title list, so the pager and
           // indicator stay aligned. After this, Engage is index 0 and Staff is index 1.
           this._fragments.RemoveAt(0);
-          stringList.RemoveAt(0);
+          titles.RemoveAt(0);
         }
-        this.PagerAdapter = new CoreFragmentPagerAdapter(this.ChildFragmentManager, this._fragments.ToArray(), stringList.ToArray());
+        this.PagerAdapter = new CoreFragmentPagerAdapter(this.ChildFragmentManager, this._fragments.ToArray(), titles.ToArray());
         this.PagerAdapter.GetPageTitleFormattedMethod = new Func<int, ICharSequence>(this.GetPageTitleFormatted);
         this.PagerAdapter.GetCustomTabWidthMethod = new Func<int, int>(this.GetCustomTabWidth);
         this.vwPager.DisableSwipePaging = true;
@@ -173,11 +173,11 @@ namespace Talrolio.Native.Droid
         // The uploader handler is removed before it is added, so a repeated resume leaves exactly
         // one subscription. OnPause removes it again.
         this.ViewModel.OnAppear();
-        IMediaUploader invoke = this.Container.MediaUploader();
-        if (invoke != null)
+        IMediaUploader uploader = this.Container.MediaUploader();
+        if (uploader != null)
         {
-          invoke.ToastChanged -= new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
-          invoke.ToastChanged += new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
+          uploader.ToastChanged -= new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
+          uploader.ToastChanged += new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
         }
         // Upload state is resynchronised on resume because toast changes that happened while
         // paused were not observed.
@@ -192,9 +192,9 @@ namespace Talrolio.Native.Droid
     {
       this.ExecuteMethod(nameof (OnPause), (Action) (() =>
       {
-        IMediaUploader invoke = this.Container.MediaUploader();
-        if (invoke != null)
-          invoke.ToastChanged -= new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
+        IMediaUploader uploader = this.Container.MediaUploader();
+        if (uploader != null)
+          uploader.ToastChanged -= new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
         base.OnPause();
       }), (string) null);
     }
@@ -634,22 +634,22 @@ namespace Talrolio.Native.Droid
           }
           else
           {
-            TalrolioViewModel.TabConfig tabConfig1 = this.ViewModel.EngageDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>((Func<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>) (x => x.Value)).FirstOrDefault<TalrolioViewModel.TabConfig>((Func<TalrolioViewModel.TabConfig, bool>) (x => x.Content == contentType));
-            TalrolioViewModel.TabConfig tabConfig2 = this.ViewModel.StaffDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>((Func<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>) (x => x.Value)).FirstOrDefault<TalrolioViewModel.TabConfig>((Func<TalrolioViewModel.TabConfig, bool>) (x => x.Content == contentType));
-            if (tabConfig1 != null)
+            TalrolioViewModel.TabConfig engageTab = this.ViewModel.EngageDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>((Func<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>) (x => x.Value)).FirstOrDefault<TalrolioViewModel.TabConfig>((Func<TalrolioViewModel.TabConfig, bool>) (x => x.Content == contentType));
+            TalrolioViewModel.TabConfig staffTab = this.ViewModel.StaffDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>((Func<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>) (x => x.Value)).FirstOrDefault<TalrolioViewModel.TabConfig>((Func<TalrolioViewModel.TabConfig, bool>) (x => x.Content == contentType));
+            if (engageTab != null)
             {
               this.ViewModel.SetDisplayMode(TalrolioViewModel.DisplayMode.Engage, true);
-              this.ViewModel.SetEngageDisplayTab(tabConfig1.Position);
+              this.ViewModel.SetEngageDisplayTab(engageTab.Position);
               // The tab position is cast directly to a pager index. If the content appears in both
               // maps, the Staff match applies last and wins.
-              this.vwPager.SetCurrentItem((int) tabConfig1.Position, true);
+              this.vwPager.SetCurrentItem((int) engageTab.Position, true);
             }
-            if (tabConfig2 == null)
+            if (staffTab == null)
               return;
             this.ViewModel.SetDisplayMode(TalrolioViewModel.DisplayMode.Staff, true);
             // For a Staff match, SetEngageDisplayTab is called with the Staff tab's position.
-            this.ViewModel.SetEngageDisplayTab(tabConfig2.Position);
-            this.vwPager.SetCurrentItem((int) tabConfig2.Position, true);
+            this.ViewModel.SetEngageDisplayTab(staffTab.Position);
+            this.vwPager.SetCurrentItem((int) staffTab.Position, true);
           }
         }
         catch (System.Exception ex)
@@ -718,40 +718,40 @@ namespace Talrolio.Native.Droid
     {
       return this.ExecuteFunction<ICharSequence>(nameof (GetPageTitleFormatted), (Func<ICharSequence>) (() =>
       {
-        Typeface font1 = FontLoader.GetFont(this.Context.Assets, CoreAssumptions.FONT_AWESOME);
-        Typeface font2 = FontLoader.GetFont(this.Context.Assets, CoreAssumptions.FONT_BOLD);
+        Typeface iconFont = FontLoader.GetFont(this.Context.Assets, CoreAssumptions.FONT_AWESOME);
+        Typeface boldFont = FontLoader.GetFont(this.Context.Assets, CoreAssumptions.FONT_BOLD);
         // Titles are matched by looking up each fragment's current index, so they stay correct
         // when MiniHeader removes Browse. A position with no matching page gets an empty title.
         if (this._fragments.IndexOf((BaseFragment) this._exploreFragment) == position)
         {
-          string str = "\uF265";
-          string test = str + "   " + this.ViewModel.Text_Browse;
-          SpannableString spannableString = new SpannableString(test);
+          string icon = "\uF265";
+          string title = icon + "   " + this.ViewModel.Text_Browse;
+          SpannableString spannableString = new SpannableString(title);
           // Both the icon glyph and the text are styled at 16 dip. The icon uses the icon font and
           // the label uses the bold font.
-          spannableString.SetStyleSpan(test, str, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), font1, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-          spannableString.SetStyleSpan(test, this.ViewModel.Text_Browse, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), font2, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
+          spannableString.SetStyleSpan(title, icon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
+          spannableString.SetStyleSpan(title, this.ViewModel.Text_Browse, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
           return (ICharSequence) spannableString;
         }
         if (this._fragments.IndexOf((BaseFragment) this._engageContainerFragment) == position)
         {
-          string str = "\uF260";
-          string test = str + "   " + this.ViewModel.Text_Engage;
-          SpannableString spannableString = new SpannableString(test);
-          spannableString.SetStyleSpan(test, str, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), font1, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-          spannableString.SetStyleSpan(test, this.ViewModel.Text_Engage, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), font2, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
+          string icon = "\uF260";
+          string title = icon + "   " + this.ViewModel.Text_Engage;
+          SpannableString spannableString = new SpannableString(title);
+          spannableString.SetStyleSpan(title, icon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
+          spannableString.SetStyleSpan(title, this.ViewModel.Text_Engage, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
           return (ICharSequence) spannableString;
         }
         if (this._fragments.IndexOf((BaseFragment) this._staffContainerFragment) != position)
           return (ICharSequence) new Java.Lang.String("");
-        string str1 = this.ViewModel.Icon_Building;
+        string staffIcon = this.ViewModel.Icon_Building;
         // Staff shows only an icon. A single trailing space is added as a span target for the bold
         // font.
-        string test1 = str1 + " ";
-        SpannableString spannableString1 = new SpannableString(test1);
-        spannableString1.SetStyleSpan(test1, str1, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), font1, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-        spannableString1.SetStyleSpan(test1, " ", TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), font2, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-        return (ICharSequence) spannableString1;
+        string staffTitle = staffIcon + " ";
+        SpannableString staffSpannableString = new SpannableString(staffTitle);
+        staffSpannableString.SetStyleSpan(staffTitle, staffIcon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
+        staffSpannableString.SetStyleSpan(staffTitle, " ", TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
+        return (ICharSequence) staffSpannableString;
       }), (string) null);
     }
 
