@@ -42,7 +42,7 @@ namespace Talrolio.Native.Droid
     {
       get
       {
-        return this.GetControl<CoreFooterTabPageIndicator>(2131296609);
+        return this.GetControl<CoreFooterTabPageIndicator>(Resource.Id.tpIndicator);
       }
     }
 
@@ -50,7 +50,7 @@ namespace Talrolio.Native.Droid
     {
       get
       {
-        return this.GetControl<CoreViewPager>(2131296629);
+        return this.GetControl<CoreViewPager>(Resource.Id.vwPager);
       }
     }
 
@@ -58,7 +58,7 @@ namespace Talrolio.Native.Droid
     {
       get
       {
-        return this.GetControl<RelativeLayout>(2131296610);
+        return this.GetControl<RelativeLayout>(Resource.Id.vwIndicatorContainer);
       }
     }
 
@@ -66,7 +66,7 @@ namespace Talrolio.Native.Droid
     {
       get
       {
-        return this.GetControl<View>(2131296594);
+        return this.GetControl<View>(Resource.Id.vwHeadDivider);
       }
     }
 
@@ -86,27 +86,27 @@ namespace Talrolio.Native.Droid
 
     public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
     {
-      return this.ExecuteFunction<View>(nameof (OnCreateView), (Func<View>) (() => inflater.Inflate(2131493120, (ViewGroup) null)), (string) null);
+      return this.ExecuteFunction<View>(nameof (OnCreateView), () => inflater.Inflate(Resource.Layout.fragment_talrolio, null), (string) null);
     }
 
     public override void OnViewCreated(View view, Bundle savedInstanceState)
     {
-      this.ExecuteMethod(nameof (OnViewCreated), (Action) (() =>
+      this.ExecuteMethod(nameof (OnViewCreated), () =>
       {
         base.OnViewCreated(view, savedInstanceState);
-        this.ViewModel = new TalrolioViewModel((ITalrolioView) this, this.RouteData.Faction, true);
+        this.ViewModel = new TalrolioViewModel(this, this.RouteData.Faction, true);
         string logoUrl = string.Empty;
         if (this.ViewModel.Faction.config.enable_tab_logo)
           logoUrl = this.ViewModel.Faction.logo.GetImageSmall();
-        this.DashboardActivity.SetHeaderTitle(new Guid?(this.ViewModel.Faction.faction_id), this.ViewModel.Faction.display_name, logoUrl);
+        this.DashboardActivity.SetHeaderTitle(this.ViewModel.Faction.faction_id, this.ViewModel.Faction.display_name, logoUrl);
         this._exploreFragment = new SocialFragment(this);
         this._engageContainerFragment = new TabContainerFragment(this, true);
         this._staffContainerFragment = new TabContainerFragment(this, false);
         this._fragments = new List<BaseFragment>()
         {
-          (BaseFragment) this._exploreFragment,
-          (BaseFragment) this._engageContainerFragment,
-          (BaseFragment) this._staffContainerFragment
+          this._exploreFragment,
+          this._engageContainerFragment,
+          this._staffContainerFragment
         };
         List<string> titles = new List<string>()
         {
@@ -128,13 +128,13 @@ namespace Talrolio.Native.Droid
         // Setting the limit to the page count keeps every page alive once created. Switching tabs
         // therefore never tears down a page's state.
         this.vwPager.OffscreenPageLimit = this._fragments.Count;
-        this.vwPager.Adapter = (PagerAdapter) this.PagerAdapter;
+        this.vwPager.Adapter = this.PagerAdapter;
         // The same listener is registered on both the pager and the indicator, so OnPageSelected
         // can run more than once for one tab change. OnMadeVisibleInPager must tolerate repeated
         // calls.
-        this.vwPager.AddOnPageChangeListener((ViewPager.IOnPageChangeListener) this);
-        this.tpIndicator.SetViewPager((ViewPager) this.vwPager);
-        this.tpIndicator.SetOnPageChangeListener((ViewPager.IOnPageChangeListener) this);
+        this.vwPager.AddOnPageChangeListener(this);
+        this.tpIndicator.SetViewPager(this.vwPager);
+        this.tpIndicator.SetOnPageChangeListener(this);
         if (this.ViewModel.MiniHeader)
         {
           this.vwIndicatorContainer.SetGone(true);
@@ -152,7 +152,7 @@ namespace Talrolio.Native.Droid
         // The pager does not report a selection for its initial page, so the first page is told
         // here that it is visible. That page is Browse, or Engage when MiniHeader is set.
         this._fragments[0].OnMadeVisibleInPager();
-      }), (string) null);
+      }, (string) null);
     }
 
     /// <summary>
@@ -162,12 +162,12 @@ namespace Talrolio.Native.Droid
     /// </summary>
     public void ReplaceExploreFragment(SocialFragment newFragment)
     {
-      this.ExecuteMethod(nameof (ReplaceExploreFragment), (Action) (() => this._exploreFragment = newFragment), (string) null);
+      this.ExecuteMethod(nameof (ReplaceExploreFragment), () => this._exploreFragment = newFragment, (string) null);
     }
 
     public override void OnResume()
     {
-      this.ExecuteMethod(nameof (OnResume), (Action) (() =>
+      this.ExecuteMethod(nameof (OnResume), () =>
       {
         base.OnResume();
         // The uploader handler is removed before it is added, so a repeated resume leaves exactly
@@ -176,8 +176,8 @@ namespace Talrolio.Native.Droid
         IMediaUploader uploader = this.Container.MediaUploader();
         if (uploader != null)
         {
-          uploader.ToastChanged -= new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
-          uploader.ToastChanged += new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
+          uploader.ToastChanged -= this.UploaderToast_Changed;
+          uploader.ToastChanged += this.UploaderToast_Changed;
         }
         // Upload state is resynchronised on resume because toast changes that happened while
         // paused were not observed.
@@ -185,18 +185,18 @@ namespace Talrolio.Native.Droid
         // Pending deep links are consumed on every resume. Each target clears its route field
         // before navigating, so a link fires once.
         this.NavigateIfNeeded();
-      }), (string) null);
+      }, (string) null);
     }
 
     public override void OnPause()
     {
-      this.ExecuteMethod(nameof (OnPause), (Action) (() =>
+      this.ExecuteMethod(nameof (OnPause), () =>
       {
         IMediaUploader uploader = this.Container.MediaUploader();
         if (uploader != null)
-          uploader.ToastChanged -= new EventHandler<ToastChangedEventArgs>(this.UploaderToast_Changed);
+          uploader.ToastChanged -= this.UploaderToast_Changed;
         base.OnPause();
-      }), (string) null);
+      }, (string) null);
     }
 
     public override void OnActivityResult(int requestCode, int resultCode, Intent data)
@@ -206,70 +206,70 @@ namespace Talrolio.Native.Droid
 
     public void RenderDisplayMode()
     {
-      this.ExecuteMethod(nameof (RenderDisplayMode), (Action) (() =>
+      this.ExecuteMethod(nameof (RenderDisplayMode), () =>
       {
         // Any mode other than Staff, including unknown ones, shows the Engage page.
         switch (this.ViewModel.Mode)
         {
           case TalrolioViewModel.DisplayMode.Engage:
           default:
-            this.vwPager.SetCurrentItem(this._fragments.IndexOf((BaseFragment) this._engageContainerFragment), true);
+            this.vwPager.SetCurrentItem(this._fragments.IndexOf(this._engageContainerFragment), true);
             break;
           case TalrolioViewModel.DisplayMode.Staff:
-            this.vwPager.SetCurrentItem(this._fragments.IndexOf((BaseFragment) this._staffContainerFragment), true);
+            this.vwPager.SetCurrentItem(this._fragments.IndexOf(this._staffContainerFragment), true);
             break;
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     public void RenderEngageDisplayMode()
     {
-      this.ExecuteMethod(nameof (RenderEngageDisplayMode), (Action) (() => {}), (string) null);
+      this.ExecuteMethod(nameof (RenderEngageDisplayMode), () => {}, (string) null);
     }
 
     public void RenderStaffDisplayMode()
     {
-      this.ExecuteMethod(nameof (RenderStaffDisplayMode), (Action) (() => {}), (string) null);
+      this.ExecuteMethod(nameof (RenderStaffDisplayMode), () => {}, (string) null);
     }
 
     public void RenderBrowseFilter(bool clearData)
     {
-      this.ExecuteMethod(nameof (RenderBrowseFilter), (Action) (() => this._exploreFragment.RenderBrowseFilter(clearData)), (string) null);
+      this.ExecuteMethod(nameof (RenderBrowseFilter), () => this._exploreFragment.RenderBrowseFilter(clearData), (string) null);
     }
 
     public void BindData(bool live_data, List<FeedItem> data)
     {
-      this.ExecuteMethod(nameof (BindData), (Action) (() => this._exploreFragment.BindData(live_data, data)), (string) null);
+      this.ExecuteMethod(nameof (BindData), () => this._exploreFragment.BindData(live_data, data), (string) null);
     }
 
     public void AddData(List<FeedItem> data)
     {
-      this.ExecuteMethod(nameof (AddData), (Action) (() => this._exploreFragment.AddData(data)), (string) null);
+      this.ExecuteMethod(nameof (AddData), () => this._exploreFragment.AddData(data), (string) null);
     }
 
     public void OnDataRefreshing(bool refreshing)
     {
-      this.ExecuteMethod(nameof (OnDataRefreshing), (Action) (() => this._exploreFragment.OnDataRefreshing(refreshing)), (string) null);
+      this.ExecuteMethod(nameof (OnDataRefreshing), () => this._exploreFragment.OnDataRefreshing(refreshing), (string) null);
     }
 
     public void OnDataGettingMore(bool gettingMore)
     {
-      this.ExecuteMethod(nameof (OnDataGettingMore), (Action) (() => this._exploreFragment.OnDataGettingMore(gettingMore)), (string) null);
+      this.ExecuteMethod(nameof (OnDataGettingMore), () => this._exploreFragment.OnDataGettingMore(gettingMore), (string) null);
     }
 
     public void OnRemovedFromDashboard()
     {
-      this.ExecuteMethod(nameof (OnRemovedFromDashboard), (Action) (() => {}), (string) null);
+      this.ExecuteMethod(nameof (OnRemovedFromDashboard), () => {}, (string) null);
     }
 
     public void OnShownInDashboard()
     {
-      this.ExecuteMethod(nameof (OnShownInDashboard), (Action) (() => {}), (string) null);
+      this.ExecuteMethod(nameof (OnShownInDashboard), () => {}, (string) null);
     }
 
     public void SyncUploads()
     {
-      this.ExecuteMethodOnMainThread(nameof (SyncUploads), (Action) (() =>
+      this.ExecuteMethodOnMainThread(nameof (SyncUploads), () =>
       {
         // The upload icon is shown only while the view model reports active requests. An empty
         // list removes the icon and hides the spinner.
@@ -280,23 +280,16 @@ namespace Talrolio.Native.Droid
           // This counts requests whose Succeeded is explicitly false. A null value, meaning still
           // running, does not count. For example, with three requests marked true, false and null,
           // the count is 1 and the icon turns red.
-          int count = requestsList.Where<UploadRequest>((Func<UploadRequest, bool>) (x =>
-          {
-            bool? succeeded = x.Succeeded;
-            bool flag = false;
-            if (succeeded.GetValueOrDefault() == flag)
-              return succeeded.HasValue;
-            return false;
-          })).Count<UploadRequest>();
+          int count = requestsList.Where<UploadRequest>(x => x.Succeeded == false).Count<UploadRequest>();
           if (count > 0)
-            ((TextView) this._lblUpload).SetTextColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
+            this._lblUpload.SetTextColor(CoreAssumptions.COLOR_Red.ConvertHexToColor());
           else
-            ((TextView) this._lblUpload).SetTextColor(CoreAssumptions.COLOR_Inactive.ConvertHexToColor());
+            this._lblUpload.SetTextColor(CoreAssumptions.COLOR_Inactive.ConvertHexToColor());
           // The spinner is hidden only when every request has failed. For example, if two of two
           // requests failed, nothing is still uploading, so the spinner stops.
           if (count == requestsList.Count && this._lblUploadRotater != null)
           {
-            ((View) this._lblUploadRotater).ClearAnimation();
+            this._lblUploadRotater.ClearAnimation();
             this._lblUploadRotater.SetGone(true);
           }
           // The uploader's current toast is bound only once. Later changes arrive through
@@ -307,29 +300,29 @@ namespace Talrolio.Native.Droid
             this._boundToast = this.Container.MediaUploader().CurrentToast;
             if (this._boundToast != null)
             {
-              this._boundToast.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this._boundToast_PropertyChanged);
-              this._boundToast.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._boundToast_PropertyChanged);
-              this._boundToast_PropertyChanged((object) this._boundToast, new System.ComponentModel.PropertyChangedEventArgs("PercentComplete"));
+              this._boundToast.PropertyChanged -= this._boundToast_PropertyChanged;
+              this._boundToast.PropertyChanged += this._boundToast_PropertyChanged;
+              this._boundToast_PropertyChanged(this._boundToast, new System.ComponentModel.PropertyChangedEventArgs("PercentComplete"));
             }
           }
           // The icon is added on every sync, so AddIcon is expected to handle a child that already
           // has an icon.
-          this.Container.DashboardActivity.AddIcon((IDashboardChild) this, (View) this._vwUpload);
+          this.Container.DashboardActivity.AddIcon(this, this._vwUpload);
         }
         else
         {
-          this.Container.DashboardActivity.RemoveIcon((IDashboardChild) this);
+          this.Container.DashboardActivity.RemoveIcon(this);
           if (this._lblUploadRotater == null)
             return;
-          ((View) this._lblUploadRotater).ClearAnimation();
+          this._lblUploadRotater.ClearAnimation();
           this._lblUploadRotater.SetGone(true);
         }
-      }));
+      });
     }
 
     public void OnHeaderClicked()
     {
-      this.ExecuteMethod(nameof (OnHeaderClicked), (Action) (() =>
+      this.ExecuteMethod(nameof (OnHeaderClicked), () =>
       {
         // In MiniHeader mode the pages are the tab containers, so the tap goes to whichever
         // container is showing.
@@ -360,12 +353,12 @@ namespace Talrolio.Native.Droid
             this._staffContainerFragment.ScrollToTop();
           }
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     public void SyncNotifications(bool fromBackground)
     {
-      this.ExecuteMethodOnMainThread(nameof (SyncNotifications), (Action) (() =>
+      this.ExecuteMethodOnMainThread(nameof (SyncNotifications), () =>
       {
         // The Engage container is synced even when ViewModel is null, which happens before
         // OnViewCreated runs.
@@ -379,30 +372,30 @@ namespace Talrolio.Native.Droid
           // otherwise it is the first page, even when an engage tab took over the explore fragment.
           if (!this.ViewModel.MiniHeader)
             this.tpIndicator.Tabs[0].ShowNotificationIcon = notificationInfo.browse_new > 0;
-          this.tpIndicator.Tabs[this._fragments.IndexOf((BaseFragment) this._engageContainerFragment)].ShowNotificationIcon = notificationInfo.GetTotalEngage() > 0;
+          this.tpIndicator.Tabs[this._fragments.IndexOf(this._engageContainerFragment)].ShowNotificationIcon = notificationInfo.GetTotalEngage() > 0;
         }
         // Only a sync triggered by a background notification asks the view model to clear it.
         if (!fromBackground)
           return;
         this.ViewModel.ClearNotificationIfNeeded();
-      }));
+      });
     }
 
     public void SyncFab()
     {
-      this.ExecuteMethod(nameof (SyncFab), (Action) (() => this._engageContainerFragment.SyncFab()), (string) null);
+      this.ExecuteMethod(nameof (SyncFab), () => this._engageContainerFragment.SyncFab(), (string) null);
     }
 
     public BaseFragment CurrentPageFragment()
     {
       // This throws if the pager's current item is outside _fragments. Any exception is left to
       // ExecuteFunction's handling.
-      return this.ExecuteFunction<BaseFragment>(nameof (CurrentPageFragment), (Func<BaseFragment>) (() => this._fragments[this.vwPager.CurrentItem]), (string) null);
+      return this.ExecuteFunction<BaseFragment>(nameof (CurrentPageFragment), () => this._fragments[this.vwPager.CurrentItem], (string) null);
     }
 
     protected void InitializeSurveys()
     {
-      this.ExecuteMethod(nameof (InitializeSurveys), (Action) (() =>
+      this.ExecuteMethod(nameof (InitializeSurveys), () =>
       {
         // Only one SurveyManager is kept as Recent at a time. The previous one is disposed before
         // a new fragment instance takes over.
@@ -420,12 +413,12 @@ namespace Talrolio.Native.Droid
         if (!this.ViewModel.Faction.config.survey_enabled || this.SurveyManager == null)
           return;
         this.SurveyManager.Initialize(this.ViewModel.Faction.faction_id);
-      }), (string) null);
+      }, (string) null);
     }
 
     public void NavigateIfNeeded()
     {
-      this.ExecuteMethod(nameof (NavigateIfNeeded), (Action) (() =>
+      this.ExecuteMethod(nameof (NavigateIfNeeded), () =>
       {
         // Each helper starts its own async work and is not awaited, so several deep links present
         // at the same time can navigate concurrently. The order here is only the order they start
@@ -438,191 +431,177 @@ namespace Talrolio.Native.Droid
         this.NavigateToThreadIfNeeded();
         this.NavigateToTopicIfNeeded();
         this.NavigateToOccasionRemarksIfNeeded();
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToOccasionIfNeeded()
     {
-      this.ExecuteMethodAsync(nameof (NavigateToOccasionIfNeeded), (Func<Task>) (async () =>
+      this.ExecuteMethodAsync(nameof (NavigateToOccasionIfNeeded), async () =>
       {
         try
         {
           Guid? occasionFor = this.RouteData.OccasionFor;
           if (occasionFor.HasValue)
           {
-            occasionFor = this.RouteData.OccasionFor;
             Guid occasion_id = occasionFor.Value;
             // The route field is cleared before awaiting, so a second OnResume during navigation
             // cannot open the same target twice. If navigation fails, the link is still consumed
             // and only the error HUD shows.
             this.RouteData.OccasionFor = new Guid?();
-            await NavigateHelper.NavigateToOccasion((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, occasion_id);
+            await NavigateHelper.NavigateToOccasion(this, this.Context, this.RouteData.Faction, occasion_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToConversationIfNeeded()
     {
-      this.ExecuteMethodAsync("NavigateToConversationIfNeeded", (Func<Task>) (async () =>
+      this.ExecuteMethodAsync("NavigateToConversationIfNeeded", async () =>
       {
         try
         {
           Guid? conversationFor = this.RouteData.ConversationFor;
           if (conversationFor.HasValue)
           {
-            Guid? conversationFor1 = this.RouteData.ConversationFor;
-            Guid conversation_id = conversationFor1.Value;
-            Guid? conversationForSpecific = this.RouteData.ConversationForSpecific;
-            Guid? message_id = conversationForSpecific;
+            Guid conversation_id = this.RouteData.ConversationFor.Value;
+            Guid? message_id = this.RouteData.ConversationForSpecific;
             // The specific message id is copied before both fields are cleared. It may be null, in
             // which case the conversation opens without a target message.
             this.RouteData.ConversationFor = new Guid?();
             this.RouteData.ConversationForSpecific = new Guid?();
-            await NavigateHelper.NavigateToConversation((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, conversation_id, message_id);
+            await NavigateHelper.NavigateToConversation(this, this.Context, this.RouteData.Faction, conversation_id, message_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToRemarksIfNeeded()
     {
-      this.ExecuteMethodAsync("NavigateToRemarksIfNeeded", (Func<Task>) (async () =>
+      this.ExecuteMethodAsync("NavigateToRemarksIfNeeded", async () =>
       {
         try
         {
           Guid? remarksFor = this.RouteData.RemarksFor;
           if (remarksFor.HasValue)
           {
-            Guid? remarksFor1 = this.RouteData.RemarksFor;
-            Guid bulletin_id = remarksFor1.Value;
-            Guid? remarksForSpecific = this.RouteData.RemarksForSpecific;
-            Guid? remark_id = remarksForSpecific;
+            Guid bulletin_id = this.RouteData.RemarksFor.Value;
+            Guid? remark_id = this.RouteData.RemarksForSpecific;
             this.RouteData.RemarksFor = new Guid?();
             this.RouteData.RemarksForSpecific = new Guid?();
-            await NavigateHelper.NavigateToRemark((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, bulletin_id, remark_id);
+            await NavigateHelper.NavigateToRemark(this, this.Context, this.RouteData.Faction, bulletin_id, remark_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToProgramRemarksIfNeeded()
     {
-      this.ExecuteMethodAsync(nameof (NavigateToProgramRemarksIfNeeded), (Func<Task>) (async () =>
+      this.ExecuteMethodAsync(nameof (NavigateToProgramRemarksIfNeeded), async () =>
       {
         try
         {
           Guid? programRemarksFor = this.RouteData.ProgramRemarksFor;
           if (programRemarksFor.HasValue)
           {
-            Guid? programRemarksFor1 = this.RouteData.ProgramRemarksFor;
-            Guid program_id = programRemarksFor1.Value;
-            Guid? remarksForSpecific = this.RouteData.ProgramRemarksForSpecific;
-            Guid? program_remark_id = remarksForSpecific;
+            Guid program_id = this.RouteData.ProgramRemarksFor.Value;
+            Guid? program_remark_id = this.RouteData.ProgramRemarksForSpecific;
             this.RouteData.ProgramRemarksFor = new Guid?();
             this.RouteData.ProgramRemarksForSpecific = new Guid?();
-            await NavigateHelper.NavigateToProgramRemark((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, program_id, program_remark_id);
+            await NavigateHelper.NavigateToProgramRemark(this, this.Context, this.RouteData.Faction, program_id, program_remark_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToOccasionRemarksIfNeeded()
     {
-      this.ExecuteMethodAsync(nameof (NavigateToOccasionRemarksIfNeeded), (Func<Task>) (async () =>
+      this.ExecuteMethodAsync(nameof (NavigateToOccasionRemarksIfNeeded), async () =>
       {
         try
         {
           Guid? remarksFor = this.RouteData.OccasionRemarksFor;
           if (remarksFor.HasValue)
           {
-            Guid? remarksFor1 = this.RouteData.OccasionRemarksFor;
-            Guid occasion_id = remarksFor1.Value;
-            Guid? remarksForSpecific = this.RouteData.OccasionRemarksForSpecific;
-            Guid? occasion_remark_id = remarksForSpecific;
+            Guid occasion_id = this.RouteData.OccasionRemarksFor.Value;
+            Guid? occasion_remark_id = this.RouteData.OccasionRemarksForSpecific;
             this.RouteData.OccasionRemarksFor = new Guid?();
             this.RouteData.OccasionRemarksForSpecific = new Guid?();
-            await NavigateHelper.NavigateToOccasionRemark((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, occasion_id, occasion_remark_id);
+            await NavigateHelper.NavigateToOccasionRemark(this, this.Context, this.RouteData.Faction, occasion_id, occasion_remark_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToThreadIfNeeded()
     {
-      this.ExecuteMethodAsync(nameof (NavigateToThreadIfNeeded), (Func<Task>) (async () =>
+      this.ExecuteMethodAsync(nameof (NavigateToThreadIfNeeded), async () =>
       {
         try
         {
           Guid? threadFor = this.RouteData.ThreadFor;
           if (threadFor.HasValue)
           {
-            Guid? threadFor1 = this.RouteData.ThreadFor;
-            Guid thread_id = threadFor1.Value;
-            Guid? entries = this.RouteData.ThreadEntryFor;
-            Guid? entry_id = entries;
-            int? forRank = this.RouteData.ThreadEntryRankFor;
-            int? rank = forRank;
+            Guid thread_id = this.RouteData.ThreadFor.Value;
+            Guid? entry_id = this.RouteData.ThreadEntryFor;
+            int? rank = this.RouteData.ThreadEntryRankFor;
             this.RouteData.ThreadFor = new Guid?();
             this.RouteData.ThreadEntryFor = new Guid?();
             // The entry id and rank are optional and are passed through as null when they are
             // absent.
             this.RouteData.ThreadEntryRankFor = new int?();
-            await NavigateHelper.NavigateToThread((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, thread_id, entry_id, rank);
+            await NavigateHelper.NavigateToThread(this, this.Context, this.RouteData.Faction, thread_id, entry_id, rank);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToTopicIfNeeded()
     {
-      this.ExecuteMethodAsync(nameof (NavigateToTopicIfNeeded), (Func<Task>) (async () =>
+      this.ExecuteMethodAsync(nameof (NavigateToTopicIfNeeded), async () =>
       {
         try
         {
-          Guid? topicFor;
           if (this.RouteData.TopicFor.HasValue)
           {
-            topicFor = this.RouteData.TopicFor;
-            Guid topic_id = topicFor.Value;
+            Guid topic_id = this.RouteData.TopicFor.Value;
             this.RouteData.TopicFor = new Guid?();
-            await NavigateHelper.NavigateToTopic((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, topic_id);
+            await NavigateHelper.NavigateToTopic(this, this.Context, this.RouteData.Faction, topic_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     public void NavigateToSection(UIContentType contentType)
     {
-      this.ExecuteMethod(nameof (NavigateToSection), (Action) (() =>
+      this.ExecuteMethod(nameof (NavigateToSection), () =>
       {
         try
         {
@@ -634,8 +613,8 @@ namespace Talrolio.Native.Droid
           }
           else
           {
-            TalrolioViewModel.TabConfig engageTab = this.ViewModel.EngageDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>((Func<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>) (x => x.Value)).FirstOrDefault<TalrolioViewModel.TabConfig>((Func<TalrolioViewModel.TabConfig, bool>) (x => x.Content == contentType));
-            TalrolioViewModel.TabConfig staffTab = this.ViewModel.StaffDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>((Func<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>) (x => x.Value)).FirstOrDefault<TalrolioViewModel.TabConfig>((Func<TalrolioViewModel.TabConfig, bool>) (x => x.Content == contentType));
+            TalrolioViewModel.TabConfig engageTab = this.ViewModel.EngageDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>(x => x.Value).FirstOrDefault<TalrolioViewModel.TabConfig>(x => x.Content == contentType);
+            TalrolioViewModel.TabConfig staffTab = this.ViewModel.StaffDisplayMap.Select<KeyValuePair<TalrolioViewModel.TabPosition, TalrolioViewModel.TabConfig>, TalrolioViewModel.TabConfig>(x => x.Value).FirstOrDefault<TalrolioViewModel.TabConfig>(x => x.Content == contentType);
             if (engageTab != null)
             {
               this.ViewModel.SetDisplayMode(TalrolioViewModel.DisplayMode.Engage, true);
@@ -654,116 +633,114 @@ namespace Talrolio.Native.Droid
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void NavigateToCommentsIfNeeded()
     {
-      this.ExecuteMethodAsync(nameof (NavigateToCommentsIfNeeded), (Func<Task>) (async () =>
+      this.ExecuteMethodAsync(nameof (NavigateToCommentsIfNeeded), async () =>
       {
         try
         {
           Guid? commentsFor = this.RouteData.CommentsFor;
           if (commentsFor.HasValue)
           {
-            Guid? commentsFor1 = this.RouteData.CommentsFor;
-            Guid feed_item_id = commentsFor1.Value;
-            Guid? commentsForSpecific = this.RouteData.CommentsForSpecific;
-            Guid? comment_id = commentsForSpecific;
+            Guid feed_item_id = this.RouteData.CommentsFor.Value;
+            Guid? comment_id = this.RouteData.CommentsForSpecific;
             this.RouteData.CommentsFor = new Guid?();
             this.RouteData.CommentsForSpecific = new Guid?();
-            await NavigateHelper.NavigateToComment((IViewModelView) this, (Context) this.Context, this.RouteData.Faction, feed_item_id, comment_id);
+            await NavigateHelper.NavigateToComment(this, this.Context, this.RouteData.Faction, feed_item_id, comment_id);
           }
         }
         catch (System.Exception ex)
         {
-          HUD.ShowErrorWithStatus((Context) this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
+          HUD.ShowErrorWithStatus(this.Context, this.ViewModel.Text_General_UnableToLoad, 1500);
         }
-      }), (string) null);
+      }, (string) null);
     }
 
     protected void EnsureUploadIcon()
     {
-      this.ExecuteMethod(nameof (EnsureUploadIcon), (Action) (() =>
+      this.ExecuteMethod(nameof (EnsureUploadIcon), () =>
       {
         if (this._vwUpload != null)
           return;
         // The upload icon is created lazily, the first time there is an active upload, and is
         // reused afterward. The rotater sits on top of the arrow, both centred in the same layout.
-        this._vwUpload = new RelativeLayout((Android.Content.Context) this.Context);
-        ((View) this._vwUpload).SetLinearLayoutSize((Android.Content.Context) this.Context, new int?(-2), new int?(-2));
-        ((View) this._vwUpload).Click += new EventHandler(this._vwUpload_Click);
-        this._lblUpload = new CoreTextView((Android.Content.Context) this.Context);
-        ((View) this._lblUpload).SetRelativeLayoutSize((Android.Content.Context) this.Context, new int?(-2), new int?(-2));
-        ((View) this._lblUpload).SetRelativeLayoutRule((Android.Content.Context) this.Context, LayoutRules.CenterInParent, -1);
-        ((TextView) this._lblUpload).Text = "\uF093";
+        this._vwUpload = new RelativeLayout(this.Context);
+        this._vwUpload.SetLinearLayoutSize(this.Context, ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+        this._vwUpload.Click += this._vwUpload_Click;
+        this._lblUpload = new CoreTextView(this.Context);
+        this._lblUpload.SetRelativeLayoutSize(this.Context, ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+        this._lblUpload.SetRelativeLayoutRule(this.Context, LayoutRules.CenterInParent);
+        this._lblUpload.Text = "\uF093";
         this._lblUpload.SetCustomFont(CoreAssumptions.FONT_AWESOME);
-        ((TextView) this._lblUpload).TextSize = 11f;
-        ((TextView) this._lblUpload).SetTextColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
-        ((ViewGroup) this._vwUpload).AddView((View) this._lblUpload);
-        this._lblUploadRotater = new CoreTextView((Android.Content.Context) this.Context);
-        ((View) this._lblUploadRotater).SetRelativeLayoutSize((Android.Content.Context) this.Context, new int?(-2), new int?(-2));
-        ((View) this._lblUploadRotater).SetRelativeLayoutRule((Android.Content.Context) this.Context, LayoutRules.CenterInParent, -1);
-        ((TextView) this._lblUploadRotater).Text = "\uF1CE";
+        this._lblUpload.TextSize = 11f;
+        this._lblUpload.SetTextColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
+        this._vwUpload.AddView(this._lblUpload);
+        this._lblUploadRotater = new CoreTextView(this.Context);
+        this._lblUploadRotater.SetRelativeLayoutSize(this.Context, ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+        this._lblUploadRotater.SetRelativeLayoutRule(this.Context, LayoutRules.CenterInParent);
+        this._lblUploadRotater.Text = "\uF1CE";
         this._lblUploadRotater.SetCustomFont(CoreAssumptions.FONT_AWESOME);
-        ((TextView) this._lblUploadRotater).TextSize = 23f;
-        ((TextView) this._lblUploadRotater).SetTextColor(CoreAssumptions.COLOR_InactiveOnDark.ConvertHexToColor());
-        ((ViewGroup) this._vwUpload).AddView((View) this._lblUploadRotater);
-      }), (string) null);
+        this._lblUploadRotater.TextSize = 23f;
+        this._lblUploadRotater.SetTextColor(CoreAssumptions.COLOR_InactiveOnDark.ConvertHexToColor());
+        this._vwUpload.AddView(this._lblUploadRotater);
+      }, (string) null);
     }
 
     protected ICharSequence GetPageTitleFormatted(int position)
     {
-      return this.ExecuteFunction<ICharSequence>(nameof (GetPageTitleFormatted), (Func<ICharSequence>) (() =>
+      return this.ExecuteFunction<ICharSequence>(nameof (GetPageTitleFormatted), () =>
       {
         Typeface iconFont = FontLoader.GetFont(this.Context.Assets, CoreAssumptions.FONT_AWESOME);
         Typeface boldFont = FontLoader.GetFont(this.Context.Assets, CoreAssumptions.FONT_BOLD);
         // Titles are matched by looking up each fragment's current index, so they stay correct
         // when MiniHeader removes Browse. A position with no matching page gets an empty title.
-        if (this._fragments.IndexOf((BaseFragment) this._exploreFragment) == position)
+        if (this._fragments.IndexOf(this._exploreFragment) == position)
         {
           string icon = "\uF265";
           string title = icon + "   " + this.ViewModel.Text_Browse;
           SpannableString spannableString = new SpannableString(title);
           // Both the icon glyph and the text are styled at 16 dip. The icon uses the icon font and
           // the label uses the bold font.
-          spannableString.SetStyleSpan(title, icon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-          spannableString.SetStyleSpan(title, this.ViewModel.Text_Browse, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-          return (ICharSequence) spannableString;
+          spannableString.SetStyleSpan(title, icon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, this.Context));
+          spannableString.SetStyleSpan(title, this.ViewModel.Text_Browse, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, this.Context));
+          return spannableString;
         }
-        if (this._fragments.IndexOf((BaseFragment) this._engageContainerFragment) == position)
+        if (this._fragments.IndexOf(this._engageContainerFragment) == position)
         {
           string icon = "\uF260";
           string title = icon + "   " + this.ViewModel.Text_Engage;
           SpannableString spannableString = new SpannableString(title);
-          spannableString.SetStyleSpan(title, icon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-          spannableString.SetStyleSpan(title, this.ViewModel.Text_Engage, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-          return (ICharSequence) spannableString;
+          spannableString.SetStyleSpan(title, icon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, this.Context));
+          spannableString.SetStyleSpan(title, this.ViewModel.Text_Engage, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, this.Context));
+          return spannableString;
         }
-        if (this._fragments.IndexOf((BaseFragment) this._staffContainerFragment) != position)
-          return (ICharSequence) new Java.Lang.String("");
+        if (this._fragments.IndexOf(this._staffContainerFragment) != position)
+          return new Java.Lang.String("");
         string staffIcon = this.ViewModel.Icon_Building;
         // Staff shows only an icon. A single trailing space is added as a span target for the bold
         // font.
         string staffTitle = staffIcon + " ";
         SpannableString staffSpannableString = new SpannableString(staffTitle);
-        staffSpannableString.SetStyleSpan(staffTitle, staffIcon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-        staffSpannableString.SetStyleSpan(staffTitle, " ", TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, (Android.Content.Context) this.Context));
-        return (ICharSequence) staffSpannableString;
-      }), (string) null);
+        staffSpannableString.SetStyleSpan(staffTitle, staffIcon, TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), iconFont, _ViewExtensions.ToDip(16, this.Context));
+        staffSpannableString.SetStyleSpan(staffTitle, " ", TypefaceStyle.Normal, CoreAssumptions.COLOR_Active.ConvertHexToColor(), boldFont, _ViewExtensions.ToDip(16, this.Context));
+        return staffSpannableString;
+      }, (string) null);
     }
 
     protected int GetCustomTabWidth(int position)
     {
-      return this.ExecuteFunction<int>(nameof (GetPageTitleFormatted), (Func<int>) (() =>
+      return this.ExecuteFunction<int>(nameof (GetPageTitleFormatted), () =>
       {
         // Only the Staff tab gets a fixed width of 50 dip. Zero leaves the width to the indicator.
-        if (this._fragments.IndexOf((BaseFragment) this._staffContainerFragment) == position)
-          return _ViewExtensions.ToDip(50, (Android.Content.Context) this.Context);
+        if (this._fragments.IndexOf(this._staffContainerFragment) == position)
+          return _ViewExtensions.ToDip(50, this.Context);
         return 0;
-      }), (string) null);
+      }, (string) null);
     }
 
     public void OnPageScrollStateChanged(int state)
@@ -776,42 +753,42 @@ namespace Talrolio.Native.Droid
 
     public void OnPageSelected(int position)
     {
-      this.ExecuteMethod(nameof (OnPageSelected), (Action) (() => this._fragments[position].OnMadeVisibleInPager()), (string) null);
+      this.ExecuteMethod(nameof (OnPageSelected), () => this._fragments[position].OnMadeVisibleInPager(), (string) null);
     }
 
     protected void OnMissionsAvailable(int count)
     {
-      this.ExecuteMethodOnMainThread(nameof (OnMissionsAvailable), (Action) (() => this.SyncFab()));
+      this.ExecuteMethodOnMainThread(nameof (OnMissionsAvailable), () => this.SyncFab());
     }
 
     protected void OnSelfRetrieved()
     {
-      this.ExecuteMethodOnMainThread("int count", (Action) (() => this.SyncFab()));
+      this.ExecuteMethodOnMainThread("int count", () => this.SyncFab());
     }
 
     private void UploaderToast_Changed(object sender, ToastChangedEventArgs e)
     {
-      this.ExecuteMethodOnMainThread(nameof (UploaderToast_Changed), (Action) (() =>
+      this.ExecuteMethodOnMainThread(nameof (UploaderToast_Changed), () =>
       {
         // The handler is unhooked from the old toast before switching, so a replaced toast stops
         // driving the spinner.
         if (this._boundToast != null)
-          this._boundToast.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this._boundToast_PropertyChanged);
+          this._boundToast.PropertyChanged -= this._boundToast_PropertyChanged;
         this._boundToast = e.Toast;
         if (this._boundToast != null)
         {
-          this._boundToast.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(this._boundToast_PropertyChanged);
-          this._boundToast.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._boundToast_PropertyChanged);
-          this._boundToast_PropertyChanged((object) this._boundToast, new System.ComponentModel.PropertyChangedEventArgs("PercentComplete"));
+          this._boundToast.PropertyChanged -= this._boundToast_PropertyChanged;
+          this._boundToast.PropertyChanged += this._boundToast_PropertyChanged;
+          this._boundToast_PropertyChanged(this._boundToast, new System.ComponentModel.PropertyChangedEventArgs("PercentComplete"));
         }
         else
           this.SyncUploads();
-      }));
+      });
     }
 
     private void _boundToast_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-      this.ExecuteMethodOnMainThread(nameof (_boundToast_PropertyChanged), (Action) (() =>
+      this.ExecuteMethodOnMainThread(nameof (_boundToast_PropertyChanged), () =>
       {
         UploadToast uploadToast = sender as UploadToast;
         if (!(e.PropertyName == "PercentComplete") || uploadToast == null)
@@ -824,31 +801,31 @@ namespace Talrolio.Native.Droid
         }
         else if (uploadToast.PercentComplete != 100)
         {
-          this.LogTrace("Upload:" + (object) uploadToast.PercentComplete, "");
-          Android.Views.Animations.Animation animation = AnimationUtils.LoadAnimation((Android.Content.Context) this.Context, 2130772008);
+          this.LogTrace("Upload:" + uploadToast.PercentComplete, "");
+          Android.Views.Animations.Animation animation = AnimationUtils.LoadAnimation(this.Context, Resource.Animation.anim_rotate_forever);
           animation.FillAfter = true;
           this._lblUploadRotater.SetGone(false);
-          ((View) this._lblUploadRotater).StartAnimation(animation);
+          this._lblUploadRotater.StartAnimation(animation);
         }
         else
         {
-          ((View) this._lblUploadRotater).ClearAnimation();
+          this._lblUploadRotater.ClearAnimation();
           this._lblUploadRotater.SetGone(true);
           this.SyncUploads();
         }
-      }));
+      });
     }
 
     private void _vwUpload_Click(object sender, EventArgs e)
     {
-      this.ExecuteMethod(nameof (_vwUpload_Click), (Action) (() =>
+      this.ExecuteMethod(nameof (_vwUpload_Click), () =>
       {
         UploadDialog.UploadData data = new UploadDialog.UploadData()
         {
           GetActiveUploadRequestsMethod = new Func<List<UploadRequest>>(this.ViewModel.GetActiveUploadRequests)
         };
         new UploadDialog(this.Activity).Initialize(data);
-      }), (string) null);
+      }, (string) null);
     }
 
     /// <summary>
