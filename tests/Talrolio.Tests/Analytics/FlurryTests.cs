@@ -8,7 +8,7 @@ using Agent = JavaLibraries.Flurry.FlurryAgent;
 
 namespace Talrolio.Tests.Analytics
 {
-    // F1: AndroidAnalytics as the app joins it reaches the recording Flurry stand-in: TalrolioApplication builds the
+    // AndroidAnalytics as the app joins it reaches the recording Flurry stand-in: TalrolioApplication builds the
     // agent with the app's key, signing in makes the account its user, and a category the member picks on the
     // bulletins screen is an event with the filter as its parameter.
     [Collection("AndroidHost")]

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A12-A16: the forum, the directory and profiles, entities, groups and maps of the seed's Riverside Commons.</summary>
+    /// <summary>The forum, the directory and profiles, entities, groups and maps of the seed's Riverside Commons.</summary>
     [Collection("AndroidHost")]
     public class CommunityTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A5-A8: the feed, bulletins, documents and forms, from sign-in, against the in-process server with the seed.</summary>
+    /// <summary>The feed, bulletins, documents and forms, from sign-in, against the in-process server with the seed.</summary>
     [Collection("AndroidHost")]
     public class EngageTests
     {
@@ -23,7 +23,7 @@ namespace Talrolio.Tests.App
         }
 
         [Fact]
-        public async Task A5_APhotoPostGoesUpToTheSignedUrlAndShowsInTheFeed()
+        public async Task APhotoPostGoesUpToTheSignedUrlAndShowsInTheFeed()
         {
             await using var app = await InGroupAsync(0);
             app.Run("tap \"BROWSE\"");
@@ -60,7 +60,7 @@ namespace Talrolio.Tests.App
         }
 
         [Fact]
-        public async Task A6_AnAnswerAndASaveReachTheServerAndTheSavedFilterListsOnlyTheSaved()
+        public async Task AnAnswerAndASaveReachTheServerAndTheSavedFilterListsOnlyTheSaved()
         {
             await using var app = await InGroupAsync(1);
             app.ShowUntil("Regatta on Sunday?");
@@ -90,7 +90,7 @@ namespace Talrolio.Tests.App
         }
 
         [Fact]
-        public async Task A7_ViewOrSignOpensTheSignersPageAndTheItemComesBackSigned()
+        public async Task ViewOrSignOpensTheSignersPageAndTheItemComesBackSigned()
         {
             await using var app = await InGroupAsync(0);
             app.Run("tap \"Docs\"");
@@ -112,7 +112,7 @@ namespace Talrolio.Tests.App
         }
 
         [Fact]
-        public async Task A8_ARequiredAnswerLeftEmptyIsRefusedThenTheFormIsSubmitted()
+        public async Task ARequiredAnswerLeftEmptyIsRefusedThenTheFormIsSubmitted()
         {
             await using var app = await InGroupAsync(0);
             // "Anything else?" comes prefilled.

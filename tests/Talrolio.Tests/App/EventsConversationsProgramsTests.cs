@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A9, A10, A11: Harbor's events, conversations and programs on AndroidHost against the in-process server with the seed.</summary>
+    /// <summary>Harbor's events, conversations and programs on AndroidHost against the in-process server with the seed.</summary>
     [Collection("AndroidHost")]
     public class EventsConversationsProgramsTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A21, A22: pushes and links reach their screens on AndroidHost against the in-process server with the seed.</summary>
+    /// <summary>Pushes and links reach their screens on AndroidHost against the in-process server with the seed.</summary>
     [Collection("AndroidHost")]
     public class PushTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A17, A18: the rewards wall and billing on AndroidHost against the in-process server with the seed.</summary>
+    /// <summary>The rewards wall and billing on AndroidHost against the in-process server with the seed.</summary>
     [Collection("AndroidHost")]
     public class RewardsTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A3, A4, A19, A20: the app's shell on AndroidHost against the in-process server with the seed.</summary>
+    /// <summary>The app's shell on AndroidHost against the in-process server with the seed.</summary>
     [Collection("AndroidHost")]
     public class ShellTests
     {

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Talrolio.Tests.App
 {
-    /// <summary>A1/A2: the app starts on AndroidHost against the in-process server, signs in and signs out.</summary>
+    /// <summary>The app starts on AndroidHost against the in-process server, signs in and signs out.</summary>
     [Collection("AndroidHost")]
     public class StartTests
     {

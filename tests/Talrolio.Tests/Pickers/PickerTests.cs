@@ -9,8 +9,8 @@ using Xunit;
 
 namespace Talrolio.Tests.Pickers
 {
-    // P2: the BetterPickers bindings' public calls that the app does not make, shown on AndroidHost over a bare fragment
-    // activity; the host's pick commands reach the listeners. (P1 goes through the app: ProfileDateTests.)
+    // The BetterPickers bindings' public calls that the app does not make, shown on AndroidHost over a bare fragment
+    // activity; the host's pick commands reach the listeners. (ProfileDateTests goes through the app.)
     [Collection("AndroidHost")]
     public class PickerTests : IDisposable
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Talrolio.Tests.Pickers
 {
     /// <summary>
-    /// P1 (A13): signed in on AndroidHost, the member opens their profile from the side menu and edits a date field;
+    /// Signed in on AndroidHost, the member opens their profile from the side menu and edits a date field;
     /// CellPublicProfileField shows CalendarDatePickerDialog, and the picked date is stored by the server and shown.
     /// </summary>
     [Collection("AndroidHost")]

@@ -15,7 +15,7 @@ using Binding = Org.Apache.Sanselan.Sanselan;
 
 namespace Talrolio.Tests.Sanselan
 {
-    // S1-S3: the Sanselan binding's public calls, and 003's SanselanExtensions.CopyExifData, on small JPEG files the
+    // The Sanselan binding's public calls, and 003's SanselanExtensions.CopyExifData, on small JPEG files the
     // tests write, with an EXIF block of their own making (orientation and DateTime in IFD0, optionally a field in an
     // EXIF sub-directory).
     [Collection("AndroidHost")]
@@ -121,7 +121,7 @@ namespace Talrolio.Tests.Sanselan
             Assert.ThrowsAny<Exception>(() => set.AddDirectory(new TiffOutputDirectory(0)));
         }
 
-        // S3 runs in the app started on AndroidHost (against the in-process server), whose TalrolioApplication registers
+        // CopyExifData runs in the app started on AndroidHost (against the in-process server), whose TalrolioApplication registers
         // the Container.FileStore and Container.Track that SanselanExtensions.CopyExifData writes and logs through.
         static async Task<bool> CopyInTheApp(string source, string dest, params string[] exclude)
         {

@@ -21,7 +21,7 @@ namespace Talrolio.Tests.Sdk
             _server = server;
         }
 
-        // L2: a signed create, get, find by parent with paging, update and delete of one resource.
+        // A signed create, get, find by parent with paging, update and delete of one resource.
         [Fact]
         public async Task ResourceRoundTrip()
         {
@@ -58,7 +58,7 @@ namespace Talrolio.Tests.Sdk
             Assert.Null(gone.item);
         }
 
-        // L1: no signature, or one made with the wrong secret, is refused with 401.
+        // No signature, or one made with the wrong secret, is refused with 401.
         [Fact]
         public async Task UnsignedAndWronglySignedCallsRaise401()
         {
@@ -72,7 +72,7 @@ namespace Talrolio.Tests.Sdk
             Assert.True((await signed.Accounts.GetSelfAsync()).IsSuccess());
         }
 
-        // L1: a server that does not answer within AsyncTimeoutMillisecond.
+        // A server that does not answer within AsyncTimeoutMillisecond.
         [Fact]
         public async Task SlowRouteRaisesEndpointTimeoutException()
         {
@@ -90,7 +90,7 @@ namespace Talrolio.Tests.Sdk
             }
         }
 
-        // L3: login with the right and the wrong password, then logout ends the keys.
+        // Login with the right and the wrong password, then logout ends the keys.
         [Fact]
         public async Task LoginAndLogout()
         {
@@ -113,7 +113,7 @@ namespace Talrolio.Tests.Sdk
             Assert.Equal(HttpStatusCode.Unauthorized, ((EndpointException)error.InnerException).StatusCode);
         }
 
-        // L4: bytes sent to a temporary upload URL come back through DownloadAsync.
+        // Bytes sent to a temporary upload URL come back through DownloadAsync.
         [Fact]
         public async Task DownloadReturnsStoredBytes()
         {
