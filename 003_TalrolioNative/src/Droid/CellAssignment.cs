@@ -109,39 +109,35 @@ namespace Talrolio.Native.Droid
 
 				string szText = data.assignment.procedure_name;
 
-				// With no response, none of the state styling runs, so a recycled cell keeps the
-				// colors and button text of the row it showed before.
-				if(data.assignment.assignment_response != null) {
+				// An assignment with no response yet is pending and styled as such, so a recycled
+				// cell never keeps the state of the row it showed before.
+				switch(data.assignment.assignment_response?.completion ?? CompletionType.Pending) {
 
-					switch(data.assignment.assignment_response.completion) {
+				// Once an assignment is completed or skipped, Skip is hidden and the main
+				// button becomes revert or put back, matching the handling in
+				// btnComplete_Click.
+				case CompletionType.Completed:
+					szText += String.Format(" - [{0}]", Host.ViewModel.Text_AssignmentCompleted);
+					vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_HeaderGreen.ConvertHexToColor());
+					btnSkip.SetGone(true);
+					btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Inactive.ConvertHexToColor());
+					btnComplete.Text = Host.ViewModel.Text_Revert;
+					break;
 
-					// Once an assignment is completed or skipped, Skip is hidden and the main
-					// button becomes revert or put back, matching the handling in
-					// btnComplete_Click.
-					case CompletionType.Completed:
-						szText += String.Format(" - [{0}]", Host.ViewModel.Text_AssignmentCompleted);
-						vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_HeaderGreen.ConvertHexToColor());
-						btnSkip.SetGone(true);
-						btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Inactive.ConvertHexToColor());
-						btnComplete.Text = Host.ViewModel.Text_Revert;
-						break;
+				case CompletionType.Skipped:
+					szText += String.Format(" - [{0}]", Host.ViewModel.Text_AssignmentSkipped);
+					vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_HeaderOrange.ConvertHexToColor());
+					btnSkip.SetGone(true);
+					btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Inactive.ConvertHexToColor());
+					btnComplete.Text = Host.ViewModel.Text_PutBack;
+					break;
 
-					case CompletionType.Skipped:
-						szText += String.Format(" - [{0}]", Host.ViewModel.Text_AssignmentSkipped);
-						vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_HeaderOrange.ConvertHexToColor());
-						btnSkip.SetGone(true);
-						btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Inactive.ConvertHexToColor());
-						btnComplete.Text = Host.ViewModel.Text_PutBack;
-						break;
-
-					case CompletionType.Pending:
-						vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
-						btnSkip.SetGone(false);
-						btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
-						btnComplete.Text = Host.ViewModel.Text_Complete;
-						break;
-
-					}
+				case CompletionType.Pending:
+					vwContainer.SetBackgroundColor(CoreAssumptions.COLOR_Active.ConvertHexToColor());
+					btnSkip.SetGone(false);
+					btnComplete.SetBackgroundColor(CoreAssumptions.COLOR_Green.ConvertHexToColor());
+					btnComplete.Text = Host.ViewModel.Text_Complete;
+					break;
 
 				}
 					

@@ -1184,6 +1184,7 @@ namespace Talrolio.Native.Droid
 							} 
 							DoMarkViewed (!viewed);
 							break;
+						case BulletinType.Accept:
 						case BulletinType.Respond:
 							// Passing the current requires_dismiss toggles it: a pending item is
 							// dismissed, and an acknowledged one is restored to pending.

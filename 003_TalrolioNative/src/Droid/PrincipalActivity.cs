@@ -354,6 +354,7 @@ namespace Talrolio.Native.Droid
 				catch (Exception ex)
 				{
 					LogError(ex, "DoUploadPhoto");
+					HUD.ShowToast(this, ViewModel.Text_UploadFailed);
 				}
 			});
 		}

@@ -100,16 +100,15 @@ namespace Talrolio.Native.Droid
         {
             ExecuteMethod(nameof(NavigateToSection), () =>
             {
-                // Engage tabs take precedence. The secondary pager is used with the tab's
-                // Config.Position, which assumes position and pager index agree. Both lists must
-                // already be bound, or the lookups throw.
-                var mapEngage = _fragmentMapsEngage.FirstOrDefault(x => x.Config.Content == contentType);
-                var mapStaff = _fragmentMapsStaff.FirstOrDefault(x => x.Config.Content == contentType);
+                // Engage tabs take precedence. A tab's pager index is its place in its list, since
+                // hidden tabs get no page; a list this container did not bind is null.
+                var mapEngage = _fragmentMapsEngage?.FirstOrDefault(x => x.Config.Content == contentType);
+                var mapStaff = _fragmentMapsStaff?.FirstOrDefault(x => x.Config.Content == contentType);
 
                 if (mapEngage != null)
-                    vwPagerEngage.SetCurrentItem((int)mapEngage.Config.Position, true);
+                    vwPagerEngage.SetCurrentItem(_fragmentMapsEngage.IndexOf(mapEngage), true);
                 else if (mapStaff != null)
-                    vwPagerEngageSecondary.SetCurrentItem((int)mapStaff.Config.Position, true);
+                    (IsEngage ? vwPagerEngageSecondary : vwPagerStaff).SetCurrentItem(_fragmentMapsStaff.IndexOf(mapStaff), true);
             });
         }
 

@@ -619,16 +619,15 @@ namespace Talrolio.Native.Droid
             {
               this.ViewModel.SetDisplayMode(TalrolioViewModel.DisplayMode.Engage, true);
               this.ViewModel.SetEngageDisplayTab(engageTab.Position);
-              // The tab position is cast directly to a pager index. If the content appears in both
-              // maps, the Staff match applies last and wins.
-              this.vwPager.SetCurrentItem((int) engageTab.Position, true);
+              // The container shown for the mode selects the tab in its own pager. If the content
+              // appears in both maps, the Staff match applies last and wins.
+              this._engageContainerFragment.NavigateToSection(contentType);
             }
             if (staffTab == null)
               return;
             this.ViewModel.SetDisplayMode(TalrolioViewModel.DisplayMode.Staff, true);
-            // For a Staff match, SetEngageDisplayTab is called with the Staff tab's position.
-            this.ViewModel.SetEngageDisplayTab(staffTab.Position);
-            this.vwPager.SetCurrentItem((int) staffTab.Position, true);
+            this.ViewModel.SetStaffDisplayTab(staffTab.Position);
+            this._staffContainerFragment.NavigateToSection(contentType);
           }
         }
         catch (System.Exception ex)

@@ -32,7 +32,7 @@ namespace Talrolio.Native.Droid
 
     /// <summary>
     /// Navigation payload; the same screen serves both creating a thread and editing one
-    /// (EditMode).
+    /// (EditMode, with the Thread to edit).
     /// </summary>
     public class RouteInfo
     {
@@ -43,6 +43,7 @@ namespace Talrolio.Native.Droid
       public Guid topic_id { get; set; }
       public Guid faction_id { get; set; }
       public bool EditMode { get; set; }
+      public Thread Thread { get; set; }
       public List<TopicTag> TopicTags { get; set; }
       public List<TopicTag> SelectedTags { get; set; }
     }
@@ -184,9 +185,17 @@ namespace Talrolio.Native.Droid
 
           HUD.Show(this, this.ViewModel.Text_General_Sending);
 
-          // Only a successful result closes the screen and returns the new thread as changed
-          // content; failures keep the screen open so the user can try again.
-          var result = await this.CreateThread(Route.faction_id, Route.topic_id, Route.Title, Route.Body, Route.SelectedTags);
+          // The route holds this screen's own copy of an edited thread; the new title and tags
+          // are saved on it.
+          if (Route.EditMode)
+          {
+            Route.Thread.text = Route.Title;
+            Route.Thread.ApplyTags(Route.SelectedTags);
+          }
+
+          // Only a successful result closes the screen and returns the new or edited thread as
+          // changed content; failures keep the screen open so the user can try again.
+          var result = Route.EditMode ? await this.TalrolioApp.ChangeThreadAsync(Route.faction_id, Route.Thread) : await this.CreateThread(Route.faction_id, Route.topic_id, Route.Title, Route.Body, Route.SelectedTags);
           if (result.IsSuccess())
           {
             HUD.Dismiss();

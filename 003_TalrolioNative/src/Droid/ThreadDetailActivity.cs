@@ -675,6 +675,7 @@ namespace Talrolio.Native.Droid
                         topic_id = ViewModel.Thread.topic_id,
                         faction_id = ViewModel.Thread.faction_id,
                         EditMode = true,
+                        Thread = ViewModel.Thread,
                         Body = string.Empty,
                         Title = ViewModel.Thread.text,
                         TopicTags = tags.items,

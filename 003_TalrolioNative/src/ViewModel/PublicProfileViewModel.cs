@@ -317,18 +317,18 @@ namespace Talrolio.Native.ViewModel
         // searched for this
         if (Commands == null)
         {
-          // The filter depends on ui_tag: a seat keeps single-target account commands, and
-          // anything else keeps single-target principal commands.
+          // The filter depends on ui_tag: a seat (a principal) keeps single-target principal
+          // commands, and anything else keeps single-target account commands.
           FetchedRequestDelegate<ListResult<Command>> onFetched = (RequestToken token, Boolean isFreshData, ListResult<Command> foundData) =>
           {
             // If this is a "seat" then only look for seat commands
             if (Account?.ui_tag == "seat")
             {
-              Commands = foundData.items.Where(x => x.command_target == CommandTarget.Account  && x.command_allow_single_target).ToList();
+              Commands = foundData.items.Where(x => x.command_target == CommandTarget.Principal && x.command_allow_single_target).ToList();
             }
             else
             {
-              Commands = foundData.items.Where(x => x.command_target == CommandTarget.Principal && x.command_allow_single_target).ToList();
+              Commands = foundData.items.Where(x => x.command_target == CommandTarget.Account && x.command_allow_single_target).ToList();
             }
           };
 

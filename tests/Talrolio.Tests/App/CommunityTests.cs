@@ -58,6 +58,13 @@ namespace Talrolio.Tests.App
             Assert.Contains("lblThreadTitle TextView \"Sunday opening\"", app.ShowUntil("Sunday opening"));
             app.Run("item lvData 1");
             Assert.Matches("\"Is the boathouse open Sunday\\?\"\n      lblFavorite TextView \"\uf004\"[\\s\\S]*lblFollowing TextView \"Following\"", app.ShowUntil("Yes, from nine."));
+
+            // An edited title is saved on the same thread.
+            app.Run("tap lblEditThread");
+            app.Run("type txtTitle Sunday hours");
+            app.Run("tap btnPost");
+            Assert.Contains("lblHeader TextView \"Sunday hours\"", app.ShowUntil("ThreadDetailActivity"));
+            Assert.Equal(thread["thread_id"]?.ToString(), Assert.Single(app.Records("threads", t => t["text"]?.ToString().StartsWith("Sunday") == true))["thread_id"]?.ToString());
         }
 
         [Fact]
@@ -89,10 +96,10 @@ namespace Talrolio.Tests.App
             Assert.Contains("txtValue TextView \"17.5\"", app.ShowUntil("\"17.5\""));
             Assert.Contains(app.Records("profilefielddatas", d => d["account_id"]?.ToString() == "6f1c2b9e-3d4a-4c6b-9a51-1e2f3a4b5c14"), d => d["data_raw"]?.ToString() == "17.5");
 
-            // The related account row opens Kit's page, whose edit button opens PrincipalActivity.
+            // The related account row opens Kit's page, which offers the seed's command on a principal, and whose edit button opens PrincipalActivity.
             Assert.Contains("[3]\n      - LinearLayout (tappable)\n      lblName TextView \"Kit Lake\"", app.Run("show"));
             app.Run("item lvData 3");
-            app.ShowUntil("lblEdit");
+            app.ShowUntil("Check the boat");
             app.Run("tap lblEdit");
             app.ShowUntil("PrincipalActivity");
             app.Run("type txtDisplayName Kit L.");

@@ -64,6 +64,10 @@ namespace Talrolio.Tests.App
         {
             await using var app = await InGroupAsync(1);
             app.ShowUntil("Regatta on Sunday?");
+            // An Accept bulletin's "Mark read" dismisses it.
+            app.Run("item lv_data 0 lblEllipse");
+            app.Run("menu 0");
+            Assert.Single(app.Records("bulletins", b => (bool?)b["set_dismissed_by"]?[Sam] == true));
             app.Run("item lv_data 1 btnResponse");
             app.Run("menu 2");
             Assert.Contains("lblResponse TextView \"Your Response: Yes\"", app.Run("show"));

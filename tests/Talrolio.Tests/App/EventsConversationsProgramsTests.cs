@@ -115,8 +115,12 @@ namespace Talrolio.Tests.App
             erg["steps"] = new JsonArray(new JsonObject { ["step_id"] = Guid.NewGuid().ToString(), ["name"] = "Row", ["step_metas"] = new JsonArray(new JsonObject
                 { ["step_meta_id"] = Guid.NewGuid().ToString(), ["request_kind"] = 1, ["response_kind"] = 1, ["request_prompt"] = "Row hard", ["response_prompt"] = "Your time" }) });
             app.Put("assignments", erg);
+            // An assignment with no response yet shows as pending.
+            var later = DateTime.UtcNow.Date.AddDays(20).ToString("O");
+            app.Put("assignments", new JsonObject { ["assignment_id"] = Guid.NewGuid().ToString(), ["faction_id"] = "0b7d8e2a-5c41-4f3e-8a90-2c3d4e5f6a01", ["priority"] = 4,
+                ["target_utc"] = later, ["target_relative"] = later, ["procedure_name"] = "Stretch", ["pending"] = true, ["steps"] = new JsonArray() });
             app.Run("tap \"Programs\"");
-            app.ShowUntil("Long row");
+            Assert.Matches("btnComplete Button \"COMPLETE\"[^\\[]*lblText TextView \"Stretch\"", app.ShowUntil("Stretch"));
             app.Run("type txtInput 19:45");
             app.Run("item lvData 0 btnComplete");
             app.ShowUntil("Erg 5k - [COMPLETED]");
